@@ -1,0 +1,183 @@
+using Microsoft.FSharp.Collections;
+using Microsoft.FSharp.Core;
+using static Microsoft.FSharp.Core.LanguagePrimitives;
+using System;
+
+namespace CyteNia.Aux
+{
+    public static partial class ListMisc
+    {
+        [CompilationArgumentCounts(new int[]
+        {
+            1, 
+            1
+        })]
+        public static FSharpList<a> rev_append<a>(FSharpList<a> xs, FSharpList<a> ys)
+        {
+            FSharpList<a> result;
+            while (true)
+            {
+                if (xs.TailOrNull != null)
+                {
+                    var cell = xs;
+                    var tail = cell.TailOrNull;
+                    a hd = cell.HeadOrDefault;
+                    var tl = tail;
+                    var ys_ = FSharpList<a>.Cons(hd, ys);
+                    xs = tl;
+                    ys = ys_;
+                    continue;
+                }
+                result = ys;
+                break;
+            }
+            return result;
+        }
+
+        [CompilationArgumentCounts(new int[]
+        {
+            1, 
+            1
+        })]
+        public static bool member_of<a>(a x, FSharpList<a> xs)
+        {
+            return ListModule.Exists(new MemberOfPredicate<a>(x), xs);
+        }
+
+        /// <summary>
+        /// Drops an element when the next one is equal, keeping the last of each run. [1;1;2;1]
+        /// gives [1;2;1], so duplicates that are not adjacent stay. The bag is built reversed and
+        /// flipped at the end.
+        /// </summary>
+        internal static FSharpList<b> RemoveAdjacentDuplicates<b>(FSharpList<b> bag, FSharpList<b> _arg1)
+        {
+            while (true)
+            {
+                if (_arg1.TailOrNull != null)
+                {
+                    var cell = _arg1;
+                    var tail = cell.TailOrNull;
+                    b hd = cell.HeadOrDefault;
+                    var tl = tail;
+                    bool repeated = false;
+                    if (tl.TailOrNull != null)
+                    {
+                        var rest = tl;
+                        b hd2 = rest.HeadOrDefault;
+                        if (HashCompare.GenericEqualityIntrinsic(hd, hd2))
+                        {
+                            repeated = true;
+                        }
+                    }
+                    FSharpList<b> nextBag = repeated ? bag : FSharpList<b>.Cons(hd, bag);
+                    _arg1 = tl;
+                    bag = nextBag;
+                    continue;
+                }
+                return ListModule.Reverse(bag);
+            }
+        }
+
+        /// <summary>
+        /// Finds the first element matching p. It returns the elements before it in reversed order,
+        /// then the element and the rest, or None if nothing matches.
+        /// </summary>
+        internal static FSharpOption<Tuple<FSharpList<a>, a, FSharpList<a>>> SplitOnPredicate<a>(FSharpFunc<a, bool> p, FSharpList<a> b, FSharpList<a> xxs)
+        {
+            FSharpOption<Tuple<FSharpList<a>, a, FSharpList<a>>> result;
+            while (true)
+            {
+                if (xxs.TailOrNull != null)
+                {
+                    var cell = xxs;
+                    var tail = cell.TailOrNull;
+                    a hd = cell.HeadOrDefault;
+                    var tl = tail;
+                    if (p.Invoke(hd))
+                    {
+                        result = FSharpOption<Tuple<FSharpList<a>, a, FSharpList<a>>>.Some(Tuple.Create(b, hd, tl));
+                        break;
+                    }
+                    var p_ = p;
+                    var b_ = FSharpList<a>.Cons(hd, b);
+                    xxs = tl;
+                    b = b_;
+                    p = p_;
+                    continue;
+                }
+                result = null;
+                break;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Calls f with the reversed prefix, the current element and the rest, and returns the
+        /// first Some it gets. Returns None for an empty list.
+        /// </summary>
+        internal static FSharpOption<d> TryPickWithPrefix<c, d>(FSharpFunc<FSharpList<c>, FSharpFunc<c, FSharpFunc<FSharpList<c>, FSharpOption<d>>>> f, FSharpList<c> a, FSharpList<c> _arg1)
+        {
+            FSharpOption<d> result;
+            while (true)
+            {
+                if (_arg1.TailOrNull != null)
+                {
+                    var cell = _arg1;
+                    var tail = cell.TailOrNull;
+                    c hd = cell.HeadOrDefault;
+                    var tl = tail;
+                    FSharpOption<d> picked = FSharpFunc<FSharpList<c>, c>.InvokeFast<FSharpList<c>, FSharpOption<d>>(f, a, hd, tl);
+                    if (picked != null)
+                    {
+                        result = picked;
+                        break;
+                    }
+                    var f_ = f;
+                    var a_ = FSharpList<c>.Cons(hd, a);
+                    _arg1 = tl;
+                    a = a_;
+                    f = f_;
+                    continue;
+                }
+                result = null;
+                break;
+            }
+            return result;
+        }
+
+        /// <summary>
+        /// Alternates elements between the two lists by swapping them each step. Both results come
+        /// out reversed: [1;2;3] with empty accumulators gives ([3;1], [2]).
+        /// </summary>
+        internal static Tuple<FSharpList<b>, FSharpList<b>> PartitionReversed<b>(FSharpList<b> ls, FSharpList<b> rs, FSharpList<b> _arg1)
+        {
+            while (true)
+            {
+                if (_arg1.TailOrNull != null)
+                {
+                    var cell = _arg1;
+                    var tail = cell.TailOrNull;
+                    b hd = cell.HeadOrDefault;
+                    var tl = tail;
+                    var newLs = FSharpList<b>.Cons(hd, rs);
+                    var newRs = ls;
+                    _arg1 = tl;
+                    rs = newRs;
+                    ls = newLs;
+                    continue;
+                }
+                return Tuple.Create(ls, rs);
+            }
+        }
+
+        [Serializable]
+        internal partial class MemberOfPredicate<a> : FSharpFunc<a, bool>
+        {
+            public a Operand;
+            internal MemberOfPredicate(a operand)
+            {
+                this.Operand = operand;
+            }
+        }
+    }
+}

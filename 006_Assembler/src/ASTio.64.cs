@@ -1,0 +1,597 @@
+using System;
+using System.Collections.Generic;
+using static DataFormats.JSON;
+
+
+public static class AstIO
+{
+
+
+    // X64instr.InstrReg64Mem64
+
+    public static    X64instr.InstrReg64Mem64 I_R64sM64s_UC_3_of_JSON (Value x)
+    {
+
+	// The name check is an ordinal, case-sensitive string comparison. Any other shape, such as the
+	// wrong length or another name, falls through to the throwing branch.
+	return x.Length == 2 && ("Cmpq" == (String_of_Value (x[0])))?X64instr.InstrReg64Mem64.Cmpq
+
+	:new Func<X64instr.InstrReg64Mem64>(() =>
+	{
+	    throw new Exception(
+		String.Format("JSON.parse error X64instr.I_R64sM64s {0}", Json.Serialize (x)));
+	})();
+
+	
+	
+    }
+
+
+
+    // X64instr.InstrReg64Mem64
+
+    public static    X64instr.InstrReg64Mem64 I_R64sM64s_UC_4_of_JSON (Value x)
+    {
+
+	// This accepts only a two-element array whose first element is exactly "Testq". Everything
+	// else raises a parse error that carries the serialized input.
+	return x.Length == 2 && ("Testq" == (String_of_Value (x[0])))?X64instr.InstrReg64Mem64.Testq
+
+	:new Func<X64instr.InstrReg64Mem64>(() =>
+	{
+	    throw new Exception(
+		String.Format("JSON.parse error X64instr.I_R64sM64s {0}", Json.Serialize (x)));
+	})();
+
+	
+	
+    }
+
+    
+    // X64instr.InstrReg64Mem64
+
+    public static    X64instr.InstrReg64Mem64 I_R64sM64s_of_JSON (Value x)
+    {
+	
+        // The table maps each constructor name to its declared argument count and a case parser.
+        // It is rebuilt on every call. A new instruction needs an entry here, or it is reported as
+        // an unknown constructor.
+        var UC_dict =
+	    new Dictionary<String,Tuple<int,Func<Value,X64instr.InstrReg64Mem64>>>()
+	    {
+		{"Cmpq", Tuple.Create (2, (Func<Value,X64instr.InstrReg64Mem64>) 
+		(av =>
+		 {
+		     return av.Length == 2 && ("Cmpq" == (String_of_Value (av[0])))?X64instr.InstrReg64Mem64.Cmpq
+
+		     :new Func<X64instr.InstrReg64Mem64>(() =>
+		     {
+			 throw new Exception(
+			     String.Format("JSON.parse error X64instr.I_R64sM64s {0}", Json.Serialize (av)));
+		     })();
+
+		     
+
+		 }))}		
+	    ,
+		
+		{"Testq", Tuple.Create (2, (Func<Value,X64instr.InstrReg64Mem64>) 
+		(av =>
+		 {
+		     return av.Length == 2 && ("Testq" == (String_of_Value (av[0])))?X64instr.InstrReg64Mem64.Testq
+
+		     :new Func<X64instr.InstrReg64Mem64>(() =>
+		     {
+			 throw new Exception(
+			     String.Format("JSON.parse error X64instr.I_R64sM64s {0}", Json.Serialize (av)));
+		     })();
+
+		     
+
+		 }))}		
+	    }
+	    ;
+
+
+
+	// Curried so that the check below can pass the name, the actual length, the expected length
+	// and the input one at a time. The reported expected count already includes the name slot.
+	Func<string,Func<int,Func<int,Func<Value,X64instr.InstrReg64Mem64>>>>
+	    UC_arity_error =
+	    message => alen => arity => axx =>
+		{
+			throw new Exception(
+			Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen (
+			    new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string,Microsoft.FSharp.Core.FSharpFunc<int,Microsoft.FSharp.Core.FSharpFunc<int,Microsoft.FSharp.Core.FSharpFunc<Value,string>>>>,Microsoft.FSharp.Core.Unit,string,string>(
+				"parse error X64instr.I_R64sM64s.%s: wrong arity: got %d expected %d (%A)" ))
+			.Invoke (message).Invoke (alen).Invoke (arity).Invoke (axx));
+		}
+	    ;
+		
+
+
+	// A bare string is accepted only when the declared arity is 0, and no entry in this table has
+	// arity 0. A tagged array must hold the name plus exactly arity elements. With arity 2, a
+	// three-element array passes and any other length is rejected.
+	Func<Func<Value,X64instr.InstrReg64Mem64>,Func<int,Func<int,Func<Value,X64instr.InstrReg64Mem64>>>>
+	    UC_arity_check =
+	    f => alen => arity => axx =>
+	    {
+		return
+		axx.IsString && arity == 0 || axx.Length == arity + 1
+		? f (axx)
+		: UC_arity_error (
+		    (axx.IsString)?String_of_Value(axx):String_of_Value (axx [0])
+			) (alen) (arity + 1) (axx)
+		;
+	    }
+
+	    ;
+
+
+
+	Func<Value,X64instr.InstrReg64Mem64>
+	    UC_check = v => 
+	    {
+		// A constructor with no arguments may arrive as a plain JSON string. Otherwise the name is
+		// the first array element.
+		string UC_name = (v.IsString)?String_of_Value(v):String_of_Value (v [0]);
+
+		// Unknown names are rejected before any arity check. The message names the type and echoes
+		// the whole input.
+		if (UC_dict.ContainsKey (UC_name))
+		{
+		    var pair = UC_dict [UC_name];
+		    int UC_arity = pair.Item1;
+		    Func<Value, X64instr.InstrReg64Mem64> UC_case_of_Value = pair.Item2;
+
+		    // The length passed here is the raw array length, so the error reports what was
+		    // actually received.
+		    return
+			UC_arity_check (UC_case_of_Value) (v.Length) (UC_arity)
+			(v)
+			;
+		}
+		else
+		{
+		    throw new Exception(
+			Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen (
+			    new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string,Microsoft.FSharp.Core.FSharpFunc<Value,string>>,Microsoft.FSharp.Core.Unit,string,string>(
+				"unknown constructor: JSON.parse error X64instr.I_R64sM64s.%s (%A)"))
+			.Invoke (UC_name).Invoke (v));
+		}
+
+	    }
+	    ;
+		
+		
+
+	return UC_check(x);
+    }
+
+
+
+
+
+
+    // X64instr.Iargs_S_S<Reg64,Mem64>
+
+    public static    Func<Value,X64instr.Iargs_S_S<X64instr.Reg64,X64instr.Mem64>> Iargs_S_S_of_JSON
+	( Func<Value,X64instr.Reg64>  SourceParser
+	, Func<Value,X64instr.Mem64>  TargetParser
+	)
+    {
+	// Here S1 feeds the register parser and S2 the memory parser, matching the type-argument order
+	// <Reg64, Mem64>.
+	return x => new X64instr.Iargs_S_S<X64instr.Reg64,X64instr.Mem64>
+	    (
+	     SourceParser (x["S1"])
+	     ,
+	     TargetParser (x["S2"])
+	    );
+    }
+
+
+
+
+
+    // X64instr.InstrMem8Reg8
+
+    public static    X64instr.InstrMem8Reg8 I_M8sR8s_UC_5_of_JSON (Value x)
+    {
+
+	// The input is ignored and never validated. Shape and name checks happen only in
+	// I_M8sR8s_of_JSON.
+	return X64instr.InstrMem8Reg8.CompareBytes;
+	
+    }
+
+
+
+    // X64instr.InstrMem8Reg8
+
+    public static    X64instr.InstrMem8Reg8 I_M8sR8s_UC_6_of_JSON (Value x)
+    {
+
+	return X64instr.InstrMem8Reg8.Testb;
+	
+    }
+
+    
+    // X64instr.InstrMem8Reg8
+
+    public static    X64instr.InstrMem8Reg8 I_M8sR8s_of_JSON (Value x)
+    {
+	
+        // The case parsers in this table ignore their argument. Validation rests entirely on the
+        // name lookup and the arity check below.
+        var UC_dict =
+	    new Dictionary<String,Tuple<int,Func<Value,X64instr.InstrMem8Reg8>>>()
+	    {
+		{"Cmpb", Tuple.Create (2, (Func<Value,X64instr.InstrMem8Reg8>) 
+		(av =>
+		 {
+		     // The JSON name "Cmpb" maps to the member CompareBytes. The names differ, so keep
+		     // this mapping in step with any serializer.
+		     return X64instr.InstrMem8Reg8.CompareBytes;
+		 }))}		
+	    ,
+		
+		{"Testb", Tuple.Create (2, (Func<Value,X64instr.InstrMem8Reg8>) 
+		(av =>
+		 {
+		     return X64instr.InstrMem8Reg8.Testb;
+		 }))}		
+	    }
+	    ;
+
+
+
+	Func<string,Func<int,Func<int,Func<Value,X64instr.InstrMem8Reg8>>>>
+	    UC_arity_error =
+	    message => alen => arity => axx =>
+		{
+			throw new Exception(
+			Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen (
+			    new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string,Microsoft.FSharp.Core.FSharpFunc<int,Microsoft.FSharp.Core.FSharpFunc<int,Microsoft.FSharp.Core.FSharpFunc<Value,string>>>>,Microsoft.FSharp.Core.Unit,string,string>(
+				"parse error X64instr.I_M8sR8s.%s: wrong arity: got %d expected %d (%A)" ))
+			.Invoke (message).Invoke (alen).Invoke (arity).Invoke (axx));
+		}
+	    ;
+		
+
+
+	Func<Func<Value,X64instr.InstrMem8Reg8>,Func<int,Func<int,Func<Value,X64instr.InstrMem8Reg8>>>>
+	    UC_arity_check =
+	    f => alen => arity => axx =>
+	    {
+		return
+		axx.IsString && arity == 0 || axx.Length == arity + 1
+		? f (axx)
+		: UC_arity_error (
+		    (axx.IsString)?String_of_Value(axx):String_of_Value (axx [0])
+			) (alen) (arity + 1) (axx)
+		;
+	    }
+
+	    ;
+
+
+
+	Func<Value,X64instr.InstrMem8Reg8>
+	    UC_check = v => 
+	    {
+		// Same name extraction as in the 64-bit parser. A string input skips indexing, and an
+		// array input must have at least one element.
+		string UC_name = (v.IsString)?String_of_Value(v):String_of_Value (v [0]);
+
+		if (UC_dict.ContainsKey (UC_name))
+		{
+		    var pair = UC_dict [UC_name];
+		    int UC_arity = pair.Item1;
+		    Func<Value, X64instr.InstrMem8Reg8> UC_case_of_Value = pair.Item2;
+
+		    return
+			UC_arity_check (UC_case_of_Value) (v.Length) (UC_arity)
+			(v)
+			;
+		}
+		else
+		{
+		    throw new Exception(
+			Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen (
+			    new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string,Microsoft.FSharp.Core.FSharpFunc<Value,string>>,Microsoft.FSharp.Core.Unit,string,string>(
+				"unknown constructor: JSON.parse error X64instr.I_M8sR8s.%s (%A)"))
+			.Invoke (UC_name).Invoke (v));
+		}
+
+	    }
+	    ;
+		
+		
+
+	return UC_check(x);
+    }
+
+
+
+
+
+
+    // X64instr.Iargs_S_S<ByteMemory,Reg8>
+
+    public static    Func<Value,X64instr.Iargs_S_S<X64instr.ByteMemory,X64instr.Reg8>> Iargs_S_S_2_of_JSON
+	( Func<Value,X64instr.Reg8>  SourceParser
+	, Func<Value,X64instr.ByteMemory>  TargetParser
+	)
+    {
+	// S1 is read by TargetParser, the memory operand, and S2 by SourceParser, the register. The
+	// memory operand goes first in the constructor, matching <ByteMemory, Reg8>. This is the
+	// reverse of the register/memory pair above.
+	return x => new X64instr.Iargs_S_S<X64instr.ByteMemory,X64instr.Reg8>
+	    (
+	     TargetParser (x["S1"])
+	     ,
+	     SourceParser (x["S2"])
+	    );
+    }
+
+
+
+
+
+    // X64instr.InstrMem16Reg16
+
+    public static    X64instr.InstrMem16Reg16 I_M16sR16s_UC_7_of_JSON (Value x)
+    {
+
+	// The input is ignored. Only I_M16sR16s_of_JSON checks the name and length.
+	return X64instr.InstrMem16Reg16.CompareWords;
+	
+    }
+
+
+
+    // X64instr.InstrMem16Reg16
+
+    public static    X64instr.InstrMem16Reg16 I_M16sR16s_UC_8_of_JSON (Value x)
+    {
+
+	return X64instr.InstrMem16Reg16.Testw;
+	
+    }
+
+    
+    // X64instr.InstrMem16Reg16
+
+    public static    X64instr.InstrMem16Reg16 I_M16sR16s_of_JSON (Value x)
+    {
+	
+        var UC_dict =
+	    new Dictionary<String,Tuple<int,Func<Value,X64instr.InstrMem16Reg16>>>()
+	    {
+		{"Cmpw", Tuple.Create (2, (Func<Value,X64instr.InstrMem16Reg16>) 
+		(av =>
+		 {
+		     // The JSON name "Cmpw" maps to the member CompareWords.
+		     return X64instr.InstrMem16Reg16.CompareWords;
+		 }))}		
+	    ,
+		
+		{"Testw", Tuple.Create (2, (Func<Value,X64instr.InstrMem16Reg16>) 
+		(av =>
+		 {
+		     return X64instr.InstrMem16Reg16.Testw;
+		 }))}		
+	    }
+	    ;
+
+
+
+	Func<string,Func<int,Func<int,Func<Value,X64instr.InstrMem16Reg16>>>>
+	    UC_arity_error =
+	    message => alen => arity => axx =>
+		{
+			throw new Exception(
+			Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen (
+			    new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string,Microsoft.FSharp.Core.FSharpFunc<int,Microsoft.FSharp.Core.FSharpFunc<int,Microsoft.FSharp.Core.FSharpFunc<Value,string>>>>,Microsoft.FSharp.Core.Unit,string,string>(
+				"parse error X64instr.I_M16sR16s.%s: wrong arity: got %d expected %d (%A)" ))
+			.Invoke (message).Invoke (alen).Invoke (arity).Invoke (axx));
+		}
+	    ;
+		
+
+
+	Func<Func<Value,X64instr.InstrMem16Reg16>,Func<int,Func<int,Func<Value,X64instr.InstrMem16Reg16>>>>
+	    UC_arity_check =
+	    f => alen => arity => axx =>
+	    {
+		// Same rule as the other widths: an array needs the declared arity plus one element for
+		// the name.
+		return
+		axx.IsString && arity == 0 || axx.Length == arity + 1
+		? f (axx)
+		: UC_arity_error (
+		    (axx.IsString)?String_of_Value(axx):String_of_Value (axx [0])
+			) (alen) (arity + 1) (axx)
+		;
+	    }
+
+	    ;
+
+
+
+	Func<Value,X64instr.InstrMem16Reg16>
+	    UC_check = v => 
+	    {
+		string UC_name = (v.IsString)?String_of_Value(v):String_of_Value (v [0]);
+
+		if (UC_dict.ContainsKey (UC_name))
+		{
+		    var pair = UC_dict [UC_name];
+		    int UC_arity = pair.Item1;
+		    Func<Value, X64instr.InstrMem16Reg16> UC_case_of_Value = pair.Item2;
+
+		    return
+			UC_arity_check (UC_case_of_Value) (v.Length) (UC_arity)
+			(v)
+			;
+		}
+		else
+		{
+		    throw new Exception(
+			Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen (
+			    new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string,Microsoft.FSharp.Core.FSharpFunc<Value,string>>,Microsoft.FSharp.Core.Unit,string,string>(
+				"unknown constructor: JSON.parse error X64instr.I_M16sR16s.%s (%A)"))
+			.Invoke (UC_name).Invoke (v));
+		}
+
+	    }
+	    ;
+		
+		
+
+	return UC_check(x);
+    }
+
+
+
+
+
+
+    // X64instr.Iargs_S_S<Mem16,Reg16>
+
+    public static    Func<Value,X64instr.Iargs_S_S<X64instr.Mem16,X64instr.Reg16>> Iargs_S_S_3_of_JSON
+	( Func<Value,X64instr.Reg16>  SourceParser
+	, Func<Value,X64instr.Mem16>  TargetParser
+	)
+    {
+	// S1 is the memory operand and S2 the register, passed in the order <Mem16, Reg16>. The
+	// parameter order of this method is the reverse of that.
+	return x => new X64instr.Iargs_S_S<X64instr.Mem16,X64instr.Reg16>
+	    (
+	     TargetParser (x["S1"])
+	     ,
+	     SourceParser (x["S2"])
+	    );
+    }
+
+
+
+
+
+    // X64instr.InstrMem32Reg32
+
+    public static    X64instr.InstrMem32Reg32 I_M32sR32s_UC_9_of_JSON (Value x)
+    {
+
+	// The input is ignored. Only I_M32sR32s_of_JSON checks the name and length.
+	return X64instr.InstrMem32Reg32.CompareDwords;
+	
+    }
+
+
+
+    // X64instr.InstrMem32Reg32
+
+    public static    X64instr.InstrMem32Reg32 I_M32sR32s_UC_10_of_JSON (Value x)
+    {
+
+	return X64instr.InstrMem32Reg32.Testl;
+	
+    }
+
+    
+    // X64instr.InstrMem32Reg32
+
+    public static    X64instr.InstrMem32Reg32 I_M32sR32s_of_JSON (Value x)
+    {
+	
+        var UC_dict =
+	    new Dictionary<String,Tuple<int,Func<Value,X64instr.InstrMem32Reg32>>>()
+	    {
+		{"Cmpl", Tuple.Create (2, (Func<Value,X64instr.InstrMem32Reg32>) 
+		(av =>
+		 {
+		     // The JSON name "Cmpl" maps to the member CompareDwords.
+		     return X64instr.InstrMem32Reg32.CompareDwords;
+		 }))}		
+	    ,
+		
+		{"Testl", Tuple.Create (2, (Func<Value,X64instr.InstrMem32Reg32>) 
+		(av =>
+		 {
+		     return X64instr.InstrMem32Reg32.Testl;
+		 }))}		
+	    }
+	    ;
+
+
+
+	Func<string,Func<int,Func<int,Func<Value,X64instr.InstrMem32Reg32>>>>
+	    UC_arity_error =
+	    message => alen => arity => axx =>
+		{
+			throw new Exception(
+			Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen (
+			    new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string,Microsoft.FSharp.Core.FSharpFunc<int,Microsoft.FSharp.Core.FSharpFunc<int,Microsoft.FSharp.Core.FSharpFunc<Value,string>>>>,Microsoft.FSharp.Core.Unit,string,string>(
+				"parse error X64instr.I_M32sR32s.%s: wrong arity: got %d expected %d (%A)" ))
+			.Invoke (message).Invoke (alen).Invoke (arity).Invoke (axx));
+		}
+	    ;
+		
+
+
+	Func<Func<Value,X64instr.InstrMem32Reg32>,Func<int,Func<int,Func<Value,X64instr.InstrMem32Reg32>>>>
+	    UC_arity_check =
+	    f => alen => arity => axx =>
+	    {
+		return
+		axx.IsString && arity == 0 || axx.Length == arity + 1
+		? f (axx)
+		: UC_arity_error (
+		    (axx.IsString)?String_of_Value(axx):String_of_Value (axx [0])
+			) (alen) (arity + 1) (axx)
+		;
+	    }
+
+	    ;
+
+
+
+	Func<Value,X64instr.InstrMem32Reg32>
+	    UC_check = v => 
+	    {
+		// A string input skips indexing. An array input must have at least one element for the
+		// name.
+		string UC_name = (v.IsString)?String_of_Value(v):String_of_Value (v [0]);
+
+		if (UC_dict.ContainsKey (UC_name))
+		{
+		    var pair = UC_dict [UC_name];
+		    int UC_arity = pair.Item1;
+		    Func<Value, X64instr.InstrMem32Reg32> UC_case_of_Value = pair.Item2;
+
+		    return
+			UC_arity_check (UC_case_of_Value) (v.Length) (UC_arity)
+			(v)
+			;
+		}
+		else
+		{
+		    throw new Exception(
+			Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen (
+			    new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string,Microsoft.FSharp.Core.FSharpFunc<Value,string>>,Microsoft.FSharp.Core.Unit,string,string>(
+				"unknown constructor: JSON.parse error X64instr.I_M32sR32s.%s (%A)"))
+			.Invoke (UC_name).Invoke (v));
+		}
+
+	    }
+	    ;
+		
+		
+
+	return UC_check(x);
+    }
+
+}

@@ -1,0 +1,822 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using Microsoft.FSharp.Core;
+
+using JSON = DataFormats.JSON;
+
+using X64instr;
+
+using Instr = X64instr.Instr;
+
+public static partial class AstIO {
+
+  internal partial class M32sYdReader : FSharpFunc<JSON.Value, Instr> {
+
+    internal M32sYdReader(
+      FSharpFunc<JSON.Value, I_M32sYd> M32sYdShape,
+      FSharpFunc<JSON.Value, Iargs_S_D<MemOperand32, DestOperand>> ArgsParser
+    ) {
+      this.M32sYdShape = M32sYdShape;
+      this.ArgsParser = ArgsParser;
+    }
+
+    public override Instr Invoke(JSON.Value x) {
+      // x[1] is read before x[2], so an opcode error is reported before an operand error.
+      return Instr.NewM32sYd(M32sYdShape.Invoke(x[1]), ArgsParser.Invoke(x[2]));
+    }
+
+  }
+
+  [Serializable]
+  internal class ParseM64sYd : FSharpFunc<JSON.Value, Instr> {
+
+    public FSharpFunc<JSON.Value, I_M64sYd> OpParser;
+    public FSharpFunc<JSON.Value, Iargs_S_D<Mem64, DestOperand>> ArgsParser;
+
+    internal ParseM64sYd(
+      FSharpFunc<JSON.Value, I_M64sYd> OpParser,
+      FSharpFunc<JSON.Value, Iargs_S_D<Mem64, DestOperand>> ArgsParser
+    ) {
+      this.OpParser = OpParser;
+      this.ArgsParser = ArgsParser;
+    }
+
+    public override Instr Invoke(JSON.Value x) {
+      return Instr.NewM64sYd(OpParser.Invoke(x[1]), ArgsParser.Invoke(x[2]));
+    }
+
+  }
+
+  [Serializable]
+  internal class ParseM128sYd : FSharpFunc<JSON.Value, Instr> {
+
+    public FSharpFunc<JSON.Value, IOp128Instr> OpParser;
+    public FSharpFunc<JSON.Value, Iargs_S_D<Mem128Operand, DestOperand>> ArgsParser;
+
+    internal ParseM128sYd(
+      FSharpFunc<JSON.Value, IOp128Instr> OpParser,
+      FSharpFunc<JSON.Value, Iargs_S_D<Mem128Operand, DestOperand>> ArgsParser
+    ) {
+      this.OpParser = OpParser;
+      this.ArgsParser = ArgsParser;
+    }
+
+    public override Instr Invoke(JSON.Value x) {
+      return Instr.NewM128sYd(OpParser.Invoke(x[1]), ArgsParser.Invoke(x[2]));
+    }
+
+  }
+
+  [Serializable]
+  internal class ParseM256sYd : FSharpFunc<JSON.Value, Instr> {
+
+    public FSharpFunc<JSON.Value, IOp256Instr> OpParser;
+    public FSharpFunc<JSON.Value, Iargs_S_D<Operand256, DestOperand>> ArgsParser;
+
+    internal ParseM256sYd(
+      FSharpFunc<JSON.Value, IOp256Instr> OpParser,
+      FSharpFunc<JSON.Value, Iargs_S_D<Operand256, DestOperand>> ArgsParser
+    ) {
+      this.OpParser = OpParser;
+      this.ArgsParser = ArgsParser;
+    }
+
+    public override Instr Invoke(JSON.Value x) {
+      return Instr.NewM256sYd(OpParser.Invoke(x[1]), ArgsParser.Invoke(x[2]));
+    }
+
+  }
+
+  [Serializable]
+  internal class ParseYsM128d : FSharpFunc<JSON.Value, Instr> {
+
+    public FSharpFunc<JSON.Value, Instr128d> OpParser;
+    public FSharpFunc<JSON.Value, Iargs_S_D<DestOperand, Mem128Operand>> ArgsParser;
+
+    internal ParseYsM128d(
+      FSharpFunc<JSON.Value, Instr128d> OpParser,
+      FSharpFunc<JSON.Value, Iargs_S_D<DestOperand, Mem128Operand>> ArgsParser
+    ) {
+      this.OpParser = OpParser;
+      this.ArgsParser = ArgsParser;
+    }
+
+    public override Instr Invoke(JSON.Value x) {
+      return Instr.NewYsM128d(OpParser.Invoke(x[1]), ArgsParser.Invoke(x[2]));
+    }
+
+  }
+
+  [Serializable]
+  internal class ParseYsM256d : FSharpFunc<JSON.Value, Instr> {
+
+    public FSharpFunc<JSON.Value, Instr256d> OpParser;
+    public FSharpFunc<JSON.Value, Iargs_S_D<DestOperand, Operand256>> ArgsParser;
+
+    internal ParseYsM256d(
+      FSharpFunc<JSON.Value, Instr256d> OpParser,
+      FSharpFunc<JSON.Value, Iargs_S_D<DestOperand, Operand256>> ArgsParser
+    ) {
+      this.OpParser = OpParser;
+      this.ArgsParser = ArgsParser;
+    }
+
+    public override Instr Invoke(JSON.Value x) {
+      return Instr.NewYsM256d(OpParser.Invoke(x[1]), ArgsParser.Invoke(x[2]));
+    }
+
+  }
+
+  /// <summary>
+  /// Three-register form: element 2 holds a source, source, destination triple. The array still has
+  /// length 3, because all the operands sit in that single element.
+  /// </summary>
+  [Serializable]
+  internal class ParseYsYsYd : FSharpFunc<JSON.Value, Instr> {
+
+    public FSharpFunc<JSON.Value, AvxXmmOpcode> OpParser;
+    public FSharpFunc<JSON.Value, Iargs_S_S_D<DestOperand, DestOperand, DestOperand>> ArgsParser;
+
+    internal ParseYsYsYd(
+      FSharpFunc<JSON.Value, AvxXmmOpcode> OpParser,
+      FSharpFunc<JSON.Value, Iargs_S_S_D<DestOperand, DestOperand, DestOperand>> ArgsParser
+    ) {
+      this.OpParser = OpParser;
+      this.ArgsParser = ArgsParser;
+    }
+
+    public override Instr Invoke(JSON.Value x) {
+      return Instr.NewYsYsYd(OpParser.Invoke(x[1]), ArgsParser.Invoke(x[2]));
+    }
+
+  }
+
+  [Serializable]
+  internal class ParseM256sYsYd : FSharpFunc<JSON.Value, Instr> {
+
+    public FSharpFunc<JSON.Value, AvxYmmOpcode> OpParser;
+    public FSharpFunc<JSON.Value, Iargs_S_S_D<Operand256, DestOperand, DestOperand>> ArgsParser;
+
+    internal ParseM256sYsYd(
+      FSharpFunc<JSON.Value, AvxYmmOpcode> OpParser,
+      FSharpFunc<JSON.Value, Iargs_S_S_D<Operand256, DestOperand, DestOperand>> ArgsParser
+    ) {
+      this.OpParser = OpParser;
+      this.ArgsParser = ArgsParser;
+    }
+
+    public override Instr Invoke(JSON.Value x) {
+      return Instr.NewM256sYsYd(OpParser.Invoke(x[1]), ArgsParser.Invoke(x[2]));
+    }
+
+  }
+
+  [Serializable]
+  internal class ParseXsYsYd : FSharpFunc<JSON.Value, Instr> {
+
+    public FSharpFunc<JSON.Value, InsertF128Instr> OpParser;
+    public FSharpFunc<JSON.Value, Iargs_S_S_D<Operand2, Operand2, DestOperand>> ArgsParser;
+
+    internal ParseXsYsYd(
+      FSharpFunc<JSON.Value, InsertF128Instr> OpParser,
+      FSharpFunc<JSON.Value, Iargs_S_S_D<Operand2, Operand2, DestOperand>> ArgsParser
+    ) {
+      this.OpParser = OpParser;
+      this.ArgsParser = ArgsParser;
+    }
+
+    public override Instr Invoke(JSON.Value x) {
+      return Instr.NewXsYsYd(OpParser.Invoke(x[1]), ArgsParser.Invoke(x[2]));
+    }
+
+  }
+
+  [Serializable]
+  internal class ParseYsXd : FSharpFunc<JSON.Value, Instr> {
+
+    public FSharpFunc<JSON.Value, ExtractF128Instr> OpParser;
+    public FSharpFunc<JSON.Value, Iargs_S_D<DestOperand, Operand2>> ArgsParser;
+
+    internal ParseYsXd(
+      FSharpFunc<JSON.Value, ExtractF128Instr> OpParser,
+      FSharpFunc<JSON.Value, Iargs_S_D<DestOperand, Operand2>> ArgsParser
+    ) {
+      this.OpParser = OpParser;
+      this.ArgsParser = ArgsParser;
+    }
+
+    public override Instr Invoke(JSON.Value x) {
+      return Instr.NewYsXd(OpParser.Invoke(x[1]), ArgsParser.Invoke(x[2]));
+    }
+
+  }
+
+  [Serializable]
+  internal class ParseYsR32d : FSharpFunc<JSON.Value, Instr> {
+
+    public FSharpFunc<JSON.Value, YsR32dInstr> OpParser;
+    public FSharpFunc<JSON.Value, Iargs_S_D<DestOperand, Reg32>> ArgsParser;
+
+    internal ParseYsR32d(
+      FSharpFunc<JSON.Value, YsR32dInstr> OpParser,
+      FSharpFunc<JSON.Value, Iargs_S_D<DestOperand, Reg32>> ArgsParser
+    ) {
+      this.OpParser = OpParser;
+      this.ArgsParser = ArgsParser;
+    }
+
+    public override Instr Invoke(JSON.Value x) {
+      return Instr.NewYsR32d(OpParser.Invoke(x[1]), ArgsParser.Invoke(x[2]));
+    }
+
+  }
+
+  [Serializable]
+  internal class ParseYsR64d : FSharpFunc<JSON.Value, Instr> {
+
+    public FSharpFunc<JSON.Value, Instruction> OpParser;
+    public FSharpFunc<JSON.Value, Iargs_S_D<DestOperand, Reg64>> ArgsParser;
+
+    internal ParseYsR64d(
+      FSharpFunc<JSON.Value, Instruction> OpParser,
+      FSharpFunc<JSON.Value, Iargs_S_D<DestOperand, Reg64>> ArgsParser
+    ) {
+      this.OpParser = OpParser;
+      this.ArgsParser = ArgsParser;
+    }
+
+    public override Instr Invoke(JSON.Value x) {
+      return Instr.NewYsR64d(OpParser.Invoke(x[1]), ArgsParser.Invoke(x[2]));
+    }
+
+  }
+
+  /// <summary>
+  /// Continuation for the arity error format. It receives the finished message and always throws,
+  /// so the Instr return type is never produced.
+  /// </summary>
+  [Serializable]
+  internal class ArityErrorThrower3 : FSharpFunc<string, Instr> {
+
+    internal ArityErrorThrower3() {
+    }
+
+    public override Instr Invoke(string message) {
+      throw new Exception(message);
+    }
+
+  }
+
+  /// <summary>
+  /// The next four classes are layers of curried wrappers around the error format: string, then
+  /// int, then int, then JSON value. Each layer applies one argument and wraps the partial result
+  /// in the next layer.
+  /// </summary>
+  [Serializable]
+  internal class ValueFuncWrapper2 : FSharpFunc<JSON.Value, Instr> {
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    public FSharpFunc<JSON.Value, Instr> Inner;
+
+    internal ValueFuncWrapper2(FSharpFunc<JSON.Value, Instr> Inner) {
+      this.Inner = Inner;
+    }
+
+    public override Instr Invoke(JSON.Value arg40) {
+      return Inner.Invoke(arg40);
+    }
+
+  }
+
+  [Serializable]
+  internal class IntArgWrapper3 : FSharpFunc<int, FSharpFunc<JSON.Value, Instr>> {
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    public FSharpFunc<int, FSharpFunc<JSON.Value, Instr>> Inner;
+
+    internal IntArgWrapper3(FSharpFunc<int, FSharpFunc<JSON.Value, Instr>> Inner) {
+      this.Inner = Inner;
+    }
+
+    /// <summary>
+    /// Applies the expected-count argument, then wraps the rest so that the JSON value is applied
+    /// last.
+    /// </summary>
+    public override FSharpFunc<JSON.Value, Instr> Invoke(int arg30) {
+      FSharpFunc<JSON.Value, Instr> arg31 = Inner.Invoke(arg30);
+
+      return new ValueFuncWrapper2(arg31);
+    }
+
+  }
+
+  [Serializable]
+  internal class IntPairArgWrapper : FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, Instr>>> {
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    public FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, Instr>>> Inner;
+
+    internal IntPairArgWrapper(FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, Instr>>> Inner) {
+      this.Inner = Inner;
+    }
+
+    /// <summary>
+    /// Applies the actual-length argument and passes the remaining function to the next layer.
+    /// </summary>
+    public override FSharpFunc<int, FSharpFunc<JSON.Value, Instr>> Invoke(int arg20) {
+      FSharpFunc<int, FSharpFunc<JSON.Value, Instr>> arg21 = Inner.Invoke(arg20);
+
+      return new IntArgWrapper3(arg21);
+    }
+
+  }
+
+  [Serializable]
+  internal class StringArgWrapper3 : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, Instr>>>> {
+
+    [DebuggerBrowsable(DebuggerBrowsableState.Never)]
+    public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, Instr>>>> Inner;
+
+    internal StringArgWrapper3(
+      FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, Instr>>>> Inner
+    ) {
+      this.Inner = Inner;
+    }
+
+    /// <summary>
+    /// Applies the case name first, matching %s, the first placeholder in the format.
+    /// </summary>
+    public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, Instr>>> Invoke(string arg10)
+    {
+      FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, Instr>>> arg11 = Inner.Invoke(arg10);
+
+      return new IntPairArgWrapper(arg11);
+    }
+
+  }
+
+  /// <summary>
+  /// Top-level instruction reader. It maps a case name to its operand count and the parser for that
+  /// case, checks the count, and only then hands over the whole JSON value, name included.
+  /// </summary>
+  [Serializable]
+  internal class DispatchParser : FSharpFunc<JSON.Value, Instr> {
+
+    /// <summary>
+    /// Each entry is (operand count, case parser). Case parsers read operands from index 1 onward,
+    /// so they depend on the length check done in Invoke.
+    /// </summary>
+    public Dictionary<string, Tuple<int, FSharpFunc<JSON.Value, Instr>>> UnionCaseTable;
+
+    internal DispatchParser(Dictionary<string, Tuple<int, FSharpFunc<JSON.Value, Instr>>> UnionCaseTable) {
+      this.UnionCaseTable = UnionCaseTable;
+    }
+
+    public override Instr Invoke(JSON.Value x) {
+      // A bare JSON string is a case with no operands; otherwise the case name is element 0 of an
+      // array and the operands follow it.
+      JSON.Value v = x.IsString ? x : x[0];
+      string name = JSON.String_of_Value(v);
+      // An unknown case name is not caught here; the dictionary indexer throws
+      // KeyNotFoundException instead of the arity message below.
+      Tuple<int, FSharpFunc<JSON.Value, Instr>> tuple = UnionCaseTable[name];
+      int nops = tuple.Item1;
+      FSharpFunc<JSON.Value, Instr> args = tuple.Item2;
+
+      // Arity rule: an array must hold exactly the name plus nops operands, so its length must be
+      // nops + 1. A bare string is accepted only for a case registered with nops == 0, so a
+      // zero-operand case may also appear as a one-element array.
+      if ((x.IsString && nops == 0) || x.Length == nops + 1) {
+        return args.Invoke(x);
+      }
+      else {
+        const string err =
+          "parse error X64instr.Instr.%s: wrong arity: got %d expected %d (%A)";
+
+        // The F# format is built so that %s, %d, %d and %A are filled in one at a time through
+        // curried calls, and the finished string goes to ArityErrorThrower3, which throws. No
+        // Instr value is ever returned from this branch.
+        FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, Instr>>>> format =
+          PrintfModule.PrintFormatToStringThen(
+            new ArityErrorThrower3(),
+            new PrintfFormat<
+                  FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, Instr>>>>,
+                  Unit, string, Instr,
+                  Tuple<string, int, int, JSON.Value>>(err)
+          );
+
+        // Arguments match the format in order: case name, actual length, expected length (nops +
+        // 1), then the whole JSON value for %A. For example, a two-operand case given as ["X", a]
+        // reports "got 2 expected 3".
+        return FSharpFunc<string, int>.InvokeFast(
+          new StringArgWrapper3(format), name, x.Length, nops + 1, x);
+      }
+    }
+
+  }
+
+  /// <summary>
+  /// Parsers for operandless instructions ignore their input. Their case in the dispatch table has
+  /// a count of 0, so a bare string name is accepted for them.
+  /// </summary>
+  [Serializable]
+  internal class CltdParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+
+    internal CltdParser() {
+    }
+
+    public override NoOperandInstr Invoke(JSON.Value x) {
+      return NoOperandInstr.Cltd;
+    }
+
+  }
+
+  [Serializable]
+  internal class CltqParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+
+    internal CltqParser() {
+    }
+
+    public override NoOperandInstr Invoke(JSON.Value x) {
+      return NoOperandInstr.Cltq;
+    }
+
+  }
+
+  [Serializable]
+  internal class CbwParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+
+    internal CbwParser() {
+    }
+
+    public override NoOperandInstr Invoke(JSON.Value x) {
+      return NoOperandInstr.Cbw;
+    }
+
+  }
+
+  [Serializable]
+  internal class CmpslParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+
+    internal CmpslParser() {
+    }
+
+    public override NoOperandInstr Invoke(JSON.Value x) {
+      return NoOperandInstr.Cmpsl;
+    }
+
+  }
+
+  [Serializable]
+  internal class CmpsbParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+
+    internal CmpsbParser() {
+    }
+
+    public override NoOperandInstr Invoke(JSON.Value x) {
+      return NoOperandInstr.Cmpsb;
+    }
+
+  }
+
+  [Serializable]
+  internal class CmpsqParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+
+    internal CmpsqParser() {
+    }
+
+    public override NoOperandInstr Invoke(JSON.Value x) {
+      return NoOperandInstr.Cmpsq;
+    }
+
+  }
+
+  [Serializable]
+  internal class CmpswParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+
+    internal CmpswParser() {
+    }
+
+    public override NoOperandInstr Invoke(JSON.Value x) {
+      return NoOperandInstr.Cmpsw;
+    }
+
+  }
+
+  [Serializable]
+  internal class ClcParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+
+    internal ClcParser() {
+    }
+
+    public override NoOperandInstr Invoke(JSON.Value x) {
+      return NoOperandInstr.Clc;
+    }
+
+  }
+
+  [Serializable]
+  internal class CldParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+
+    internal CldParser() {
+    }
+
+    public override NoOperandInstr Invoke(JSON.Value x) {
+      return NoOperandInstr.Cld;
+    }
+
+  }
+
+  [Serializable]
+  internal class CliParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+
+    internal CliParser() {
+    }
+
+    public override NoOperandInstr Invoke(JSON.Value x) {
+      return NoOperandInstr.Cli;
+    }
+
+  }
+
+  [Serializable]
+  internal class CmcParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+
+    internal CmcParser() {
+    }
+
+    public override NoOperandInstr Invoke(JSON.Value x) {
+      return NoOperandInstr.Cmc;
+    }
+
+  }
+
+  [Serializable]
+  internal class CpuidParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+
+    internal CpuidParser() {
+    }
+
+    public override NoOperandInstr Invoke(JSON.Value x) {
+      return NoOperandInstr.Cpuid;
+    }
+
+  }
+
+  [Serializable]
+  internal class CqtoParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+
+    internal CqtoParser() {
+    }
+
+    public override NoOperandInstr Invoke(JSON.Value x) {
+      return NoOperandInstr.Cqto;
+    }
+
+  }
+
+  [Serializable]
+  internal class CwtdParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+
+    internal CwtdParser() {
+    }
+
+    public override NoOperandInstr Invoke(JSON.Value x) {
+      return NoOperandInstr.Cwtd;
+    }
+
+  }
+
+  [Serializable]
+  internal class CwtlParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+
+    internal CwtlParser() {
+    }
+
+    public override NoOperandInstr Invoke(JSON.Value x) {
+      return NoOperandInstr.Cwtl;
+    }
+
+  }
+
+  /// <summary>
+  /// Unlike its neighbours, this case carries two literal operands, read from x[1] and x[2]. Its
+  /// dispatch entry must therefore register a count of 2, and the array must have length 3.
+  /// </summary>
+  [Serializable]
+  internal class EnterqParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+
+    public FSharpFunc<JSON.Value, Literal2> LitParser;
+
+    internal EnterqParser(FSharpFunc<JSON.Value, Literal2> LitParser) {
+      this.LitParser = LitParser;
+    }
+
+    public override NoOperandInstr Invoke(JSON.Value x) {
+      // The first literal is read before the second, so if both are malformed, the error from x[1]
+      // is the one that surfaces.
+      return NoOperandInstr.NewEnterq(LitParser.Invoke(x[1]), LitParser.Invoke(x[2]));
+    }
+
+  }
+
+  /// <summary>
+  /// Carries one literal operand at x[1], so its dispatch count must be 1 and the array must have
+  /// length 2.
+  /// </summary>
+  [Serializable]
+  internal class IntParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+
+    public FSharpFunc<JSON.Value, Literal2> LitParser;
+
+    internal IntParser(FSharpFunc<JSON.Value, Literal2> LitParser) {
+      this.LitParser = LitParser;
+    }
+
+    public override NoOperandInstr Invoke(JSON.Value x) {
+      return NoOperandInstr.NewInt(LitParser.Invoke(x[1]));
+    }
+
+  }
+
+  [Serializable]
+  internal class Int3Parser : FSharpFunc<JSON.Value, NoOperandInstr> {
+
+    internal Int3Parser() {
+    }
+
+    public override NoOperandInstr Invoke(JSON.Value x) {
+      return NoOperandInstr.Int3;
+    }
+
+  }
+
+  [Serializable]
+  internal class LeaveqParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+
+    internal LeaveqParser() {
+    }
+
+    public override NoOperandInstr Invoke(JSON.Value x) {
+      return NoOperandInstr.Leaveq;
+    }
+
+  }
+
+  [Serializable]
+  internal class LfenceParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+
+    internal LfenceParser() {
+    }
+
+    public override NoOperandInstr Invoke(JSON.Value x) {
+      return NoOperandInstr.Lfence;
+    }
+
+  }
+
+  [Serializable]
+  internal class LockParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+
+    internal LockParser() {
+    }
+
+    public override NoOperandInstr Invoke(JSON.Value x) {
+      return NoOperandInstr.Lock;
+    }
+
+  }
+
+  [Serializable]
+  internal class LodslParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+
+    internal LodslParser() {
+    }
+
+    public override NoOperandInstr Invoke(JSON.Value x) {
+      return NoOperandInstr.Lodsl;
+    }
+
+  }
+
+  [Serializable]
+  internal class LodsbParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+
+    internal LodsbParser() {
+    }
+
+    public override NoOperandInstr Invoke(JSON.Value x) {
+      return NoOperandInstr.Lodsb;
+    }
+
+  }
+
+  [Serializable]
+  internal class LodsqParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+
+    internal LodsqParser() {
+    }
+
+    public override NoOperandInstr Invoke(JSON.Value x) {
+      return NoOperandInstr.Lodsq;
+    }
+
+  }
+
+  [Serializable]
+  internal class LodswParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+
+    internal LodswParser() {
+    }
+
+    public override NoOperandInstr Invoke(JSON.Value x) {
+      return NoOperandInstr.Lodsw;
+    }
+
+  }
+
+  [Serializable]
+  internal class MfenceParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+
+    internal MfenceParser() {
+    }
+
+    public override NoOperandInstr Invoke(JSON.Value x) {
+      return NoOperandInstr.Mfence;
+    }
+
+  }
+
+  [Serializable]
+  internal class MovslParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+
+    internal MovslParser() {
+    }
+
+    public override NoOperandInstr Invoke(JSON.Value x) {
+      return NoOperandInstr.Movsl;
+    }
+
+  }
+
+  [Serializable]
+  internal class MovsbParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+
+    internal MovsbParser() {
+    }
+
+    public override NoOperandInstr Invoke(JSON.Value x) {
+      return NoOperandInstr.Movsb;
+    }
+
+  }
+
+  [Serializable]
+  internal class MovsqParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+
+    internal MovsqParser() {
+    }
+
+    public override NoOperandInstr Invoke(JSON.Value x) {
+      return NoOperandInstr.Movsq;
+    }
+
+  }
+
+  [Serializable]
+  internal class MovswParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+
+    internal MovswParser() {
+    }
+
+    public override NoOperandInstr Invoke(JSON.Value x) {
+      return NoOperandInstr.Movsw;
+    }
+
+  }
+
+  [Serializable]
+  internal class NopParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+
+    internal NopParser() {
+    }
+
+    public override NoOperandInstr Invoke(JSON.Value x) {
+      return NoOperandInstr.Nop;
+    }
+
+  }
+
+  [Serializable]
+  internal class PauseParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+
+    internal PauseParser() {
+    }
+
+    public override NoOperandInstr Invoke(JSON.Value x) {
+      return NoOperandInstr.Pause;
+    }
+
+  }
+}

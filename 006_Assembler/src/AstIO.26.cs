@@ -1,0 +1,496 @@
+using System;
+using System.Collections.Generic;
+using Microsoft.FSharp.Core;
+
+static public partial class AstIO {
+  /// <summary>
+  /// Converters for arity-0 branch instructions ignore their JSON argument and return a fixed case.
+  /// The arity check has already validated the shape before they run.
+  /// </summary>
+  [Serializable]
+  internal class JngConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> {
+    internal JngConverter() {}
+    public override X64instr.BranchInstr Invoke(DataFormats.JSON.Value x) {
+      return X64instr.BranchInstr.Jng;
+    }
+  }
+  [Serializable]
+  internal class JnlConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> {
+    internal JnlConverter() {}
+    public override X64instr.BranchInstr Invoke(DataFormats.JSON.Value x) {
+      return X64instr.BranchInstr.Jnl;
+    }
+  }
+  [Serializable]
+  internal class JnoConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> {
+    internal JnoConverter() {}
+    public override X64instr.BranchInstr Invoke(DataFormats.JSON.Value x) {
+      return X64instr.BranchInstr.Jno;
+    }
+  }
+  [Serializable]
+  internal class JnpConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> {
+    internal JnpConverter() {}
+    public override X64instr.BranchInstr Invoke(DataFormats.JSON.Value x) {
+      return X64instr.BranchInstr.Jnp;
+    }
+  }
+  [Serializable]
+  internal class JnsConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> {
+    internal JnsConverter() {}
+    public override X64instr.BranchInstr Invoke(DataFormats.JSON.Value x) {
+      return X64instr.BranchInstr.Jns;
+    }
+  }
+  [Serializable]
+  internal class JnzConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> {
+    internal JnzConverter() {}
+    public override X64instr.BranchInstr Invoke(DataFormats.JSON.Value x) {
+      return X64instr.BranchInstr.Jnz;
+    }
+  }
+  [Serializable]
+  internal class JoConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> {
+    internal JoConverter() {}
+    public override X64instr.BranchInstr Invoke(DataFormats.JSON.Value x) {
+      return X64instr.BranchInstr.Jo;
+    }
+  }
+  [Serializable]
+  internal class JpConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> {
+    internal JpConverter() {}
+    public override X64instr.BranchInstr Invoke(DataFormats.JSON.Value x) {
+      return X64instr.BranchInstr.Jp;
+    }
+  }
+  [Serializable]
+  internal class JrcxzConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> {
+    internal JrcxzConverter() {}
+    public override X64instr.BranchInstr Invoke(DataFormats.JSON.Value x) {
+      return X64instr.BranchInstr.Jrcxz;
+    }
+  }
+  [Serializable]
+  internal class JsConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> {
+    internal JsConverter() {}
+    public override X64instr.BranchInstr Invoke(DataFormats.JSON.Value x) {
+      return X64instr.BranchInstr.Js;
+    }
+  }
+  [Serializable]
+  internal class JzConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> {
+    internal JzConverter() {}
+    public override X64instr.BranchInstr Invoke(DataFormats.JSON.Value x) {
+      return X64instr.BranchInstr.Jz;
+    }
+  }
+  [Serializable]
+  internal class LoopqConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> {
+    internal LoopqConverter() {}
+    public override X64instr.BranchInstr Invoke(DataFormats.JSON.Value x) {
+      return X64instr.BranchInstr.Loopq;
+    }
+  }
+  [Serializable]
+  internal class LoopeqConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> {
+    internal LoopeqConverter() {}
+    public override X64instr.BranchInstr Invoke(DataFormats.JSON.Value x) {
+      return X64instr.BranchInstr.Loopeq;
+    }
+  }
+  [Serializable]
+  internal class LoopelConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> {
+    internal LoopelConverter() {}
+    public override X64instr.BranchInstr Invoke(DataFormats.JSON.Value x) {
+      return X64instr.BranchInstr.Loopel;
+    }
+  }
+  [Serializable]
+  internal class LooplConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> {
+    internal LooplConverter() {}
+    public override X64instr.BranchInstr Invoke(DataFormats.JSON.Value x) {
+      return X64instr.BranchInstr.Loopl;
+    }
+  }
+  [Serializable]
+  internal class LoopneConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> {
+    internal LoopneConverter() {}
+    public override X64instr.BranchInstr Invoke(DataFormats.JSON.Value x) {
+      return X64instr.BranchInstr.Loopne;
+    }
+  }
+  [Serializable]
+  internal class LoopnelConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> {
+    internal LoopnelConverter() {}
+    public override X64instr.BranchInstr Invoke(DataFormats.JSON.Value x) {
+      return X64instr.BranchInstr.Loopnel;
+    }
+  }
+  /// <summary>
+  /// Continuation for the printf chain. It always throws, so the declared BranchInstr return type
+  /// is never produced.
+  /// </summary>
+  [Serializable]
+  internal class ConditionErrorThrower : FSharpFunc<string,X64instr.BranchInstr> {
+    internal ConditionErrorThrower() {}
+    public override X64instr.BranchInstr Invoke(string message) {
+      throw new System.Exception(message);
+    }
+  }
+  /// <summary>
+  /// Passes the final JSON value to the formatter's last stage. Invoking that stage produces the
+  /// formatted message and throws through the thrower continuation.
+  /// </summary>
+  [Serializable]
+  internal class ForwardingConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> {
+    public FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> Inner;
+    internal ForwardingConverter(FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> inner) {
+      this.Inner = inner;
+    }
+    public override X64instr.BranchInstr Invoke(DataFormats.JSON.Value value) {
+      return this.Inner.Invoke(value);
+    }
+  }
+  /// <summary>
+  /// Wraps each partially applied printf stage so the int argument is consumed and the rest of the
+  /// chain stays typed as a branch-instruction result.
+  /// </summary>
+  [Serializable]
+  internal class IntPartialClosure : FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr>> {
+    public FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr>> Inner;
+    internal IntPartialClosure(FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr>> inner) {
+      this.Inner = inner;
+    }
+    public override FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> Invoke(int expected) {
+      FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> next = this.Inner.Invoke(expected);
+      return new ForwardingConverter(next);
+    }
+  }
+  /// <summary>
+  /// Middle stage of the curried error formatter. It consumes the "got" count and hands the
+  /// remaining stages to IntPartialClosure.
+  /// </summary>
+  [Serializable]
+  internal class IntPairPartialClosure : FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr>>> {
+    public FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr>>> Inner;
+    internal IntPairPartialClosure(FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr>>> inner) {
+      this.Inner = inner;
+    }
+    public override FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr>> Invoke(int got) {
+      FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr>> next = this.Inner.Invoke(got);
+      return new IntPartialClosure(next);
+    }
+  }
+  /// <summary>
+  /// Outer stage of the curried error formatter. It consumes the instruction name, then wraps the
+  /// two int stages.
+  /// </summary>
+  [Serializable]
+  internal class StringPartialClosure : FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr>>>> {
+    public FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr>>>> Inner;
+    internal StringPartialClosure(FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr>>>> inner) {
+      this.Inner = inner;
+    }
+    public override FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr>>> Invoke(string name) {
+      FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr>>> next = this.Inner.Invoke(name);
+      return new IntPairPartialClosure(next);
+    }
+  }
+  [Serializable]
+  internal class ArityCheckedParserC : FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> {
+    public Dictionary<string,System.Tuple<int,FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr>>> CaseTable;
+    internal ArityCheckedParserC(Dictionary<string,System.Tuple<int,FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr>>> caseTable) {
+      this.CaseTable = caseTable;
+    }
+    /// <summary>
+    /// Looks up the name, checks the operand count, then decodes. A bare string is accepted as the
+    /// whole value only for an arity-0 entry; otherwise the value must be an array whose first
+    /// element is the name, so its length must equal arity + 1. Example: an entry with arity 1
+    /// needs a two-element array such as [name, operand].
+    /// </summary>
+    public override X64instr.BranchInstr Invoke(DataFormats.JSON.Value x) {
+      var nameValue = x.IsString ? x : x[0];
+      string name = DataFormats.JSON.String_of_Value(nameValue);
+      // An unknown name throws KeyNotFoundException from the dictionary before any arity check
+      // runs, so the arity error message below never reports unknown names.
+      Tuple<int,FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr>> entry = this.CaseTable[name];
+      int arity = entry.Item1;
+      FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> parser = entry.Item2;
+      // A bare string with a nonzero arity is not treated as nullary. It falls through to the
+      // length comparison on the string value.
+      bool isNullary = x.IsString ? arity == 0 : false;
+      bool arityMatches = isNullary ? true : (x.Length == arity+1);
+      if (arityMatches) {
+        return parser.Invoke(x);
+      }
+      else {
+        // The format string fixes the argument order to name, got count, expected count, then the
+        // value itself. On a mismatch the ConditionErrorThrower continuation turns the formatted
+        // text into a thrown System.Exception, so this branch never returns normally.
+        FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr>>>> formatter = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen(new ConditionErrorThrower(), new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr>>>>,Microsoft.FSharp.Core.Unit,string,X64instr.BranchInstr,System.Tuple<string,int,int,DataFormats.JSON.Value>>("parse error X64instr.I_C.%s: wrong arity: got %d expected %d (%A)"));
+        // Passes x.Length as the count received and arity + 1 as the count expected. Both counts
+        // include the name slot, so an arity-2 entry given [name, a] reports got 2 expected 3.
+        return FSharpFunc<string,int>.InvokeFast(new StringPartialClosure(formatter), name, x.Length, arity+1, x);
+      }
+    }
+  }
+  [Serializable]
+  internal class SourceArgsParser : FSharpFunc<DataFormats.JSON.Value,X64instr.Iargs_S<X64instr.Iexpr>> {
+    public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ExprParser;
+    internal SourceArgsParser(FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> exprParser) {
+      this.ExprParser = exprParser;
+    }
+    public override X64instr.Iargs_S<X64instr.Iexpr> Invoke(DataFormats.JSON.Value x) {
+      // Expects an object with an "S" field; the expression parser decodes that field.
+      return new X64instr.Iargs_S<X64instr.Iexpr>(this.ExprParser.Invoke(x["S"]));
+    }
+  }
+  [Serializable]
+  internal class MovbLiteralParser : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> {
+    public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ExprParser;
+    internal MovbLiteralParser(FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> exprParser) {
+      this.ExprParser = exprParser;
+    }
+    public override X64instr.ByteOpcode Invoke(DataFormats.JSON.Value x) {
+      // Index 0 holds the instruction name, so the operand starts at index 1. The operand must be
+      // an object with a "K" field holding the literal expression.
+      DataFormats.JSON.Value operand = x[1];
+      return X64instr.ByteOpcode.NewMovb(new X64instr.Literal2(this.ExprParser.Invoke(operand["K"])));
+    }
+  }
+  /// <summary>
+  /// The set-on-condition parsers take no operands and ignore their argument, returning a fixed
+  /// opcode.
+  /// </summary>
+  [Serializable]
+  internal class SetabParser : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> {
+    internal SetabParser() {}
+    public override X64instr.ByteOpcode Invoke(DataFormats.JSON.Value x) {
+      return X64instr.ByteOpcode.Setab;
+    }
+  }
+  [Serializable]
+  internal class SetcbParser : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> {
+    internal SetcbParser() {}
+    public override X64instr.ByteOpcode Invoke(DataFormats.JSON.Value x) {
+      return X64instr.ByteOpcode.Setcb;
+    }
+  }
+  [Serializable]
+  internal class SetgbParser : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> {
+    internal SetgbParser() {}
+    public override X64instr.ByteOpcode Invoke(DataFormats.JSON.Value x) {
+      return X64instr.ByteOpcode.Setgb;
+    }
+  }
+  [Serializable]
+  internal class SetlbParser : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> {
+    internal SetlbParser() {}
+    public override X64instr.ByteOpcode Invoke(DataFormats.JSON.Value x) {
+      return X64instr.ByteOpcode.Setlb;
+    }
+  }
+  [Serializable]
+  internal class SetnabParser : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> {
+    internal SetnabParser() {}
+    public override X64instr.ByteOpcode Invoke(DataFormats.JSON.Value x) {
+      return X64instr.ByteOpcode.Setnab;
+    }
+  }
+  [Serializable]
+  internal class SetncbParser : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> {
+    internal SetncbParser() {}
+    public override X64instr.ByteOpcode Invoke(DataFormats.JSON.Value x) {
+      return X64instr.ByteOpcode.Setncb;
+    }
+  }
+  [Serializable]
+  internal class SetngbParser : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> {
+    internal SetngbParser() {}
+    public override X64instr.ByteOpcode Invoke(DataFormats.JSON.Value x) {
+      return X64instr.ByteOpcode.Setngb;
+    }
+  }
+  [Serializable]
+  internal class SetnlbParser : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> {
+    internal SetnlbParser() {}
+    public override X64instr.ByteOpcode Invoke(DataFormats.JSON.Value x) {
+      return X64instr.ByteOpcode.Setnlb;
+    }
+  }
+  [Serializable]
+  internal class SetnpbParser : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> {
+    internal SetnpbParser() {}
+    public override X64instr.ByteOpcode Invoke(DataFormats.JSON.Value x) {
+      return X64instr.ByteOpcode.Setnpb;
+    }
+  }
+  [Serializable]
+  internal class SetpbParser : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> {
+    internal SetpbParser() {}
+    public override X64instr.ByteOpcode Invoke(DataFormats.JSON.Value x) {
+      return X64instr.ByteOpcode.Setpb;
+    }
+  }
+  [Serializable]
+  internal class SetzbParser : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> {
+    internal SetzbParser() {}
+    public override X64instr.ByteOpcode Invoke(DataFormats.JSON.Value x) {
+      return X64instr.ByteOpcode.Setzb;
+    }
+  }
+  [Serializable]
+  internal class SetnzbParser : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> {
+    internal SetnzbParser() {}
+    public override X64instr.ByteOpcode Invoke(DataFormats.JSON.Value x) {
+      return X64instr.ByteOpcode.Setnzb;
+    }
+  }
+  [Serializable]
+  internal class SetnobParser : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> {
+    internal SetnobParser() {}
+    public override X64instr.ByteOpcode Invoke(DataFormats.JSON.Value x) {
+      return X64instr.ByteOpcode.Setnob;
+    }
+  }
+  [Serializable]
+  internal class SetnsbParser : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> {
+    internal SetnsbParser() {}
+    public override X64instr.ByteOpcode Invoke(DataFormats.JSON.Value x) {
+      return X64instr.ByteOpcode.Setnsb;
+    }
+  }
+  [Serializable]
+  internal class SetobParser : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> {
+    internal SetobParser() {}
+    public override X64instr.ByteOpcode Invoke(DataFormats.JSON.Value x) {
+      return X64instr.ByteOpcode.Setob;
+    }
+  }
+  [Serializable]
+  internal class SetsbParser : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> {
+    internal SetsbParser() {}
+    public override X64instr.ByteOpcode Invoke(DataFormats.JSON.Value x) {
+      return X64instr.ByteOpcode.Setsb;
+    }
+  }
+  /// <summary>
+  /// Continuation for the byte-opcode printf chain. It always throws, and nothing is ever returned.
+  /// </summary>
+  [Serializable]
+  internal class ByteErrorThrower2 : FSharpFunc<string,X64instr.ByteOpcode> {
+    internal ByteErrorThrower2() {}
+    public override X64instr.ByteOpcode Invoke(string message) {
+      throw new System.Exception(message);
+    }
+  }
+  [Serializable]
+  internal class ByteForwardingConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> {
+    public FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> Inner;
+    internal ByteForwardingConverter(FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> inner) {
+      this.Inner = inner;
+    }
+    public override X64instr.ByteOpcode Invoke(DataFormats.JSON.Value value) {
+      return this.Inner.Invoke(value);
+    }
+  }
+  [Serializable]
+  internal class ByteIntPartialClosure : FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode>> {
+    public FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode>> Inner;
+    internal ByteIntPartialClosure(FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode>> inner) {
+      this.Inner = inner;
+    }
+    public override FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> Invoke(int expected) {
+      FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> next = this.Inner.Invoke(expected);
+      return new ByteForwardingConverter(next);
+    }
+  }
+  [Serializable]
+  internal class ByteIntPairPartialClosure : FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode>>> {
+    public FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode>>> Inner;
+    internal ByteIntPairPartialClosure(FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode>>> inner) {
+      this.Inner = inner;
+    }
+    public override FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode>> Invoke(int got) {
+      FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode>> next = this.Inner.Invoke(got);
+      return new ByteIntPartialClosure(next);
+    }
+  }
+  [Serializable]
+  internal class ByteStringPartialClosure : FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode>>>> {
+    public FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode>>>> Inner;
+    internal ByteStringPartialClosure(FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode>>>> inner) {
+      this.Inner = inner;
+    }
+    public override FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode>>> Invoke(string name) {
+      FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode>>> next = this.Inner.Invoke(name);
+      return new ByteIntPairPartialClosure(next);
+    }
+  }
+  [Serializable]
+  internal class ByteArityCheckedParser : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> {
+    public Dictionary<string,System.Tuple<int,FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode>>> CaseTable;
+    internal ByteArityCheckedParser(Dictionary<string,System.Tuple<int,FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode>>> caseTable) {
+      this.CaseTable = caseTable;
+    }
+    /// <summary>
+    /// This works the same way as the branch-instruction parser, but with the byte-opcode table. A
+    /// bare string is valid only for an arity-0 entry; otherwise the value's length must be arity +
+    /// 1, with the name at index 0.
+    /// </summary>
+    public override X64instr.ByteOpcode Invoke(DataFormats.JSON.Value x) {
+      var nameValue = x.IsString ? x : x[0];
+      string name = DataFormats.JSON.String_of_Value(nameValue);
+      // A name missing from the table throws KeyNotFoundException here, before any arity check
+      // runs.
+      Tuple<int,FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode>> entry = this.CaseTable[name];
+      int arity = entry.Item1;
+      FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> parser = entry.Item2;
+      bool isNullary = x.IsString ? arity == 0 : false;
+      bool arityMatches = isNullary ? true : (x.Length == arity+1);
+      if (arityMatches) {
+        return parser.Invoke(x);
+      }
+      else {
+        // Same message layout as the branch case, with the I_M8d prefix. ByteErrorThrower2
+        // converts the formatted text into a thrown System.Exception.
+        FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode>>>> formatter = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen(new ByteErrorThrower2(), new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode>>>>,Microsoft.FSharp.Core.Unit,string,X64instr.ByteOpcode,System.Tuple<string,int,int,DataFormats.JSON.Value>>("parse error X64instr.I_M8d.%s: wrong arity: got %d expected %d (%A)"));
+        // The got and expected counts both include the name slot. For example, a Movb-style entry
+        // with arity 1 given just [name] reports got 1 expected 2.
+        return FSharpFunc<string,int>.InvokeFast(new ByteStringPartialClosure(formatter), name, x.Length, arity+1, x);
+      }
+    }
+  }
+  [Serializable]
+  internal class DestArgsParser : FSharpFunc<DataFormats.JSON.Value,X64instr.Iargs_D<X64instr.ByteMemory>> {
+    public FSharpFunc<DataFormats.JSON.Value,X64instr.ByteMemory> DestParser;
+    internal DestArgsParser(FSharpFunc<DataFormats.JSON.Value,X64instr.ByteMemory> destParser) {
+      this.DestParser = destParser;
+    }
+    public override X64instr.Iargs_D<X64instr.ByteMemory> Invoke(DataFormats.JSON.Value x) {
+      // Expects an object with a "D" field holding the byte destination.
+      return new X64instr.Iargs_D<X64instr.ByteMemory>(this.DestParser.Invoke(x["D"]));
+    }
+  }
+  [Serializable]
+  internal class SourceOperandParser : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteMemory> {
+    public FSharpFunc<DataFormats.JSON.Value,X64instr.Operand> OperandParser;
+    internal SourceOperandParser(FSharpFunc<DataFormats.JSON.Value,X64instr.Operand> operandParser) {
+      this.OperandParser = operandParser;
+    }
+    public override X64instr.ByteMemory Invoke(DataFormats.JSON.Value x) {
+      // Index 0 is the case tag, so the payload is read from index 1 and wrapped as the S case.
+      return X64instr.ByteMemory.NewS(this.OperandParser.Invoke(x[1]));
+    }
+  }
+  /// <summary>
+  /// Has the same throwing role as the other throwers, typed for ByteMemory results.
+  /// </summary>
+  [Serializable]
+  internal class OperandErrorThrower : FSharpFunc<string,X64instr.ByteMemory> {
+    internal OperandErrorThrower() {}
+    public override X64instr.ByteMemory Invoke(string message) {
+      throw new System.Exception(message);
+    }
+  }
+}

@@ -1,0 +1,883 @@
+using System;
+
+public static partial class AstIO
+{
+
+    /// <summary>
+    /// Maps one single-precision scalar instruction to JSON. An instruction with no operand becomes
+    /// a bare string holding its mnemonic. An instruction that carries an immediate becomes a
+    /// two-element array: the mnemonic first, then an object whose single key "K" holds the encoded
+    /// immediate. For example, Addss gives "Addss", while Cmpss gives ["Cmpss", {"K": ...}].
+    /// </summary>
+    internal static DataFormats.JSON.Value SingleScalarToJson(X64instr.SingleScalarInstr instr)
+    {
+        // The local only renames the argument; every case reads its tag and casts from this same
+        // value.
+        X64instr.SingleScalarInstr tupledArg = instr;
+        // Each case matches on the union tag and does not test the runtime type. A case that
+        // casts, as Cmpss does, relies on the tag and the subtype agreeing; if they disagreed, the
+        // cast would throw InvalidCastException.
+        switch (tupledArg.Tag)
+        {
+            case (int)X64instr.SingleScalarInstr.Tags.Cvtsi2sdl:
+                {
+                    return DataFormats.JSON.Value.String("Cvtsi2sdl");
+                }
+            case (int)X64instr.SingleScalarInstr.Tags.Cvtss2sd:
+                {
+                    return DataFormats.JSON.Value.String("Cvtss2sd");
+                }
+            case (int)X64instr.SingleScalarInstr.Tags.Cvtsi2ssl:
+                {
+                    return DataFormats.JSON.Value.String("Cvtsi2ssl");
+                }
+            case (int)X64instr.SingleScalarInstr.Tags.Addss:
+                {
+                    return DataFormats.JSON.Value.String("Addss");
+                }
+            // Cmpss carries its comparison predicate as an immediate, so it is written in the
+            // array form. If its "K" object were dropped, a reader could not recover which
+            // comparison the instruction performs.
+            case (int)X64instr.SingleScalarInstr.Tags.Cmpss:
+                {
+                    return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Cmpss"),
+                    DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.SingleScalarInstr.Cmpss)tupledArg).Item.K)) }) });
+                }
+            case (int)X64instr.SingleScalarInstr.Tags.Divss:
+                {
+                    return DataFormats.JSON.Value.String("Divss");
+                }
+            // Insertps keeps its immediate selector in "K". Without it, the output would not show
+            // which element is inserted or where.
+            case (int)X64instr.SingleScalarInstr.Tags.Insertps:
+                {
+                    return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Insertps"),
+                    DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.SingleScalarInstr.Insertps)tupledArg).Item.K)) }) });
+                }
+            case (int)X64instr.SingleScalarInstr.Tags.Maxss:
+                {
+                    return DataFormats.JSON.Value.String("Maxss");
+                }
+            case (int)X64instr.SingleScalarInstr.Tags.Minss:
+                {
+                    return DataFormats.JSON.Value.String("Minss");
+                }
+            case (int)X64instr.SingleScalarInstr.Tags.Mulss:
+                {
+                    return DataFormats.JSON.Value.String("Mulss");
+                }
+            // Roundss keeps its rounding-control immediate in "K".
+            case (int)X64instr.SingleScalarInstr.Tags.Roundss:
+                {
+                    return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Roundss"),
+                    DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.SingleScalarInstr.Roundss)tupledArg).Item.K)) }) });
+                }
+            case (int)X64instr.SingleScalarInstr.Tags.Rsqrtss:
+                {
+                    return DataFormats.JSON.Value.String("Rsqrtss");
+                }
+            case (int)X64instr.SingleScalarInstr.Tags.Sqrtss:
+                {
+                    return DataFormats.JSON.Value.String("Sqrtss");
+                }
+            case (int)X64instr.SingleScalarInstr.Tags.Subss:
+                {
+                    return DataFormats.JSON.Value.String("Subss");
+                }
+            // The default branch stands for Pinsrd, so every tag not listed above is written as
+            // Pinsrd. The cast to the Pinsrd subtype throws InvalidCastException for any other
+            // subtype. A new tag therefore needs its own case placed before this branch, or it
+            // will fail here rather than be named correctly.
+            default:
+                {
+                    // The array has the same shape as the other cases that carry an immediate: the
+                    // mnemonic, then {"K": immediate}.
+                    return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Pinsrd"),
+                    DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.SingleScalarInstr.Pinsrd)tupledArg).Item.K)) }) });
+                }
+        };
+    }
+
+    /// <summary>
+    /// Maps one double-precision scalar instruction to JSON, using the same two shapes as
+    /// SingleScalarToJson. An instruction with no operand becomes a bare mnemonic string. An
+    /// instruction with an immediate becomes [mnemonic, {"K": immediate}]. The cases are taken as
+    /// this union defines them, even where a mnemonic is not a double scalar, such as Cvtsi2ssq or
+    /// Movhps.
+    /// </summary>
+    internal static DataFormats.JSON.Value DoubleScalarToJson(X64instr.DoubleScalarInstr instr)
+    {
+        X64instr.DoubleScalarInstr tupledArg = instr;
+        // Cases that cast depend on the tag matching the subtype, as in SingleScalarToJson.
+        switch (tupledArg.Tag)
+        {
+
+            case (int)X64instr.DoubleScalarInstr.Tags.Cvtsd2ss:
+                {
+                    return DataFormats.JSON.Value.String("Cvtsd2ss");
+                }
+            case (int)X64instr.DoubleScalarInstr.Tags.Cvtsi2sdq:
+                {
+                    return DataFormats.JSON.Value.String("Cvtsi2sdq");
+                }
+            case (int)X64instr.DoubleScalarInstr.Tags.Cvtsi2ssq:
+                {
+                    return DataFormats.JSON.Value.String("Cvtsi2ssq");
+                }
+            case (int)X64instr.DoubleScalarInstr.Tags.Addsd:
+                {
+                    return DataFormats.JSON.Value.String("Addsd");
+                }
+            // Cmpsd is in the array form because its comparison predicate is an immediate that
+            // must appear in the output.
+            case (int)X64instr.DoubleScalarInstr.Tags.Cmpsd:
+                {
+                    return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Cmpsd"),
+                    DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.DoubleScalarInstr.Cmpsd)tupledArg).Item.K)) }) });
+                }
+            case (int)X64instr.DoubleScalarInstr.Tags.Divsd:
+                {
+                    return DataFormats.JSON.Value.String("Divsd");
+                }
+            case (int)X64instr.DoubleScalarInstr.Tags.Maxsd:
+                {
+                    return DataFormats.JSON.Value.String("Maxsd");
+                }
+            case (int)X64instr.DoubleScalarInstr.Tags.Minsd:
+                {
+                    return DataFormats.JSON.Value.String("Minsd");
+                }
+            case (int)X64instr.DoubleScalarInstr.Tags.Movhpd:
+                {
+                    return DataFormats.JSON.Value.String("Movhpd");
+                }
+            case (int)X64instr.DoubleScalarInstr.Tags.Movhps:
+                {
+                    return DataFormats.JSON.Value.String("Movhps");
+                }
+            case (int)X64instr.DoubleScalarInstr.Tags.Movlpd:
+                {
+                    return DataFormats.JSON.Value.String("Movlpd");
+                }
+            case (int)X64instr.DoubleScalarInstr.Tags.Movlps:
+                {
+                    return DataFormats.JSON.Value.String("Movlps");
+                }
+            case (int)X64instr.DoubleScalarInstr.Tags.Mulsd:
+                {
+                    return DataFormats.JSON.Value.String("Mulsd");
+                }
+            // Roundsd keeps its rounding-control immediate in "K".
+            case (int)X64instr.DoubleScalarInstr.Tags.Roundsd:
+                {
+                    return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Roundsd"),
+                    DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.DoubleScalarInstr.Roundsd)tupledArg).Item.K)) }) });
+                }
+            case (int)X64instr.DoubleScalarInstr.Tags.Sqrtsd:
+                {
+                    return DataFormats.JSON.Value.String("Sqrtsd");
+                }
+            case (int)X64instr.DoubleScalarInstr.Tags.Subsd:
+                {
+                    return DataFormats.JSON.Value.String("Subsd");
+                }
+            // Pinsrq is the only case in this union with an immediate that does not come from a
+            // compare or a rounding instruction. Its lane-index immediate also goes in "K".
+            case (int)X64instr.DoubleScalarInstr.Tags.Pinsrq:
+                {
+                    return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Pinsrq"),
+                    DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.DoubleScalarInstr.Pinsrq)tupledArg).Item.K)) }) });
+                }
+            // The default branch stands for Cvtpi2ps, so every unlisted tag comes out as
+            // "Cvtpi2ps". Because this branch does no cast, an unlisted tag raises no error; it is
+            // quietly mislabelled. A new tag needs its own case here.
+            default:
+                {
+                    return DataFormats.JSON.Value.String("Cvtpi2ps");
+                }
+        };
+    }
+
+    /// <summary>
+    /// Maps one 128-bit packed vector instruction to JSON. Most mnemonics take no immediate and
+    /// become a bare string. The blend, compare, dot-product, Mpsadbw, Pblendw, Pclmulqdq and
+    /// shuffle forms carry an immediate and become [mnemonic, {"K": immediate}]. A reader can tell
+    /// the two shapes apart only by whether the value is a string or an array, so an instruction
+    /// must keep the same shape every time it is written.
+    /// </summary>
+    internal static DataFormats.JSON.Value PackedVectorToJson(X64instr.M128SXdsInstruction instr)
+    {
+        X64instr.M128SXdsInstruction tupledArg = instr;
+        // Cases that cast depend on the tag matching the subtype, as in the scalar methods.
+        switch (tupledArg.Tag)
+        {
+
+            case (int)X64instr.M128SXdsInstruction.Tags.Addpd:
+                {
+                    return DataFormats.JSON.Value.String("Addpd");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Addps:
+                {
+                    return DataFormats.JSON.Value.String("Addps");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Addsubpd:
+                {
+                    return DataFormats.JSON.Value.String("Addsubpd");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Addsubps:
+                {
+                    return DataFormats.JSON.Value.String("Addsubps");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Aesdec:
+                {
+                    return DataFormats.JSON.Value.String("Aesdec");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Aesdeclast:
+                {
+                    return DataFormats.JSON.Value.String("Aesdeclast");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Aesenc:
+                {
+                    return DataFormats.JSON.Value.String("Aesenc");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Aesenclast:
+                {
+                    return DataFormats.JSON.Value.String("Aesenclast");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Andnpd:
+                {
+                    return DataFormats.JSON.Value.String("Andnpd");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Andnps:
+                {
+                    return DataFormats.JSON.Value.String("Andnps");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Andpd:
+                {
+                    return DataFormats.JSON.Value.String("Andpd");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Andps:
+                {
+                    return DataFormats.JSON.Value.String("Andps");
+                }
+            // Blendpd and Blendps take their blend mask as an immediate. Blendvpd and Blendvps,
+            // further down, take the mask from a register instead, so they stay bare strings.
+            case (int)X64instr.M128SXdsInstruction.Tags.Blendpd:
+                {
+                    return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Blendpd"),
+                    DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.M128SXdsInstruction.Blendpd)tupledArg).Item.K)) }) });
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Blendps:
+                {
+                    return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
+                        DataFormats.JSON.Value.String("Blendps"),
+                        DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string,
+                            DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.M128SXdsInstruction.Blendps)tupledArg).Item.K)) }) });
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Blendvpd:
+                {
+                    return DataFormats.JSON.Value.String("Blendvpd");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Blendvps:
+                {
+                    return DataFormats.JSON.Value.String("Blendvps");
+                }
+            // The packed compare predicates are immediates, as with the scalar Cmpss and Cmpsd.
+            case (int)X64instr.M128SXdsInstruction.Tags.Cmppd:
+                {
+                    return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Cmppd"),
+                    DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>(
+                    "K", EncodeExpr(((X64instr.M128SXdsInstruction.Cmppd)tupledArg).Item.K)) }) });
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Cmpps:
+                {
+                    return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
+                        DataFormats.JSON.Value.String("Cmpps"),
+                        DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
+                            EncodeExpr(((X64instr.M128SXdsInstruction.Cmpps)tupledArg).Item.K)) }) });
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Divpd:
+                {
+                    return DataFormats.JSON.Value.String("Divpd");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Divps:
+                {
+                    return DataFormats.JSON.Value.String("Divps");
+                }
+            // Dppd and Dpps carry their immediate mask in "K".
+            case (int)X64instr.M128SXdsInstruction.Tags.Dppd:
+                {
+                    return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Dppd"),
+                    DataFormats.JSON.Value.Assoc(new[] {
+                    Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.M128SXdsInstruction.Dppd)tupledArg).Item.K)) }) });
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Dpps:
+                {
+                    return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
+                        DataFormats.JSON.Value.String("Dpps"),
+                        DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
+                            EncodeExpr(((X64instr.M128SXdsInstruction.Dpps)tupledArg).Item.K)) }) });
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Haddpd:
+                {
+                    return DataFormats.JSON.Value.String("Haddpd");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Haddps:
+                {
+                    return DataFormats.JSON.Value.String("Haddps");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Hsubpd:
+                {
+                    return DataFormats.JSON.Value.String("Hsubpd");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Hsubps:
+                {
+                    return DataFormats.JSON.Value.String("Hsubps");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Maxpd:
+                {
+                    return DataFormats.JSON.Value.String("Maxpd");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Maxps:
+                {
+                    return DataFormats.JSON.Value.String("Maxps");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Minpd:
+                {
+                    return DataFormats.JSON.Value.String("Minpd");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Minps:
+                {
+                    return DataFormats.JSON.Value.String("Minps");
+                }
+            // Mpsadbw keeps its immediate block selector in "K".
+            case (int)X64instr.M128SXdsInstruction.Tags.Mpsadbw:
+                {
+                    return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Mpsadbw"),
+                    DataFormats.JSON.Value.Assoc(new[] {
+                    Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.M128SXdsInstruction.Mpsadbw)tupledArg).Item.K)) }) });
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Mulpd:
+                {
+                    return DataFormats.JSON.Value.String("Mulpd");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Mulps:
+                {
+                    return DataFormats.JSON.Value.String("Mulps");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Orpd:
+                {
+                    return DataFormats.JSON.Value.String("Orpd");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Orps:
+                {
+                    return DataFormats.JSON.Value.String("Orps");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Packssdw:
+                {
+                    return DataFormats.JSON.Value.String("Packssdw");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Packsswb:
+                {
+                    return DataFormats.JSON.Value.String("Packsswb");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Packusdw:
+                {
+                    return DataFormats.JSON.Value.String("Packusdw");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Packuswb:
+                {
+                    return DataFormats.JSON.Value.String("Packuswb");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Paddb:
+                {
+                    return DataFormats.JSON.Value.String("Paddb");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Paddd:
+                {
+                    return DataFormats.JSON.Value.String("Paddd");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Paddq:
+                {
+                    return DataFormats.JSON.Value.String("Paddq");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Paddsb:
+                {
+                    return DataFormats.JSON.Value.String("Paddsb");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Paddsw:
+                {
+                    return DataFormats.JSON.Value.String("Paddsw");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Paddusb:
+                {
+                    return DataFormats.JSON.Value.String("Paddusb");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Paddusw:
+                {
+                    return DataFormats.JSON.Value.String("Paddusw");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Paddw:
+                {
+                    return DataFormats.JSON.Value.String("Paddw");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Pand:
+                {
+                    return DataFormats.JSON.Value.String("Pand");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Pandn:
+                {
+                    return DataFormats.JSON.Value.String("Pandn");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Pavgb:
+                {
+                    return DataFormats.JSON.Value.String("Pavgb");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Pavgw:
+                {
+                    return DataFormats.JSON.Value.String("Pavgw");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Pblendvb:
+                {
+                    return DataFormats.JSON.Value.String("Pblendvb");
+                }
+            // Pblendw uses an immediate mask, unlike Pblendvb above it, which is a bare string.
+            case (int)X64instr.M128SXdsInstruction.Tags.Pblendw:
+                {
+                    return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Pblendw"),
+                    DataFormats.JSON.Value.Assoc(new[] {
+                    Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.M128SXdsInstruction.Pblendw)tupledArg).Item.K)) }) });
+                }
+            // Pclmulqdq uses its immediate to choose which quadwords are multiplied.
+            case (int)X64instr.M128SXdsInstruction.Tags.Pclmulqdq:
+                {
+                    return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
+                        DataFormats.JSON.Value.String("Pclmulqdq"),
+                        DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
+                            EncodeExpr(((X64instr.M128SXdsInstruction.Pclmulqdq)tupledArg).Item.K)) }) });
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Pcmpeqb:
+                {
+                    return DataFormats.JSON.Value.String("Pcmpeqb");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Pcmpeqd:
+                {
+                    return DataFormats.JSON.Value.String("Pcmpeqd");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Pcmpeqq:
+                {
+                    return DataFormats.JSON.Value.String("Pcmpeqq");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Pcmpeqw:
+                {
+                    return DataFormats.JSON.Value.String("Pcmpeqw");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Pcmpgtb:
+                {
+                    return DataFormats.JSON.Value.String("Pcmpgtb");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Pcmpgtd:
+                {
+                    return DataFormats.JSON.Value.String("Pcmpgtd");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Pcmpgtq:
+                {
+                    return DataFormats.JSON.Value.String("Pcmpgtq");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Pcmpgtw:
+                {
+                    return DataFormats.JSON.Value.String("Pcmpgtw");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Phaddd:
+                {
+                    return DataFormats.JSON.Value.String("Phaddd");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Phaddsw:
+                {
+                    return DataFormats.JSON.Value.String("Phaddsw");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Phaddw:
+                {
+                    return DataFormats.JSON.Value.String("Phaddw");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Phsubd:
+                {
+                    return DataFormats.JSON.Value.String("Phsubd");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Phsubsw:
+                {
+                    return DataFormats.JSON.Value.String("Phsubsw");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Phsubw:
+                {
+                    return DataFormats.JSON.Value.String("Phsubw");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Pmaddubsw:
+                {
+                    return DataFormats.JSON.Value.String("Pmaddubsw");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Pmaddwd:
+                {
+                    return DataFormats.JSON.Value.String("Pmaddwd");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Pmaxsb:
+                {
+                    return DataFormats.JSON.Value.String("Pmaxsb");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Pmaxsd:
+                {
+                    return DataFormats.JSON.Value.String("Pmaxsd");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Pmaxsw:
+                {
+                    return DataFormats.JSON.Value.String("Pmaxsw");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Pmaxub:
+                {
+                    return DataFormats.JSON.Value.String("Pmaxub");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Pmaxud:
+                {
+                    return DataFormats.JSON.Value.String("Pmaxud");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Pmaxuw:
+                {
+                    return DataFormats.JSON.Value.String("Pmaxuw");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Pminsb:
+                {
+                    return DataFormats.JSON.Value.String("Pminsb");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Pminsd:
+                {
+                    return DataFormats.JSON.Value.String("Pminsd");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Pminsw:
+                {
+                    return DataFormats.JSON.Value.String("Pminsw");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Pminub:
+                {
+                    return DataFormats.JSON.Value.String("Pminub");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Pminud:
+                {
+                    return DataFormats.JSON.Value.String("Pminud");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Pminuw:
+                {
+                    return DataFormats.JSON.Value.String("Pminuw");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Pmuldq:
+                {
+                    return DataFormats.JSON.Value.String("Pmuldq");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Pmulhrsw:
+                {
+                    return DataFormats.JSON.Value.String("Pmulhrsw");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Pmulhuw:
+                {
+                    return DataFormats.JSON.Value.String("Pmulhuw");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Pmulhw:
+                {
+                    return DataFormats.JSON.Value.String("Pmulhw");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Pmulld:
+                {
+                    return DataFormats.JSON.Value.String("Pmulld");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Pmullw:
+                {
+                    return DataFormats.JSON.Value.String("Pmullw");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Pmuludq:
+                {
+                    return DataFormats.JSON.Value.String("Pmuludq");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Por:
+                {
+                    return DataFormats.JSON.Value.String("Por");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Psadbw:
+                {
+                    return DataFormats.JSON.Value.String("Psadbw");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Pshufb:
+                {
+                    return DataFormats.JSON.Value.String("Pshufb");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Psignb:
+                {
+                    return DataFormats.JSON.Value.String("Psignb");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Psignd:
+                {
+                    return DataFormats.JSON.Value.String("Psignd");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Psignw:
+                {
+                    return DataFormats.JSON.Value.String("Psignw");
+                }
+            // These shift forms take their count from a register operand and carry no immediate,
+            // so they stay bare strings. The forms with an immediate count are written by
+            // VectorShiftToJson.
+            case (int)X64instr.M128SXdsInstruction.Tags.Pslld:
+                {
+                    return DataFormats.JSON.Value.String("Pslld");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Psllq:
+                {
+                    return DataFormats.JSON.Value.String("Psllq");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Psllw:
+                {
+                    return DataFormats.JSON.Value.String("Psllw");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Psrad:
+                {
+                    return DataFormats.JSON.Value.String("Psrad");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Psraw:
+                {
+                    return DataFormats.JSON.Value.String("Psraw");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Psrld:
+                {
+                    return DataFormats.JSON.Value.String("Psrld");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Psrlq:
+                {
+                    return DataFormats.JSON.Value.String("Psrlq");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Psrlw:
+                {
+                    return DataFormats.JSON.Value.String("Psrlw");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Psubb:
+                {
+                    return DataFormats.JSON.Value.String("Psubb");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Psubd:
+                {
+                    return DataFormats.JSON.Value.String("Psubd");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Psubq:
+                {
+                    return DataFormats.JSON.Value.String("Psubq");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Psubsb:
+                {
+                    return DataFormats.JSON.Value.String("Psubsb");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Psubsw:
+                {
+                    return DataFormats.JSON.Value.String("Psubsw");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Psubusb:
+                {
+                    return DataFormats.JSON.Value.String("Psubusb");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Psubusw:
+                {
+                    return DataFormats.JSON.Value.String("Psubusw");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Psubw:
+                {
+                    return DataFormats.JSON.Value.String("Psubw");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Punpckhbw:
+                {
+                    return DataFormats.JSON.Value.String("Punpckhbw");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Punpckhdq:
+                {
+                    return DataFormats.JSON.Value.String("Punpckhdq");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Punpckhqdq:
+                {
+                    return DataFormats.JSON.Value.String("Punpckhqdq");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Punpckhwd:
+                {
+                    return DataFormats.JSON.Value.String("Punpckhwd");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Punpcklbw:
+                {
+                    return DataFormats.JSON.Value.String("Punpcklbw");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Punpckldq:
+                {
+                    return DataFormats.JSON.Value.String("Punpckldq");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Punpcklqdq:
+                {
+                    return DataFormats.JSON.Value.String("Punpcklqdq");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Punpcklwd:
+                {
+                    return DataFormats.JSON.Value.String("Punpcklwd");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Pxor:
+                {
+                    return DataFormats.JSON.Value.String("Pxor");
+                }
+            // Shufpd and Shufps keep their shuffle-control immediate in "K".
+            case (int)X64instr.M128SXdsInstruction.Tags.Shufpd:
+                {
+                    return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Shufpd"),
+                    DataFormats.JSON.Value.Assoc(new[] {
+                    Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.M128SXdsInstruction.Shufpd)tupledArg).Item.K)) }) });
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Shufps:
+                {
+                    return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
+                        DataFormats.JSON.Value.String("Shufps"),
+                        DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
+                            EncodeExpr(((X64instr.M128SXdsInstruction.Shufps)tupledArg).Item.K)) }) });
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Subpd:
+                {
+                    return DataFormats.JSON.Value.String("Subpd");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Subps:
+                {
+                    return DataFormats.JSON.Value.String("Subps");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Unpckhpd:
+                {
+                    return DataFormats.JSON.Value.String("Unpckhpd");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Unpckhps:
+                {
+                    return DataFormats.JSON.Value.String("Unpckhps");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Unpcklpd:
+                {
+                    return DataFormats.JSON.Value.String("Unpcklpd");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Unpcklps:
+                {
+                    return DataFormats.JSON.Value.String("Unpcklps");
+                }
+            case (int)X64instr.M128SXdsInstruction.Tags.Xorpd:
+                {
+                    return DataFormats.JSON.Value.String("Xorpd");
+                }
+            // The default branch stands for Xorps, so every tag not listed is written as "Xorps".
+            // No cast happens, so a tag without a case is mislabelled silently instead of failing.
+            // Any new instruction in this union needs an explicit case.
+            default:
+                {
+                    return DataFormats.JSON.Value.String("Xorps");
+                }
+        };
+    }
+
+    /// <summary>
+    /// Maps one vector shift instruction, with an immediate count, to JSON. Every form carries at
+    /// least one immediate, so the output is always an array, never a bare string. A shift with one
+    /// count gives [mnemonic, {"K": count}]. For example, Psrld with a count of 4 gives ["Psrld",
+    /// {"K": &lt;encoded 4&gt;}].
+    /// </summary>
+    internal static DataFormats.JSON.Value VectorShiftToJson(X64instr.VectorShiftInstr instr)
+    {
+        X64instr.VectorShiftInstr tupledArg = instr;
+        // Cases that cast depend on the tag matching the subtype; a mismatch throws
+        // InvalidCastException.
+        switch (tupledArg.Tag)
+        {
+            // Extrq is the only form with two immediates, so its array has three elements.
+            case (int)X64instr.VectorShiftInstr.Tags.Extrq:
+                {
+                    var e = (X64instr.VectorShiftInstr.Extrq)tupledArg;
+                    // Both literals are read before the array is built, but the array lists Item1
+                    // before Item2. The order of the elements in the output follows Item1 then
+                    // Item2, not the order of these two local declarations, and readers of the
+                    // output depend on that positional order.
+                    X64instr.Literal2 second = e.Item2;
+                    X64instr.Literal2 first = e.Item1;
+                    // Each immediate sits in its own {"K": ...} object. For example, the output is
+                    // ["Extrq", {"K": first}, {"K": second}]. Merging the two into one object
+                    // would make the second "K" key clash with the first.
+                    return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Extrq"),
+                    DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(first.K)) }),
+                    DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(second.K)) }) });
+                }
+            case (int)X64instr.VectorShiftInstr.Tags.Pslld:
+                {
+                    return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
+                        DataFormats.JSON.Value.String("Pslld"),
+                        DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
+                            EncodeExpr(((X64instr.VectorShiftInstr.Pslld)tupledArg).Item.K)) }) });
+                }
+            // Pslldq and Psrldq shift the whole register by bytes, unlike the element-wise shifts.
+            // They still use the same single-"K" shape.
+            case (int)X64instr.VectorShiftInstr.Tags.Pslldq:
+                {
+                    return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
+                        DataFormats.JSON.Value.String("Pslldq")
+                        ,
+                        DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
+                            EncodeExpr(((X64instr.VectorShiftInstr.Pslldq)tupledArg).Item.K)) }) });
+                }
+            case (int)X64instr.VectorShiftInstr.Tags.Psllq:
+                {
+                    return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
+                        DataFormats.JSON.Value.String("Psllq"),
+                            DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
+                            EncodeExpr(((X64instr.VectorShiftInstr.Psllq)tupledArg).Item.K)) }) });
+                }
+            case (int)X64instr.VectorShiftInstr.Tags.Psllw:
+                {
+                    return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Psllw"),
+                        DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
+                            EncodeExpr(((X64instr.VectorShiftInstr.Psllw)tupledArg).Item.K)) }) });
+                }
+            case (int)X64instr.VectorShiftInstr.Tags.Psrad:
+                {
+                    return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Psrad")
+                        , DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
+                            EncodeExpr(((X64instr.VectorShiftInstr.Psrad)tupledArg).Item.K)) }) });
+                }
+            case (int)X64instr.VectorShiftInstr.Tags.Psraw:
+                {
+                    return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
+                        DataFormats.JSON.Value.String("Psraw"),
+                        DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
+                            EncodeExpr(((X64instr.VectorShiftInstr.Psraw)tupledArg).Item.K)) }) });
+                }
+            case (int)X64instr.VectorShiftInstr.Tags.Psrld:
+                {
+                    return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Psrld"),
+                    DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
+                        EncodeExpr(((X64instr.VectorShiftInstr.Psrld)tupledArg).Item.K)) }) });
+                }
+            case (int)X64instr.VectorShiftInstr.Tags.Psrldq:
+                {
+                    return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
+                        DataFormats.JSON.Value.String("Psrldq"),
+                        DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
+                            EncodeExpr(((X64instr.VectorShiftInstr.Psrldq)tupledArg).Item.K)) }) });
+                }
+            case (int)X64instr.VectorShiftInstr.Tags.Psrlq:
+                {
+                    return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
+                        DataFormats.JSON.Value.String("Psrlq"),
+                        DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
+                            EncodeExpr(((X64instr.VectorShiftInstr.Psrlq)tupledArg).Item.K)) }) });
+                }
+            // The default branch stands for Psrlw. Its cast to the Psrlw subtype throws
+            // InvalidCastException for any other subtype, so a new shift tag needs its own case
+            // placed before this branch.
+            default:
+                {
+                    return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
+                        DataFormats.JSON.Value.String("Psrlw"),
+                        DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
+                            EncodeExpr(((X64instr.VectorShiftInstr.Psrlw)tupledArg).Item.K)) }) });
+                }
+        };
+    }
+}

@@ -1,0 +1,707 @@
+using System;
+using Microsoft.FSharp.Core;
+using DataFormats;
+
+public static partial class AstIO
+{
+    /// <summary>
+    /// Parser for a nullary case. It ignores its input and returns the fixed opcode, so the arity
+    /// check in InstrParser2 is the only validation such a case gets.
+    /// </summary>
+    internal class VcomissFactory : FSharpFunc<JSON.Value, X64instr.CompareOperation>
+    {
+        internal VcomissFactory() : base() { }
+
+        public override X64instr.CompareOperation Invoke(JSON.Value x)
+        {
+            return X64instr.CompareOperation.Vcomiss;
+        }
+
+    }
+
+    internal class VucomisdFactory : FSharpFunc<JSON.Value, X64instr.CompareOperation>
+    {
+        internal VucomisdFactory() : base() { }
+
+        public override X64instr.CompareOperation Invoke(JSON.Value x)
+        {
+            return X64instr.CompareOperation.Vucomisd;
+        }
+
+    }
+
+    internal class VucomissFactory : FSharpFunc<JSON.Value, X64instr.CompareOperation>
+    {
+        internal VucomissFactory() : base() { }
+
+        public override X64instr.CompareOperation Invoke(JSON.Value x)
+        {
+            return X64instr.CompareOperation.Vucomiss;
+        }
+
+    }
+
+    internal class VpcmpistriFactory : FSharpFunc<JSON.Value, X64instr.CompareOperation>
+    {
+        internal VpcmpistriFactory() : base() { }
+
+        public override X64instr.CompareOperation Invoke(JSON.Value x)
+        {
+            return X64instr.CompareOperation.Vpcmpistri;
+        }
+
+    }
+
+    internal class VpcmpistrmFactory : FSharpFunc<JSON.Value, X64instr.CompareOperation>
+    {
+        internal VpcmpistrmFactory() : base() { }
+
+        public override X64instr.CompareOperation Invoke(JSON.Value x)
+        {
+            return X64instr.CompareOperation.Vpcmpistrm;
+        }
+
+    }
+
+    internal class VpcmpestriFactory : FSharpFunc<JSON.Value, X64instr.CompareOperation>
+    {
+        internal VpcmpestriFactory() : base() { }
+
+        public override X64instr.CompareOperation Invoke(JSON.Value x)
+        {
+            return X64instr.CompareOperation.Vpcmpestri;
+        }
+
+    }
+
+    internal class VpcmpestrmFactory : FSharpFunc<JSON.Value, X64instr.CompareOperation>
+    {
+        internal VpcmpestrmFactory() : base() { }
+
+        public override X64instr.CompareOperation Invoke(JSON.Value x)
+        {
+            return X64instr.CompareOperation.Vpcmpestrm;
+        }
+
+    }
+
+    internal class VmaskmovdquFactory : FSharpFunc<JSON.Value, X64instr.CompareOperation>
+    {
+        internal VmaskmovdquFactory() : base() { }
+
+        public override X64instr.CompareOperation Invoke(JSON.Value x)
+        {
+            return X64instr.CompareOperation.Vmaskmovdqu;
+        }
+
+    }
+
+    internal class PtestFactory : FSharpFunc<JSON.Value, X64instr.CompareOperation>
+    {
+        internal PtestFactory() : base() { }
+
+        public override X64instr.CompareOperation Invoke(JSON.Value x)
+        {
+            return X64instr.CompareOperation.Ptest;
+        }
+
+    }
+
+    internal class PcmpistriFactory : FSharpFunc<JSON.Value, X64instr.CompareOperation>
+    {
+        internal PcmpistriFactory() : base() { }
+
+        public override X64instr.CompareOperation Invoke(JSON.Value x)
+        {
+            return X64instr.CompareOperation.Pcmpistri;
+        }
+
+    }
+
+    internal class PcmpistrmFactory : FSharpFunc<JSON.Value, X64instr.CompareOperation>
+    {
+        internal PcmpistrmFactory() : base() { }
+
+        public override X64instr.CompareOperation Invoke(JSON.Value x)
+        {
+            return X64instr.CompareOperation.Pcmpistrm;
+        }
+
+    }
+
+    internal class PcmpestriFactory : FSharpFunc<JSON.Value, X64instr.CompareOperation>
+    {
+        internal PcmpestriFactory() : base() { }
+
+        public override X64instr.CompareOperation Invoke(JSON.Value x)
+        {
+            return X64instr.CompareOperation.Pcmpestri;
+        }
+
+    }
+
+    internal class PcmpestrmFactory : FSharpFunc<JSON.Value, X64instr.CompareOperation>
+    {
+        internal PcmpestrmFactory() : base() { }
+
+        public override X64instr.CompareOperation Invoke(JSON.Value x)
+        {
+            return X64instr.CompareOperation.Pcmpestrm;
+        }
+
+    }
+
+    internal class MessageThrower : FSharpFunc<string, X64instr.CompareOperation>
+    {
+        internal MessageThrower() : base() { }
+
+        /// <summary>
+        /// This is the continuation for the arity error format. The printf machinery hands it the
+        /// finished message, and it always throws rather than producing a CompareOperation.
+        /// </summary>
+        public override X64instr.CompareOperation Invoke(string message)
+        {
+            throw new Exception(message);
+        }
+
+    }
+
+    /// <summary>
+    /// Single-argument forwarder, the last link of the curried error formatter. It lets the chain
+    /// be typed as nested single-argument functions.
+    /// </summary>
+    internal class ParseValueWrapper : FSharpFunc<JSON.Value, X64instr.CompareOperation>
+    {
+        public FSharpFunc<JSON.Value, X64instr.CompareOperation> Target;
+        internal ParseValueWrapper(FSharpFunc<JSON.Value, X64instr.CompareOperation> target) : base()
+        {
+            this.Target = target;
+        }
+
+        public override X64instr.CompareOperation Invoke(JSON.Value arg40)
+        {
+            return this.Target.Invoke(arg40);
+        }
+
+    }
+
+    /// <summary>
+    /// Takes the third formatter argument (the expected length) and wraps the rest in
+    /// ParseValueWrapper.
+    /// </summary>
+    internal class IntToValueClosure : FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.CompareOperation>>
+    {
+        public FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.CompareOperation>> Target;
+        internal IntToValueClosure(FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.CompareOperation>> target) : base()
+        {
+            this.Target = target;
+        }
+
+        public override FSharpFunc<JSON.Value, X64instr.CompareOperation> Invoke(int arg30)
+        {
+            FSharpFunc<JSON.Value, X64instr.CompareOperation> inner = Target.Invoke(arg30);
+            return new ParseValueWrapper(inner);
+        }
+
+    }
+
+    /// <summary>
+    /// Takes the second formatter argument (the actual length) and wraps the rest in
+    /// IntToValueClosure.
+    /// </summary>
+    internal class IntPairClosure : FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.CompareOperation>>>
+    {
+        public FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.CompareOperation>>> Target;
+        internal IntPairClosure(FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.CompareOperation>>> target) : base()
+        {
+            this.Target = target;
+        }
+
+        public override FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.CompareOperation>> Invoke(int arg20)
+        {
+            FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.CompareOperation>> inner = Target.Invoke(arg20);
+            return new IntToValueClosure(inner);
+        }
+
+    }
+
+    /// <summary>
+    /// Takes the first formatter argument (the case name) and wraps the rest in IntPairClosure.
+    /// </summary>
+    internal class StringArgClosure2 : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.CompareOperation>>>>
+    {
+        public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.CompareOperation>>>> Target;
+        internal StringArgClosure2(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.CompareOperation>>>> target) : base()
+        {
+            this.Target = target;
+        }
+
+        public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.CompareOperation>>> Invoke(string arg10)
+        {
+            FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.CompareOperation>>> inner = Target.Invoke(arg10);
+            return new IntPairClosure(inner);
+        }
+
+    }
+
+    internal class InstrParser2 : FSharpFunc<JSON.Value, X64instr.CompareOperation>
+    {
+        /// <summary>
+        /// Each entry maps a case name to (arity, parser). The arity excludes the tag element, and
+        /// the parser receives the full value including the tag.
+        /// </summary>
+        public System.Collections.Generic.Dictionary<string, Tuple<int, FSharpFunc<JSON.Value, X64instr.CompareOperation>>> CaseTable;
+        internal InstrParser2(System.Collections.Generic.Dictionary<string, Tuple<int, FSharpFunc<JSON.Value, X64instr.CompareOperation>>> caseTable) : base()
+        {
+            this.CaseTable = caseTable;
+        }
+
+        /// <summary>
+        /// Accepts either a bare string naming a nullary case or an array of [name, operands...].
+        /// It looks the name up in CaseTable and checks the operand count before handing the whole
+        /// value to that case's parser.
+        /// </summary>
+        public override X64instr.CompareOperation Invoke(JSON.Value x)
+        {
+            JSON.Value tag;
+            if (x.IsString)
+            {
+                tag = x;
+            }
+            else
+            {
+                // A case that is not a bare string is an array whose first element names the case.
+                // Its operands start at index 1.
+                tag = x[0];
+            }
+            string caseName = JSON.String_of_Value(tag);
+            // The indexer throws KeyNotFoundException for an unknown case name, before any arity
+            // check. An unrecognised opcode therefore does not get the "wrong arity" message.
+            Tuple<int, FSharpFunc<JSON.Value, X64instr.CompareOperation>> entry = this.CaseTable[caseName];
+            int arity = entry.Item1;
+            FSharpFunc<JSON.Value, X64instr.CompareOperation> parser = entry.Item2;
+            bool isNullary;
+            if (x.IsString)
+            {
+                // A bare string carries no operands, so it passes outright only for a case
+                // registered with arity 0. For any other arity it falls through to the length
+                // check.
+                isNullary = (arity == 0);
+            }
+            else
+            {
+                isNullary = false;
+            }
+            bool arityMatches;
+            if (isNullary)
+            {
+                arityMatches = true;
+            }
+            else
+            {
+                // In array form element 0 is the tag, so the length must be exactly arity + 1. A
+                // one-operand case is valid only as a two-element array such as [tag, {...}]. A
+                // zero-arity case written as an array must have the tag alone.
+                arityMatches = (x.Length == arity + 1);
+            }
+            if (arityMatches)
+            {
+                return parser.Invoke(x);
+            }
+            // Arity mismatch: this builds a printf chain whose continuation is MessageThrower, so
+            // the formatted text becomes an Exception message and this method never returns a
+            // value on this path.
+            FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.CompareOperation>>>> formatter = PrintfModule.PrintFormatToStringThen<X64instr.CompareOperation, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.CompareOperation>>>>>(new MessageThrower(), new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.CompareOperation>>>>, Unit, string, X64instr.CompareOperation, Tuple<string, int, int, JSON.Value>>("parse error X64instr.I_XsXs.%s: wrong arity: got %d expected %d (%A)"));
+            // The four arguments fill the %s, %d, %d and %A slots in order: case name, actual
+            // length, expected length (arity + 1), and the whole value for context. Each partial
+            // application goes through the wrapper closures, which only forward to the formatter.
+            return FSharpFunc<string, int>.InvokeFast<int, JSON.Value, X64instr.CompareOperation>(new StringArgClosure2(formatter), caseName, x.Length, arity + 1, x);
+        }
+
+    }
+
+    internal class BinaryOperandsParser : FSharpFunc<JSON.Value, X64instr.Iargs_S_S<X64instr.Operand2, X64instr.Operand2>>
+    {
+        public FSharpFunc<JSON.Value, X64instr.Operand2> Operand;
+        internal BinaryOperandsParser(FSharpFunc<JSON.Value, X64instr.Operand2> operand) : base()
+        {
+            this.Operand = operand;
+        }
+
+        public override X64instr.Iargs_S_S<X64instr.Operand2, X64instr.Operand2> Invoke(JSON.Value x)
+        {
+            // Operands are read by the fixed keys "S1" and "S2". A missing key fails in the JSON
+            // indexer, not here. Both operands go through the same Operand parser.
+            return new X64instr.Iargs_S_S<X64instr.Operand2, X64instr.Operand2>((this.Operand).Invoke(x["S1"]), (this.Operand).Invoke(x["S2"]));
+        }
+
+    }
+
+    /// <summary>
+    /// Nullary memory-opcode case. The JSON value is not inspected, so any operands would have to
+    /// be rejected by the arity check beforehand.
+    /// </summary>
+    internal class VmaskmovpdFactory : FSharpFunc<JSON.Value, X64instr.SseMemOpcode>
+    {
+        internal VmaskmovpdFactory() : base() { }
+
+        public override X64instr.SseMemOpcode Invoke(JSON.Value x)
+        {
+            return X64instr.SseMemOpcode.Vmaskmovpd;
+        }
+
+    }
+
+    internal class VmaskmovpsFactory : FSharpFunc<JSON.Value, X64instr.SseMemOpcode>
+    {
+        internal VmaskmovpsFactory() : base() { }
+
+        public override X64instr.SseMemOpcode Invoke(JSON.Value x)
+        {
+            return X64instr.SseMemOpcode.Vmaskmovps;
+        }
+
+    }
+
+    internal class M128MessageThrower : FSharpFunc<string, X64instr.SseMemOpcode>
+    {
+        internal M128MessageThrower() : base() { }
+
+        /// <summary>
+        /// This always throws with the formatted arity message. It exists only to give the error
+        /// chain its SseMemOpcode result type.
+        /// </summary>
+        public override X64instr.SseMemOpcode Invoke(string message)
+        {
+            throw new Exception(message);
+        }
+
+    }
+
+    internal class M128ParseWrapper : FSharpFunc<JSON.Value, X64instr.SseMemOpcode>
+    {
+        public FSharpFunc<JSON.Value, X64instr.SseMemOpcode> Target;
+        internal M128ParseWrapper(FSharpFunc<JSON.Value, X64instr.SseMemOpcode> target) : base()
+        {
+            this.Target = target;
+        }
+
+        public override X64instr.SseMemOpcode Invoke(JSON.Value arg40)
+        {
+            return this.Target.Invoke(arg40);
+        }
+
+    }
+
+    /// <summary>
+    /// Supplies the expected-length argument and forwards the remainder to M128ParseWrapper.
+    /// </summary>
+    internal class M128IntClosure : FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.SseMemOpcode>>
+    {
+        public FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.SseMemOpcode>> Target;
+        internal M128IntClosure(FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.SseMemOpcode>> target) : base()
+        {
+            this.Target = target;
+        }
+
+        public override FSharpFunc<JSON.Value, X64instr.SseMemOpcode> Invoke(int arg30)
+        {
+            FSharpFunc<JSON.Value, X64instr.SseMemOpcode> inner = Target.Invoke(arg30);
+            return new M128ParseWrapper(inner);
+        }
+
+    }
+
+    /// <summary>
+    /// Supplies the actual-length argument and forwards the remainder to M128IntClosure.
+    /// </summary>
+    internal class M128IntPairClosure : FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.SseMemOpcode>>>
+    {
+        public FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.SseMemOpcode>>> Target;
+        internal M128IntPairClosure(FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.SseMemOpcode>>> target) : base()
+        {
+            this.Target = target;
+        }
+
+        public override FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.SseMemOpcode>> Invoke(int arg20)
+        {
+            FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.SseMemOpcode>> inner = Target.Invoke(arg20);
+            return new M128IntClosure(inner);
+        }
+
+    }
+
+    /// <summary>
+    /// Supplies the case-name argument and forwards the remainder to M128IntPairClosure.
+    /// </summary>
+    internal class M128StringClosure : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.SseMemOpcode>>>>
+    {
+        public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.SseMemOpcode>>>> Target;
+        internal M128StringClosure(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.SseMemOpcode>>>> target) : base()
+        {
+            this.Target = target;
+        }
+
+        public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.SseMemOpcode>>> Invoke(string arg10)
+        {
+            FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.SseMemOpcode>>> inner = Target.Invoke(arg10);
+            return new M128IntPairClosure(inner);
+        }
+
+    }
+
+    internal class M128InstrParser : FSharpFunc<JSON.Value, X64instr.SseMemOpcode>
+    {
+        public System.Collections.Generic.Dictionary<string, Tuple<int, FSharpFunc<JSON.Value, X64instr.SseMemOpcode>>> CaseTable;
+        internal M128InstrParser(System.Collections.Generic.Dictionary<string, Tuple<int, FSharpFunc<JSON.Value, X64instr.SseMemOpcode>>> caseTable) : base()
+        {
+            this.CaseTable = caseTable;
+        }
+
+        /// <summary>
+        /// Same dispatch rules as InstrParser2, keyed by case name with (arity, parser). The only
+        /// differences are the result type and the case family named in the error text.
+        /// </summary>
+        public override X64instr.SseMemOpcode Invoke(JSON.Value x)
+        {
+            JSON.Value tag;
+            if (x.IsString)
+            {
+                tag = x;
+            }
+            else
+            {
+                tag = x[0];
+            }
+            string caseName = JSON.String_of_Value(tag);
+            // An unknown name throws KeyNotFoundException from the dictionary before the arity is
+            // ever compared.
+            Tuple<int, FSharpFunc<JSON.Value, X64instr.SseMemOpcode>> entry = this.CaseTable[caseName];
+            int arity = entry.Item1;
+            FSharpFunc<JSON.Value, X64instr.SseMemOpcode> parser = entry.Item2;
+            bool isNullary;
+            if (x.IsString)
+            {
+                // A bare string skips the length check only when its case takes no operands.
+                isNullary = (arity == 0);
+            }
+            else
+            {
+                isNullary = false;
+            }
+            bool arityMatches;
+            if (isNullary)
+            {
+                arityMatches = true;
+            }
+            else
+            {
+                // The tag occupies element 0, so the expected length is arity + 1.
+                arityMatches = (x.Length == arity + 1);
+            }
+            if (arityMatches)
+            {
+                return parser.Invoke(x);
+            }
+            // The continuation M128MessageThrower always throws, so a wrong arity never yields an
+            // opcode.
+            FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.SseMemOpcode>>>> formatter = PrintfModule.PrintFormatToStringThen<X64instr.SseMemOpcode, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.SseMemOpcode>>>>>(new M128MessageThrower(), new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.SseMemOpcode>>>>, Unit, string, X64instr.SseMemOpcode, Tuple<string, int, int, JSON.Value>>("parse error X64instr.I_XsXsM128ds.%s: wrong arity: got %d expected %d (%A)"));
+            // The arguments fill name, actual length, expected length and the whole value, in the
+            // order the format string expects.
+            return FSharpFunc<string, int>.InvokeFast<int, JSON.Value, X64instr.SseMemOpcode>(new M128StringClosure(formatter), caseName, x.Length, arity + 1, x);
+        }
+
+    }
+
+    internal class TernaryOperandsParser : FSharpFunc<JSON.Value, X64instr.Iargs_S_S_DS<X64instr.Operand2, X64instr.Operand2, X64instr.Mem128Operand>>
+    {
+        public FSharpFunc<JSON.Value, X64instr.Operand2> Operand;
+        public FSharpFunc<JSON.Value, X64instr.Mem128Operand> DsParser;
+        internal TernaryOperandsParser(FSharpFunc<JSON.Value, X64instr.Operand2> operand, FSharpFunc<JSON.Value, X64instr.Mem128Operand> dsParser) : base()
+        {
+            this.Operand = operand;
+            this.DsParser = dsParser;
+        }
+
+        public override X64instr.Iargs_S_S_DS<X64instr.Operand2, X64instr.Operand2, X64instr.Mem128Operand> Invoke(JSON.Value x)
+        {
+            // The three operands come from keys "S1", "S2" and "DS". The two S operands share one
+            // parser, and DS is read as a 128-bit memory operand by its own parser.
+            return new X64instr.Iargs_S_S_DS<X64instr.Operand2, X64instr.Operand2, X64instr.Mem128Operand>((this.Operand).Invoke(x["S1"]), (this.Operand).Invoke(x["S2"]), (this.DsParser).Invoke(x["DS"]));
+        }
+
+    }
+
+    /// <summary>
+    /// Nullary AVX case that returns a fixed opcode without reading its input.
+    /// </summary>
+    internal class VaddpdFactory : FSharpFunc<JSON.Value, X64instr.AvxInstruction>
+    {
+        internal VaddpdFactory() : base() { }
+
+        public override X64instr.AvxInstruction Invoke(JSON.Value x)
+        {
+            return X64instr.AvxInstruction.Vaddpd;
+        }
+
+    }
+
+    internal class VaddpsFactory : FSharpFunc<JSON.Value, X64instr.AvxInstruction>
+    {
+        internal VaddpsFactory() : base() { }
+
+        public override X64instr.AvxInstruction Invoke(JSON.Value x)
+        {
+            return X64instr.AvxInstruction.Vaddps;
+        }
+
+    }
+
+    internal class VaddsdFactory : FSharpFunc<JSON.Value, X64instr.AvxInstruction>
+    {
+        internal VaddsdFactory() : base() { }
+
+        public override X64instr.AvxInstruction Invoke(JSON.Value x)
+        {
+            return X64instr.AvxInstruction.Vaddsd;
+        }
+
+    }
+
+    internal class VaddssFactory : FSharpFunc<JSON.Value, X64instr.AvxInstruction>
+    {
+        internal VaddssFactory() : base() { }
+
+        public override X64instr.AvxInstruction Invoke(JSON.Value x)
+        {
+            return X64instr.AvxInstruction.Vaddss;
+        }
+
+    }
+
+    internal class VaddsubpdFactory : FSharpFunc<JSON.Value, X64instr.AvxInstruction>
+    {
+        internal VaddsubpdFactory() : base() { }
+
+        public override X64instr.AvxInstruction Invoke(JSON.Value x)
+        {
+            return X64instr.AvxInstruction.Vaddsubpd;
+        }
+
+    }
+
+    internal class VaddsubpsFactory : FSharpFunc<JSON.Value, X64instr.AvxInstruction>
+    {
+        internal VaddsubpsFactory() : base() { }
+
+        public override X64instr.AvxInstruction Invoke(JSON.Value x)
+        {
+            return X64instr.AvxInstruction.Vaddsubps;
+        }
+
+    }
+
+    internal class VandnpdFactory : FSharpFunc<JSON.Value, X64instr.AvxInstruction>
+    {
+        internal VandnpdFactory() : base() { }
+
+        public override X64instr.AvxInstruction Invoke(JSON.Value x)
+        {
+            return X64instr.AvxInstruction.Vandnpd;
+        }
+
+    }
+
+    internal class VandnpsFactory : FSharpFunc<JSON.Value, X64instr.AvxInstruction>
+    {
+        internal VandnpsFactory() : base() { }
+
+        public override X64instr.AvxInstruction Invoke(JSON.Value x)
+        {
+            return X64instr.AvxInstruction.Vandnps;
+        }
+
+    }
+
+    internal class VandpdFactory : FSharpFunc<JSON.Value, X64instr.AvxInstruction>
+    {
+        internal VandpdFactory() : base() { }
+
+        public override X64instr.AvxInstruction Invoke(JSON.Value x)
+        {
+            return X64instr.AvxInstruction.Vandpd;
+        }
+
+    }
+
+    internal class VandpsFactory : FSharpFunc<JSON.Value, X64instr.AvxInstruction>
+    {
+        internal VandpsFactory() : base() { }
+
+        public override X64instr.AvxInstruction Invoke(JSON.Value x)
+        {
+            return X64instr.AvxInstruction.Vandps;
+        }
+
+    }
+
+    internal class VblendpdParser : FSharpFunc<JSON.Value, X64instr.AvxInstruction>
+    {
+        public FSharpFunc<JSON.Value, X64instr.Iexpr> ExprParser;
+        internal VblendpdParser(FSharpFunc<JSON.Value, X64instr.Iexpr> exprParser) : base()
+        {
+            this.ExprParser = exprParser;
+        }
+
+        /// <summary>
+        /// Reached only after the dispatcher confirmed the length. Element 1 is the single operand
+        /// object, and its "K" field is parsed as an expression and wrapped as a Literal2.
+        /// </summary>
+        public override X64instr.AvxInstruction Invoke(JSON.Value x)
+        {
+            JSON.Value operand = x[1];
+            return X64instr.AvxInstruction.NewVblendpd(new X64instr.Literal2((this.ExprParser).Invoke(operand["K"])));
+        }
+
+    }
+
+    internal class VblendpsParser : FSharpFunc<JSON.Value, X64instr.AvxInstruction>
+    {
+        public FSharpFunc<JSON.Value, X64instr.Iexpr> ExprParser;
+        internal VblendpsParser(FSharpFunc<JSON.Value, X64instr.Iexpr> exprParser) : base()
+        {
+            this.ExprParser = exprParser;
+        }
+
+        /// <summary>
+        /// Same shape as VblendpdParser: it reads x[1]["K"] and wraps it in Literal2. It assumes a
+        /// one-operand array, since x[1] would not exist for a bare string.
+        /// </summary>
+        public override X64instr.AvxInstruction Invoke(JSON.Value x)
+        {
+            JSON.Value operand = x[1];
+            return X64instr.AvxInstruction.NewVblendps(new X64instr.Literal2((this.ExprParser).Invoke(operand["K"])));
+        }
+
+    }
+
+    internal class VcmppdParser : FSharpFunc<JSON.Value, X64instr.AvxInstruction>
+    {
+        public FSharpFunc<JSON.Value, X64instr.Iexpr> ExprParser;
+        internal VcmppdParser(FSharpFunc<JSON.Value, X64instr.Iexpr> exprParser) : base()
+        {
+            this.ExprParser = exprParser;
+        }
+
+        /// <summary>
+        /// Reads the same x[1]["K"] layout. The expression parser is shared and injected through
+        /// the constructor.
+        /// </summary>
+        public override X64instr.AvxInstruction Invoke(JSON.Value x)
+        {
+            JSON.Value operand = x[1];
+            return X64instr.AvxInstruction.NewVcmppd(new X64instr.Literal2((this.ExprParser).Invoke(operand["K"])));
+        }
+
+    }
+}

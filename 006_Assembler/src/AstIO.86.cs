@@ -1,0 +1,517 @@
+using Microsoft.FSharp.Core;
+using System;
+using System.Collections.Generic;
+public static partial class AstIO {
+  [System.Serializable]
+  internal class VpshlbConverter : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction> {
+    internal VpshlbConverter() {
+      
+    }
+    
+    /// <summary>
+    /// Vpshlb has no operands, so the JSON value is ignored.
+    /// </summary>
+    public override X64instr.AvxInstruction Invoke(DataFormats.JSON.Value x) {
+      return X64instr.AvxInstruction.Vpshlb;
+      
+    }
+    
+  }
+  
+  [System.Serializable]
+  internal class VpshldConverter : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction> {
+    internal VpshldConverter() {
+      
+    }
+    
+    public override X64instr.AvxInstruction Invoke(DataFormats.JSON.Value x) {
+      return X64instr.AvxInstruction.Vpshld;
+      
+    }
+    
+  }
+  
+  [System.Serializable]
+  internal class VpshlqConverter : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction> {
+    internal VpshlqConverter() {
+      
+    }
+    
+    public override X64instr.AvxInstruction Invoke(DataFormats.JSON.Value x) {
+      return X64instr.AvxInstruction.Vpshlq;
+      
+    }
+    
+  }
+  
+  [System.Serializable]
+  internal class VpshlwConverter : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction> {
+    internal VpshlwConverter() {
+      
+    }
+    
+    public override X64instr.AvxInstruction Invoke(DataFormats.JSON.Value x) {
+      return X64instr.AvxInstruction.Vpshlw;
+      
+    }
+    
+  }
+  
+  [System.Serializable]
+  internal class ThrowXsXsXdParseError : FSharpFunc<string, X64instr.AvxInstruction> {
+    internal ThrowXsXsXdParseError() {
+      
+    }
+    
+    /// <summary>
+    /// Ends the printf continuation by throwing the finished message; the declared return type
+    /// exists only to fit the continuation's type.
+    /// </summary>
+    public override X64instr.AvxInstruction Invoke(string message) {
+      throw new System.Exception(message);
+      
+    }
+    
+  }
+  
+  [System.Serializable]
+  internal class BoundParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction> {
+    [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+    public FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction> Inner;
+    
+    internal BoundParser2(FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction> inner) {
+      this.Inner = inner;
+      
+    }
+    
+    public override X64instr.AvxInstruction Invoke(DataFormats.JSON.Value arg40) {
+      return this.Inner.Invoke(arg40);
+    }
+    
+  }
+  
+  [System.Serializable]
+  internal class PartialIntBinder : FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction>> {
+    [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+    public FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction>> Inner;
+    
+    internal PartialIntBinder(FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction>> inner) {
+      this.Inner = inner;
+      
+    }
+    
+    /// <summary>
+    /// Wraps each partial application so the next argument goes through the same chain of binders.
+    /// </summary>
+    public override FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction> Invoke(int arg30) {
+      FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction> next = this.Inner.Invoke(arg30);
+      return new AstIO.BoundParser2(next);
+    }
+    
+  }
+  
+  [System.Serializable]
+  internal class PartialIntPairBinder : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction>>> {
+    [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+    public FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction>>> Inner;
+    
+    internal PartialIntPairBinder(FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction>>> inner) {
+      this.Inner = inner;
+      
+    }
+    
+    public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction>> Invoke(int arg20) {
+      FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction>> next = this.Inner.Invoke(arg20);
+      return new AstIO.PartialIntBinder(next);
+    }
+    
+  }
+  
+  [System.Serializable]
+  internal class PartialNamedBinder : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction>>>> {
+    [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+    public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction>>>> Inner;
+    
+    internal PartialNamedBinder(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction>>>> inner) {
+      this.Inner = inner;
+      
+    }
+    
+    /// <summary>
+    /// First step of the four-argument formatter chain: name, then actual length, expected length
+    /// and value.
+    /// </summary>
+    public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction>>> Invoke(string arg10) {
+      FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction>>> next = this.Inner.Invoke(arg10);
+      return new AstIO.PartialIntPairBinder(next);
+    }
+    
+  }
+  
+  [System.Serializable]
+  internal class XsXsXdDispatcher : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction> {
+    /// <summary>
+    /// Maps each mnemonic to its operand count and the reader for that case.
+    /// </summary>
+    public Dictionary<string, System.Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction>>> UnionCases;
+    
+    internal XsXsXdDispatcher(Dictionary<string, System.Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction>>> unionCases) {
+      this.UnionCases = unionCases;
+      
+    }
+    
+    /// <summary>
+    /// Looks up the mnemonic, checks operand count against the table entry, and hands the whole
+    /// value to that case's reader. Cases with no operands ignore the value.
+    /// </summary>
+    public override X64instr.AvxInstruction Invoke(DataFormats.JSON.Value x) {
+      DataFormats.JSON.Value nameValue;
+      // The mnemonic is either the whole value, when it is a bare string, or the first element of
+      // a list whose later elements are the operands.
+      if (x.IsString) {
+        nameValue = x;
+      } else {
+        nameValue = x[0];
+      }
+      string e = DataFormats.JSON.String_of_Value(nameValue);
+      FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction> s;
+      int arity;
+      // An unknown mnemonic is not caught here: the dictionary indexer throws KeyNotFoundException
+      // before any arity message can be built.
+      System.Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction>> t = this.UnionCases[e];
+      arity = t.Item1;
+      s = t.Item2;
+      bool isBareName;
+      if (x.IsString) {
+        // A bare JSON string is accepted only for a case with no operands; a string naming a case
+        // with operands still goes through the length check below.
+        isBareName = arity == 0;
+      } else {
+        isBareName = false;
+      }
+      bool arityMatches;
+      if (isBareName) {
+        arityMatches = true;
+      } else {
+        // A list form must hold the name plus exactly arity operands, so ["Vpinsrb", k] needs
+        // arity 1 and length 2. A string given for a case with operands falls through here and
+        // fails the arity check.
+        arityMatches = x.Length == arity + 1;
+      }
+      if (arityMatches) {
+        return s.Invoke(x);
+      }
+      // The failure message is formatted with the mnemonic, the length found, the length expected
+      // and the whole value; the final continuation throws, so this path never returns an
+      // instruction.
+      FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction>>>> format = PrintfModule.PrintFormatToStringThen<X64instr.AvxInstruction, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction>>>>>(new AstIO.ThrowXsXsXdParseError(), new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction>>>>, Unit, string, X64instr.AvxInstruction, System.Tuple<string, int, int, DataFormats.JSON.Value>>("parse error X64instr.I_XsXsXd.%s: wrong arity: got %d expected %d (%A)"));
+      // Applies the four format arguments in order: name, actual length, expected length (arity +
+      // 1) and the offending value. For ["Vpinsrb"] with arity 1 the message reports got 1
+      // expected 2.
+      return FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.AvxInstruction>(new AstIO.PartialNamedBinder(format), e, x.Length, arity + 1, x);
+    }
+    
+  }
+  
+  [System.Serializable]
+  internal class TripleOperandParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_D<X64instr.Operand2, X64instr.Operand2, X64instr.Operand2>> {
+    public FSharpFunc<DataFormats.JSON.Value, X64instr.Operand2> OperandParser;
+    
+    internal TripleOperandParser(FSharpFunc<DataFormats.JSON.Value, X64instr.Operand2> operandParser) {
+      this.OperandParser = operandParser;
+      
+    }
+    
+    public override X64instr.Iargs_S_S_D<X64instr.Operand2, X64instr.Operand2, X64instr.Operand2> Invoke(DataFormats.JSON.Value x) {
+      // Operands are read by key, not position, so the order of "S1", "S2" and "D" in the JSON
+      // does not matter; a missing key fails in the indexer. They are evaluated S1, S2, then D, so
+      // an error in S1 is reported first.
+      return new X64instr.Iargs_S_S_D<X64instr.Operand2, X64instr.Operand2, X64instr.Operand2>(this.OperandParser.Invoke(x["S1"]), this.OperandParser.Invoke(x["S2"]), this.OperandParser.Invoke(x["D"]));
+    }
+    
+  }
+  
+  [System.Serializable]
+  internal class VpinsrbOperandParser : FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction> {
+    public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ExprParser;
+    
+    internal VpinsrbOperandParser(FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> exprParser) {
+      this.ExprParser = exprParser;
+      
+    }
+    
+    public override X64instr.ByteMemXmmInstruction Invoke(DataFormats.JSON.Value x) {
+      // Element 0 is the mnemonic, so the first operand sits at index 1; the literal is read from
+      // its "K" field. The dispatcher has already checked the list length before this runs.
+      DataFormats.JSON.Value literal = x[1];
+      return X64instr.ByteMemXmmInstruction.NewVpinsrb(new X64instr.Literal2(this.ExprParser.Invoke(literal["K"])));
+    }
+    
+  }
+  
+  [System.Serializable]
+  internal class ThrowM8sParseError : FSharpFunc<string, X64instr.ByteMemXmmInstruction> {
+    internal ThrowM8sParseError() {
+      
+    }
+    
+    /// <summary>
+    /// Throws the formatted arity message; it never returns a value.
+    /// </summary>
+    public override X64instr.ByteMemXmmInstruction Invoke(string message) {
+      throw new System.Exception(message);
+      
+    }
+    
+  }
+  
+  [System.Serializable]
+  internal class BoundM8sParser : FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction> {
+    [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+    public FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction> Inner;
+    
+    internal BoundM8sParser(FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction> inner) {
+      this.Inner = inner;
+      
+    }
+    
+    public override X64instr.ByteMemXmmInstruction Invoke(DataFormats.JSON.Value arg40) {
+      return this.Inner.Invoke(arg40);
+    }
+    
+  }
+  
+  [System.Serializable]
+  internal class PartialIntM8sBinder : FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>> {
+    [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+    public FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>> Inner;
+    
+    internal PartialIntM8sBinder(FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>> inner) {
+      this.Inner = inner;
+      
+    }
+    
+    public override FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction> Invoke(int arg30) {
+      FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction> next = this.Inner.Invoke(arg30);
+      return new AstIO.BoundM8sParser(next);
+    }
+    
+  }
+  
+  [System.Serializable]
+  internal class PartialIntPairM8sBinder : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>>> {
+    [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+    public FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>>> Inner;
+    
+    internal PartialIntPairM8sBinder(FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>>> inner) {
+      this.Inner = inner;
+      
+    }
+    
+    public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>> Invoke(int arg20) {
+      FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>> next = this.Inner.Invoke(arg20);
+      return new AstIO.PartialIntM8sBinder(next);
+    }
+    
+  }
+  
+  [System.Serializable]
+  internal class PartialNamedM8sBinder : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>>>> {
+    [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+    public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>>>> Inner;
+    
+    internal PartialNamedM8sBinder(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>>>> inner) {
+      this.Inner = inner;
+      
+    }
+    
+    public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>>> Invoke(string arg10) {
+      FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>>> next = this.Inner.Invoke(arg10);
+      return new AstIO.PartialIntPairM8sBinder(next);
+    }
+    
+  }
+  
+  [System.Serializable]
+  internal class M8sDispatcher : FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction> {
+    public Dictionary<string, System.Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>>> UnionCases;
+    
+    internal M8sDispatcher(Dictionary<string, System.Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>>> unionCases) {
+      this.UnionCases = unionCases;
+      
+    }
+    
+    /// <summary>
+    /// Same lookup and arity rules as the three-operand dispatcher, for the byte insert forms; only
+    /// the result type and the format prefix differ.
+    /// </summary>
+    public override X64instr.ByteMemXmmInstruction Invoke(DataFormats.JSON.Value x) {
+      DataFormats.JSON.Value nameValue;
+      if (x.IsString) {
+        nameValue = x;
+      } else {
+        nameValue = x[0];
+      }
+      string e = DataFormats.JSON.String_of_Value(nameValue);
+      FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction> s;
+      int arity;
+      System.Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>> t = this.UnionCases[e];
+      arity = t.Item1;
+      s = t.Item2;
+      bool isBareName;
+      if (x.IsString) {
+        isBareName = arity == 0;
+      } else {
+        isBareName = false;
+      }
+      bool arityMatches;
+      if (isBareName) {
+        arityMatches = true;
+      } else {
+        // Length counts the name too, hence arity + 1.
+        arityMatches = x.Length == arity + 1;
+      }
+      if (arityMatches) {
+        return s.Invoke(x);
+      }
+      FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>>>> format = PrintfModule.PrintFormatToStringThen<X64instr.ByteMemXmmInstruction, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>>>>>(new AstIO.ThrowM8sParseError(), new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>>>>, Unit, string, X64instr.ByteMemXmmInstruction, System.Tuple<string, int, int, DataFormats.JSON.Value>>("parse error X64instr.I_M8sXsXd.%s: wrong arity: got %d expected %d (%A)"));
+      // Argument order must match the %s %d %d %A placeholders in the format string above.
+      return FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>(new AstIO.PartialNamedM8sBinder(format), e, x.Length, arity + 1, x);
+    }
+    
+  }
+  
+  [System.Serializable]
+  internal class MixedOperandParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_D<X64instr.ByteMemory, X64instr.Operand2, X64instr.Operand2>> {
+    public FSharpFunc<DataFormats.JSON.Value, X64instr.Operand2> OperandParser;
+    
+    public FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemory> ByteParser;
+    
+    internal MixedOperandParser(FSharpFunc<DataFormats.JSON.Value, X64instr.Operand2> operandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemory> byteParser) {
+      this.OperandParser = operandParser;
+      this.ByteParser = byteParser;
+      
+    }
+    
+    public override X64instr.Iargs_S_S_D<X64instr.ByteMemory, X64instr.Operand2, X64instr.Operand2> Invoke(DataFormats.JSON.Value x) {
+      // The first source is a byte memory operand, read with a different parser from the second
+      // source and the destination.
+      return new X64instr.Iargs_S_S_D<X64instr.ByteMemory, X64instr.Operand2, X64instr.Operand2>(this.ByteParser.Invoke(x["S1"]), this.OperandParser.Invoke(x["S2"]), this.OperandParser.Invoke(x["D"]));
+    }
+    
+  }
+  
+  [System.Serializable]
+  internal class VpinsrwOperandParser : FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode> {
+    public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ExprParser;
+    
+    internal VpinsrwOperandParser(FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> exprParser) {
+      this.ExprParser = exprParser;
+      
+    }
+    
+    public override X64instr.M16sXsXdOpcode Invoke(DataFormats.JSON.Value x) {
+      // As for the byte form: index 1 is the first operand after the mnemonic, and its "K" field
+      // holds the literal.
+      DataFormats.JSON.Value literal = x[1];
+      return X64instr.M16sXsXdOpcode.NewVpinsrw(new X64instr.Literal2(this.ExprParser.Invoke(literal["K"])));
+    }
+    
+  }
+  
+  [System.Serializable]
+  internal class ThrowM16sParseError : FSharpFunc<string, X64instr.M16sXsXdOpcode> {
+    internal ThrowM16sParseError() {
+      
+    }
+    
+    /// <summary>
+    /// Throws the formatted arity message; it never returns a value.
+    /// </summary>
+    public override X64instr.M16sXsXdOpcode Invoke(string message) {
+      throw new System.Exception(message);
+      
+    }
+    
+  }
+  
+  [System.Serializable]
+  internal class BoundM16sParser : FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode> {
+    [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+    public FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode> Inner;
+    
+    internal BoundM16sParser(FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode> inner) {
+      this.Inner = inner;
+      
+    }
+    
+    public override X64instr.M16sXsXdOpcode Invoke(DataFormats.JSON.Value arg40) {
+      return this.Inner.Invoke(arg40);
+    }
+    
+  }
+  
+  [System.Serializable]
+  internal class PartialIntM16sBinder : FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode>> {
+    [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+    public FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode>> Inner;
+    
+    internal PartialIntM16sBinder(FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode>> inner) {
+      this.Inner = inner;
+      
+    }
+    
+    public override FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode> Invoke(int arg30) {
+      FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode> next = this.Inner.Invoke(arg30);
+      return new AstIO.BoundM16sParser(next);
+    }
+    
+  }
+  
+  [System.Serializable]
+  internal class PartialIntPairM16sBinder : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode>>> {
+    [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+    public FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode>>> Inner;
+    
+    internal PartialIntPairM16sBinder(FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode>>> inner) {
+      this.Inner = inner;
+      
+    }
+    
+    public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode>> Invoke(int arg20) {
+      FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode>> next = this.Inner.Invoke(arg20);
+      return new AstIO.PartialIntM16sBinder(next);
+    }
+    
+  }
+  
+  [System.Serializable]
+  internal class PartialNamedM16sBinder : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode>>>> {
+    [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
+    public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode>>>> Inner;
+    
+    internal PartialNamedM16sBinder(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode>>>> inner) {
+      this.Inner = inner;
+      
+    }
+    
+    public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode>>> Invoke(string arg10) {
+      FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode>>> next = this.Inner.Invoke(arg10);
+      return new AstIO.PartialIntPairM16sBinder(next);
+    }
+    
+  }
+  
+  [System.Serializable]
+  internal partial class M16sDispatcher : FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode> {
+    /// <summary>
+    /// Same mnemonic table shape as the other dispatchers, for the word insert forms.
+    /// </summary>
+    public Dictionary<string, System.Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode>>> UnionCases;
+    
+    internal M16sDispatcher(Dictionary<string, System.Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode>>> unionCases) {
+      this.UnionCases = unionCases;
+      
+    }
+  }
+}

@@ -1,0 +1,599 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using Microsoft.FSharp.Core;
+
+
+	public static partial class AstIO {
+
+	  internal partial class IntArgWrapper64 : FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr2>> {
+	    /// <summary>
+	    /// This is the last link of the error-message chain. It applies the second int (the
+	    /// expected count) and wraps what remains in ArgWrapper64, so the JSON argument can be
+	    /// applied next.
+	    /// </summary>
+	    public override  FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr2> Invoke(int arg30) {
+	        FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr2> inner =  this.IntFunction.Invoke(arg30);
+	        FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr2> result =  new AstIO.ArgWrapper64(inner);
+	        return result;
+	    }
+	}
+	
+	/// <summary>
+	/// This is the middle link of the chain. It applies the first int (the actual count) and hands
+	/// the rest to IntArgWrapper64.
+	/// </summary>
+	[Serializable()]
+	  internal class PartialTwoIntArgs : FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr2>>> {
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		public FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr2>>> TwoIntFunction;internal PartialTwoIntArgs(FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr2>>> TwoIntFunction) {
+			this.TwoIntFunction = TwoIntFunction;
+	} public override  FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr2>> Invoke(int arg20) {
+	        // Each link has to wrap the result of its partial application. If it did not, the next
+	        // argument's type would not line up with the printf continuation.
+	        FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr2>> inner =  this.TwoIntFunction.Invoke(arg20);
+	        FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr2>> result =  new AstIO.IntArgWrapper64(inner);
+	        return result;
+	    }
+	}
+	
+	/// <summary>
+	/// This is the first link of the chain. It takes the instruction name and returns a
+	/// PartialTwoIntArgs that waits for the two counts.
+	/// </summary>
+	[Serializable()]
+	  internal class PartialStringArg : FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr2>>>> {
+		[DebuggerBrowsable(DebuggerBrowsableState.Never)]
+		public FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr2>>>> StringFunction;internal PartialStringArg(FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr2>>>> StringFunction) {
+			this.StringFunction = StringFunction;
+	} public override  FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr2>>> Invoke(string arg10) {
+	        FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr2>>> inner =  this.StringFunction.Invoke(arg10);
+	        FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr2>>> result =  new AstIO.PartialTwoIntArgs(inner);
+	        return result;
+	    }
+	}
+	
+	/// <summary>
+	/// This maps an instruction's JSON form to its typed value by looking up the name in CaseTable,
+	/// where each entry holds an operand count and a parser.
+	/// </summary>
+	[Serializable()]
+	  internal class InstructionDispatcher : FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr2> {
+		/// <summary>
+		/// CaseTable is read on every call. Entries added or replaced after construction take
+		/// effect on the next lookup, because the dictionary is held by reference and not copied.
+		/// </summary>
+		public Dictionary<string,Tuple<int,FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr2>>> CaseTable;internal InstructionDispatcher(Dictionary<string,Tuple<int,FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr2>>> CaseTable) {
+			this.CaseTable = CaseTable;
+	} public override  X64instr.DoubleScalarInstr2 Invoke(DataFormats.JSON.Value input) {
+	        // A bare JSON string names an instruction with no operands; otherwise the value is an
+	        // array whose element 0 is the name and whose later elements are the operands.
+	        DataFormats.JSON.Value nameValue =  (input.IsString) ? input : input[0];
+	        string name =  DataFormats.JSON.String_of_Value(nameValue);
+	        // The indexer throws KeyNotFoundException for a name missing from the table, before
+	        // any arity check runs.
+	        Tuple<int,FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr2>> ArityAndFunc =  this.CaseTable[name];
+	        // Item1 counts operands only, so an array form must hold arity + 1 elements once the
+	        // name slot is included.
+	        int arity =  ArityAndFunc.Item1;
+	        FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr2> parser =  ArityAndFunc.Item2;
+	        // The bare-string form is accepted only when the arity is 0. For the array form, a
+	        // parser runs only when its element count matches, so each parser can index input[1]
+	        // and beyond without its own bounds check.
+	        return ((input.IsString && arity == 0 || input.Length == arity + 1) ?
+	                parser.Invoke(input) : FSharpFunc<string,int>.InvokeFast<int,DataFormats.JSON.Value,X64instr.DoubleScalarInstr2>(
+	                    new AstIO.PartialStringArg(PrintfModule.PrintFormatToStringThen<X64instr.DoubleScalarInstr2,FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr2>>>>>(
+	                    ((FSharpFunc<string,X64instr.DoubleScalarInstr2>)(new AstIO.FailingParser64())),
+	                    new PrintfFormat<FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr2>>>>,Unit,string,X64instr.DoubleScalarInstr2,Tuple<string,int,int,DataFormats.JSON.Value>>(
+	                      "parse error X64instr.I_M64sXsXd.%s: wrong arity: got %d expected %d (%A)"))),
+	                    name, input.Length, arity + 1, input));
+	    }
+	}
+	
+	/// <summary>
+	/// This builds the three-operand argument record. S1 is read as a 64-bit memory operand, while
+	/// S2 and D both go through the XMM operand parser.
+	/// </summary>
+	[Serializable()]
+	  internal class ThreeOperandParser : FSharpFunc<DataFormats.JSON.Value,X64instr.Iargs_S_S_D<X64instr.Mem64,X64instr.Operand2,X64instr.Operand2>> {
+		public FSharpFunc<DataFormats.JSON.Value,X64instr.Operand2> ParseXmmOperand;
+		public FSharpFunc<DataFormats.JSON.Value,X64instr.Mem64> ParseMemOperand;internal ThreeOperandParser(FSharpFunc<DataFormats.JSON.Value,X64instr.Operand2> ParseXmmOperand, FSharpFunc<DataFormats.JSON.Value,X64instr.Mem64> ParseMemOperand) {
+			this.ParseXmmOperand = ParseXmmOperand;
+			this.ParseMemOperand = ParseMemOperand;
+	} public override  X64instr.Iargs_S_S_D<X64instr.Mem64,X64instr.Operand2,X64instr.Operand2> Invoke(DataFormats.JSON.Value value) {
+	        // C# evaluates arguments left to right, so S1 is parsed before S2 and S2 before D. A
+	        // malformed S1 therefore reports its error before the other two fields are read.
+	        return new X64instr.Iargs_S_S_D<X64instr.Mem64,X64instr.Operand2,X64instr.Operand2>(this.ParseMemOperand.Invoke(value["S1"]), this.ParseXmmOperand.Invoke(value["S2"]), this.ParseXmmOperand.Invoke(value["D"]));
+	    }
+	}
+	
+	/// <summary>
+	/// This opcode carries no immediate, so the JSON input is ignored and the same case is always
+	/// returned. The other factories below that take no ParseImmediate follow the same rule.
+	/// </summary>
+	[Serializable()]
+	  internal class VaddpdFactory2 : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VaddpdFactory2() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vaddpd;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VaddpsFactory2 : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VaddpsFactory2() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vaddps;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VaddsubpdFactory2 : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VaddsubpdFactory2() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vaddsubpd;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VaddsubpsFactory2 : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VaddsubpsFactory2() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vaddsubps;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VaesdecFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VaesdecFactory() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vaesdec;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VaesdeclastFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VaesdeclastFactory() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vaesdeclast;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VaesencFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VaesencFactory() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vaesenc;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VaesenclastFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VaesenclastFactory() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vaesenclast;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VandnpdFactory2 : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VandnpdFactory2() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vandnpd;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VandnpsFactory2 : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VandnpsFactory2() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vandnps;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VandpdFactory2 : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VandpdFactory2() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vandpd;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VandpsFactory2 : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VandpsFactory2() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vandps;
+	    }
+	}
+	
+	/// <summary>
+	/// An opcode with an immediate reads its operand object from input[1]. That index exists only
+	/// because the dispatcher has already checked that the array length is arity + 1 with an arity
+	/// of at least 1.
+	/// </summary>
+	[Serializable()]
+	  internal class VblendpdFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		/// <summary>
+		/// ParseImmediate is supplied by the caller. These factories are therefore stateless apart
+		/// from it and can be shared across calls.
+		/// </summary>
+		public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ParseImmediate;internal VblendpdFactory(FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ParseImmediate) {
+			this.ParseImmediate = ParseImmediate;
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        // Element 1 is the first operand after the name. Its "K" field holds the immediate
+	        // expression.
+	        DataFormats.JSON.Value value =  input[1];
+	        // The parsed expression is wrapped in Literal2 before it is stored in the opcode case,
+	        // and the other immediate-taking factories do the same.
+	        return X64instr.Opcode128.NewVblendpd(new X64instr.Literal2(this.ParseImmediate.Invoke(value["K"])));
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VblendpsFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ParseImmediate;internal VblendpsFactory(FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ParseImmediate) {
+			this.ParseImmediate = ParseImmediate;
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        DataFormats.JSON.Value value =  input[1];
+	        return X64instr.Opcode128.NewVblendps(new X64instr.Literal2(this.ParseImmediate.Invoke(value["K"])));
+	    }
+	}
+	
+	/// <summary>
+	/// This follows the same input[1]["K"] pattern as VblendpdFactory. Only the resulting opcode
+	/// case differs.
+	/// </summary>
+	[Serializable()]
+	  internal class VcmppdFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ParseImmediate;internal VcmppdFactory(FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ParseImmediate) {
+			this.ParseImmediate = ParseImmediate;
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        DataFormats.JSON.Value value =  input[1];
+	        return X64instr.Opcode128.NewVcmppd(new X64instr.Literal2(this.ParseImmediate.Invoke(value["K"])));
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VcmppsFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ParseImmediate;internal VcmppsFactory(FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ParseImmediate) {
+			this.ParseImmediate = ParseImmediate;
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        DataFormats.JSON.Value value =  input[1];
+	        return X64instr.Opcode128.NewVcmpps(new X64instr.Literal2(this.ParseImmediate.Invoke(value["K"])));
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VdivpdFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VdivpdFactory() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vdivpd;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VdivpsFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VdivpsFactory() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vdivps;
+	    }
+	}
+	
+	/// <summary>
+	/// This follows the same input[1]["K"] pattern as VblendpdFactory.
+	/// </summary>
+	[Serializable()]
+	  internal class VdppdFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ParseImmediate;internal VdppdFactory(FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ParseImmediate) {
+			this.ParseImmediate = ParseImmediate;
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        DataFormats.JSON.Value value =  input[1];
+	        return X64instr.Opcode128.NewVdppd(new X64instr.Literal2(this.ParseImmediate.Invoke(value["K"])));
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VdppsFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ParseImmediate;internal VdppsFactory(FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ParseImmediate) {
+			this.ParseImmediate = ParseImmediate;
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        DataFormats.JSON.Value value =  input[1];
+	        return X64instr.Opcode128.NewVdpps(new X64instr.Literal2(this.ParseImmediate.Invoke(value["K"])));
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VhaddpdFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VhaddpdFactory() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vhaddpd;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VhaddpsFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VhaddpsFactory() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vhaddps;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VhsubpdFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VhsubpdFactory() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vhsubpd;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VhsubpsFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VhsubpsFactory() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vhsubps;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VmaskmovpdFactory2 : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VmaskmovpdFactory2() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vmaskmovpd;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VmaskmovpsFactory2 : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VmaskmovpsFactory2() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vmaskmovps;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VmaxpdFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VmaxpdFactory() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vmaxpd;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VmaxpsFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VmaxpsFactory() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vmaxps;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VminpdFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VminpdFactory() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vminpd;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VminpsFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VminpsFactory() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vminps;
+	    }
+	}
+	
+	/// <summary>
+	/// This follows the same input[1]["K"] pattern, and the immediate goes into the Vmpsadbw case.
+	/// </summary>
+	[Serializable()]
+	  internal class VmpsadbwFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ParseImmediate;internal VmpsadbwFactory(FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ParseImmediate) {
+			this.ParseImmediate = ParseImmediate;
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        DataFormats.JSON.Value value =  input[1];
+	        return X64instr.Opcode128.NewVmpsadbw(new X64instr.Literal2(this.ParseImmediate.Invoke(value["K"])));
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VmulpdFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VmulpdFactory() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vmulpd;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VmulpsFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VmulpsFactory() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vmulps;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VorpdFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VorpdFactory() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vorpd;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VorpsFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VorpsFactory() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vorps;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VpackssdwFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VpackssdwFactory() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vpackssdw;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VpacksswbFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VpacksswbFactory() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vpacksswb;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VpackusdwFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VpackusdwFactory() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vpackusdw;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VpackuswbFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VpackuswbFactory() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vpackuswb;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VpaddbFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VpaddbFactory() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vpaddb;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VpadddFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VpadddFactory() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vpaddd;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VpaddqFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VpaddqFactory() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vpaddq;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VpaddsbFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VpaddsbFactory() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vpaddsb;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VpaddswFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VpaddswFactory() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vpaddsw;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VpaddusbFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VpaddusbFactory() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vpaddusb;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VpadduswFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VpadduswFactory() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vpaddusw;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VpaddwFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VpaddwFactory() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vpaddw;
+	    }
+	}
+	
+	/// <summary>
+	/// This follows the same input[1]["K"] pattern, and the immediate goes into the Vpalignr case.
+	/// </summary>
+	[Serializable()]
+	  internal class VpalignrFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ParseImmediate;internal VpalignrFactory(FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ParseImmediate) {
+			this.ParseImmediate = ParseImmediate;
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        DataFormats.JSON.Value value =  input[1];
+	        return X64instr.Opcode128.NewVpalignr(new X64instr.Literal2(this.ParseImmediate.Invoke(value["K"])));
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VpandFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VpandFactory() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vpand;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VpandnFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VpandnFactory() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vpandn;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VpavgbFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VpavgbFactory() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vpavgb;
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VpavgwFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VpavgwFactory() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vpavgw;
+	    }
+	}
+	
+	/// <summary>
+	/// This follows the same input[1]["K"] pattern, and the immediate goes into the Vpclmulqdq
+	/// case.
+	/// </summary>
+	[Serializable()]
+	  internal class VpclmulqdqFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ParseImmediate;internal VpclmulqdqFactory(FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ParseImmediate) {
+			this.ParseImmediate = ParseImmediate;
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        DataFormats.JSON.Value value =  input[1];
+	        return X64instr.Opcode128.NewVpclmulqdq(new X64instr.Literal2(this.ParseImmediate.Invoke(value["K"])));
+	    }
+	}
+	
+	[Serializable()]
+	  internal class VpcmpeqbFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal VpcmpeqbFactory() {
+	} public override  X64instr.Opcode128 Invoke(DataFormats.JSON.Value input) {
+	        return X64instr.Opcode128.Vpcmpeqb;
+	    }
+	}
+	
+	[Serializable()]
+	  internal partial class FallbackOpcodeFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.Opcode128> {
+		internal FallbackOpcodeFactory() {
+	}
+	}
+}
