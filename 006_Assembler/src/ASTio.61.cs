@@ -42,10 +42,10 @@ public static partial class AstIO {
   }
 
   [Serializable()]
-  internal class M16R32Operands : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.Mem16, X64instr.Reg32>> {
-    public FSharpFunc<DataFormats.JSON.Value, X64instr.Reg32> DestR32Reader;
-    public FSharpFunc<DataFormats.JSON.Value, X64instr.Mem16> SourceM16Reader;
-    internal M16R32Operands(FSharpFunc<DataFormats.JSON.Value, X64instr.Reg32> DestR32Reader, FSharpFunc<DataFormats.JSON.Value, X64instr.Mem16> SourceM16Reader) {
+  internal class M16R32Operands : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.M16, X64instr.R32>> {
+    public FSharpFunc<DataFormats.JSON.Value, X64instr.R32> DestR32Reader;
+    public FSharpFunc<DataFormats.JSON.Value, X64instr.M16> SourceM16Reader;
+    internal M16R32Operands(FSharpFunc<DataFormats.JSON.Value, X64instr.R32> DestR32Reader, FSharpFunc<DataFormats.JSON.Value, X64instr.M16> SourceM16Reader) {
       this.DestR32Reader = DestR32Reader;
       this.SourceM16Reader = SourceM16Reader;
     }
@@ -54,8 +54,8 @@ public static partial class AstIO {
     /// constructor takes them in source, destination order. Swapping the readers would compile only
     /// if the two types matched.
     /// </summary>
-    public override X64instr.Iargs_S_D<X64instr.Mem16, X64instr.Reg32> Invoke(DataFormats.JSON.Value x) {
-      return new X64instr.Iargs_S_D<X64instr.Mem16, X64instr.Reg32>(this.SourceM16Reader.Invoke(x["S"]), this.DestR32Reader.Invoke(x["D"]));
+    public override X64instr.Iargs_S_D<X64instr.M16, X64instr.R32> Invoke(DataFormats.JSON.Value x) {
+      return new X64instr.Iargs_S_D<X64instr.M16, X64instr.R32>(this.SourceM16Reader.Invoke(x["S"]), this.DestR32Reader.Invoke(x["D"]));
     }
   }
 
@@ -199,10 +199,10 @@ public static partial class AstIO {
   }
 
   [Serializable()]
-  internal class M16R64Operands : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.Mem16, X64instr.Reg64>> {
-    public FSharpFunc<DataFormats.JSON.Value, X64instr.Reg64> DestR64Reader;
-    public FSharpFunc<DataFormats.JSON.Value, X64instr.Mem16> SourceM16Reader;
-    internal M16R64Operands(FSharpFunc<DataFormats.JSON.Value, X64instr.Reg64> DestR64Reader, FSharpFunc<DataFormats.JSON.Value, X64instr.Mem16> SourceM16Reader) {
+  internal class M16R64Operands : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.M16, X64instr.R64>> {
+    public FSharpFunc<DataFormats.JSON.Value, X64instr.R64> DestR64Reader;
+    public FSharpFunc<DataFormats.JSON.Value, X64instr.M16> SourceM16Reader;
+    internal M16R64Operands(FSharpFunc<DataFormats.JSON.Value, X64instr.R64> DestR64Reader, FSharpFunc<DataFormats.JSON.Value, X64instr.M16> SourceM16Reader) {
       this.DestR64Reader = DestR64Reader;
       this.SourceM16Reader = SourceM16Reader;
     }
@@ -210,8 +210,8 @@ public static partial class AstIO {
     /// The source goes into the first constructor slot and the destination into the second, read
     /// from "S" and "D".
     /// </summary>
-    public override X64instr.Iargs_S_D<X64instr.Mem16, X64instr.Reg64> Invoke(DataFormats.JSON.Value x) {
-      return new X64instr.Iargs_S_D<X64instr.Mem16, X64instr.Reg64>(this.SourceM16Reader.Invoke(x["S"]), this.DestR64Reader.Invoke(x["D"]));
+    public override X64instr.Iargs_S_D<X64instr.M16, X64instr.R64> Invoke(DataFormats.JSON.Value x) {
+      return new X64instr.Iargs_S_D<X64instr.M16, X64instr.R64>(this.SourceM16Reader.Invoke(x["S"]), this.DestR64Reader.Invoke(x["D"]));
     }
   }
 
@@ -219,106 +219,106 @@ public static partial class AstIO {
   /// This decoder takes no operands and returns the fixed case whatever JSON it is given.
   /// </summary>
   [Serializable()]
-  internal class Cvtsd2silDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.Mem32Reg32Op> {
+  internal class Cvtsd2silDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR32d> {
     internal Cvtsd2silDecoder() {
     }
-    public override X64instr.Mem32Reg32Op Invoke(DataFormats.JSON.Value x) {
-      return X64instr.Mem32Reg32Op.Cvtsd2sil;
+    public override X64instr.I_M32sR32d Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_M32sR32d.Cvtsd2sil;
     }
   }
 
   [Serializable()]
-  internal class Cvttsd2silDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.Mem32Reg32Op> {
+  internal class Cvttsd2silDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR32d> {
     internal Cvttsd2silDecoder() {
     }
-    public override X64instr.Mem32Reg32Op Invoke(DataFormats.JSON.Value x) {
-      return X64instr.Mem32Reg32Op.Cvttsd2sil;
+    public override X64instr.I_M32sR32d Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_M32sR32d.Cvttsd2sil;
     }
   }
 
   [Serializable()]
-  internal class Cvtss2silDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.Mem32Reg32Op> {
+  internal class Cvtss2silDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR32d> {
     internal Cvtss2silDecoder() {
     }
-    public override X64instr.Mem32Reg32Op Invoke(DataFormats.JSON.Value x) {
-      return X64instr.Mem32Reg32Op.Cvtss2sil;
+    public override X64instr.I_M32sR32d Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_M32sR32d.Cvtss2sil;
     }
   }
 
   [Serializable()]
-  internal class Cvttss2silDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.Mem32Reg32Op> {
+  internal class Cvttss2silDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR32d> {
     internal Cvttss2silDecoder() {
     }
-    public override X64instr.Mem32Reg32Op Invoke(DataFormats.JSON.Value x) {
-      return X64instr.Mem32Reg32Op.Cvttss2sil;
+    public override X64instr.I_M32sR32d Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_M32sR32d.Cvttss2sil;
     }
   }
 
   [Serializable()]
-  internal class BsflDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.Mem32Reg32Op> {
+  internal class BsflDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR32d> {
     internal BsflDecoder() {
     }
-    public override X64instr.Mem32Reg32Op Invoke(DataFormats.JSON.Value x) {
-      return X64instr.Mem32Reg32Op.Bsfl;
+    public override X64instr.I_M32sR32d Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_M32sR32d.Bsfl;
     }
   }
 
   [Serializable()]
-  internal class BsrlDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.Mem32Reg32Op> {
+  internal class BsrlDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR32d> {
     internal BsrlDecoder() {
     }
-    public override X64instr.Mem32Reg32Op Invoke(DataFormats.JSON.Value x) {
-      return X64instr.Mem32Reg32Op.Bsrl;
+    public override X64instr.I_M32sR32d Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_M32sR32d.Bsrl;
     }
   }
 
   [Serializable()]
-  internal class ImullLiteralDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.Mem32Reg32Op> {
+  internal class ImullLiteralDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR32d> {
     public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ImulLiteralReader;
     internal ImullLiteralDecoder(FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ImulLiteralReader) {
       this.ImulLiteralReader = ImulLiteralReader;
     }
-    public override X64instr.Mem32Reg32Op Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_M32sR32d Invoke(DataFormats.JSON.Value x) {
       // Element 1 is the only operand, so this case must be registered with arity 1. Its "K" field
       // holds the literal, which is wrapped in Literal2.
       DataFormats.JSON.Value operand = (x[1]);
-      return X64instr.Mem32Reg32Op.NewImull(new X64instr.Literal2(this.ImulLiteralReader.Invoke(operand["K"])));
+      return X64instr.I_M32sR32d.NewImull(new X64instr.Lit(this.ImulLiteralReader.Invoke(operand["K"])));
     }
   }
 
   [Serializable()]
-  internal class LzcntlDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.Mem32Reg32Op> {
+  internal class LzcntlDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR32d> {
     internal LzcntlDecoder() {
     }
-    public override X64instr.Mem32Reg32Op Invoke(DataFormats.JSON.Value x) {
-      return X64instr.Mem32Reg32Op.Lzcntl;
+    public override X64instr.I_M32sR32d Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_M32sR32d.Lzcntl;
     }
   }
 
   [Serializable()]
-  internal class MovlDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.Mem32Reg32Op> {
+  internal class MovlDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR32d> {
     internal MovlDecoder() {
     }
-    public override X64instr.Mem32Reg32Op Invoke(DataFormats.JSON.Value x) {
-      return X64instr.Mem32Reg32Op.Movl;
+    public override X64instr.I_M32sR32d Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_M32sR32d.Movl;
     }
   }
 
   [Serializable()]
-  internal class MovbelDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.Mem32Reg32Op> {
+  internal class MovbelDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR32d> {
     internal MovbelDecoder() {
     }
-    public override X64instr.Mem32Reg32Op Invoke(DataFormats.JSON.Value x) {
-      return X64instr.Mem32Reg32Op.Movbel;
+    public override X64instr.I_M32sR32d Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_M32sR32d.Movbel;
     }
   }
 
   [Serializable()]
-  internal class PopcntlDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.Mem32Reg32Op> {
+  internal class PopcntlDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR32d> {
     internal PopcntlDecoder() {
     }
-    public override X64instr.Mem32Reg32Op Invoke(DataFormats.JSON.Value x) {
-      return X64instr.Mem32Reg32Op.Popcntl;
+    public override X64instr.I_M32sR32d Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_M32sR32d.Popcntl;
     }
   }
 
@@ -326,57 +326,57 @@ public static partial class AstIO {
   /// This continuation throws with the formatted arity message and never returns a value.
   /// </summary>
   [Serializable()]
-  internal class ThrowParseErrorR32 : FSharpFunc<string, X64instr.Mem32Reg32Op> {
+  internal class ThrowParseErrorR32 : FSharpFunc<string, X64instr.I_M32sR32d> {
     internal ThrowParseErrorR32() {
     }
-    public override X64instr.Mem32Reg32Op Invoke(string message) {
+    public override X64instr.I_M32sR32d Invoke(string message) {
       throw (new Exception(message));
     }
   }
 
   [Serializable()]
-  internal class ClosureLevel4M32 : FSharpFunc<DataFormats.JSON.Value, X64instr.Mem32Reg32Op> {
-    public FSharpFunc<DataFormats.JSON.Value, X64instr.Mem32Reg32Op> Inner;
-    internal ClosureLevel4M32(FSharpFunc<DataFormats.JSON.Value, X64instr.Mem32Reg32Op> Inner) {
+  internal class ClosureLevel4M32 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR32d> {
+    public FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR32d> Inner;
+    internal ClosureLevel4M32(FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR32d> Inner) {
       this.Inner = Inner;
     }
-    public override X64instr.Mem32Reg32Op Invoke(DataFormats.JSON.Value value) {
+    public override X64instr.I_M32sR32d Invoke(DataFormats.JSON.Value value) {
       return this.Inner.Invoke(value);
     }
   }
 
   [Serializable()]
-  internal class ClosureLevel3M32 : FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Mem32Reg32Op>> {
-    public FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Mem32Reg32Op>> Inner;
-    internal ClosureLevel3M32(FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Mem32Reg32Op>> Inner) {
+  internal class ClosureLevel3M32 : FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR32d>> {
+    public FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR32d>> Inner;
+    internal ClosureLevel3M32(FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR32d>> Inner) {
       this.Inner = Inner;
     }
-    public override FSharpFunc<DataFormats.JSON.Value, X64instr.Mem32Reg32Op> Invoke(int expectedArity) {
-      FSharpFunc<DataFormats.JSON.Value, X64instr.Mem32Reg32Op> next = (this.Inner.Invoke(expectedArity));
+    public override FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR32d> Invoke(int expectedArity) {
+      FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR32d> next = (this.Inner.Invoke(expectedArity));
       return new ClosureLevel4M32(next);
     }
   }
 
   [Serializable()]
-  internal class ClosureLevel2M32 : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Mem32Reg32Op>>> {
-    public FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Mem32Reg32Op>>> Inner;
-    internal ClosureLevel2M32(FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Mem32Reg32Op>>> Inner) {
+  internal class ClosureLevel2M32 : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR32d>>> {
+    public FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR32d>>> Inner;
+    internal ClosureLevel2M32(FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR32d>>> Inner) {
       this.Inner = Inner;
     }
-    public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Mem32Reg32Op>> Invoke(int actualArity) {
-      FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Mem32Reg32Op>> next = (this.Inner.Invoke(actualArity));
+    public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR32d>> Invoke(int actualArity) {
+      FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR32d>> next = (this.Inner.Invoke(actualArity));
       return new ClosureLevel3M32(next);
     }
   }
 
   [Serializable()]
-  internal class ClosureLevel1M32 : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Mem32Reg32Op>>>> {
-    public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Mem32Reg32Op>>>> Inner;
-    internal ClosureLevel1M32(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Mem32Reg32Op>>>> Inner) {
+  internal class ClosureLevel1M32 : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR32d>>>> {
+    public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR32d>>>> Inner;
+    internal ClosureLevel1M32(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR32d>>>> Inner) {
       this.Inner = Inner;
     }
-    public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Mem32Reg32Op>>> Invoke(string caseName) {
-      FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Mem32Reg32Op>>> next = (this.Inner.Invoke(caseName));
+    public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR32d>>> Invoke(string caseName) {
+      FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR32d>>> next = (this.Inner.Invoke(caseName));
       return new ClosureLevel2M32(next);
     }
   }
@@ -386,12 +386,12 @@ public static partial class AstIO {
   /// table M208_UCdict is supplied by the caller.
   /// </summary>
   [Serializable()]
-  internal class M32sR32dParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Mem32Reg32Op> {
-    public Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Mem32Reg32Op>>> M208_UCdict;
-    internal M32sR32dParser(Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Mem32Reg32Op>>> M208_UCdict) {
+  internal class M32sR32dParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR32d> {
+    public Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR32d>>> M208_UCdict;
+    internal M32sR32dParser(Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR32d>>> M208_UCdict) {
       this.M208_UCdict = M208_UCdict;
     }
-    public override X64instr.Mem32Reg32Op Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_M32sR32d Invoke(DataFormats.JSON.Value x) {
       DataFormats.JSON.Value constrname;
       if (x.IsString)
         constrname = x;
@@ -401,35 +401,35 @@ public static partial class AstIO {
       // Each entry of M208_UCdict pairs a case's operand count with its decoder. The count must
       // match what that decoder reads, or well-formed input is rejected or the decoder reads past
       // the array.
-      Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Mem32Reg32Op>> spec = (M208_UCdict[constrnames]);
+      Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR32d>> spec = (M208_UCdict[constrnames]);
       int arity = (spec.Item1);
-      FSharpFunc<DataFormats.JSON.Value, X64instr.Mem32Reg32Op> fn = (spec.Item2);
+      FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR32d> fn = (spec.Item2);
       // The same length rule applies here: a one-operand case such as Imull must be a two-element
       // array, or the error below is raised before its decoder reads x[1].
       if ((x.IsString && arity == 0) || x.Length == arity + 1)
         return fn.Invoke(x);
       else {
-        FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Mem32Reg32Op>>>> format = PrintfModule.PrintFormatToStringThen<X64instr.Mem32Reg32Op, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Mem32Reg32Op>>>>>
+        FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR32d>>>> format = PrintfModule.PrintFormatToStringThen<X64instr.I_M32sR32d, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR32d>>>>>
           (new ThrowParseErrorR32(),
            new PrintfFormat<
-             FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Mem32Reg32Op>>>>,
+             FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR32d>>>>,
              Unit,
              string,
-             X64instr.Mem32Reg32Op,
+             X64instr.I_M32sR32d,
              Tuple<string, int, int, DataFormats.JSON.Value>>
              ("parse error X64instr.I_M32sR32d.%s: wrong arity: got %d expected %d (%A)"));
         // The message names I_M32sR32d while the result type is Mem32Reg32Op, so a search for the
         // type name in logs will not find this text.
-        return FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.Mem32Reg32Op>(new ClosureLevel1M32(format), constrnames, x.Length, arity + 1, x);
+        return FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.I_M32sR32d>(new ClosureLevel1M32(format), constrnames, x.Length, arity + 1, x);
       }
     }
   }
 
   [Serializable()]
-  internal class M32R32Operands : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.MemOperand32, X64instr.Reg32>> {
-    public FSharpFunc<DataFormats.JSON.Value, X64instr.Reg32> DestR32Reader;
-    public FSharpFunc<DataFormats.JSON.Value, X64instr.MemOperand32> SourceM32Reader;
-    internal M32R32Operands(FSharpFunc<DataFormats.JSON.Value, X64instr.Reg32> DestR32Reader, FSharpFunc<DataFormats.JSON.Value, X64instr.MemOperand32> SourceM32Reader) {
+  internal class M32R32Operands : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.M32, X64instr.R32>> {
+    public FSharpFunc<DataFormats.JSON.Value, X64instr.R32> DestR32Reader;
+    public FSharpFunc<DataFormats.JSON.Value, X64instr.M32> SourceM32Reader;
+    internal M32R32Operands(FSharpFunc<DataFormats.JSON.Value, X64instr.R32> DestR32Reader, FSharpFunc<DataFormats.JSON.Value, X64instr.M32> SourceM32Reader) {
       this.DestR32Reader = DestR32Reader;
       this.SourceM32Reader = SourceM32Reader;
     }
@@ -437,17 +437,17 @@ public static partial class AstIO {
     /// The memory source comes from "S" and the register destination from "D". A missing key fails
     /// inside the indexer, not with the arity message.
     /// </summary>
-    public override X64instr.Iargs_S_D<X64instr.MemOperand32, X64instr.Reg32> Invoke(DataFormats.JSON.Value x) {
-      return new X64instr.Iargs_S_D<X64instr.MemOperand32, X64instr.Reg32>(this.SourceM32Reader.Invoke(x["S"]), this.DestR32Reader.Invoke(x["D"]));
+    public override X64instr.Iargs_S_D<X64instr.M32, X64instr.R32> Invoke(DataFormats.JSON.Value x) {
+      return new X64instr.Iargs_S_D<X64instr.M32, X64instr.R32>(this.SourceM32Reader.Invoke(x["S"]), this.DestR32Reader.Invoke(x["D"]));
     }
   }
 
   [Serializable()]
-  internal class MovslqDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.M32SourceR64DestInstr> {
+  internal class MovslqDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR64d> {
     internal MovslqDecoder() {
     }
-    public override X64instr.M32SourceR64DestInstr Invoke(DataFormats.JSON.Value x) {
-      return X64instr.M32SourceR64DestInstr.Movslq;
+    public override X64instr.I_M32sR64d Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_M32sR64d.Movslq;
     }
   }
 
@@ -455,18 +455,18 @@ public static partial class AstIO {
   /// This continuation throws the arity message and never returns a value.
   /// </summary>
   [Serializable()]
-  internal class ThrowParseErrorR64M32 : FSharpFunc<string, X64instr.M32SourceR64DestInstr> {
+  internal class ThrowParseErrorR64M32 : FSharpFunc<string, X64instr.I_M32sR64d> {
     internal ThrowParseErrorR64M32() {
     }
-    public override X64instr.M32SourceR64DestInstr Invoke(string message) {
+    public override X64instr.I_M32sR64d Invoke(string message) {
       throw (new Exception(message));
     }
   }
 
   [Serializable()]
-  internal partial class ClosureLevel4M32R64 : FSharpFunc<DataFormats.JSON.Value, X64instr.M32SourceR64DestInstr> {
-    public FSharpFunc<DataFormats.JSON.Value, X64instr.M32SourceR64DestInstr> Inner;
-    internal ClosureLevel4M32R64(FSharpFunc<DataFormats.JSON.Value, X64instr.M32SourceR64DestInstr> Inner) {
+  internal partial class ClosureLevel4M32R64 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR64d> {
+    public FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR64d> Inner;
+    internal ClosureLevel4M32R64(FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sR64d> Inner) {
       this.Inner = Inner;
     }
   }

@@ -9,14 +9,14 @@ public static class AstIO
 
     // X64instr.InstrReg64Mem64
 
-    public static    X64instr.InstrReg64Mem64 I_R64sM64s_UC_3_of_JSON (Value x)
+    public static    X64instr.I_R64sM64s I_R64sM64s_UC_3_of_JSON (Value x)
     {
 
 	// The name check is an ordinal, case-sensitive string comparison. Any other shape, such as the
 	// wrong length or another name, falls through to the throwing branch.
-	return x.Length == 2 && ("Cmpq" == (String_of_Value (x[0])))?X64instr.InstrReg64Mem64.Cmpq
+	return x.Length == 2 && ("Cmpq" == (String_of_Value (x[0])))?X64instr.I_R64sM64s.Cmpq
 
-	:new Func<X64instr.InstrReg64Mem64>(() =>
+	:new Func<X64instr.I_R64sM64s>(() =>
 	{
 	    throw new Exception(
 		String.Format("JSON.parse error X64instr.I_R64sM64s {0}", Json.Serialize (x)));
@@ -30,14 +30,14 @@ public static class AstIO
 
     // X64instr.InstrReg64Mem64
 
-    public static    X64instr.InstrReg64Mem64 I_R64sM64s_UC_4_of_JSON (Value x)
+    public static    X64instr.I_R64sM64s I_R64sM64s_UC_4_of_JSON (Value x)
     {
 
 	// This accepts only a two-element array whose first element is exactly "Testq". Everything
 	// else raises a parse error that carries the serialized input.
-	return x.Length == 2 && ("Testq" == (String_of_Value (x[0])))?X64instr.InstrReg64Mem64.Testq
+	return x.Length == 2 && ("Testq" == (String_of_Value (x[0])))?X64instr.I_R64sM64s.Testq
 
-	:new Func<X64instr.InstrReg64Mem64>(() =>
+	:new Func<X64instr.I_R64sM64s>(() =>
 	{
 	    throw new Exception(
 		String.Format("JSON.parse error X64instr.I_R64sM64s {0}", Json.Serialize (x)));
@@ -50,21 +50,21 @@ public static class AstIO
     
     // X64instr.InstrReg64Mem64
 
-    public static    X64instr.InstrReg64Mem64 I_R64sM64s_of_JSON (Value x)
+    public static    X64instr.I_R64sM64s I_R64sM64s_of_JSON (Value x)
     {
 	
         // The table maps each constructor name to its declared argument count and a case parser.
         // It is rebuilt on every call. A new instruction needs an entry here, or it is reported as
         // an unknown constructor.
         var UC_dict =
-	    new Dictionary<String,Tuple<int,Func<Value,X64instr.InstrReg64Mem64>>>()
+	    new Dictionary<String,Tuple<int,Func<Value,X64instr.I_R64sM64s>>>()
 	    {
-		{"Cmpq", Tuple.Create (2, (Func<Value,X64instr.InstrReg64Mem64>) 
+		{"Cmpq", Tuple.Create (2, (Func<Value,X64instr.I_R64sM64s>) 
 		(av =>
 		 {
-		     return av.Length == 2 && ("Cmpq" == (String_of_Value (av[0])))?X64instr.InstrReg64Mem64.Cmpq
+		     return av.Length == 2 && ("Cmpq" == (String_of_Value (av[0])))?X64instr.I_R64sM64s.Cmpq
 
-		     :new Func<X64instr.InstrReg64Mem64>(() =>
+		     :new Func<X64instr.I_R64sM64s>(() =>
 		     {
 			 throw new Exception(
 			     String.Format("JSON.parse error X64instr.I_R64sM64s {0}", Json.Serialize (av)));
@@ -75,12 +75,12 @@ public static class AstIO
 		 }))}		
 	    ,
 		
-		{"Testq", Tuple.Create (2, (Func<Value,X64instr.InstrReg64Mem64>) 
+		{"Testq", Tuple.Create (2, (Func<Value,X64instr.I_R64sM64s>) 
 		(av =>
 		 {
-		     return av.Length == 2 && ("Testq" == (String_of_Value (av[0])))?X64instr.InstrReg64Mem64.Testq
+		     return av.Length == 2 && ("Testq" == (String_of_Value (av[0])))?X64instr.I_R64sM64s.Testq
 
-		     :new Func<X64instr.InstrReg64Mem64>(() =>
+		     :new Func<X64instr.I_R64sM64s>(() =>
 		     {
 			 throw new Exception(
 			     String.Format("JSON.parse error X64instr.I_R64sM64s {0}", Json.Serialize (av)));
@@ -96,7 +96,7 @@ public static class AstIO
 
 	// Curried so that the check below can pass the name, the actual length, the expected length
 	// and the input one at a time. The reported expected count already includes the name slot.
-	Func<string,Func<int,Func<int,Func<Value,X64instr.InstrReg64Mem64>>>>
+	Func<string,Func<int,Func<int,Func<Value,X64instr.I_R64sM64s>>>>
 	    UC_arity_error =
 	    message => alen => arity => axx =>
 		{
@@ -113,7 +113,7 @@ public static class AstIO
 	// A bare string is accepted only when the declared arity is 0, and no entry in this table has
 	// arity 0. A tagged array must hold the name plus exactly arity elements. With arity 2, a
 	// three-element array passes and any other length is rejected.
-	Func<Func<Value,X64instr.InstrReg64Mem64>,Func<int,Func<int,Func<Value,X64instr.InstrReg64Mem64>>>>
+	Func<Func<Value,X64instr.I_R64sM64s>,Func<int,Func<int,Func<Value,X64instr.I_R64sM64s>>>>
 	    UC_arity_check =
 	    f => alen => arity => axx =>
 	    {
@@ -130,7 +130,7 @@ public static class AstIO
 
 
 
-	Func<Value,X64instr.InstrReg64Mem64>
+	Func<Value,X64instr.I_R64sM64s>
 	    UC_check = v => 
 	    {
 		// A constructor with no arguments may arrive as a plain JSON string. Otherwise the name is
@@ -143,7 +143,7 @@ public static class AstIO
 		{
 		    var pair = UC_dict [UC_name];
 		    int UC_arity = pair.Item1;
-		    Func<Value, X64instr.InstrReg64Mem64> UC_case_of_Value = pair.Item2;
+		    Func<Value, X64instr.I_R64sM64s> UC_case_of_Value = pair.Item2;
 
 		    // The length passed here is the raw array length, so the error reports what was
 		    // actually received.
@@ -176,14 +176,14 @@ public static class AstIO
 
     // X64instr.Iargs_S_S<Reg64,Mem64>
 
-    public static    Func<Value,X64instr.Iargs_S_S<X64instr.Reg64,X64instr.Mem64>> Iargs_S_S_of_JSON
-	( Func<Value,X64instr.Reg64>  SourceParser
-	, Func<Value,X64instr.Mem64>  TargetParser
+    public static    Func<Value,X64instr.Iargs_S_S<X64instr.R64,X64instr.M64>> Iargs_S_S_of_JSON
+	( Func<Value,X64instr.R64>  SourceParser
+	, Func<Value,X64instr.M64>  TargetParser
 	)
     {
 	// Here S1 feeds the register parser and S2 the memory parser, matching the type-argument order
 	// <Reg64, Mem64>.
-	return x => new X64instr.Iargs_S_S<X64instr.Reg64,X64instr.Mem64>
+	return x => new X64instr.Iargs_S_S<X64instr.R64,X64instr.M64>
 	    (
 	     SourceParser (x["S1"])
 	     ,
@@ -197,12 +197,12 @@ public static class AstIO
 
     // X64instr.InstrMem8Reg8
 
-    public static    X64instr.InstrMem8Reg8 I_M8sR8s_UC_5_of_JSON (Value x)
+    public static    X64instr.I_M8sR8s I_M8sR8s_UC_5_of_JSON (Value x)
     {
 
 	// The input is ignored and never validated. Shape and name checks happen only in
 	// I_M8sR8s_of_JSON.
-	return X64instr.InstrMem8Reg8.CompareBytes;
+	return X64instr.I_M8sR8s.CompareBytes;
 	
     }
 
@@ -210,44 +210,44 @@ public static class AstIO
 
     // X64instr.InstrMem8Reg8
 
-    public static    X64instr.InstrMem8Reg8 I_M8sR8s_UC_6_of_JSON (Value x)
+    public static    X64instr.I_M8sR8s I_M8sR8s_UC_6_of_JSON (Value x)
     {
 
-	return X64instr.InstrMem8Reg8.Testb;
+	return X64instr.I_M8sR8s.Testb;
 	
     }
 
     
     // X64instr.InstrMem8Reg8
 
-    public static    X64instr.InstrMem8Reg8 I_M8sR8s_of_JSON (Value x)
+    public static    X64instr.I_M8sR8s I_M8sR8s_of_JSON (Value x)
     {
 	
         // The case parsers in this table ignore their argument. Validation rests entirely on the
         // name lookup and the arity check below.
         var UC_dict =
-	    new Dictionary<String,Tuple<int,Func<Value,X64instr.InstrMem8Reg8>>>()
+	    new Dictionary<String,Tuple<int,Func<Value,X64instr.I_M8sR8s>>>()
 	    {
-		{"Cmpb", Tuple.Create (2, (Func<Value,X64instr.InstrMem8Reg8>) 
+		{"Cmpb", Tuple.Create (2, (Func<Value,X64instr.I_M8sR8s>) 
 		(av =>
 		 {
 		     // The JSON name "Cmpb" maps to the member CompareBytes. The names differ, so keep
 		     // this mapping in step with any serializer.
-		     return X64instr.InstrMem8Reg8.CompareBytes;
+		     return X64instr.I_M8sR8s.CompareBytes;
 		 }))}		
 	    ,
 		
-		{"Testb", Tuple.Create (2, (Func<Value,X64instr.InstrMem8Reg8>) 
+		{"Testb", Tuple.Create (2, (Func<Value,X64instr.I_M8sR8s>) 
 		(av =>
 		 {
-		     return X64instr.InstrMem8Reg8.Testb;
+		     return X64instr.I_M8sR8s.Testb;
 		 }))}		
 	    }
 	    ;
 
 
 
-	Func<string,Func<int,Func<int,Func<Value,X64instr.InstrMem8Reg8>>>>
+	Func<string,Func<int,Func<int,Func<Value,X64instr.I_M8sR8s>>>>
 	    UC_arity_error =
 	    message => alen => arity => axx =>
 		{
@@ -261,7 +261,7 @@ public static class AstIO
 		
 
 
-	Func<Func<Value,X64instr.InstrMem8Reg8>,Func<int,Func<int,Func<Value,X64instr.InstrMem8Reg8>>>>
+	Func<Func<Value,X64instr.I_M8sR8s>,Func<int,Func<int,Func<Value,X64instr.I_M8sR8s>>>>
 	    UC_arity_check =
 	    f => alen => arity => axx =>
 	    {
@@ -278,7 +278,7 @@ public static class AstIO
 
 
 
-	Func<Value,X64instr.InstrMem8Reg8>
+	Func<Value,X64instr.I_M8sR8s>
 	    UC_check = v => 
 	    {
 		// Same name extraction as in the 64-bit parser. A string input skips indexing, and an
@@ -289,7 +289,7 @@ public static class AstIO
 		{
 		    var pair = UC_dict [UC_name];
 		    int UC_arity = pair.Item1;
-		    Func<Value, X64instr.InstrMem8Reg8> UC_case_of_Value = pair.Item2;
+		    Func<Value, X64instr.I_M8sR8s> UC_case_of_Value = pair.Item2;
 
 		    return
 			UC_arity_check (UC_case_of_Value) (v.Length) (UC_arity)
@@ -320,15 +320,15 @@ public static class AstIO
 
     // X64instr.Iargs_S_S<ByteMemory,Reg8>
 
-    public static    Func<Value,X64instr.Iargs_S_S<X64instr.ByteMemory,X64instr.Reg8>> Iargs_S_S_2_of_JSON
-	( Func<Value,X64instr.Reg8>  SourceParser
-	, Func<Value,X64instr.ByteMemory>  TargetParser
+    public static    Func<Value,X64instr.Iargs_S_S<X64instr.M8,X64instr.R8>> Iargs_S_S_2_of_JSON
+	( Func<Value,X64instr.R8>  SourceParser
+	, Func<Value,X64instr.M8>  TargetParser
 	)
     {
 	// S1 is read by TargetParser, the memory operand, and S2 by SourceParser, the register. The
 	// memory operand goes first in the constructor, matching <ByteMemory, Reg8>. This is the
 	// reverse of the register/memory pair above.
-	return x => new X64instr.Iargs_S_S<X64instr.ByteMemory,X64instr.Reg8>
+	return x => new X64instr.Iargs_S_S<X64instr.M8,X64instr.R8>
 	    (
 	     TargetParser (x["S1"])
 	     ,
@@ -342,11 +342,11 @@ public static class AstIO
 
     // X64instr.InstrMem16Reg16
 
-    public static    X64instr.InstrMem16Reg16 I_M16sR16s_UC_7_of_JSON (Value x)
+    public static    X64instr.I_M16sR16s I_M16sR16s_UC_7_of_JSON (Value x)
     {
 
 	// The input is ignored. Only I_M16sR16s_of_JSON checks the name and length.
-	return X64instr.InstrMem16Reg16.CompareWords;
+	return X64instr.I_M16sR16s.CompareWords;
 	
     }
 
@@ -354,41 +354,41 @@ public static class AstIO
 
     // X64instr.InstrMem16Reg16
 
-    public static    X64instr.InstrMem16Reg16 I_M16sR16s_UC_8_of_JSON (Value x)
+    public static    X64instr.I_M16sR16s I_M16sR16s_UC_8_of_JSON (Value x)
     {
 
-	return X64instr.InstrMem16Reg16.Testw;
+	return X64instr.I_M16sR16s.Testw;
 	
     }
 
     
     // X64instr.InstrMem16Reg16
 
-    public static    X64instr.InstrMem16Reg16 I_M16sR16s_of_JSON (Value x)
+    public static    X64instr.I_M16sR16s I_M16sR16s_of_JSON (Value x)
     {
 	
         var UC_dict =
-	    new Dictionary<String,Tuple<int,Func<Value,X64instr.InstrMem16Reg16>>>()
+	    new Dictionary<String,Tuple<int,Func<Value,X64instr.I_M16sR16s>>>()
 	    {
-		{"Cmpw", Tuple.Create (2, (Func<Value,X64instr.InstrMem16Reg16>) 
+		{"Cmpw", Tuple.Create (2, (Func<Value,X64instr.I_M16sR16s>) 
 		(av =>
 		 {
 		     // The JSON name "Cmpw" maps to the member CompareWords.
-		     return X64instr.InstrMem16Reg16.CompareWords;
+		     return X64instr.I_M16sR16s.CompareWords;
 		 }))}		
 	    ,
 		
-		{"Testw", Tuple.Create (2, (Func<Value,X64instr.InstrMem16Reg16>) 
+		{"Testw", Tuple.Create (2, (Func<Value,X64instr.I_M16sR16s>) 
 		(av =>
 		 {
-		     return X64instr.InstrMem16Reg16.Testw;
+		     return X64instr.I_M16sR16s.Testw;
 		 }))}		
 	    }
 	    ;
 
 
 
-	Func<string,Func<int,Func<int,Func<Value,X64instr.InstrMem16Reg16>>>>
+	Func<string,Func<int,Func<int,Func<Value,X64instr.I_M16sR16s>>>>
 	    UC_arity_error =
 	    message => alen => arity => axx =>
 		{
@@ -402,7 +402,7 @@ public static class AstIO
 		
 
 
-	Func<Func<Value,X64instr.InstrMem16Reg16>,Func<int,Func<int,Func<Value,X64instr.InstrMem16Reg16>>>>
+	Func<Func<Value,X64instr.I_M16sR16s>,Func<int,Func<int,Func<Value,X64instr.I_M16sR16s>>>>
 	    UC_arity_check =
 	    f => alen => arity => axx =>
 	    {
@@ -421,7 +421,7 @@ public static class AstIO
 
 
 
-	Func<Value,X64instr.InstrMem16Reg16>
+	Func<Value,X64instr.I_M16sR16s>
 	    UC_check = v => 
 	    {
 		string UC_name = (v.IsString)?String_of_Value(v):String_of_Value (v [0]);
@@ -430,7 +430,7 @@ public static class AstIO
 		{
 		    var pair = UC_dict [UC_name];
 		    int UC_arity = pair.Item1;
-		    Func<Value, X64instr.InstrMem16Reg16> UC_case_of_Value = pair.Item2;
+		    Func<Value, X64instr.I_M16sR16s> UC_case_of_Value = pair.Item2;
 
 		    return
 			UC_arity_check (UC_case_of_Value) (v.Length) (UC_arity)
@@ -461,14 +461,14 @@ public static class AstIO
 
     // X64instr.Iargs_S_S<Mem16,Reg16>
 
-    public static    Func<Value,X64instr.Iargs_S_S<X64instr.Mem16,X64instr.Reg16>> Iargs_S_S_3_of_JSON
-	( Func<Value,X64instr.Reg16>  SourceParser
-	, Func<Value,X64instr.Mem16>  TargetParser
+    public static    Func<Value,X64instr.Iargs_S_S<X64instr.M16,X64instr.R16>> Iargs_S_S_3_of_JSON
+	( Func<Value,X64instr.R16>  SourceParser
+	, Func<Value,X64instr.M16>  TargetParser
 	)
     {
 	// S1 is the memory operand and S2 the register, passed in the order <Mem16, Reg16>. The
 	// parameter order of this method is the reverse of that.
-	return x => new X64instr.Iargs_S_S<X64instr.Mem16,X64instr.Reg16>
+	return x => new X64instr.Iargs_S_S<X64instr.M16,X64instr.R16>
 	    (
 	     TargetParser (x["S1"])
 	     ,
@@ -482,11 +482,11 @@ public static class AstIO
 
     // X64instr.InstrMem32Reg32
 
-    public static    X64instr.InstrMem32Reg32 I_M32sR32s_UC_9_of_JSON (Value x)
+    public static    X64instr.I_M32sR32s I_M32sR32s_UC_9_of_JSON (Value x)
     {
 
 	// The input is ignored. Only I_M32sR32s_of_JSON checks the name and length.
-	return X64instr.InstrMem32Reg32.CompareDwords;
+	return X64instr.I_M32sR32s.CompareDwords;
 	
     }
 
@@ -494,41 +494,41 @@ public static class AstIO
 
     // X64instr.InstrMem32Reg32
 
-    public static    X64instr.InstrMem32Reg32 I_M32sR32s_UC_10_of_JSON (Value x)
+    public static    X64instr.I_M32sR32s I_M32sR32s_UC_10_of_JSON (Value x)
     {
 
-	return X64instr.InstrMem32Reg32.Testl;
+	return X64instr.I_M32sR32s.Testl;
 	
     }
 
     
     // X64instr.InstrMem32Reg32
 
-    public static    X64instr.InstrMem32Reg32 I_M32sR32s_of_JSON (Value x)
+    public static    X64instr.I_M32sR32s I_M32sR32s_of_JSON (Value x)
     {
 	
         var UC_dict =
-	    new Dictionary<String,Tuple<int,Func<Value,X64instr.InstrMem32Reg32>>>()
+	    new Dictionary<String,Tuple<int,Func<Value,X64instr.I_M32sR32s>>>()
 	    {
-		{"Cmpl", Tuple.Create (2, (Func<Value,X64instr.InstrMem32Reg32>) 
+		{"Cmpl", Tuple.Create (2, (Func<Value,X64instr.I_M32sR32s>) 
 		(av =>
 		 {
 		     // The JSON name "Cmpl" maps to the member CompareDwords.
-		     return X64instr.InstrMem32Reg32.CompareDwords;
+		     return X64instr.I_M32sR32s.CompareDwords;
 		 }))}		
 	    ,
 		
-		{"Testl", Tuple.Create (2, (Func<Value,X64instr.InstrMem32Reg32>) 
+		{"Testl", Tuple.Create (2, (Func<Value,X64instr.I_M32sR32s>) 
 		(av =>
 		 {
-		     return X64instr.InstrMem32Reg32.Testl;
+		     return X64instr.I_M32sR32s.Testl;
 		 }))}		
 	    }
 	    ;
 
 
 
-	Func<string,Func<int,Func<int,Func<Value,X64instr.InstrMem32Reg32>>>>
+	Func<string,Func<int,Func<int,Func<Value,X64instr.I_M32sR32s>>>>
 	    UC_arity_error =
 	    message => alen => arity => axx =>
 		{
@@ -542,7 +542,7 @@ public static class AstIO
 		
 
 
-	Func<Func<Value,X64instr.InstrMem32Reg32>,Func<int,Func<int,Func<Value,X64instr.InstrMem32Reg32>>>>
+	Func<Func<Value,X64instr.I_M32sR32s>,Func<int,Func<int,Func<Value,X64instr.I_M32sR32s>>>>
 	    UC_arity_check =
 	    f => alen => arity => axx =>
 	    {
@@ -559,7 +559,7 @@ public static class AstIO
 
 
 
-	Func<Value,X64instr.InstrMem32Reg32>
+	Func<Value,X64instr.I_M32sR32s>
 	    UC_check = v => 
 	    {
 		// A string input skips indexing. An array input must have at least one element for the
@@ -570,7 +570,7 @@ public static class AstIO
 		{
 		    var pair = UC_dict [UC_name];
 		    int UC_arity = pair.Item1;
-		    Func<Value, X64instr.InstrMem32Reg32> UC_case_of_Value = pair.Item2;
+		    Func<Value, X64instr.I_M32sR32s> UC_case_of_Value = pair.Item2;
 
 		    return
 			UC_arity_check (UC_case_of_Value) (v.Length) (UC_arity)

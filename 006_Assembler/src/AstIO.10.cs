@@ -1,6 +1,6 @@
 using System;
 using Microsoft.FSharp.Core;
-using DataFormats.JSON;
+using static DataFormats.JSON;
 
 [CompilationMapping(SourceConstructFlags.Module)]
 public static partial class AstIO
@@ -11,7 +11,7 @@ public static partial class AstIO
   /// and whose later elements are one {"K": ...} object per literal. A reader of this JSON must
   /// accept both shapes for the same field.
   /// </summary>
-  internal static Value SseOperationToJson(X64instr.SseOperation operation)
+  internal static Value SseOperationToJson(X64instr.I_XsXds operation)
   {
     // Dispatches on the union's integer Tag, so each case number must equal the declaration
     // position of the matching SseOperation case. Inserting, removing or reordering a case in the
@@ -38,8 +38,8 @@ public static partial class AstIO
       case 8:
         // The cast is sound only because tag 8 is the ComparePackedDouble case; if the tag
         // numbering drifts, this throws InvalidCastException instead of producing wrong output.
-        X64instr.SseOperation.ComparePackedDouble cmppd = (X64instr.SseOperation.ComparePackedDouble) operation;
-        X64instr.Literal2 cmppdLiteral = cmppd.Item;
+        X64instr.I_XsXds.ComparePackedDouble cmppd = (X64instr.I_XsXds.ComparePackedDouble) operation;
+        X64instr.Lit cmppdLiteral = cmppd.Item;
         // Output shape, e.g. ["Cmppd", {"K": <encoded expr>}]. Only the K field of the literal is
         // written, encoded through EncodeExpr, so any other data a Literal2 holds is not part of
         // the JSON.
@@ -47,20 +47,20 @@ public static partial class AstIO
         {Value.String("Cmppd"), Value.Assoc(new Tuple<string, Value>[]
         {new Tuple<string, Value>("K", AstIO.EncodeExpr(cmppdLiteral.K))})});
       case 9:
-        X64instr.SseOperation.ComparePackedSingle cmpps = (X64instr.SseOperation.ComparePackedSingle) operation;
-        X64instr.Literal2 cmppsLiteral = cmpps.Item;
+        X64instr.I_XsXds.ComparePackedSingle cmpps = (X64instr.I_XsXds.ComparePackedSingle) operation;
+        X64instr.Lit cmppsLiteral = cmpps.Item;
         return Value.Array(new Value[]
         {Value.String("Cmpps"), Value.Assoc(new Tuple<string, Value>[]
         {new Tuple<string, Value>("K", AstIO.EncodeExpr(cmppsLiteral.K))})});
       case 10:
-        X64instr.SseOperation.CompareScalarDouble cmpsd = (X64instr.SseOperation.CompareScalarDouble) operation;
-        X64instr.Literal2 cmpsdLiteral = cmpsd.Item;
+        X64instr.I_XsXds.CompareScalarDouble cmpsd = (X64instr.I_XsXds.CompareScalarDouble) operation;
+        X64instr.Lit cmpsdLiteral = cmpsd.Item;
         return Value.Array(new Value[]
         {Value.String("Cmpsd"), Value.Assoc(new Tuple<string, Value>[]
         {new Tuple<string, Value>("K", AstIO.EncodeExpr(cmpsdLiteral.K))})});
       case 11:
-        X64instr.SseOperation.CompareScalarSingle cmpss = (X64instr.SseOperation.CompareScalarSingle) operation;
-        X64instr.Literal2 cmpssLiteral = cmpss.Item;
+        X64instr.I_XsXds.CompareScalarSingle cmpss = (X64instr.I_XsXds.CompareScalarSingle) operation;
+        X64instr.Lit cmpssLiteral = cmpss.Item;
         return Value.Array(new Value[]
         {Value.String("Cmpss"), Value.Assoc(new Tuple<string, Value>[]
         {new Tuple<string, Value>("K", AstIO.EncodeExpr(cmpssLiteral.K))})});
@@ -233,14 +233,14 @@ public static partial class AstIO
       case 95:
         // Tag 95 is ShufflePackedDouble but is written as "Shufpd", while the next case is named
         // Shufps and written the same way; the JSON names are the mnemonics, not the case names.
-        X64instr.SseOperation.ShufflePackedDouble shufpd = (X64instr.SseOperation.ShufflePackedDouble) operation;
-        X64instr.Literal2 shufpdLiteral = shufpd.Item;
+        X64instr.I_XsXds.ShufflePackedDouble shufpd = (X64instr.I_XsXds.ShufflePackedDouble) operation;
+        X64instr.Lit shufpdLiteral = shufpd.Item;
         return Value.Array(new Value[]
         {Value.String("Shufpd"), Value.Assoc(new Tuple<string, Value>[]
         {new Tuple<string, Value>("K", AstIO.EncodeExpr(shufpdLiteral.K))})});
       case 96:
-        X64instr.SseOperation.Shufps shufps = (X64instr.SseOperation.Shufps) operation;
-        X64instr.Literal2 shufpsLiteral = shufps.Item;
+        X64instr.I_XsXds.Shufps shufps = (X64instr.I_XsXds.Shufps) operation;
+        X64instr.Lit shufpsLiteral = shufps.Item;
         return Value.Array(new Value[]
         {Value.String("Shufps"), Value.Assoc(new Tuple<string, Value>[]
         {new Tuple<string, Value>("K", AstIO.EncodeExpr(shufpsLiteral.K))})});
@@ -279,8 +279,8 @@ public static partial class AstIO
       case 113:
         // The JSON name is "Pclmulqdq" even though the case is CarrylessMultiply, so a reader must
         // key on the mnemonic string.
-        X64instr.SseOperation.CarrylessMultiply pclmulqdq = (X64instr.SseOperation.CarrylessMultiply) operation;
-        X64instr.Literal2 pclmulqdqLiteral = pclmulqdq.Item;
+        X64instr.I_XsXds.CarrylessMultiply pclmulqdq = (X64instr.I_XsXds.CarrylessMultiply) operation;
+        X64instr.Lit pclmulqdqLiteral = pclmulqdq.Item;
         return Value.Array(new Value[]
         {Value.String("Pclmulqdq"), Value.Assoc(new Tuple<string, Value>[]
         {new Tuple<string, Value>("K", AstIO.EncodeExpr(pclmulqdqLiteral.K))})});
@@ -297,48 +297,48 @@ public static partial class AstIO
       case 119:
         return Value.String("Hsubps");
       case 120:
-        X64instr.SseOperation.Blendpd blendpd = (X64instr.SseOperation.Blendpd) operation;
-        X64instr.Literal2 blendpdLiteral = blendpd.Item;
+        X64instr.I_XsXds.Blendpd blendpd = (X64instr.I_XsXds.Blendpd) operation;
+        X64instr.Lit blendpdLiteral = blendpd.Item;
         return Value.Array(new Value[]
         {Value.String("Blendpd"), Value.Assoc(new Tuple<string, Value>[]
         {new Tuple<string, Value>("K", AstIO.EncodeExpr(blendpdLiteral.K))})});
       case 121:
-        X64instr.SseOperation.Blendps blendps = (X64instr.SseOperation.Blendps) operation;
-        X64instr.Literal2 blendpsLiteral = blendps.Item;
+        X64instr.I_XsXds.Blendps blendps = (X64instr.I_XsXds.Blendps) operation;
+        X64instr.Lit blendpsLiteral = blendps.Item;
         return Value.Array(new Value[]
         {Value.String("Blendps"), Value.Assoc(new Tuple<string, Value>[]
         {new Tuple<string, Value>("K", AstIO.EncodeExpr(blendpsLiteral.K))})});
       case 122:
-        X64instr.SseOperation.DotProductPackedDouble dppd = (X64instr.SseOperation.DotProductPackedDouble) operation;
-        X64instr.Literal2 dppdLiteral = dppd.Item;
+        X64instr.I_XsXds.DotProductPackedDouble dppd = (X64instr.I_XsXds.DotProductPackedDouble) operation;
+        X64instr.Lit dppdLiteral = dppd.Item;
         return Value.Array(new Value[]
         {Value.String("Dppd"), Value.Assoc(new Tuple<string, Value>[]
         {new Tuple<string, Value>("K", AstIO.EncodeExpr(dppdLiteral.K))})});
       case 123:
-        X64instr.SseOperation.DotProductPackedSingle dpps = (X64instr.SseOperation.DotProductPackedSingle) operation;
-        X64instr.Literal2 dppsLiteral = dpps.Item;
+        X64instr.I_XsXds.DotProductPackedSingle dpps = (X64instr.I_XsXds.DotProductPackedSingle) operation;
+        X64instr.Lit dppsLiteral = dpps.Item;
         return Value.Array(new Value[]
         {Value.String("Dpps"), Value.Assoc(new Tuple<string, Value>[]
         {new Tuple<string, Value>("K", AstIO.EncodeExpr(dppsLiteral.K))})});
       case 124:
-        X64instr.SseOperation.Insertps insertps = (X64instr.SseOperation.Insertps) operation;
-        X64instr.Literal2 insertpsLiteral = insertps.Item;
+        X64instr.I_XsXds.Insertps insertps = (X64instr.I_XsXds.Insertps) operation;
+        X64instr.Lit insertpsLiteral = insertps.Item;
         return Value.Array(new Value[]
         {Value.String("Insertps"), Value.Assoc(new Tuple<string, Value>[]
         {new Tuple<string, Value>("K", AstIO.EncodeExpr(insertpsLiteral.K))})});
       case 125:
         // The case is SumAbsDiffBytes but the JSON name is "Mpsadbw"; the similarly named "Psadbw"
         // at tag 67 has no literal and stays a bare string.
-        X64instr.SseOperation.SumAbsDiffBytes mpsadbw = (X64instr.SseOperation.SumAbsDiffBytes) operation;
-        X64instr.Literal2 mpsadbwLiteral = mpsadbw.Item;
+        X64instr.I_XsXds.SumAbsDiffBytes mpsadbw = (X64instr.I_XsXds.SumAbsDiffBytes) operation;
+        X64instr.Lit mpsadbwLiteral = mpsadbw.Item;
         return Value.Array(new Value[]
         {Value.String("Mpsadbw"), Value.Assoc(new Tuple<string, Value>[]
         {new Tuple<string, Value>("K", AstIO.EncodeExpr(mpsadbwLiteral.K))})});
       case 126:
         return Value.String("Packusdw");
       case 127:
-        X64instr.SseOperation.Pblendw pblendw = (X64instr.SseOperation.Pblendw) operation;
-        X64instr.Literal2 pblendwLiteral = pblendw.Item;
+        X64instr.I_XsXds.Pblendw pblendw = (X64instr.I_XsXds.Pblendw) operation;
+        X64instr.Lit pblendwLiteral = pblendw.Item;
         return Value.Array(new Value[]
         {Value.String("Pblendw"), Value.Assoc(new Tuple<string, Value>[]
         {new Tuple<string, Value>("K", AstIO.EncodeExpr(pblendwLiteral.K))})});
@@ -365,14 +365,14 @@ public static partial class AstIO
       case 138:
         return Value.String("Pmulld");
       case 139:
-        X64instr.SseOperation.Roundsd roundsd = (X64instr.SseOperation.Roundsd) operation;
-        X64instr.Literal2 roundsdLiteral = roundsd.Item;
+        X64instr.I_XsXds.Roundsd roundsd = (X64instr.I_XsXds.Roundsd) operation;
+        X64instr.Lit roundsdLiteral = roundsd.Item;
         return Value.Array(new Value[]
         {Value.String("Roundsd"), Value.Assoc(new Tuple<string, Value>[]
         {new Tuple<string, Value>("K", AstIO.EncodeExpr(roundsdLiteral.K))})});
       case 140:
-        X64instr.SseOperation.Roundss roundss = (X64instr.SseOperation.Roundss) operation;
-        X64instr.Literal2 roundssLiteral = roundss.Item;
+        X64instr.I_XsXds.Roundss roundss = (X64instr.I_XsXds.Roundss) operation;
+        X64instr.Lit roundssLiteral = roundss.Item;
         return Value.Array(new Value[]
         {Value.String("Roundss"), Value.Assoc(new Tuple<string, Value>[]
         {new Tuple<string, Value>("K", AstIO.EncodeExpr(roundssLiteral.K))})});
@@ -395,17 +395,17 @@ public static partial class AstIO
         // The only case with two literals. It yields a three-element array, e.g. ["Insertq_",
         // {"K": a}, {"K": b}], with Item1 before Item2; swapping them changes which value a reader
         // takes as first.
-        X64instr.SseOperation.Insertq_ insertq = (X64instr.SseOperation.Insertq_) operation;
-        X64instr.Literal2 insertqFirst = insertq.Item1;
-        X64instr.Literal2 insertqSecond = insertq.Item2;
+        X64instr.I_XsXds.Insertq_ insertq = (X64instr.I_XsXds.Insertq_) operation;
+        X64instr.Lit insertqFirst = insertq.Item1;
+        X64instr.Lit insertqSecond = insertq.Item2;
         return Value.Array(new Value[]
         {Value.String("Insertq_"), Value.Assoc(new Tuple<string, Value>[]
         {new Tuple<string, Value>("K", AstIO.EncodeExpr(insertqFirst.K))}), Value.Assoc(new
         Tuple<string, Value>[]{new Tuple<string, Value>("K",
         AstIO.EncodeExpr(insertqSecond.K))})});
       case 148:
-        X64instr.SseOperation.Palignr palignr = (X64instr.SseOperation.Palignr) operation;
-        X64instr.Literal2 palignrLiteral = palignr.Item;
+        X64instr.I_XsXds.Palignr palignr = (X64instr.I_XsXds.Palignr) operation;
+        X64instr.Lit palignrLiteral = palignr.Item;
         return Value.Array(new Value[]
         {Value.String("Palignr"), Value.Assoc(new Tuple<string, Value>[]
         {new Tuple<string, Value>("K", AstIO.EncodeExpr(palignrLiteral.K))})});
@@ -443,7 +443,7 @@ public static partial class AstIO
   /// Maps each CompareOperation case to a bare JSON string. None of these cases carries data, so
   /// the output is never an array.
   /// </summary>
-  internal static Value CompareOperationToJson(X64instr.CompareOperation operation)
+  internal static Value CompareOperationToJson(X64instr.I_XsXs operation)
   {
     // As with the SSE switch, the case numbers must follow the declaration order of the
     // CompareOperation cases.

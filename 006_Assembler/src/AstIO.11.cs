@@ -15,7 +15,7 @@ public static class AstIO
   /// example ["Vblendps", {"K": &lt;encoded K&gt;}]. A reader must accept both shapes. Changing
   /// which instructions carry "K" changes the shape of their output.
   /// </summary>
-  internal static global::DataFormats.JSON.Value ToJsonVexInstruction(global::X64instr.AvxInstruction instruction)
+  internal static global::DataFormats.JSON.Value ToJsonVexInstruction(global::X64instr.I_XsXsXd instruction)
   {
     // Dispatches on the compiled union tag, numbered 0 to 175 in declaration order. Each case
     // number must match the position of its case in X64instr.AvxInstruction. Reordering or
@@ -68,7 +68,7 @@ public static class AstIO
         // InvalidCastException at run time instead of failing to compile. K is passed through
         // EncodeExpr rather than stored as a raw number, so whatever expression form the immediate
         // has in the tree is kept.
-        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.AvxInstruction.Vblendpd) instruction).Item.K));
+        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.I_XsXsXd.Vblendpd) instruction).Item.K));
         // Assoc takes the fields array in order. With a single field, the order of keys in the
         // resulting object cannot vary.
         parts[1] = global::DataFormats.JSON.Value.Assoc(fields);
@@ -83,7 +83,7 @@ public static class AstIO
         parts[0] = global::DataFormats.JSON.Value.String("Vblendps");
         Tuple<string, global::DataFormats.JSON.Value>[] fields = null;
         fields = new Tuple<string, global::DataFormats.JSON.Value>[1];
-        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.AvxInstruction.Vblendps) instruction).Item.K));
+        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.I_XsXsXd.Vblendps) instruction).Item.K));
         parts[1] = global::DataFormats.JSON.Value.Assoc(fields);
         return global::DataFormats.JSON.Value.Array(parts);
       }
@@ -96,7 +96,7 @@ public static class AstIO
         parts[0] = global::DataFormats.JSON.Value.String("Vcmppd");
         Tuple<string, global::DataFormats.JSON.Value>[] fields = null;
         fields = new Tuple<string, global::DataFormats.JSON.Value>[1];
-        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.AvxInstruction.Vcmppd) instruction).Item.K));
+        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.I_XsXsXd.Vcmppd) instruction).Item.K));
         parts[1] = global::DataFormats.JSON.Value.Assoc(fields);
         return global::DataFormats.JSON.Value.Array(parts);
       }
@@ -107,7 +107,7 @@ public static class AstIO
         parts[0] = global::DataFormats.JSON.Value.String("Vcmpps");
         Tuple<string, global::DataFormats.JSON.Value>[] fields = null;
         fields = new Tuple<string, global::DataFormats.JSON.Value>[1];
-        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.AvxInstruction.Vcmpps) instruction).Item.K));
+        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.I_XsXsXd.Vcmpps) instruction).Item.K));
         parts[1] = global::DataFormats.JSON.Value.Assoc(fields);
         return global::DataFormats.JSON.Value.Array(parts);
       }
@@ -118,7 +118,7 @@ public static class AstIO
         parts[0] = global::DataFormats.JSON.Value.String("Vcmpsd");
         Tuple<string, global::DataFormats.JSON.Value>[] fields = null;
         fields = new Tuple<string, global::DataFormats.JSON.Value>[1];
-        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.AvxInstruction.Vcmpsd) instruction).Item.K));
+        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.I_XsXsXd.Vcmpsd) instruction).Item.K));
         parts[1] = global::DataFormats.JSON.Value.Assoc(fields);
         return global::DataFormats.JSON.Value.Array(parts);
       }
@@ -129,7 +129,7 @@ public static class AstIO
         parts[0] = global::DataFormats.JSON.Value.String("Vcmpss");
         Tuple<string, global::DataFormats.JSON.Value>[] fields = null;
         fields = new Tuple<string, global::DataFormats.JSON.Value>[1];
-        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.AvxInstruction.Vcmpss) instruction).Item.K));
+        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.I_XsXsXd.Vcmpss) instruction).Item.K));
         parts[1] = global::DataFormats.JSON.Value.Assoc(fields);
         return global::DataFormats.JSON.Value.Array(parts);
       }
@@ -153,7 +153,7 @@ public static class AstIO
         parts[0] = global::DataFormats.JSON.Value.String("Vdppd");
         Tuple<string, global::DataFormats.JSON.Value>[] fields = null;
         fields = new Tuple<string, global::DataFormats.JSON.Value>[1];
-        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.AvxInstruction.Vdppd) instruction).Item.K));
+        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.I_XsXsXd.Vdppd) instruction).Item.K));
         parts[1] = global::DataFormats.JSON.Value.Assoc(fields);
         return global::DataFormats.JSON.Value.Array(parts);
       }
@@ -164,7 +164,7 @@ public static class AstIO
         parts[0] = global::DataFormats.JSON.Value.String("Vdpps");
         Tuple<string, global::DataFormats.JSON.Value>[] fields = null;
         fields = new Tuple<string, global::DataFormats.JSON.Value>[1];
-        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.AvxInstruction.Vdpps) instruction).Item.K));
+        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.I_XsXsXd.Vdpps) instruction).Item.K));
         parts[1] = global::DataFormats.JSON.Value.Assoc(fields);
         return global::DataFormats.JSON.Value.Array(parts);
       }
@@ -186,7 +186,7 @@ public static class AstIO
         fields = new Tuple<string, global::DataFormats.JSON.Value>[1];
         // The AES round instructions (tags 151 to 154) carry no immediate here and encode as bare
         // strings.
-        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.AvxInstruction.Vinsertps) instruction).Item.K));
+        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.I_XsXsXd.Vinsertps) instruction).Item.K));
         parts[1] = global::DataFormats.JSON.Value.Assoc(fields);
         return global::DataFormats.JSON.Value.Array(parts);
       }
@@ -229,7 +229,7 @@ public static class AstIO
         parts[0] = global::DataFormats.JSON.Value.String("Vmpsadbw");
         Tuple<string, global::DataFormats.JSON.Value>[] fields = null;
         fields = new Tuple<string, global::DataFormats.JSON.Value>[1];
-        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.AvxInstruction.Vmpsadbw) instruction).Item.K));
+        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.I_XsXsXd.Vmpsadbw) instruction).Item.K));
         parts[1] = global::DataFormats.JSON.Value.Assoc(fields);
         return global::DataFormats.JSON.Value.Array(parts);
       }
@@ -277,7 +277,7 @@ public static class AstIO
         parts[0] = global::DataFormats.JSON.Value.String("Vpalignr");
         Tuple<string, global::DataFormats.JSON.Value>[] fields = null;
         fields = new Tuple<string, global::DataFormats.JSON.Value>[1];
-        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.AvxInstruction.Vpalignr) instruction).Item.K));
+        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.I_XsXsXd.Vpalignr) instruction).Item.K));
         parts[1] = global::DataFormats.JSON.Value.Assoc(fields);
         return global::DataFormats.JSON.Value.Array(parts);
       }
@@ -435,7 +435,7 @@ public static class AstIO
         parts[0] = global::DataFormats.JSON.Value.String("Vroundsd");
         Tuple<string, global::DataFormats.JSON.Value>[] fields = null;
         fields = new Tuple<string, global::DataFormats.JSON.Value>[1];
-        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.AvxInstruction.Vroundsd) instruction).Item.K));
+        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.I_XsXsXd.Vroundsd) instruction).Item.K));
         parts[1] = global::DataFormats.JSON.Value.Assoc(fields);
         return global::DataFormats.JSON.Value.Array(parts);
       }
@@ -446,7 +446,7 @@ public static class AstIO
         parts[0] = global::DataFormats.JSON.Value.String("Vroundss");
         Tuple<string, global::DataFormats.JSON.Value>[] fields = null;
         fields = new Tuple<string, global::DataFormats.JSON.Value>[1];
-        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.AvxInstruction.Vroundss) instruction).Item.K));
+        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.I_XsXsXd.Vroundss) instruction).Item.K));
         parts[1] = global::DataFormats.JSON.Value.Assoc(fields);
         return global::DataFormats.JSON.Value.Array(parts);
       }
@@ -460,7 +460,7 @@ public static class AstIO
         parts[0] = global::DataFormats.JSON.Value.String("Vshufpd");
         Tuple<string, global::DataFormats.JSON.Value>[] fields = null;
         fields = new Tuple<string, global::DataFormats.JSON.Value>[1];
-        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.AvxInstruction.Vshufpd) instruction).Item.K));
+        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.I_XsXsXd.Vshufpd) instruction).Item.K));
         parts[1] = global::DataFormats.JSON.Value.Assoc(fields);
         return global::DataFormats.JSON.Value.Array(parts);
       }
@@ -471,7 +471,7 @@ public static class AstIO
         parts[0] = global::DataFormats.JSON.Value.String("Vshufps");
         Tuple<string, global::DataFormats.JSON.Value>[] fields = null;
         fields = new Tuple<string, global::DataFormats.JSON.Value>[1];
-        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.AvxInstruction.Vshufps) instruction).Item.K));
+        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.I_XsXsXd.Vshufps) instruction).Item.K));
         parts[1] = global::DataFormats.JSON.Value.Assoc(fields);
         return global::DataFormats.JSON.Value.Array(parts);
       }
@@ -514,7 +514,7 @@ public static class AstIO
         parts[0] = global::DataFormats.JSON.Value.String("Vpclmulqdq");
         Tuple<string, global::DataFormats.JSON.Value>[] fields = null;
         fields = new Tuple<string, global::DataFormats.JSON.Value>[1];
-        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.AvxInstruction.Vpclmulqdq) instruction).Item.K));
+        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.I_XsXsXd.Vpclmulqdq) instruction).Item.K));
         parts[1] = global::DataFormats.JSON.Value.Assoc(fields);
         return global::DataFormats.JSON.Value.Array(parts);
       }
@@ -525,7 +525,7 @@ public static class AstIO
         parts[0] = global::DataFormats.JSON.Value.String("Vpcomb");
         Tuple<string, global::DataFormats.JSON.Value>[] fields = null;
         fields = new Tuple<string, global::DataFormats.JSON.Value>[1];
-        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.AvxInstruction.Vpcomb) instruction).Item.K));
+        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.I_XsXsXd.Vpcomb) instruction).Item.K));
         parts[1] = global::DataFormats.JSON.Value.Assoc(fields);
         return global::DataFormats.JSON.Value.Array(parts);
       }
@@ -536,7 +536,7 @@ public static class AstIO
         parts[0] = global::DataFormats.JSON.Value.String("Vpcomd");
         Tuple<string, global::DataFormats.JSON.Value>[] fields = null;
         fields = new Tuple<string, global::DataFormats.JSON.Value>[1];
-        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.AvxInstruction.Vpcomd) instruction).Item.K));
+        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.I_XsXsXd.Vpcomd) instruction).Item.K));
         parts[1] = global::DataFormats.JSON.Value.Assoc(fields);
         return global::DataFormats.JSON.Value.Array(parts);
       }
@@ -547,7 +547,7 @@ public static class AstIO
         parts[0] = global::DataFormats.JSON.Value.String("Vpcomq");
         Tuple<string, global::DataFormats.JSON.Value>[] fields = null;
         fields = new Tuple<string, global::DataFormats.JSON.Value>[1];
-        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.AvxInstruction.Vpcomq) instruction).Item.K));
+        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.I_XsXsXd.Vpcomq) instruction).Item.K));
         parts[1] = global::DataFormats.JSON.Value.Assoc(fields);
         return global::DataFormats.JSON.Value.Array(parts);
       }
@@ -558,7 +558,7 @@ public static class AstIO
         parts[0] = global::DataFormats.JSON.Value.String("Vpcomub");
         Tuple<string, global::DataFormats.JSON.Value>[] fields = null;
         fields = new Tuple<string, global::DataFormats.JSON.Value>[1];
-        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.AvxInstruction.Vpcomub) instruction).Item.K));
+        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.I_XsXsXd.Vpcomub) instruction).Item.K));
         parts[1] = global::DataFormats.JSON.Value.Assoc(fields);
         return global::DataFormats.JSON.Value.Array(parts);
       }
@@ -569,7 +569,7 @@ public static class AstIO
         parts[0] = global::DataFormats.JSON.Value.String("Vpcomud");
         Tuple<string, global::DataFormats.JSON.Value>[] fields = null;
         fields = new Tuple<string, global::DataFormats.JSON.Value>[1];
-        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.AvxInstruction.Vpcomud) instruction).Item.K));
+        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.I_XsXsXd.Vpcomud) instruction).Item.K));
         parts[1] = global::DataFormats.JSON.Value.Assoc(fields);
         return global::DataFormats.JSON.Value.Array(parts);
       }
@@ -580,7 +580,7 @@ public static class AstIO
         parts[0] = global::DataFormats.JSON.Value.String("Vpcomuq");
         Tuple<string, global::DataFormats.JSON.Value>[] fields = null;
         fields = new Tuple<string, global::DataFormats.JSON.Value>[1];
-        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.AvxInstruction.Vpcomuq) instruction).Item.K));
+        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.I_XsXsXd.Vpcomuq) instruction).Item.K));
         parts[1] = global::DataFormats.JSON.Value.Assoc(fields);
         return global::DataFormats.JSON.Value.Array(parts);
       }
@@ -591,7 +591,7 @@ public static class AstIO
         parts[0] = global::DataFormats.JSON.Value.String("Vpcomuw");
         Tuple<string, global::DataFormats.JSON.Value>[] fields = null;
         fields = new Tuple<string, global::DataFormats.JSON.Value>[1];
-        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.AvxInstruction.Vpcomuw) instruction).Item.K));
+        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.I_XsXsXd.Vpcomuw) instruction).Item.K));
         parts[1] = global::DataFormats.JSON.Value.Assoc(fields);
         return global::DataFormats.JSON.Value.Array(parts);
       }
@@ -602,7 +602,7 @@ public static class AstIO
         parts[0] = global::DataFormats.JSON.Value.String("Vpcomw");
         Tuple<string, global::DataFormats.JSON.Value>[] fields = null;
         fields = new Tuple<string, global::DataFormats.JSON.Value>[1];
-        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.AvxInstruction.Vpcomw) instruction).Item.K));
+        fields[0] = new Tuple<string, global::DataFormats.JSON.Value>("K", AstIO.EncodeExpr(((global::X64instr.I_XsXsXd.Vpcomw) instruction).Item.K));
         parts[1] = global::DataFormats.JSON.Value.Assoc(fields);
         return global::DataFormats.JSON.Value.Array(parts);
       }
@@ -638,7 +638,7 @@ public static class AstIO
   /// on and the output is always the array shape with "K". This keeps it consistent with the
   /// immediate-bearing AVX cases, so one reader can handle both.
   /// </summary>
-  internal static global::DataFormats.JSON.Value ToJsonPinsrbInstruction(global::X64instr.ByteMemXmmInstruction instruction)
+  internal static global::DataFormats.JSON.Value ToJsonPinsrbInstruction(global::X64instr.I_M8sXsXd instruction)
   {
     global::DataFormats.JSON.Value[] parts = null;
     parts = new global::DataFormats.JSON.Value[2];
@@ -656,7 +656,7 @@ public static class AstIO
   /// The same shape as the byte-insert encoder, but under the name "Vpinsrw" and taking the
   /// word-operand union type. The two methods differ only in the name string and the input type.
   /// </summary>
-  internal static global::DataFormats.JSON.Value ToJsonPinsrwInstruction(global::X64instr.M16sXsXdOpcode instruction)
+  internal static global::DataFormats.JSON.Value ToJsonPinsrwInstruction(global::X64instr.I_M16sXsXd instruction)
   {
     global::DataFormats.JSON.Value[] parts = null;
     parts = new global::DataFormats.JSON.Value[2];

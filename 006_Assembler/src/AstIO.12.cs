@@ -9,7 +9,7 @@ public static partial class AstIO
     /// to the default and is written as "Vcvtsi2ssl", so a new case must get its own branch or it
     /// will be mislabelled without any error.
     /// </summary>
-    internal static DataFormats.JSON.Value SingleScalarInstrToJson(X64instr.ScalarSingleOp _arg155) {
+    internal static DataFormats.JSON.Value SingleScalarInstrToJson(X64instr.I_M32sXsXd _arg155) {
 		// The case numbers must match the Tag order of ScalarSingleOp; reordering that type
 		// without renumbering here writes the wrong names while the casts in the
 		// immediate-carrying cases throw InvalidCastException.
@@ -20,8 +20,8 @@ public static partial class AstIO
 			case 1: {
 				// The cast is only valid because tag 1 is the Vcmpss case; it is needed to reach
 				// Item, the Literal2 that carries the immediate.
-				X64instr.ScalarSingleOp.Vcmpss expr = (X64instr.ScalarSingleOp.Vcmpss)(_arg155);
-				X64instr.Literal2 i = expr.Item;
+				X64instr.I_M32sXsXd.Vcmpss expr = (X64instr.I_M32sXsXd.Vcmpss)(_arg155);
+				X64instr.Lit i = expr.Item;
 				// An immediate-carrying form is written as a two-element array: the name, then an
 				// object whose single key "K" holds the encoded immediate, e.g. ["Vcmpss", {"K":
 				// ...}], while forms without an immediate are a bare string, so readers must
@@ -54,8 +54,8 @@ public static partial class AstIO
 			case 7: {
 				// Same two-element shape as Vcmpss; tag 7 must stay the Vroundss case for this
 				// cast to succeed.
-				X64instr.ScalarSingleOp.Vroundss expr = (X64instr.ScalarSingleOp.Vroundss)(_arg155);
-				X64instr.Literal2 i = expr.Item;
+				X64instr.I_M32sXsXd.Vroundss expr = (X64instr.I_M32sXsXd.Vroundss)(_arg155);
+				X64instr.Lit i = expr.Item;
 				return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{
 				                             DataFormats.JSON.Value.String("Vroundss"),
 				                             DataFormats.JSON.Value.Assoc(new System.Tuple<string,DataFormats.JSON.Value>[]{
@@ -77,8 +77,8 @@ public static partial class AstIO
 			case 11: {
 				// Same two-element shape as Vcmpss; tag 11 must stay the Vinsertps case for this
 				// cast to succeed.
-				X64instr.ScalarSingleOp.Vinsertps expr = (X64instr.ScalarSingleOp.Vinsertps)(_arg155);
-				X64instr.Literal2 i = expr.Item;
+				X64instr.I_M32sXsXd.Vinsertps expr = (X64instr.I_M32sXsXd.Vinsertps)(_arg155);
+				X64instr.Lit i = expr.Item;
 				return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{	                                                                                                                                   DataFormats.JSON.Value.String("Vinsertps"),
 				                           DataFormats.JSON.Value.Assoc(new System.Tuple<string,DataFormats.JSON.Value>[]{
 				                                                new System.Tuple<string,DataFormats.JSON.Value>("K",
@@ -87,8 +87,8 @@ public static partial class AstIO
 			case 12: {
 				// Same two-element shape as Vcmpss; tag 12 must stay the Vpinsrd case for this
 				// cast to succeed.
-				X64instr.ScalarSingleOp.Vpinsrd expr = (X64instr.ScalarSingleOp.Vpinsrd)(_arg155);
-				X64instr.Literal2 i = expr.Item;
+				X64instr.I_M32sXsXd.Vpinsrd expr = (X64instr.I_M32sXsXd.Vpinsrd)(_arg155);
+				X64instr.Lit i = expr.Item;
 				return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{
 				                             DataFormats.JSON.Value.String("Vpinsrd"),
 				                             DataFormats.JSON.Value.Assoc(new System.Tuple<string,DataFormats.JSON.Value>[]{
@@ -115,7 +115,7 @@ public static partial class AstIO
     /// through to the default and is written as "Vcvtsi2ssq", so a new case must get its own branch
     /// or it will be mislabelled without any error.
     /// </summary>
-    internal static DataFormats.JSON.Value DoubleScalarInstrToJson(X64instr.DoubleScalarInstr2 _arg156) {
+    internal static DataFormats.JSON.Value DoubleScalarInstrToJson(X64instr.I_M64sXsXd _arg156) {
 		// The case numbers must match the Tag order of DoubleScalarInstr2; reordering that type
 		// without renumbering here writes the wrong names while the casts in the
 		// immediate-carrying cases throw InvalidCastException.
@@ -126,8 +126,8 @@ public static partial class AstIO
 			case 1: {
 				// Same two-element shape as in the single-precision encoder, with the immediate
 				// under the key "K"; tag 1 must stay the Vcmpsd case for this cast to succeed.
-				X64instr.DoubleScalarInstr2.Vcmpsd expr = (X64instr.DoubleScalarInstr2.Vcmpsd)(_arg156);
-				X64instr.Literal2 i = expr.Item;
+				X64instr.I_M64sXsXd.Vcmpsd expr = (X64instr.I_M64sXsXd.Vcmpsd)(_arg156);
+				X64instr.Lit i = expr.Item;
 				return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{
 				                             DataFormats.JSON.Value.String("Vcmpsd"),
 				                             DataFormats.JSON.Value.Assoc(new System.Tuple<string,DataFormats.JSON.Value>[]{
@@ -162,8 +162,8 @@ public static partial class AstIO
 			}
 			case 10: {
 				// Tag 10 must stay the Vroundsd case for this cast to succeed.
-				X64instr.DoubleScalarInstr2.Vroundsd expr = (X64instr.DoubleScalarInstr2.Vroundsd)(_arg156);
-				X64instr.Literal2 i = expr.Item;
+				X64instr.I_M64sXsXd.Vroundsd expr = (X64instr.I_M64sXsXd.Vroundsd)(_arg156);
+				X64instr.Lit i = expr.Item;
 				return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{
 				                             DataFormats.JSON.Value.String("Vroundsd"),
 				                             DataFormats.JSON.Value.Assoc(new System.Tuple<string,DataFormats.JSON.Value>[]{
@@ -178,8 +178,8 @@ public static partial class AstIO
 			}
 			case 13: {
 				// Tag 13 must stay the Vpinsrq case for this cast to succeed.
-				X64instr.DoubleScalarInstr2.Vpinsrq expr = (X64instr.DoubleScalarInstr2.Vpinsrq)(_arg156);
-				X64instr.Literal2 i = expr.Item;
+				X64instr.I_M64sXsXd.Vpinsrq expr = (X64instr.I_M64sXsXd.Vpinsrq)(_arg156);
+				X64instr.Lit i = expr.Item;
 				return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{
 				                             DataFormats.JSON.Value.String("Vpinsrq"),
 				                             DataFormats.JSON.Value.Assoc(new System.Tuple<string,DataFormats.JSON.Value>[]{
@@ -206,7 +206,7 @@ public static partial class AstIO
     /// default and is written as "Vpsrlw", so a new case must get its own branch or it will be
     /// mislabelled without any error.
     /// </summary>
-    internal static DataFormats.JSON.Value PackedInstrToJson(X64instr.Opcode128 _arg157) {
+    internal static DataFormats.JSON.Value PackedInstrToJson(X64instr.I_M128sXsXd _arg157) {
 		// The case numbers must match the Tag order of Opcode128; reordering that type without
 		// renumbering here writes the wrong names while the casts in the immediate-carrying cases
 		// throw InvalidCastException.
@@ -250,8 +250,8 @@ public static partial class AstIO
 			case 12: {
 				// Tags 12 and 13 carry an immediate and are written as [name, {"K": ...}], like
 				// the scalar encoders; each cast relies on the tag matching that exact case.
-				X64instr.Opcode128.Vblendpd expr = (X64instr.Opcode128.Vblendpd)(_arg157);
-				X64instr.Literal2 i = expr.Item;
+				X64instr.I_M128sXsXd.Vblendpd expr = (X64instr.I_M128sXsXd.Vblendpd)(_arg157);
+				X64instr.Lit i = expr.Item;
 				return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{
 				                             DataFormats.JSON.Value.String("Vblendpd"),
 				                             DataFormats.JSON.Value.Assoc(new System.Tuple<string,DataFormats.JSON.Value>[]{
@@ -259,8 +259,8 @@ public static partial class AstIO
 				                                                         EncodeExpr(i.K))})});
 			}
 			case 13: {
-				X64instr.Opcode128.Vblendps expr = (X64instr.Opcode128.Vblendps)(_arg157);
-				X64instr.Literal2 i = expr.Item;
+				X64instr.I_M128sXsXd.Vblendps expr = (X64instr.I_M128sXsXd.Vblendps)(_arg157);
+				X64instr.Lit i = expr.Item;
 				return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{
 				                             DataFormats.JSON.Value.String("Vblendps"),
 				                             DataFormats.JSON.Value.Assoc(new System.Tuple<string,DataFormats.JSON.Value>[]{
@@ -269,8 +269,8 @@ public static partial class AstIO
 			}
 			case 14: {
 				// Tags 14 and 15 carry an immediate; the cast relies on the tag matching the case.
-				X64instr.Opcode128.Vcmppd expr = (X64instr.Opcode128.Vcmppd)(_arg157);
-				X64instr.Literal2 i = expr.Item;
+				X64instr.I_M128sXsXd.Vcmppd expr = (X64instr.I_M128sXsXd.Vcmppd)(_arg157);
+				X64instr.Lit i = expr.Item;
 				return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{
 				                             DataFormats.JSON.Value.String("Vcmppd"),
 				                             DataFormats.JSON.Value.Assoc(new System.Tuple<string,DataFormats.JSON.Value>[]{
@@ -278,8 +278,8 @@ public static partial class AstIO
 				                                                         EncodeExpr(i.K))})});
 			}
 			case 15: {
-				X64instr.Opcode128.Vcmpps expr = (X64instr.Opcode128.Vcmpps)(_arg157);
-				X64instr.Literal2 i = expr.Item;
+				X64instr.I_M128sXsXd.Vcmpps expr = (X64instr.I_M128sXsXd.Vcmpps)(_arg157);
+				X64instr.Lit i = expr.Item;
 				return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{
 				                             DataFormats.JSON.Value.String("Vcmpps"),
 				                             DataFormats.JSON.Value.Assoc(new System.Tuple<string,DataFormats.JSON.Value>[]{
@@ -294,8 +294,8 @@ public static partial class AstIO
 			}
 			case 18: {
 				// Tags 18 and 19 carry an immediate; the cast relies on the tag matching the case.
-				X64instr.Opcode128.Vdppd expr = (X64instr.Opcode128.Vdppd)(_arg157);
-				X64instr.Literal2 i = expr.Item;
+				X64instr.I_M128sXsXd.Vdppd expr = (X64instr.I_M128sXsXd.Vdppd)(_arg157);
+				X64instr.Lit i = expr.Item;
 				return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{
 				                             DataFormats.JSON.Value.String("Vdppd"),
 				                             DataFormats.JSON.Value.Assoc(new System.Tuple<string,DataFormats.JSON.Value>[]{
@@ -303,8 +303,8 @@ public static partial class AstIO
 				                                                         EncodeExpr(i.K))})});
 			}
 			case 19: {
-				X64instr.Opcode128.Vdpps expr = (X64instr.Opcode128.Vdpps)(_arg157);
-				X64instr.Literal2 i = expr.Item;
+				X64instr.I_M128sXsXd.Vdpps expr = (X64instr.I_M128sXsXd.Vdpps)(_arg157);
+				X64instr.Lit i = expr.Item;
 				return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{
 				                             DataFormats.JSON.Value.String("Vdpps"),
 				                             DataFormats.JSON.Value.Assoc(new System.Tuple<string,DataFormats.JSON.Value>[]{
@@ -343,8 +343,8 @@ public static partial class AstIO
 			}
 			case 30: {
 				// Tag 30 carries an immediate; the cast relies on the tag matching the case.
-				X64instr.Opcode128.Vmpsadbw expr = (X64instr.Opcode128.Vmpsadbw)(_arg157);
-				X64instr.Literal2 i = expr.Item;
+				X64instr.I_M128sXsXd.Vmpsadbw expr = (X64instr.I_M128sXsXd.Vmpsadbw)(_arg157);
+				X64instr.Lit i = expr.Item;
 				return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{
 				                             DataFormats.JSON.Value.String("Vmpsadbw"),
 				                             DataFormats.JSON.Value.Assoc(new System.Tuple<string,DataFormats.JSON.Value>[]{
@@ -401,8 +401,8 @@ public static partial class AstIO
 			}
 			case 47: {
 				// Tag 47 carries an immediate; the cast relies on the tag matching the case.
-				X64instr.Opcode128.Vpalignr expr = (X64instr.Opcode128.Vpalignr)(_arg157);
-				X64instr.Literal2 i = expr.Item;
+				X64instr.I_M128sXsXd.Vpalignr expr = (X64instr.I_M128sXsXd.Vpalignr)(_arg157);
+				X64instr.Lit i = expr.Item;
 				return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{
 				                             DataFormats.JSON.Value.String("Vpalignr"),
 				                             DataFormats.JSON.Value.Assoc(new System.Tuple<string,DataFormats.JSON.Value>[]{
@@ -423,8 +423,8 @@ public static partial class AstIO
 			}
 			case 52: {
 				// Tag 52 carries an immediate; the cast relies on the tag matching the case.
-				X64instr.Opcode128.Vpclmulqdq expr = (X64instr.Opcode128.Vpclmulqdq)(_arg157);
-				X64instr.Literal2 i = expr.Item;
+				X64instr.I_M128sXsXd.Vpclmulqdq expr = (X64instr.I_M128sXsXd.Vpclmulqdq)(_arg157);
+				X64instr.Lit i = expr.Item;
 				return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{
 				                             DataFormats.JSON.Value.String("Vpclmulqdq"),
 				                             DataFormats.JSON.Value.Assoc(new System.Tuple<string,DataFormats.JSON.Value>[]{
@@ -458,8 +458,8 @@ public static partial class AstIO
 			case 61: {
 				// Tags 61 to 68 all carry an immediate and are written as [name, {"K": ...}]; each
 				// cast must name the case that holds that tag.
-				X64instr.Opcode128.Vpcomb expr = (X64instr.Opcode128.Vpcomb)(_arg157);
-				X64instr.Literal2 i = expr.Item;
+				X64instr.I_M128sXsXd.Vpcomb expr = (X64instr.I_M128sXsXd.Vpcomb)(_arg157);
+				X64instr.Lit i = expr.Item;
 				return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{
 				                             DataFormats.JSON.Value.String("Vpcomb"),
 				                             DataFormats.JSON.Value.Assoc(new System.Tuple<string,DataFormats.JSON.Value>[]{
@@ -467,8 +467,8 @@ public static partial class AstIO
 				                                                         EncodeExpr(i.K))})});
 			}
 			case 62: {
-				X64instr.Opcode128.Vpcomd expr = (X64instr.Opcode128.Vpcomd)(_arg157);
-				X64instr.Literal2 i = expr.Item;
+				X64instr.I_M128sXsXd.Vpcomd expr = (X64instr.I_M128sXsXd.Vpcomd)(_arg157);
+				X64instr.Lit i = expr.Item;
 				return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{
 				                             DataFormats.JSON.Value.String("Vpcomd"),
 				                             DataFormats.JSON.Value.Assoc(new System.Tuple<string,DataFormats.JSON.Value>[]{
@@ -476,8 +476,8 @@ public static partial class AstIO
 				                                                         EncodeExpr(i.K))})});
 			}
 			case 63: {
-				X64instr.Opcode128.Vpcomq expr = (X64instr.Opcode128.Vpcomq)(_arg157);
-				X64instr.Literal2 i = expr.Item;
+				X64instr.I_M128sXsXd.Vpcomq expr = (X64instr.I_M128sXsXd.Vpcomq)(_arg157);
+				X64instr.Lit i = expr.Item;
 				return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{
 				                             DataFormats.JSON.Value.String("Vpcomq"),
 				                             DataFormats.JSON.Value.Assoc(new System.Tuple<string,DataFormats.JSON.Value>[]{
@@ -485,8 +485,8 @@ public static partial class AstIO
 				                                                         EncodeExpr(i.K))})});
 			}
 			case 64: {
-				X64instr.Opcode128.Vpcomub expr = (X64instr.Opcode128.Vpcomub)(_arg157);
-				X64instr.Literal2 i = expr.Item;
+				X64instr.I_M128sXsXd.Vpcomub expr = (X64instr.I_M128sXsXd.Vpcomub)(_arg157);
+				X64instr.Lit i = expr.Item;
 				return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{
 				                             DataFormats.JSON.Value.String("Vpcomub"),
 				                             DataFormats.JSON.Value.Assoc(new System.Tuple<string,DataFormats.JSON.Value>[]{
@@ -494,8 +494,8 @@ public static partial class AstIO
 				                                                         EncodeExpr(i.K))})});
 			}
 			case 65: {
-				X64instr.Opcode128.Vpcomud expr = (X64instr.Opcode128.Vpcomud)(_arg157);
-				X64instr.Literal2 i = expr.Item;
+				X64instr.I_M128sXsXd.Vpcomud expr = (X64instr.I_M128sXsXd.Vpcomud)(_arg157);
+				X64instr.Lit i = expr.Item;
 				return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{
 				                             DataFormats.JSON.Value.String("Vpcomud"),
 				                             DataFormats.JSON.Value.Assoc(new System.Tuple<string,DataFormats.JSON.Value>[]{
@@ -503,8 +503,8 @@ public static partial class AstIO
 				                                                         EncodeExpr(i.K))})});
 			}
 			case 66: {
-				X64instr.Opcode128.Vpcomuq expr = (X64instr.Opcode128.Vpcomuq)(_arg157);
-				X64instr.Literal2 i = expr.Item;
+				X64instr.I_M128sXsXd.Vpcomuq expr = (X64instr.I_M128sXsXd.Vpcomuq)(_arg157);
+				X64instr.Lit i = expr.Item;
 				return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{
 				                             DataFormats.JSON.Value.String("Vpcomuq"),
 				                             DataFormats.JSON.Value.Assoc(new System.Tuple<string,DataFormats.JSON.Value>[]{
@@ -512,8 +512,8 @@ public static partial class AstIO
 				                                                         EncodeExpr(i.K))})});
 			}
 			case 67: {
-				X64instr.Opcode128.Vpcomuw expr = (X64instr.Opcode128.Vpcomuw)(_arg157);
-				X64instr.Literal2 i = expr.Item;
+				X64instr.I_M128sXsXd.Vpcomuw expr = (X64instr.I_M128sXsXd.Vpcomuw)(_arg157);
+				X64instr.Lit i = expr.Item;
 				return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{
 				                             DataFormats.JSON.Value.String("Vpcomuw"),
 				                             DataFormats.JSON.Value.Assoc(new System.Tuple<string,DataFormats.JSON.Value>[]{
@@ -521,8 +521,8 @@ public static partial class AstIO
 				                                                         EncodeExpr(i.K))})});
 			}
 			case 68: {
-				X64instr.Opcode128.Vpcomw expr = (X64instr.Opcode128.Vpcomw)(_arg157);
-				X64instr.Literal2 i = expr.Item;
+				X64instr.I_M128sXsXd.Vpcomw expr = (X64instr.I_M128sXsXd.Vpcomw)(_arg157);
+				X64instr.Lit i = expr.Item;
 				return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{
 				                             DataFormats.JSON.Value.String("Vpcomw"),
 				                             DataFormats.JSON.Value.Assoc(new System.Tuple<string,DataFormats.JSON.Value>[]{
@@ -724,8 +724,8 @@ public static partial class AstIO
 			case 133: {
 				// Tags 133 and 134 carry an immediate; the cast relies on the tag matching the
 				// case.
-				X64instr.Opcode128.Vshufpd expr = (X64instr.Opcode128.Vshufpd)(_arg157);
-				X64instr.Literal2 i = expr.Item;
+				X64instr.I_M128sXsXd.Vshufpd expr = (X64instr.I_M128sXsXd.Vshufpd)(_arg157);
+				X64instr.Lit i = expr.Item;
 				return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{
 				                             DataFormats.JSON.Value.String("Vshufpd"),
 				                             DataFormats.JSON.Value.Assoc(new System.Tuple<string,DataFormats.JSON.Value>[]{
@@ -733,8 +733,8 @@ public static partial class AstIO
 				                                                         EncodeExpr(i.K))})});
 			}
 			case 134: {
-				X64instr.Opcode128.Vshufps expr = (X64instr.Opcode128.Vshufps)(_arg157);
-				X64instr.Literal2 i = expr.Item;
+				X64instr.I_M128sXsXd.Vshufps expr = (X64instr.I_M128sXsXd.Vshufps)(_arg157);
+				X64instr.Lit i = expr.Item;
 				return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{
 				                             DataFormats.JSON.Value.String("Vshufps"),
 				                             DataFormats.JSON.Value.Assoc(new System.Tuple<string,DataFormats.JSON.Value>[]{													new System.Tuple<string,DataFormats.JSON.Value>("K",

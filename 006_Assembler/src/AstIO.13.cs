@@ -72,9 +72,9 @@ public static partial class AstIO
     /// Vpermil2pd and Vpermil2ps) become a two-element array: the mnemonic, then an object with a
     /// single key "K" holding the encoded literal.
     /// </summary>
-    internal static JSON.Value FourOperandOpToJson(X64instr.FourOperandFormat instr)
+    internal static JSON.Value FourOperandOpToJson(X64instr.I_XsXsXsXd instr)
     {
-        X64instr.FourOperandFormat unpacked = instr;
+        X64instr.I_XsXsXsXd unpacked = instr;
         switch (instr.Tag)
         {
             // Tag 0 shares its branch with default, so an unexpected tag is written as "Vblendvpd"
@@ -97,9 +97,9 @@ public static partial class AstIO
                 // This cast is valid only because tag 3 identifies the Vpblendw case. If the tag
                 // numbering drifts from the union's case order, it throws InvalidCastException
                 // instead of returning a wrong mnemonic.
-                X64instr.FourOperandFormat.Vpblendw withLiteral = ((X64instr.FourOperandFormat.Vpblendw)(unpacked));
+                X64instr.I_XsXsXsXd.Vpblendw withLiteral = ((X64instr.I_XsXsXsXd.Vpblendw)(unpacked));
                 {
-                    X64instr.Literal2 lit = withLiteral.Item;
+                    X64instr.Lit lit = withLiteral.Item;
                     // The output has the shape ["Vpblendw", {"K": <EncodeExpr(lit.K)>}]. Any
                     // reader of this JSON has to accept both this array shape and the plain-string
                     // shape.
@@ -195,17 +195,17 @@ public static partial class AstIO
                 // The cast depends on tag 25 being Vpermil2pd, and the cast for tag 26 depends on
                 // that tag being Vpermil2ps. A mismatch between tag and case throws rather than
                 // being written out.
-                X64instr.FourOperandFormat.Vpermil2pd withLiteral = ((X64instr.FourOperandFormat.Vpermil2pd)(unpacked));
+                X64instr.I_XsXsXsXd.Vpermil2pd withLiteral = ((X64instr.I_XsXsXsXd.Vpermil2pd)(unpacked));
                 {
-                    X64instr.Literal2 lit = withLiteral.Item;
+                    X64instr.Lit lit = withLiteral.Item;
                     return JSON.Value.Array((new JSON.Value[]{JSON.Value.String("Vpermil2pd"),JSON.Value.Assoc((new System.Tuple<string,JSON.Value>[]{new System.Tuple<string,JSON.Value>("K",AstIO.EncodeExpr(lit.K))}))}));
                 }
             }
             case 26:
             {
-                X64instr.FourOperandFormat.Vpermil2ps withLiteral = ((X64instr.FourOperandFormat.Vpermil2ps)(unpacked));
+                X64instr.I_XsXsXsXd.Vpermil2ps withLiteral = ((X64instr.I_XsXsXsXd.Vpermil2ps)(unpacked));
                 {
-                    X64instr.Literal2 lit = withLiteral.Item;
+                    X64instr.Lit lit = withLiteral.Item;
                     return JSON.Value.Array((new JSON.Value[]{JSON.Value.String("Vpermil2ps"),JSON.Value.Assoc((new System.Tuple<string,JSON.Value>[]{new System.Tuple<string,JSON.Value>("K",AstIO.EncodeExpr(lit.K))}))}));
                 }
             }
@@ -268,9 +268,9 @@ public static partial class AstIO
     /// names match those used by the wider unions, so the JSON does not show which union a value
     /// came from.
     /// </summary>
-    internal static JSON.Value ScalarFmaSingleToJson(X64instr.Instruction32 instr)
+    internal static JSON.Value ScalarFmaSingleToJson(X64instr.I_M32sXsXsXd instr)
     {
-        X64instr.Instruction32 unpacked = instr;
+        X64instr.I_M32sXsXsXd unpacked = instr;
         switch (instr.Tag)
         {
             // Tag 0 shares its branch with default, so an unknown tag is written as "Vfmaddss".
@@ -297,9 +297,9 @@ public static partial class AstIO
     /// This is the double-precision counterpart of the single-precision method above, and its four
     /// tags map in the same order: madd, msub, nmadd, nmsub.
     /// </summary>
-    internal static JSON.Value ScalarFmaDoubleToJson(X64instr.Instruction64 instr)
+    internal static JSON.Value ScalarFmaDoubleToJson(X64instr.I_M64sXsXsXd instr)
     {
-        X64instr.Instruction64 unpacked = instr;
+        X64instr.I_M64sXsXsXd unpacked = instr;
         switch (instr.Tag)
         {
             // Tag 0 shares its branch with default, so an unknown tag is written as "Vfmaddsd".
@@ -327,9 +327,9 @@ public static partial class AstIO
     /// example, Vpermil2pd is 12 here but 25 there. Each method must follow its own union's case
     /// order.
     /// </summary>
-    internal static JSON.Value PackedFmaMemToJson(X64instr.Instruction128 instr)
+    internal static JSON.Value PackedFmaMemToJson(X64instr.I_M128sXsXsXd instr)
     {
-        X64instr.Instruction128 unpacked = instr;
+        X64instr.I_M128sXsXsXd unpacked = instr;
         switch (instr.Tag)
         {
             // Tag 0 shares its branch with default, so an unknown tag is written as "Vfmaddpd".
@@ -387,17 +387,17 @@ public static partial class AstIO
                 // The cast is valid only while tag 12 is Vpermil2pd, and the cast for tag 13 only
                 // while that tag is Vpermil2ps. The output is an array of the mnemonic and an
                 // object {"K": <encoded literal>}.
-                X64instr.Instruction128.Vpermil2pd withLiteral = ((X64instr.Instruction128.Vpermil2pd)(unpacked));
+                X64instr.I_M128sXsXsXd.Vpermil2pd withLiteral = ((X64instr.I_M128sXsXsXd.Vpermil2pd)(unpacked));
                 {
-                    X64instr.Literal2 lit = withLiteral.Item;
+                    X64instr.Lit lit = withLiteral.Item;
                     return JSON.Value.Array((new JSON.Value[]{JSON.Value.String("Vpermil2pd"),JSON.Value.Assoc((new System.Tuple<string,JSON.Value>[]{new System.Tuple<string,JSON.Value>("K",AstIO.EncodeExpr(lit.K))}))}));
                 }
             }
             case 13:
             {
-                X64instr.Instruction128.Vpermil2ps withLiteral = ((X64instr.Instruction128.Vpermil2ps)(unpacked));
+                X64instr.I_M128sXsXsXd.Vpermil2ps withLiteral = ((X64instr.I_M128sXsXsXd.Vpermil2ps)(unpacked));
                 {
-                    X64instr.Literal2 lit = withLiteral.Item;
+                    X64instr.Lit lit = withLiteral.Item;
                     return JSON.Value.Array((new JSON.Value[]{JSON.Value.String("Vpermil2ps"),JSON.Value.Assoc((new System.Tuple<string,JSON.Value>[]{new System.Tuple<string,JSON.Value>("K",AstIO.EncodeExpr(lit.K))}))}));
                 }
             }
@@ -411,9 +411,9 @@ public static partial class AstIO
     /// This mapping is the same as ScalarFmaSingleToJson but takes a different union type, so the
     /// two must be kept in step by hand if their cases change.
     /// </summary>
-    internal static JSON.Value ScalarFmaSingleXmmToJson(X64instr.ScalarFmaInstr32 instr)
+    internal static JSON.Value ScalarFmaSingleXmmToJson(X64instr.I_XsM32sXsXd instr)
     {
-        X64instr.ScalarFmaInstr32 unpacked = instr;
+        X64instr.I_XsM32sXsXd unpacked = instr;
         switch (instr.Tag)
         {
             // Tag 0 shares its branch with default, so an unknown tag is written as "Vfmaddss".
@@ -439,9 +439,9 @@ public static partial class AstIO
     /// <summary>
     /// This mapping is the same as ScalarFmaDoubleToJson but for the ScalarFmaInstr64 union.
     /// </summary>
-    internal static JSON.Value ScalarFmaDoubleXmmToJson(X64instr.ScalarFmaInstr64 instr)
+    internal static JSON.Value ScalarFmaDoubleXmmToJson(X64instr.I_XsM64sXsXd instr)
     {
-        X64instr.ScalarFmaInstr64 unpacked = instr;
+        X64instr.I_XsM64sXsXd unpacked = instr;
         switch (instr.Tag)
         {
             // Tag 0 shares its branch with default, so an unknown tag is written as "Vfmaddsd".
@@ -468,9 +468,9 @@ public static partial class AstIO
     /// This union holds fewer cases than FourOperandFormat and has no scalar sd/ss forms, so the
     /// same mnemonic sits at different tags. For example, Vpblendw is 15 here and 3 there.
     /// </summary>
-    internal static JSON.Value ThreeOperandOpToJson(X64instr.XmmMem128ThreeOperandInstr instr)
+    internal static JSON.Value ThreeOperandOpToJson(X64instr.I_XsM128sXsXd instr)
     {
-        X64instr.XmmMem128ThreeOperandInstr unpacked = instr;
+        X64instr.I_XsM128sXsXd unpacked = instr;
         switch (instr.Tag)
         {
             // Tag 0 shares its branch with default, so an unknown tag is written as "Vblendvpd".
@@ -540,9 +540,9 @@ public static partial class AstIO
                 // Tags 15, 17 and 18 are the only literal-carrying cases in this union. Each cast
                 // relies on its tag matching the case, and each literal is written under the
                 // single key "K".
-                X64instr.XmmMem128ThreeOperandInstr.Vpblendw withLiteral = ((X64instr.XmmMem128ThreeOperandInstr.Vpblendw)(unpacked));
+                X64instr.I_XsM128sXsXd.Vpblendw withLiteral = ((X64instr.I_XsM128sXsXd.Vpblendw)(unpacked));
                 {
-                    X64instr.Literal2 lit = withLiteral.Item;
+                    X64instr.Lit lit = withLiteral.Item;
                     return JSON.Value.Array((new JSON.Value[]{JSON.Value.String("Vpblendw"),JSON.Value.Assoc((new System.Tuple<string,JSON.Value>[]{new System.Tuple<string,JSON.Value>("K",AstIO.EncodeExpr(lit.K))}))}));
                 }
             }
@@ -552,17 +552,17 @@ public static partial class AstIO
             }
             case 17:
             {
-                X64instr.XmmMem128ThreeOperandInstr.Vpermil2pd withLiteral = ((X64instr.XmmMem128ThreeOperandInstr.Vpermil2pd)(unpacked));
+                X64instr.I_XsM128sXsXd.Vpermil2pd withLiteral = ((X64instr.I_XsM128sXsXd.Vpermil2pd)(unpacked));
                 {
-                    X64instr.Literal2 lit = withLiteral.Item;
+                    X64instr.Lit lit = withLiteral.Item;
                     return JSON.Value.Array((new JSON.Value[]{JSON.Value.String("Vpermil2pd"),JSON.Value.Assoc((new System.Tuple<string,JSON.Value>[]{new System.Tuple<string,JSON.Value>("K",AstIO.EncodeExpr(lit.K))}))}));
                 }
             }
             case 18:
             {
-                X64instr.XmmMem128ThreeOperandInstr.Vpermil2ps withLiteral = ((X64instr.XmmMem128ThreeOperandInstr.Vpermil2ps)(unpacked));
+                X64instr.I_XsM128sXsXd.Vpermil2ps withLiteral = ((X64instr.I_XsM128sXsXd.Vpermil2ps)(unpacked));
                 {
-                    X64instr.Literal2 lit = withLiteral.Item;
+                    X64instr.Lit lit = withLiteral.Item;
                     return JSON.Value.Array((new JSON.Value[]{JSON.Value.String("Vpermil2ps"),JSON.Value.Assoc((new System.Tuple<string,JSON.Value>[]{new System.Tuple<string,JSON.Value>("K",AstIO.EncodeExpr(lit.K))}))}));
                 }
             }
@@ -624,9 +624,9 @@ public static partial class AstIO
     /// Vroundpd, Vroundps, Vpermilpd and Vpermilps carry a literal and become [mnemonic, {"K":
     /// ...}]. The other cases become plain strings.
     /// </summary>
-    internal static JSON.Value YmmUnaryOpToJson(X64instr.YmmInstr instr)
+    internal static JSON.Value YmmUnaryOpToJson(X64instr.I_YsYd instr)
     {
-        X64instr.YmmInstr unpacked = instr;
+        X64instr.I_YsYd unpacked = instr;
         switch (instr.Tag)
         {
             // Tag 0 shares its branch with default, so an unknown tag is written as "Vmovddup".
@@ -667,17 +667,17 @@ public static partial class AstIO
             {
                 // The cast holds only while tag 8 is Vroundpd. The same tag-to-case coupling
                 // applies to tags 9, 11 and 12 below.
-                X64instr.YmmInstr.Vroundpd withLiteral = ((X64instr.YmmInstr.Vroundpd)(unpacked));
+                X64instr.I_YsYd.Vroundpd withLiteral = ((X64instr.I_YsYd.Vroundpd)(unpacked));
                 {
-                    X64instr.Literal2 lit = withLiteral.Item;
+                    X64instr.Lit lit = withLiteral.Item;
                     return JSON.Value.Array((new JSON.Value[]{JSON.Value.String("Vroundpd"),JSON.Value.Assoc((new System.Tuple<string,JSON.Value>[]{new System.Tuple<string,JSON.Value>("K",AstIO.EncodeExpr(lit.K))}))}));
                 }
             }
             case 9:
             {
-                X64instr.YmmInstr.Vroundps withLiteral = ((X64instr.YmmInstr.Vroundps)(unpacked));
+                X64instr.I_YsYd.Vroundps withLiteral = ((X64instr.I_YsYd.Vroundps)(unpacked));
                 {
-                    X64instr.Literal2 lit = withLiteral.Item;
+                    X64instr.Lit lit = withLiteral.Item;
                     return JSON.Value.Array((new JSON.Value[]{JSON.Value.String("Vroundps"),JSON.Value.Assoc((new System.Tuple<string,JSON.Value>[]{new System.Tuple<string,JSON.Value>("K",AstIO.EncodeExpr(lit.K))}))}));
                 }
             }
@@ -687,17 +687,17 @@ public static partial class AstIO
             }
             case 11:
             {
-                X64instr.YmmInstr.Vpermilpd withLiteral = ((X64instr.YmmInstr.Vpermilpd)(unpacked));
+                X64instr.I_YsYd.Vpermilpd withLiteral = ((X64instr.I_YsYd.Vpermilpd)(unpacked));
                 {
-                    X64instr.Literal2 lit = withLiteral.Item;
+                    X64instr.Lit lit = withLiteral.Item;
                     return JSON.Value.Array((new JSON.Value[]{JSON.Value.String("Vpermilpd"),JSON.Value.Assoc((new System.Tuple<string,JSON.Value>[]{new System.Tuple<string,JSON.Value>("K",AstIO.EncodeExpr(lit.K))}))}));
                 }
             }
             case 12:
             {
-                X64instr.YmmInstr.Vpermilps withLiteral = ((X64instr.YmmInstr.Vpermilps)(unpacked));
+                X64instr.I_YsYd.Vpermilps withLiteral = ((X64instr.I_YsYd.Vpermilps)(unpacked));
                 {
-                    X64instr.Literal2 lit = withLiteral.Item;
+                    X64instr.Lit lit = withLiteral.Item;
                     return JSON.Value.Array((new JSON.Value[]{JSON.Value.String("Vpermilps"),JSON.Value.Assoc((new System.Tuple<string,JSON.Value>[]{new System.Tuple<string,JSON.Value>("K",AstIO.EncodeExpr(lit.K))}))}));
                 }
             }
@@ -707,9 +707,9 @@ public static partial class AstIO
     /// This union starts with Vlddqu and places Vmovddup at tag 7, so its numbering is offset from
     /// YmmInstr even where the mnemonics match.
     /// </summary>
-    internal static JSON.Value YmmMemUnaryOpToJson(X64instr.IOp256Instr instr)
+    internal static JSON.Value YmmMemUnaryOpToJson(X64instr.I_M256sYd instr)
     {
-        X64instr.IOp256Instr unpacked = instr;
+        X64instr.I_M256sYd unpacked = instr;
         switch (instr.Tag)
         {
             // Tag 0 shares its branch with default, so an unknown tag is written as "Vlddqu".
@@ -754,17 +754,17 @@ public static partial class AstIO
             {
                 // The literal-carrying tags here are 9, 10, 12 and 13, each one higher than its
                 // counterpart in YmmUnaryOpToJson.
-                X64instr.IOp256Instr.Vroundpd withLiteral = ((X64instr.IOp256Instr.Vroundpd)(unpacked));
+                X64instr.I_M256sYd.Vroundpd withLiteral = ((X64instr.I_M256sYd.Vroundpd)(unpacked));
                 {
-                    X64instr.Literal2 lit = withLiteral.Item;
+                    X64instr.Lit lit = withLiteral.Item;
                     return JSON.Value.Array((new JSON.Value[]{JSON.Value.String("Vroundpd"),JSON.Value.Assoc((new System.Tuple<string,JSON.Value>[]{new System.Tuple<string,JSON.Value>("K",AstIO.EncodeExpr(lit.K))}))}));
                 }
             }
             case 10:
             {
-                X64instr.IOp256Instr.Vroundps withLiteral = ((X64instr.IOp256Instr.Vroundps)(unpacked));
+                X64instr.I_M256sYd.Vroundps withLiteral = ((X64instr.I_M256sYd.Vroundps)(unpacked));
                 {
-                    X64instr.Literal2 lit = withLiteral.Item;
+                    X64instr.Lit lit = withLiteral.Item;
                     return JSON.Value.Array((new JSON.Value[]{JSON.Value.String("Vroundps"),JSON.Value.Assoc((new System.Tuple<string,JSON.Value>[]{new System.Tuple<string,JSON.Value>("K",AstIO.EncodeExpr(lit.K))}))}));
                 }
             }
@@ -774,17 +774,17 @@ public static partial class AstIO
             }
             case 12:
             {
-                X64instr.IOp256Instr.Vpermilpd withLiteral = ((X64instr.IOp256Instr.Vpermilpd)(unpacked));
+                X64instr.I_M256sYd.Vpermilpd withLiteral = ((X64instr.I_M256sYd.Vpermilpd)(unpacked));
                 {
-                    X64instr.Literal2 lit = withLiteral.Item;
+                    X64instr.Lit lit = withLiteral.Item;
                     return JSON.Value.Array((new JSON.Value[]{JSON.Value.String("Vpermilpd"),JSON.Value.Assoc((new System.Tuple<string,JSON.Value>[]{new System.Tuple<string,JSON.Value>("K",AstIO.EncodeExpr(lit.K))}))}));
                 }
             }
             case 13:
             {
-                X64instr.IOp256Instr.Vpermilps withLiteral = ((X64instr.IOp256Instr.Vpermilps)(unpacked));
+                X64instr.I_M256sYd.Vpermilps withLiteral = ((X64instr.I_M256sYd.Vpermilps)(unpacked));
                 {
-                    X64instr.Literal2 lit = withLiteral.Item;
+                    X64instr.Lit lit = withLiteral.Item;
                     return JSON.Value.Array((new JSON.Value[]{JSON.Value.String("Vpermilps"),JSON.Value.Assoc((new System.Tuple<string,JSON.Value>[]{new System.Tuple<string,JSON.Value>("K",AstIO.EncodeExpr(lit.K))}))}));
                 }
             }
@@ -794,18 +794,18 @@ public static partial class AstIO
     /// Instr128d is read directly through Item with no tag check, so this always produces the array
     /// form ["Vextractf128", {"K": &lt;encoded literal&gt;}].
     /// </summary>
-    internal static JSON.Value ExtractF128ToJson(X64instr.Instr128d instr)
+    internal static JSON.Value ExtractF128ToJson(X64instr.I_YsM128d instr)
     {
-        X64instr.Literal2 lit = instr.Item;
+        X64instr.Lit lit = instr.Item;
         return JSON.Value.Array((new JSON.Value[]{JSON.Value.String("Vextractf128"),JSON.Value.Assoc((new System.Tuple<string,JSON.Value>[]{new System.Tuple<string,JSON.Value>("K",AstIO.EncodeExpr(lit.K))}))}));
     }
     /// <summary>
     /// These store-side variants include the non-temporal moves Vmovntdq, Vmovntpd and Vmovntps.
     /// None of them carries a literal, so each is written as a plain string.
     /// </summary>
-    internal static JSON.Value YmmStoreOpToJson(X64instr.Instr256d instr)
+    internal static JSON.Value YmmStoreOpToJson(X64instr.I_YsM256d instr)
     {
-        X64instr.Instr256d unpacked = instr;
+        X64instr.I_YsM256d unpacked = instr;
         switch (instr.Tag)
         {
             // Tag 0 shares its branch with default, so an unknown tag is written as "Vmovapd".

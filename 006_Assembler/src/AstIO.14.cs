@@ -9,7 +9,7 @@ public static partial class AstIO
     /// the mnemonic. Forms with an immediate become a two-element array: the mnemonic string, then
     /// an object whose only key is "K". Readers of this JSON must accept both shapes.
     /// </summary>
-    internal static DataFormats.JSON.Value ToJsonYmmBinary(X64instr.AvxXmmOpcode _arg174)
+    internal static DataFormats.JSON.Value ToJsonYmmBinary(X64instr.I_YsYsYd _arg174)
     {
         // The switch uses the F# union tag, which is the case's position in the union declaration.
         // Reordering or inserting cases in the union shifts every tag, so these numbers must be
@@ -63,7 +63,7 @@ public static partial class AstIO
             {
                 // The cast is sound only because tag 11 is the Vblendpd case. Pairing a tag with
                 // the wrong subtype throws InvalidCastException at run time.
-                var e = ((X64instr.AvxXmmOpcode.Vblendpd)_arg174);
+                var e = ((X64instr.I_YsYsYd.Vblendpd)_arg174);
                 var i = e.Item;
                 // The immediate is written through EncodeExpr rather than as a number, so K keeps
                 // whatever expression form EncodeExpr gives it.
@@ -74,7 +74,7 @@ public static partial class AstIO
             }
         case 12:
             {
-                var e = ((X64instr.AvxXmmOpcode.Vblendps)_arg174);
+                var e = ((X64instr.I_YsYsYd.Vblendps)_arg174);
                 var i = e.Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Vblendps"),
                                              DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -83,7 +83,7 @@ public static partial class AstIO
             }
         case 13:
             {
-                var e = ((X64instr.AvxXmmOpcode.Vcmppd)_arg174);
+                var e = ((X64instr.I_YsYsYd.Vcmppd)_arg174);
                 var i = e.Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Vcmppd"),
                                              DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -92,7 +92,7 @@ public static partial class AstIO
             }
         case 14:
             {
-                var e = ((X64instr.AvxXmmOpcode.Vcmpps)_arg174);
+                var e = ((X64instr.I_YsYsYd.Vcmpps)_arg174);
                 var i = e.Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Vcmpps"),
                                              DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -109,7 +109,7 @@ public static partial class AstIO
             }
         case 17:
             {
-                var e = ((X64instr.AvxXmmOpcode.Vdppd)_arg174);
+                var e = ((X64instr.I_YsYsYd.Vdppd)_arg174);
                 var i = e.Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Vdppd"),
                                              DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -118,7 +118,7 @@ public static partial class AstIO
             }
         case 18:
             {
-                var e = ((X64instr.AvxXmmOpcode.Vdpps)_arg174);
+                var e = ((X64instr.I_YsYsYd.Vdpps)_arg174);
                 var i = e.Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Vdpps"),
                                              DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -175,7 +175,7 @@ public static partial class AstIO
             }
         case 31:
             {
-                var e = ((X64instr.AvxXmmOpcode.Vshufpd)_arg174);
+                var e = ((X64instr.I_YsYsYd.Vshufpd)_arg174);
                 var i = e.Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Vshufpd"),
                                              DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -184,7 +184,7 @@ public static partial class AstIO
             }
         case 32:
             {
-                var e = ((X64instr.AvxXmmOpcode.Vshufps)_arg174);
+                var e = ((X64instr.I_YsYsYd.Vshufps)_arg174);
                 var i = e.Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Vshufps"),
                                              DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -231,7 +231,7 @@ public static partial class AstIO
                 // Vperm2f128 is the only immediate form reached through the default branch, so it
                 // must stay the union case with tag 0.
                 var e =
-                    ((X64instr.AvxXmmOpcode.Vperm2f128)
+                    ((X64instr.I_YsYsYd.Vperm2f128)
                      _arg174);
                 var i = e.Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Vperm2f128"),
@@ -248,7 +248,7 @@ public static partial class AstIO
     /// the AvxYmmOpcode union. Any change to the mnemonic text or to the shape of the "K" object
     /// must be made in both methods, or the two encodings will drift apart.
     /// </summary>
-    internal static DataFormats.JSON.Value ToJsonM256Binary(X64instr.AvxYmmOpcode _arg175)
+    internal static DataFormats.JSON.Value ToJsonM256Binary(X64instr.I_M256sYsYd _arg175)
     {
         // The tags are the case positions in AvxYmmOpcode. The mapping assumes that union lists
         // its cases in the same order as the one handled above.
@@ -298,7 +298,7 @@ public static partial class AstIO
         // unions with one routine.
         case 11:
             {
-                var e = ((X64instr.AvxYmmOpcode.Vblendpd)_arg175);
+                var e = ((X64instr.I_M256sYsYd.Vblendpd)_arg175);
                 var i = e.Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Vblendpd"),
                                              DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -307,7 +307,7 @@ public static partial class AstIO
             }
         case 12:
             {
-                var e = ((X64instr.AvxYmmOpcode.Vblendps)_arg175);
+                var e = ((X64instr.I_M256sYsYd.Vblendps)_arg175);
                 var i = e.Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Vblendps"),
                                              DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -316,7 +316,7 @@ public static partial class AstIO
             }
         case 13:
             {
-                var e = ((X64instr.AvxYmmOpcode.Vcmppd)_arg175);
+                var e = ((X64instr.I_M256sYsYd.Vcmppd)_arg175);
                 var i = e.Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Vcmppd"),
                                              DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -325,7 +325,7 @@ public static partial class AstIO
             }
         case 14:
             {
-                var e = ((X64instr.AvxYmmOpcode.Vcmpps)_arg175);
+                var e = ((X64instr.I_M256sYsYd.Vcmpps)_arg175);
                 var i = e.Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Vcmpps"),
                                              DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -342,7 +342,7 @@ public static partial class AstIO
             }
         case 17:
             {
-                var e = ((X64instr.AvxYmmOpcode.Vdppd)_arg175);
+                var e = ((X64instr.I_M256sYsYd.Vdppd)_arg175);
                 var i = e.Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Vdppd"),
                                              DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -351,7 +351,7 @@ public static partial class AstIO
             }
         case 18:
             {
-                var e = ((X64instr.AvxYmmOpcode.Vdpps)_arg175);
+                var e = ((X64instr.I_M256sYsYd.Vdpps)_arg175);
                 var i = e.Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Vdpps"),
                                              DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -408,7 +408,7 @@ public static partial class AstIO
             }
         case 31:
             {
-                var e = ((X64instr.AvxYmmOpcode.Vshufpd)_arg175);
+                var e = ((X64instr.I_M256sYsYd.Vshufpd)_arg175);
                 var i = e.Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Vshufpd"),
                                              DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -417,7 +417,7 @@ public static partial class AstIO
             }
         case 32:
             {
-                var e = ((X64instr.AvxYmmOpcode.Vshufps)_arg175);
+                var e = ((X64instr.I_M256sYsYd.Vshufps)_arg175);
                 var i = e.Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Vshufps"),
                                              DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -462,7 +462,7 @@ public static partial class AstIO
         default:
             {
                 var e =
-                    ((X64instr.AvxYmmOpcode.Vperm2f128)
+                    ((X64instr.I_M256sYsYd.Vperm2f128)
                      _arg175);
                 var i = e.Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Vperm2f128"),
@@ -478,7 +478,7 @@ public static partial class AstIO
     /// Vinsertf128 has a single form, so there is no tag to dispatch on. The output is always
     /// ["Vinsertf128", {"K": &lt;EncodeExpr of K&gt;}].
     /// </summary>
-    internal static DataFormats.JSON.Value ToJsonInsertF128(X64instr.InsertF128Instr _arg176)
+    internal static DataFormats.JSON.Value ToJsonInsertF128(X64instr.I_XsYsYd _arg176)
     {
         {
             // Item is the single payload of the union case, and its K field holds the immediate
@@ -494,7 +494,7 @@ public static partial class AstIO
     /// Vextractf128 has a single form and always carries an immediate. The output is always
     /// ["Vextractf128", {"K": &lt;EncodeExpr of K&gt;}].
     /// </summary>
-    internal static DataFormats.JSON.Value ToJsonExtractF128(X64instr.ExtractF128Instr _arg177)
+    internal static DataFormats.JSON.Value ToJsonExtractF128(X64instr.I_YsXd _arg177)
     {
         {
             var e = _arg177.Item;

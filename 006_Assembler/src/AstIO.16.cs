@@ -1,8 +1,12 @@
 using System;
 using System.Collections.Generic;
 using Microsoft.FSharp.Core;
-using X64instr;
+using static X64instr;
 using static DataFormats.JSON;
+using Reg16 = X64instr.R16;
+using Reg32 = X64instr.R32;
+using Reg64 = X64instr.R64;
+using Reg8 = X64instr.R8;
 
 public static partial class AstIO
 {

@@ -1,8 +1,12 @@
 using System;
 using System.Collections.Generic;
 using Microsoft.FSharp.Core;
-using X64instr;
+using static X64instr;
 using N = DataFormats.JSON;
+using DestOperand = X64instr.Y;
+using Operand2 = X64instr.X;
+using Reg32 = X64instr.R32;
+using Reg64 = X64instr.R64;
 
 public static partial class AstIO
 {
@@ -311,7 +315,7 @@ public static partial class AstIO
     }
 
     [Serializable]
-    internal class KOperandBuilder : FSharpFunc<N.Value, X64instr.Operand>
+    internal class KOperandBuilder : FSharpFunc<N.Value, X64instr.M>
     {
         public FSharpFunc<N.Value, Iexpr> Operand;
 
@@ -320,15 +324,15 @@ public static partial class AstIO
             Operand = operand;
         }
 
-        public override X64instr.Operand Invoke(N.Value x)
+        public override X64instr.M Invoke(N.Value x)
         {
             // Only x[1] is read, so the case's arity must be 1.
-            return X64instr.Operand.NewK(Operand.Invoke(x[1]));
+            return X64instr.M.NewK(Operand.Invoke(x[1]));
         }
     }
 
     [Serializable]
-    internal class Eip32OperandBuilder : FSharpFunc<N.Value, X64instr.Operand>
+    internal class Eip32OperandBuilder : FSharpFunc<N.Value, X64instr.M>
     {
         public FSharpFunc<N.Value, Iexpr> Operand;
 
@@ -337,15 +341,15 @@ public static partial class AstIO
             Operand = operand;
         }
 
-        public override X64instr.Operand Invoke(N.Value x)
+        public override X64instr.M Invoke(N.Value x)
         {
             // Only x[1] is read, so the case's arity must be 1.
-            return X64instr.Operand.NewK32eip(Operand.Invoke(x[1]));
+            return X64instr.M.NewK32eip(Operand.Invoke(x[1]));
         }
     }
 
     [Serializable]
-    internal class Rip64OperandBuilder : FSharpFunc<N.Value, X64instr.Operand>
+    internal class Rip64OperandBuilder : FSharpFunc<N.Value, X64instr.M>
     {
         public FSharpFunc<N.Value, Iexpr> Operand;
 
@@ -354,15 +358,15 @@ public static partial class AstIO
             Operand = operand;
         }
 
-        public override X64instr.Operand Invoke(N.Value x)
+        public override X64instr.M Invoke(N.Value x)
         {
             // Only x[1] is read, so the case's arity must be 1.
-            return X64instr.Operand.NewK64rip(Operand.Invoke(x[1]));
+            return X64instr.M.NewK64rip(Operand.Invoke(x[1]));
         }
     }
 
     [Serializable]
-    internal class EA32Builder : FSharpFunc<N.Value, X64instr.Operand>
+    internal class EA32Builder : FSharpFunc<N.Value, X64instr.M>
     {
         public FSharpFunc<N.Value, Iexpr> Operand;
         public FSharpFunc<N.Value, FSharpOption<EAbase<Reg32>>> BaseParser;
@@ -378,17 +382,17 @@ public static partial class AstIO
             IndexParser = indexParser;
         }
 
-        public override X64instr.Operand Invoke(N.Value x)
+        public override X64instr.M Invoke(N.Value x)
         {
             // Takes the arguments by position: x[1] is the displacement expression, x[2] the
             // optional base and x[3] the optional scaled index. The table entry for this case must
             // therefore declare arity 3.
-            return X64instr.Operand.NewEA32(Operand.Invoke(x[1]), BaseParser.Invoke(x[2]), IndexParser.Invoke(x[3]));
+            return X64instr.M.NewEA32(Operand.Invoke(x[1]), BaseParser.Invoke(x[2]), IndexParser.Invoke(x[3]));
         }
     }
 
     [Serializable]
-    internal class EA64Builder : FSharpFunc<N.Value, X64instr.Operand>
+    internal class EA64Builder : FSharpFunc<N.Value, X64instr.M>
     {
         public FSharpFunc<N.Value, Iexpr> Operand;
         public FSharpFunc<N.Value, FSharpOption<EAbase<Reg64>>> BaseParser;
@@ -404,22 +408,22 @@ public static partial class AstIO
             IndexParser = indexParser;
         }
 
-        public override X64instr.Operand Invoke(N.Value x)
+        public override X64instr.M Invoke(N.Value x)
         {
             // Uses the same positional layout as EA32, with 64-bit registers for the base and
             // index. The table entry for this case must declare arity 3.
-            return X64instr.Operand.NewEA64(Operand.Invoke(x[1]), BaseParser.Invoke(x[2]), IndexParser.Invoke(x[3]));
+            return X64instr.M.NewEA64(Operand.Invoke(x[1]), BaseParser.Invoke(x[2]), IndexParser.Invoke(x[3]));
         }
     }
 
     [Serializable]
-    internal class MArityError : FSharpFunc<string, X64instr.Operand>
+    internal class MArityError : FSharpFunc<string, X64instr.M>
     {
         internal MArityError()
         {
         }
 
-        public override X64instr.Operand Invoke(string message)
+        public override X64instr.M Invoke(string message)
         {
             // This is the continuation that receives the formatted arity message. It always
             // throws, so it never produces an Operand.
@@ -428,59 +432,59 @@ public static partial class AstIO
     }
 
     [Serializable]
-    internal class MPartialApply1 : FSharpFunc<N.Value, X64instr.Operand>
+    internal class MPartialApply1 : FSharpFunc<N.Value, X64instr.M>
     {
-        public FSharpFunc<N.Value, X64instr.Operand> Inner;
+        public FSharpFunc<N.Value, X64instr.M> Inner;
 
-        internal MPartialApply1(FSharpFunc<N.Value, X64instr.Operand> inner)
+        internal MPartialApply1(FSharpFunc<N.Value, X64instr.M> inner)
         {
             Inner = inner;
         }
 
-        public override X64instr.Operand Invoke(N.Value value)
+        public override X64instr.M Invoke(N.Value value)
         {
             return Inner.Invoke(value);
         }
     }
 
     [Serializable]
-    internal class MCurriedInt1 : FSharpFunc<int, FSharpFunc<N.Value, X64instr.Operand>>
+    internal class MCurriedInt1 : FSharpFunc<int, FSharpFunc<N.Value, X64instr.M>>
     {
-        public FSharpFunc<int, FSharpFunc<N.Value, X64instr.Operand>> Inner;
+        public FSharpFunc<int, FSharpFunc<N.Value, X64instr.M>> Inner;
 
-        internal MCurriedInt1(FSharpFunc<int, FSharpFunc<N.Value, X64instr.Operand>> inner)
+        internal MCurriedInt1(FSharpFunc<int, FSharpFunc<N.Value, X64instr.M>> inner)
         {
             Inner = inner;
         }
 
-        public override FSharpFunc<N.Value, X64instr.Operand> Invoke(int expected)
+        public override FSharpFunc<N.Value, X64instr.M> Invoke(int expected)
         {
             return new MPartialApply1(Inner.Invoke(expected));
         }
     }
 
     [Serializable]
-    internal class MCurriedInt2 : FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, X64instr.Operand>>>
+    internal class MCurriedInt2 : FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, X64instr.M>>>
     {
-        public FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, X64instr.Operand>>> Inner;
+        public FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, X64instr.M>>> Inner;
 
-        internal MCurriedInt2(FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, X64instr.Operand>>> inner)
+        internal MCurriedInt2(FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, X64instr.M>>> inner)
         {
             Inner = inner;
         }
 
-        public override FSharpFunc<int, FSharpFunc<N.Value, X64instr.Operand>> Invoke(int got)
+        public override FSharpFunc<int, FSharpFunc<N.Value, X64instr.M>> Invoke(int got)
         {
             return new MCurriedInt1(Inner.Invoke(got));
         }
     }
 
     [Serializable]
-    internal class MCurriedName : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, X64instr.Operand>>>>
+    internal class MCurriedName : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, X64instr.M>>>>
     {
-        public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, X64instr.Operand>>>> Inner;
+        public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, X64instr.M>>>> Inner;
 
-        internal MCurriedName(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, X64instr.Operand>>>> inner)
+        internal MCurriedName(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, X64instr.M>>>> inner)
         {
             Inner = inner;
         }
@@ -489,7 +493,7 @@ public static partial class AstIO
         /// The first stage takes the case name. The following stages take the two lengths and then
         /// the value.
         /// </summary>
-        public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, X64instr.Operand>>> Invoke(string caseName)
+        public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, X64instr.M>>> Invoke(string caseName)
         {
             return new MCurriedInt2(Inner.Invoke(caseName));
         }

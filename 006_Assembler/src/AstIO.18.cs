@@ -1,8 +1,10 @@
 using System;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
-using X64instr;
+using static X64instr;
 using Value = DataFormats.JSON.Value;
+using Identifier = X64instr.Id;
+using Operand = X64instr.M;
 
 public static partial class AstIO {
   /// <summary>

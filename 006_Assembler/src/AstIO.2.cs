@@ -1,5 +1,5 @@
-using X64instr;
-using DataFormats.JSON;
+using static X64instr;
+using static DataFormats.JSON;
 
 public static partial class AstIO {
   /// <summary>

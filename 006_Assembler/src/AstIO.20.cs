@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using Microsoft.FSharp.Core;
 using Value = DataFormats.JSON.Value;
-using ILine = SyntaxTree.ILine;
+using ILine = Ast.ILine;
 
 public static partial class AstIO
 {
@@ -132,9 +132,9 @@ public static partial class AstIO
     [Serializable]
     internal class NullaryInstrDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.NoOperandInstr> OperandI0;
+        public FSharpFunc<Value, X64instr.I_I0> OperandI0;
 
-        internal NullaryInstrDecoder(FSharpFunc<Value, X64instr.NoOperandInstr> operandI0)
+        internal NullaryInstrDecoder(FSharpFunc<Value, X64instr.I_I0> operandI0)
         {
             this.OperandI0 = operandI0;
         }
@@ -153,9 +153,9 @@ public static partial class AstIO
     [Serializable]
     internal class VectorNullaryInstrDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.NoOperandVectorInstr> OperandV0;
+        public FSharpFunc<Value, X64instr.I_V0> OperandV0;
 
-        internal VectorNullaryInstrDecoder(FSharpFunc<Value, X64instr.NoOperandVectorInstr> operandV0)
+        internal VectorNullaryInstrDecoder(FSharpFunc<Value, X64instr.I_V0> operandV0)
         {
             this.OperandV0 = operandV0;
         }
@@ -171,10 +171,10 @@ public static partial class AstIO
     [Serializable]
     internal class ConstantInstrDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.BranchInstr> OperandC;
+        public FSharpFunc<Value, X64instr.I_C> OperandC;
         public FSharpFunc<Value, X64instr.Iargs_S<X64instr.Iexpr>> ArgsExpr;
 
-        internal ConstantInstrDecoder(FSharpFunc<Value, X64instr.BranchInstr> operandC, FSharpFunc<Value, X64instr.Iargs_S<X64instr.Iexpr>> argsExpr)
+        internal ConstantInstrDecoder(FSharpFunc<Value, X64instr.I_C> operandC, FSharpFunc<Value, X64instr.Iargs_S<X64instr.Iexpr>> argsExpr)
         {
             this.OperandC = operandC;
             this.ArgsExpr = argsExpr;
@@ -196,10 +196,10 @@ public static partial class AstIO
     [Serializable]
     internal class Mem8DispDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.ByteOpcode> OperandM8d;
-        public FSharpFunc<Value, X64instr.Iargs_D<X64instr.ByteMemory>> ArgsM8d;
+        public FSharpFunc<Value, X64instr.I_M8d> OperandM8d;
+        public FSharpFunc<Value, X64instr.Iargs_D<X64instr.M8>> ArgsM8d;
 
-        internal Mem8DispDecoder(FSharpFunc<Value, X64instr.ByteOpcode> operandM8d, FSharpFunc<Value, X64instr.Iargs_D<X64instr.ByteMemory>> argsM8d)
+        internal Mem8DispDecoder(FSharpFunc<Value, X64instr.I_M8d> operandM8d, FSharpFunc<Value, X64instr.Iargs_D<X64instr.M8>> argsM8d)
         {
             this.OperandM8d = operandM8d;
             this.ArgsM8d = argsM8d;
@@ -216,10 +216,10 @@ public static partial class AstIO
     [Serializable]
     internal class Mem16DispDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.MoveWordInstr> OperandM16d;
-        public FSharpFunc<Value, X64instr.Iargs_D<X64instr.Mem16>> ArgsM16d;
+        public FSharpFunc<Value, X64instr.I_M16d> OperandM16d;
+        public FSharpFunc<Value, X64instr.Iargs_D<X64instr.M16>> ArgsM16d;
 
-        internal Mem16DispDecoder(FSharpFunc<Value, X64instr.MoveWordInstr> operandM16d, FSharpFunc<Value, X64instr.Iargs_D<X64instr.Mem16>> argsM16d)
+        internal Mem16DispDecoder(FSharpFunc<Value, X64instr.I_M16d> operandM16d, FSharpFunc<Value, X64instr.Iargs_D<X64instr.M16>> argsM16d)
         {
             this.OperandM16d = operandM16d;
             this.ArgsM16d = argsM16d;
@@ -234,10 +234,10 @@ public static partial class AstIO
     [Serializable]
     internal class Mem32DispDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.Instr32d> OperandM32d;
-        public FSharpFunc<Value, X64instr.Iargs_D<X64instr.MemOperand32>> ArgsM32d;
+        public FSharpFunc<Value, X64instr.I_M32d> OperandM32d;
+        public FSharpFunc<Value, X64instr.Iargs_D<X64instr.M32>> ArgsM32d;
 
-        internal Mem32DispDecoder(FSharpFunc<Value, X64instr.Instr32d> operandM32d, FSharpFunc<Value, X64instr.Iargs_D<X64instr.MemOperand32>> argsM32d)
+        internal Mem32DispDecoder(FSharpFunc<Value, X64instr.I_M32d> operandM32d, FSharpFunc<Value, X64instr.Iargs_D<X64instr.M32>> argsM32d)
         {
             this.OperandM32d = operandM32d;
             this.ArgsM32d = argsM32d;
@@ -252,10 +252,10 @@ public static partial class AstIO
     [Serializable]
     internal class Mem64DispDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.Instr64d> OperandM64d;
-        public FSharpFunc<Value, X64instr.Iargs_D<X64instr.Mem64>> ArgsM64d;
+        public FSharpFunc<Value, X64instr.I_M64d> OperandM64d;
+        public FSharpFunc<Value, X64instr.Iargs_D<X64instr.M64>> ArgsM64d;
 
-        internal Mem64DispDecoder(FSharpFunc<Value, X64instr.Instr64d> operandM64d, FSharpFunc<Value, X64instr.Iargs_D<X64instr.Mem64>> argsM64d)
+        internal Mem64DispDecoder(FSharpFunc<Value, X64instr.I_M64d> operandM64d, FSharpFunc<Value, X64instr.Iargs_D<X64instr.M64>> argsM64d)
         {
             this.OperandM64d = operandM64d;
             this.ArgsM64d = argsM64d;
@@ -270,10 +270,10 @@ public static partial class AstIO
     [Serializable]
     internal class Mem8SibDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.ByteInstr> OperandM8ds;
-        public FSharpFunc<Value, X64instr.Iargs_DS<X64instr.ByteMemory>> ArgsM8ds;
+        public FSharpFunc<Value, X64instr.I_M8ds> OperandM8ds;
+        public FSharpFunc<Value, X64instr.Iargs_DS<X64instr.M8>> ArgsM8ds;
 
-        internal Mem8SibDecoder(FSharpFunc<Value, X64instr.ByteInstr> operandM8ds, FSharpFunc<Value, X64instr.Iargs_DS<X64instr.ByteMemory>> argsM8ds)
+        internal Mem8SibDecoder(FSharpFunc<Value, X64instr.I_M8ds> operandM8ds, FSharpFunc<Value, X64instr.Iargs_DS<X64instr.M8>> argsM8ds)
         {
             this.OperandM8ds = operandM8ds;
             this.ArgsM8ds = argsM8ds;
@@ -290,10 +290,10 @@ public static partial class AstIO
     [Serializable]
     internal class Mem16SibDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.Instr16Ds> OperandM16ds;
-        public FSharpFunc<Value, X64instr.Iargs_DS<X64instr.Mem16>> ArgsM16ds;
+        public FSharpFunc<Value, X64instr.I_M16ds> OperandM16ds;
+        public FSharpFunc<Value, X64instr.Iargs_DS<X64instr.M16>> ArgsM16ds;
 
-        internal Mem16SibDecoder(FSharpFunc<Value, X64instr.Instr16Ds> operandM16ds, FSharpFunc<Value, X64instr.Iargs_DS<X64instr.Mem16>> argsM16ds)
+        internal Mem16SibDecoder(FSharpFunc<Value, X64instr.I_M16ds> operandM16ds, FSharpFunc<Value, X64instr.Iargs_DS<X64instr.M16>> argsM16ds)
         {
             this.OperandM16ds = operandM16ds;
             this.ArgsM16ds = argsM16ds;
@@ -308,10 +308,10 @@ public static partial class AstIO
     [Serializable]
     internal class Mem32SibDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.Instr32Ds> OperandM32ds;
-        public FSharpFunc<Value, X64instr.Iargs_DS<X64instr.MemOperand32>> ArgsM32ds;
+        public FSharpFunc<Value, X64instr.I_M32ds> OperandM32ds;
+        public FSharpFunc<Value, X64instr.Iargs_DS<X64instr.M32>> ArgsM32ds;
 
-        internal Mem32SibDecoder(FSharpFunc<Value, X64instr.Instr32Ds> operandM32ds, FSharpFunc<Value, X64instr.Iargs_DS<X64instr.MemOperand32>> argsM32ds)
+        internal Mem32SibDecoder(FSharpFunc<Value, X64instr.I_M32ds> operandM32ds, FSharpFunc<Value, X64instr.Iargs_DS<X64instr.M32>> argsM32ds)
         {
             this.OperandM32ds = operandM32ds;
             this.ArgsM32ds = argsM32ds;
@@ -326,10 +326,10 @@ public static partial class AstIO
     [Serializable]
     internal class Mem64SibDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.Instr64Ds> OperandM64ds;
-        public FSharpFunc<Value, X64instr.Iargs_DS<X64instr.Mem64>> ArgsM64ds;
+        public FSharpFunc<Value, X64instr.I_M64ds> OperandM64ds;
+        public FSharpFunc<Value, X64instr.Iargs_DS<X64instr.M64>> ArgsM64ds;
 
-        internal Mem64SibDecoder(FSharpFunc<Value, X64instr.Instr64Ds> operandM64ds, FSharpFunc<Value, X64instr.Iargs_DS<X64instr.Mem64>> argsM64ds)
+        internal Mem64SibDecoder(FSharpFunc<Value, X64instr.I_M64ds> operandM64ds, FSharpFunc<Value, X64instr.Iargs_DS<X64instr.M64>> argsM64ds)
         {
             this.OperandM64ds = operandM64ds;
             this.ArgsM64ds = argsM64ds;
@@ -344,10 +344,10 @@ public static partial class AstIO
     [Serializable]
     internal class Mem128SibDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.DsInstruction> OperandM128ds;
-        public FSharpFunc<Value, X64instr.Iargs_DS<X64instr.Mem128Operand>> ArgsM128ds;
+        public FSharpFunc<Value, X64instr.I_M128ds> OperandM128ds;
+        public FSharpFunc<Value, X64instr.Iargs_DS<X64instr.M128>> ArgsM128ds;
 
-        internal Mem128SibDecoder(FSharpFunc<Value, X64instr.DsInstruction> operandM128ds, FSharpFunc<Value, X64instr.Iargs_DS<X64instr.Mem128Operand>> argsM128ds)
+        internal Mem128SibDecoder(FSharpFunc<Value, X64instr.I_M128ds> operandM128ds, FSharpFunc<Value, X64instr.Iargs_DS<X64instr.M128>> argsM128ds)
         {
             this.OperandM128ds = operandM128ds;
             this.ArgsM128ds = argsM128ds;
@@ -362,10 +362,10 @@ public static partial class AstIO
     [Serializable]
     internal class Reg8DispDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.R8dInstruction> OperandR8d;
-        public FSharpFunc<Value, X64instr.Iargs_D<X64instr.Reg8>> ArgsR8d;
+        public FSharpFunc<Value, X64instr.I_R8d> OperandR8d;
+        public FSharpFunc<Value, X64instr.Iargs_D<X64instr.R8>> ArgsR8d;
 
-        internal Reg8DispDecoder(FSharpFunc<Value, X64instr.R8dInstruction> operandR8d, FSharpFunc<Value, X64instr.Iargs_D<X64instr.Reg8>> argsR8d)
+        internal Reg8DispDecoder(FSharpFunc<Value, X64instr.I_R8d> operandR8d, FSharpFunc<Value, X64instr.Iargs_D<X64instr.R8>> argsR8d)
         {
             this.OperandR8d = operandR8d;
             this.ArgsR8d = argsR8d;
@@ -382,10 +382,10 @@ public static partial class AstIO
     [Serializable]
     internal class Reg16DispDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.Reg16Instruction> OperandR16d;
-        public FSharpFunc<Value, X64instr.Iargs_D<X64instr.Reg16>> ArgsR16d;
+        public FSharpFunc<Value, X64instr.I_R16d> OperandR16d;
+        public FSharpFunc<Value, X64instr.Iargs_D<X64instr.R16>> ArgsR16d;
 
-        internal Reg16DispDecoder(FSharpFunc<Value, X64instr.Reg16Instruction> operandR16d, FSharpFunc<Value, X64instr.Iargs_D<X64instr.Reg16>> argsR16d)
+        internal Reg16DispDecoder(FSharpFunc<Value, X64instr.I_R16d> operandR16d, FSharpFunc<Value, X64instr.Iargs_D<X64instr.R16>> argsR16d)
         {
             this.OperandR16d = operandR16d;
             this.ArgsR16d = argsR16d;
@@ -400,10 +400,10 @@ public static partial class AstIO
     [Serializable]
     internal class Reg32DispDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.Reg32Instruction> OperandR32d;
-        public FSharpFunc<Value, X64instr.Iargs_D<X64instr.Reg32>> ArgsR32d;
+        public FSharpFunc<Value, X64instr.I_R32d> OperandR32d;
+        public FSharpFunc<Value, X64instr.Iargs_D<X64instr.R32>> ArgsR32d;
 
-        internal Reg32DispDecoder(FSharpFunc<Value, X64instr.Reg32Instruction> operandR32d, FSharpFunc<Value, X64instr.Iargs_D<X64instr.Reg32>> argsR32d)
+        internal Reg32DispDecoder(FSharpFunc<Value, X64instr.I_R32d> operandR32d, FSharpFunc<Value, X64instr.Iargs_D<X64instr.R32>> argsR32d)
         {
             this.OperandR32d = operandR32d;
             this.ArgsR32d = argsR32d;
@@ -418,10 +418,10 @@ public static partial class AstIO
     [Serializable]
     internal class Reg64DispDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.Reg64Instruction> OperandR64d;
-        public FSharpFunc<Value, X64instr.Iargs_D<X64instr.Reg64>> ArgsR64d;
+        public FSharpFunc<Value, X64instr.I_R64d> OperandR64d;
+        public FSharpFunc<Value, X64instr.Iargs_D<X64instr.R64>> ArgsR64d;
 
-        internal Reg64DispDecoder(FSharpFunc<Value, X64instr.Reg64Instruction> operandR64d, FSharpFunc<Value, X64instr.Iargs_D<X64instr.Reg64>> argsR64d)
+        internal Reg64DispDecoder(FSharpFunc<Value, X64instr.I_R64d> operandR64d, FSharpFunc<Value, X64instr.Iargs_D<X64instr.R64>> argsR64d)
         {
             this.OperandR64d = operandR64d;
             this.ArgsR64d = argsR64d;
@@ -436,10 +436,10 @@ public static partial class AstIO
     [Serializable]
     internal class Reg8SibDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.Reg8StoreInstruction> OperandR8ds;
-        public FSharpFunc<Value, X64instr.Iargs_DS<X64instr.Reg8>> ArgsR8ds;
+        public FSharpFunc<Value, X64instr.I_R8ds> OperandR8ds;
+        public FSharpFunc<Value, X64instr.Iargs_DS<X64instr.R8>> ArgsR8ds;
 
-        internal Reg8SibDecoder(FSharpFunc<Value, X64instr.Reg8StoreInstruction> operandR8ds, FSharpFunc<Value, X64instr.Iargs_DS<X64instr.Reg8>> argsR8ds)
+        internal Reg8SibDecoder(FSharpFunc<Value, X64instr.I_R8ds> operandR8ds, FSharpFunc<Value, X64instr.Iargs_DS<X64instr.R8>> argsR8ds)
         {
             this.OperandR8ds = operandR8ds;
             this.ArgsR8ds = argsR8ds;
@@ -455,9 +455,9 @@ public static partial class AstIO
     internal class Reg16SibDecoder : FSharpFunc<Value, X64instr.Instr>
     {
         public FSharpFunc<Value, X64instr.I_R16ds> OperandR16ds;
-        public FSharpFunc<Value, X64instr.Iargs_DS<X64instr.Reg16>> ArgsR16ds;
+        public FSharpFunc<Value, X64instr.Iargs_DS<X64instr.R16>> ArgsR16ds;
 
-        internal Reg16SibDecoder(FSharpFunc<Value, X64instr.I_R16ds> operandR16ds, FSharpFunc<Value, X64instr.Iargs_DS<X64instr.Reg16>> argsR16ds)
+        internal Reg16SibDecoder(FSharpFunc<Value, X64instr.I_R16ds> operandR16ds, FSharpFunc<Value, X64instr.Iargs_DS<X64instr.R16>> argsR16ds)
         {
             this.OperandR16ds = operandR16ds;
             this.ArgsR16ds = argsR16ds;
@@ -473,9 +473,9 @@ public static partial class AstIO
     internal class Reg32SibDecoder : FSharpFunc<Value, X64instr.Instr>
     {
         public FSharpFunc<Value, X64instr.I_R32ds> OperandR32ds;
-        public FSharpFunc<Value, X64instr.Iargs_DS<X64instr.Reg32>> ArgsR32ds;
+        public FSharpFunc<Value, X64instr.Iargs_DS<X64instr.R32>> ArgsR32ds;
 
-        internal Reg32SibDecoder(FSharpFunc<Value, X64instr.I_R32ds> operandR32ds, FSharpFunc<Value, X64instr.Iargs_DS<X64instr.Reg32>> argsR32ds)
+        internal Reg32SibDecoder(FSharpFunc<Value, X64instr.I_R32ds> operandR32ds, FSharpFunc<Value, X64instr.Iargs_DS<X64instr.R32>> argsR32ds)
         {
             this.OperandR32ds = operandR32ds;
             this.ArgsR32ds = argsR32ds;
@@ -490,10 +490,10 @@ public static partial class AstIO
     [Serializable]
     internal class Reg64SibDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.R64DsInstr> OperandR64ds;
-        public FSharpFunc<Value, X64instr.Iargs_DS<X64instr.Reg64>> ArgsR64ds;
+        public FSharpFunc<Value, X64instr.I_R64ds> OperandR64ds;
+        public FSharpFunc<Value, X64instr.Iargs_DS<X64instr.R64>> ArgsR64ds;
 
-        internal Reg64SibDecoder(FSharpFunc<Value, X64instr.R64DsInstr> operandR64ds, FSharpFunc<Value, X64instr.Iargs_DS<X64instr.Reg64>> argsR64ds)
+        internal Reg64SibDecoder(FSharpFunc<Value, X64instr.I_R64ds> operandR64ds, FSharpFunc<Value, X64instr.Iargs_DS<X64instr.R64>> argsR64ds)
         {
             this.OperandR64ds = operandR64ds;
             this.ArgsR64ds = argsR64ds;
@@ -508,10 +508,10 @@ public static partial class AstIO
     [Serializable]
     internal class NearReg64Decoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.NR64sInstr> OperandNR64s;
-        public FSharpFunc<Value, X64instr.Iargs_S<X64instr.NR64Operand>> ArgsNR64s;
+        public FSharpFunc<Value, X64instr.I_NR64s> OperandNR64s;
+        public FSharpFunc<Value, X64instr.Iargs_S<X64instr.NR64>> ArgsNR64s;
 
-        internal NearReg64Decoder(FSharpFunc<Value, X64instr.NR64sInstr> operandNR64s, FSharpFunc<Value, X64instr.Iargs_S<X64instr.NR64Operand>> argsNR64s)
+        internal NearReg64Decoder(FSharpFunc<Value, X64instr.I_NR64s> operandNR64s, FSharpFunc<Value, X64instr.Iargs_S<X64instr.NR64>> argsNR64s)
         {
             this.OperandNR64s = operandNR64s;
             this.ArgsNR64s = argsNR64s;
@@ -528,10 +528,10 @@ public static partial class AstIO
     [Serializable]
     internal class NearMem64Decoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.NM64sInstr> OperandNM64s;
-        public FSharpFunc<Value, X64instr.Iargs_S<X64instr.NM64Operand>> ArgsNM64s;
+        public FSharpFunc<Value, X64instr.I_NM64s> OperandNM64s;
+        public FSharpFunc<Value, X64instr.Iargs_S<X64instr.NM64>> ArgsNM64s;
 
-        internal NearMem64Decoder(FSharpFunc<Value, X64instr.NM64sInstr> operandNM64s, FSharpFunc<Value, X64instr.Iargs_S<X64instr.NM64Operand>> argsNM64s)
+        internal NearMem64Decoder(FSharpFunc<Value, X64instr.I_NM64s> operandNM64s, FSharpFunc<Value, X64instr.Iargs_S<X64instr.NM64>> argsNM64s)
         {
             this.OperandNM64s = operandNM64s;
             this.ArgsNM64s = argsNM64s;
@@ -546,10 +546,10 @@ public static partial class AstIO
     [Serializable]
     internal class Reg8ShortDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.R8sInstr> OperandR8s;
-        public FSharpFunc<Value, X64instr.Iargs_S<X64instr.Reg8>> ArgsR8s;
+        public FSharpFunc<Value, X64instr.I_R8s> OperandR8s;
+        public FSharpFunc<Value, X64instr.Iargs_S<X64instr.R8>> ArgsR8s;
 
-        internal Reg8ShortDecoder(FSharpFunc<Value, X64instr.R8sInstr> operandR8s, FSharpFunc<Value, X64instr.Iargs_S<X64instr.Reg8>> argsR8s)
+        internal Reg8ShortDecoder(FSharpFunc<Value, X64instr.I_R8s> operandR8s, FSharpFunc<Value, X64instr.Iargs_S<X64instr.R8>> argsR8s)
         {
             this.OperandR8s = operandR8s;
             this.ArgsR8s = argsR8s;
@@ -567,9 +567,9 @@ public static partial class AstIO
     internal class Reg16ShortDecoder : FSharpFunc<Value, X64instr.Instr>
     {
         public FSharpFunc<Value, X64instr.I_R16s> OperandR16s;
-        public FSharpFunc<Value, X64instr.Iargs_S<X64instr.Reg16>> ArgsR16s;
+        public FSharpFunc<Value, X64instr.Iargs_S<X64instr.R16>> ArgsR16s;
 
-        internal Reg16ShortDecoder(FSharpFunc<Value, X64instr.I_R16s> operandR16s, FSharpFunc<Value, X64instr.Iargs_S<X64instr.Reg16>> argsR16s)
+        internal Reg16ShortDecoder(FSharpFunc<Value, X64instr.I_R16s> operandR16s, FSharpFunc<Value, X64instr.Iargs_S<X64instr.R16>> argsR16s)
         {
             this.OperandR16s = operandR16s;
             this.ArgsR16s = argsR16s;
@@ -584,10 +584,10 @@ public static partial class AstIO
     [Serializable]
     internal class Reg32ShortDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.X64R32Instr> OperandR32s;
-        public FSharpFunc<Value, X64instr.Iargs_S<X64instr.Reg32>> ArgsR32s;
+        public FSharpFunc<Value, X64instr.I_R32s> OperandR32s;
+        public FSharpFunc<Value, X64instr.Iargs_S<X64instr.R32>> ArgsR32s;
 
-        internal Reg32ShortDecoder(FSharpFunc<Value, X64instr.X64R32Instr> operandR32s, FSharpFunc<Value, X64instr.Iargs_S<X64instr.Reg32>> argsR32s)
+        internal Reg32ShortDecoder(FSharpFunc<Value, X64instr.I_R32s> operandR32s, FSharpFunc<Value, X64instr.Iargs_S<X64instr.R32>> argsR32s)
         {
             this.OperandR32s = operandR32s;
             this.ArgsR32s = argsR32s;
@@ -602,10 +602,10 @@ public static partial class AstIO
     [Serializable]
     internal class Reg64ShortDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.X64R64Instr> OperandR64s;
-        public FSharpFunc<Value, X64instr.Iargs_S<X64instr.Reg64>> ArgsR64s;
+        public FSharpFunc<Value, X64instr.I_R64s> OperandR64s;
+        public FSharpFunc<Value, X64instr.Iargs_S<X64instr.R64>> ArgsR64s;
 
-        internal Reg64ShortDecoder(FSharpFunc<Value, X64instr.X64R64Instr> operandR64s, FSharpFunc<Value, X64instr.Iargs_S<X64instr.Reg64>> argsR64s)
+        internal Reg64ShortDecoder(FSharpFunc<Value, X64instr.I_R64s> operandR64s, FSharpFunc<Value, X64instr.Iargs_S<X64instr.R64>> argsR64s)
         {
             this.OperandR64s = operandR64s;
             this.ArgsR64s = argsR64s;

@@ -17,14 +17,14 @@ public static partial class AstIO
         /// The form decoder and the operand decoder are separate functions so the same operand
         /// reader can be paired with a different form reader for each instruction shape.
         /// </summary>
-        public FSharpFunc<Value, X64instr.X64R8PairInstr> Reg8sReg8sForm;
-        public FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.Reg8, X64instr.Reg8>> Reg8sReg8sOperands;
+        public FSharpFunc<Value, X64instr.I_R8sR8s> Reg8sReg8sForm;
+        public FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.R8, X64instr.R8>> Reg8sReg8sOperands;
 
         /// <summary>
         /// The constructor only stores the two functions and checks neither of them. A null
         /// argument is only noticed later, when Invoke dereferences it.
         /// </summary>
-        internal Reg8sReg8sDecoder(FSharpFunc<Value, X64instr.X64R8PairInstr> _Reg8sReg8sForm, FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.Reg8, X64instr.Reg8>> _Reg8sReg8sOperands)
+        internal Reg8sReg8sDecoder(FSharpFunc<Value, X64instr.I_R8sR8s> _Reg8sReg8sForm, FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.R8, X64instr.R8>> _Reg8sReg8sOperands)
             : base()
         {
             // These fields are public and writable. Replacing one after construction changes the
@@ -52,10 +52,10 @@ public static partial class AstIO
     [Serializable]
     internal class Reg16sReg16sDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.X64R16PairInstr> Reg16sReg16sForm;
-        public FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.Reg16, X64instr.Reg16>> Reg16sReg16sOperands;
+        public FSharpFunc<Value, X64instr.I_R16sR16s> Reg16sReg16sForm;
+        public FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.R16, X64instr.R16>> Reg16sReg16sOperands;
 
-        internal Reg16sReg16sDecoder(FSharpFunc<Value, X64instr.X64R16PairInstr> _Reg16sReg16sForm, FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.Reg16, X64instr.Reg16>> _Reg16sReg16sOperands)
+        internal Reg16sReg16sDecoder(FSharpFunc<Value, X64instr.I_R16sR16s> _Reg16sReg16sForm, FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.R16, X64instr.R16>> _Reg16sReg16sOperands)
             : base()
         {
             this.Reg16sReg16sForm = _Reg16sReg16sForm;
@@ -78,9 +78,9 @@ public static partial class AstIO
     internal class Reg32sReg32sDecoder : FSharpFunc<Value, X64instr.Instr>
     {
         public FSharpFunc<Value, X64instr.I_R32sR32s> Reg32sReg32sForm;
-        public FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.Reg32, X64instr.Reg32>> Reg32sReg32sOperands;
+        public FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.R32, X64instr.R32>> Reg32sReg32sOperands;
 
-        internal Reg32sReg32sDecoder(FSharpFunc<Value, X64instr.I_R32sR32s> _Reg32sReg32sForm, FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.Reg32, X64instr.Reg32>> _Reg32sReg32sOperands)
+        internal Reg32sReg32sDecoder(FSharpFunc<Value, X64instr.I_R32sR32s> _Reg32sReg32sForm, FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.R32, X64instr.R32>> _Reg32sReg32sOperands)
             : base()
         {
             this.Reg32sReg32sForm = _Reg32sReg32sForm;
@@ -100,9 +100,9 @@ public static partial class AstIO
     internal class Reg64sReg64sDecoder : FSharpFunc<Value, X64instr.Instr>
     {
         public FSharpFunc<Value, X64instr.I_R64sR64s> Reg64sReg64sForm;
-        public FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.Reg64, X64instr.Reg64>> Reg64sReg64sOperands;
+        public FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.R64, X64instr.R64>> Reg64sReg64sOperands;
 
-        internal Reg64sReg64sDecoder(FSharpFunc<Value, X64instr.I_R64sR64s> _Reg64sReg64sForm, FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.Reg64, X64instr.Reg64>> _Reg64sReg64sOperands)
+        internal Reg64sReg64sDecoder(FSharpFunc<Value, X64instr.I_R64sR64s> _Reg64sReg64sForm, FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.R64, X64instr.R64>> _Reg64sReg64sOperands)
             : base()
         {
             this.Reg64sReg64sForm = _Reg64sReg64sForm;
@@ -123,9 +123,9 @@ public static partial class AstIO
     internal class Mem8sDecoder : FSharpFunc<Value, X64instr.Instr>
     {
         public FSharpFunc<Value, X64instr.I_M8s> Mem8sForm;
-        public FSharpFunc<Value, X64instr.Iargs_S<X64instr.ByteMemory>> Mem8sOperands;
+        public FSharpFunc<Value, X64instr.Iargs_S<X64instr.M8>> Mem8sOperands;
 
-        internal Mem8sDecoder(FSharpFunc<Value, X64instr.I_M8s> _Mem8sForm, FSharpFunc<Value, X64instr.Iargs_S<X64instr.ByteMemory>> _Mem8sOperands)
+        internal Mem8sDecoder(FSharpFunc<Value, X64instr.I_M8s> _Mem8sForm, FSharpFunc<Value, X64instr.Iargs_S<X64instr.M8>> _Mem8sOperands)
             : base()
         {
             this.Mem8sForm = _Mem8sForm;
@@ -150,9 +150,9 @@ public static partial class AstIO
     internal class Mem16sDecoder : FSharpFunc<Value, X64instr.Instr>
     {
         public FSharpFunc<Value, X64instr.I_M16s> Mem16sForm;
-        public FSharpFunc<Value, X64instr.Iargs_S<X64instr.Mem16>> Mem16sOperands;
+        public FSharpFunc<Value, X64instr.Iargs_S<X64instr.M16>> Mem16sOperands;
 
-        internal Mem16sDecoder(FSharpFunc<Value, X64instr.I_M16s> _Mem16sForm, FSharpFunc<Value, X64instr.Iargs_S<X64instr.Mem16>> _Mem16sOperands)
+        internal Mem16sDecoder(FSharpFunc<Value, X64instr.I_M16s> _Mem16sForm, FSharpFunc<Value, X64instr.Iargs_S<X64instr.M16>> _Mem16sOperands)
             : base()
         {
             this.Mem16sForm = _Mem16sForm;
@@ -172,10 +172,10 @@ public static partial class AstIO
     [Serializable]
     internal class Mem32sDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.M32Opcode> Mem32sForm;
-        public FSharpFunc<Value, X64instr.Iargs_S<X64instr.MemOperand32>> Mem32sOperands;
+        public FSharpFunc<Value, X64instr.I_M32s> Mem32sForm;
+        public FSharpFunc<Value, X64instr.Iargs_S<X64instr.M32>> Mem32sOperands;
 
-        internal Mem32sDecoder(FSharpFunc<Value, X64instr.M32Opcode> _Mem32sForm, FSharpFunc<Value, X64instr.Iargs_S<X64instr.MemOperand32>> _Mem32sOperands)
+        internal Mem32sDecoder(FSharpFunc<Value, X64instr.I_M32s> _Mem32sForm, FSharpFunc<Value, X64instr.Iargs_S<X64instr.M32>> _Mem32sOperands)
             : base()
         {
             this.Mem32sForm = _Mem32sForm;
@@ -194,10 +194,10 @@ public static partial class AstIO
     [Serializable]
     internal class Mem64sDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.Q64Opcode> Mem64sForm;
-        public FSharpFunc<Value, X64instr.Iargs_S<X64instr.Mem64>> Mem64sOperands;
+        public FSharpFunc<Value, X64instr.I_M64s> Mem64sForm;
+        public FSharpFunc<Value, X64instr.Iargs_S<X64instr.M64>> Mem64sOperands;
 
-        internal Mem64sDecoder(FSharpFunc<Value, X64instr.Q64Opcode> _Mem64sForm, FSharpFunc<Value, X64instr.Iargs_S<X64instr.Mem64>> _Mem64sOperands)
+        internal Mem64sDecoder(FSharpFunc<Value, X64instr.I_M64s> _Mem64sForm, FSharpFunc<Value, X64instr.Iargs_S<X64instr.M64>> _Mem64sOperands)
             : base()
         {
             this.Mem64sForm = _Mem64sForm;
@@ -217,10 +217,10 @@ public static partial class AstIO
     [Serializable]
     internal class Reg8sReg8dDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.Instr8To8> Reg8sReg8dForm;
-        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Reg8, X64instr.Reg8>> Reg8sReg8dOperands;
+        public FSharpFunc<Value, X64instr.I_R8sR8d> Reg8sReg8dForm;
+        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.R8, X64instr.R8>> Reg8sReg8dOperands;
 
-        internal Reg8sReg8dDecoder(FSharpFunc<Value, X64instr.Instr8To8> _Reg8sReg8dForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Reg8, X64instr.Reg8>> _Reg8sReg8dOperands)
+        internal Reg8sReg8dDecoder(FSharpFunc<Value, X64instr.I_R8sR8d> _Reg8sReg8dForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.R8, X64instr.R8>> _Reg8sReg8dOperands)
             : base()
         {
             this.Reg8sReg8dForm = _Reg8sReg8dForm;
@@ -240,10 +240,10 @@ public static partial class AstIO
     [Serializable]
     internal class Reg8sReg16dDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.Instr8To16> Reg8sReg16dForm;
-        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Reg8, X64instr.Reg16>> Reg8sReg16dOperands;
+        public FSharpFunc<Value, X64instr.I_R8sR16d> Reg8sReg16dForm;
+        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.R8, X64instr.R16>> Reg8sReg16dOperands;
 
-        internal Reg8sReg16dDecoder(FSharpFunc<Value, X64instr.Instr8To16> _Reg8sReg16dForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Reg8, X64instr.Reg16>> _Reg8sReg16dOperands)
+        internal Reg8sReg16dDecoder(FSharpFunc<Value, X64instr.I_R8sR16d> _Reg8sReg16dForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.R8, X64instr.R16>> _Reg8sReg16dOperands)
             : base()
         {
             this.Reg8sReg16dForm = _Reg8sReg16dForm;
@@ -263,10 +263,10 @@ public static partial class AstIO
     [Serializable]
     internal class Reg8sReg32dDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.Instr8To32> Reg8sReg32dForm;
-        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Reg8, X64instr.Reg32>> Reg8sReg32dOperands;
+        public FSharpFunc<Value, X64instr.I_R8sR32d> Reg8sReg32dForm;
+        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.R8, X64instr.R32>> Reg8sReg32dOperands;
 
-        internal Reg8sReg32dDecoder(FSharpFunc<Value, X64instr.Instr8To32> _Reg8sReg32dForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Reg8, X64instr.Reg32>> _Reg8sReg32dOperands)
+        internal Reg8sReg32dDecoder(FSharpFunc<Value, X64instr.I_R8sR32d> _Reg8sReg32dForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.R8, X64instr.R32>> _Reg8sReg32dOperands)
             : base()
         {
             this.Reg8sReg32dForm = _Reg8sReg32dForm;
@@ -285,10 +285,10 @@ public static partial class AstIO
     [Serializable]
     internal class Reg8sReg64dDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.Instr8To64> Reg8sReg64dForm;
-        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Reg8, X64instr.Reg64>> Reg8sReg64dOperands;
+        public FSharpFunc<Value, X64instr.I_R8sR64d> Reg8sReg64dForm;
+        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.R8, X64instr.R64>> Reg8sReg64dOperands;
 
-        internal Reg8sReg64dDecoder(FSharpFunc<Value, X64instr.Instr8To64> _Reg8sReg64dForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Reg8, X64instr.Reg64>> _Reg8sReg64dOperands)
+        internal Reg8sReg64dDecoder(FSharpFunc<Value, X64instr.I_R8sR64d> _Reg8sReg64dForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.R8, X64instr.R64>> _Reg8sReg64dOperands)
             : base()
         {
             this.Reg8sReg64dForm = _Reg8sReg64dForm;
@@ -307,10 +307,10 @@ public static partial class AstIO
     [Serializable]
     internal class Reg16sReg16dDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.InstrR16ToR16> Reg16sReg16dForm;
-        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Reg16, X64instr.Reg16>> Reg16sReg16dOperands;
+        public FSharpFunc<Value, X64instr.I_R16sR16d> Reg16sReg16dForm;
+        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.R16, X64instr.R16>> Reg16sReg16dOperands;
 
-        internal Reg16sReg16dDecoder(FSharpFunc<Value, X64instr.InstrR16ToR16> _Reg16sReg16dForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Reg16, X64instr.Reg16>> _Reg16sReg16dOperands)
+        internal Reg16sReg16dDecoder(FSharpFunc<Value, X64instr.I_R16sR16d> _Reg16sReg16dForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.R16, X64instr.R16>> _Reg16sReg16dOperands)
             : base()
         {
             this.Reg16sReg16dForm = _Reg16sReg16dForm;
@@ -329,10 +329,10 @@ public static partial class AstIO
     [Serializable]
     internal class Reg16sReg32dDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.InstrR16ToR32> Reg16sReg32dForm;
-        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Reg16, X64instr.Reg32>> Reg16sReg32dOperands;
+        public FSharpFunc<Value, X64instr.I_R16sR32d> Reg16sReg32dForm;
+        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.R16, X64instr.R32>> Reg16sReg32dOperands;
 
-        internal Reg16sReg32dDecoder(FSharpFunc<Value, X64instr.InstrR16ToR32> _Reg16sReg32dForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Reg16, X64instr.Reg32>> _Reg16sReg32dOperands)
+        internal Reg16sReg32dDecoder(FSharpFunc<Value, X64instr.I_R16sR32d> _Reg16sReg32dForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.R16, X64instr.R32>> _Reg16sReg32dOperands)
             : base()
         {
             this.Reg16sReg32dForm = _Reg16sReg32dForm;
@@ -351,10 +351,10 @@ public static partial class AstIO
     [Serializable]
     internal class Reg16sReg64dDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.Instr16To64> Reg16sReg64dForm;
-        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Reg16, X64instr.Reg64>> Reg16sReg64dOperands;
+        public FSharpFunc<Value, X64instr.I_R16sR64d> Reg16sReg64dForm;
+        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.R16, X64instr.R64>> Reg16sReg64dOperands;
 
-        internal Reg16sReg64dDecoder(FSharpFunc<Value, X64instr.Instr16To64> _Reg16sReg64dForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Reg16, X64instr.Reg64>> _Reg16sReg64dOperands)
+        internal Reg16sReg64dDecoder(FSharpFunc<Value, X64instr.I_R16sR64d> _Reg16sReg64dForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.R16, X64instr.R64>> _Reg16sReg64dOperands)
             : base()
         {
             this.Reg16sReg64dForm = _Reg16sReg64dForm;
@@ -373,10 +373,10 @@ public static partial class AstIO
     [Serializable]
     internal class Reg32sReg32dDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.Instr32To32> Reg32sReg32dForm;
-        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Reg32, X64instr.Reg32>> Reg32sReg32dOperands;
+        public FSharpFunc<Value, X64instr.I_R32sR32d> Reg32sReg32dForm;
+        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.R32, X64instr.R32>> Reg32sReg32dOperands;
 
-        internal Reg32sReg32dDecoder(FSharpFunc<Value, X64instr.Instr32To32> _Reg32sReg32dForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Reg32, X64instr.Reg32>> _Reg32sReg32dOperands)
+        internal Reg32sReg32dDecoder(FSharpFunc<Value, X64instr.I_R32sR32d> _Reg32sReg32dForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.R32, X64instr.R32>> _Reg32sReg32dOperands)
             : base()
         {
             this.Reg32sReg32dForm = _Reg32sReg32dForm;
@@ -395,10 +395,10 @@ public static partial class AstIO
     [Serializable]
     internal class Reg32sReg64dDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.Instr32To64> Reg32sReg64dForm;
-        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Reg32, X64instr.Reg64>> Reg32sReg64dOperands;
+        public FSharpFunc<Value, X64instr.I_R32sR64d> Reg32sReg64dForm;
+        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.R32, X64instr.R64>> Reg32sReg64dOperands;
 
-        internal Reg32sReg64dDecoder(FSharpFunc<Value, X64instr.Instr32To64> _Reg32sReg64dForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Reg32, X64instr.Reg64>> _Reg32sReg64dOperands)
+        internal Reg32sReg64dDecoder(FSharpFunc<Value, X64instr.I_R32sR64d> _Reg32sReg64dForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.R32, X64instr.R64>> _Reg32sReg64dOperands)
             : base()
         {
             this.Reg32sReg64dForm = _Reg32sReg64dForm;
@@ -418,9 +418,9 @@ public static partial class AstIO
     internal class Reg64sReg64dDecoder : FSharpFunc<Value, X64instr.Instr>
     {
         public FSharpFunc<Value, X64instr.I_R64sR64d> Reg64sReg64dForm;
-        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Reg64, X64instr.Reg64>> Reg64sReg64dOperands;
+        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.R64, X64instr.R64>> Reg64sReg64dOperands;
 
-        internal Reg64sReg64dDecoder(FSharpFunc<Value, X64instr.I_R64sR64d> _Reg64sReg64dForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Reg64, X64instr.Reg64>> _Reg64sReg64dOperands)
+        internal Reg64sReg64dDecoder(FSharpFunc<Value, X64instr.I_R64sR64d> _Reg64sReg64dForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.R64, X64instr.R64>> _Reg64sReg64dOperands)
             : base()
         {
             this.Reg64sReg64dForm = _Reg64sReg64dForm;
@@ -441,9 +441,9 @@ public static partial class AstIO
     internal class Reg8sMem8dDecoder : FSharpFunc<Value, X64instr.Instr>
     {
         public FSharpFunc<Value, X64instr.I_R8sM8d> Reg8sMem8dForm;
-        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Reg8, X64instr.ByteMemory>> Reg8sMem8dOperands;
+        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.R8, X64instr.M8>> Reg8sMem8dOperands;
 
-        internal Reg8sMem8dDecoder(FSharpFunc<Value, X64instr.I_R8sM8d> _Reg8sMem8dForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Reg8, X64instr.ByteMemory>> _Reg8sMem8dOperands)
+        internal Reg8sMem8dDecoder(FSharpFunc<Value, X64instr.I_R8sM8d> _Reg8sMem8dForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.R8, X64instr.M8>> _Reg8sMem8dOperands)
             : base()
         {
             this.Reg8sMem8dForm = _Reg8sMem8dForm;
@@ -462,10 +462,10 @@ public static partial class AstIO
     [Serializable]
     internal class Reg16sMem16dDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.Instr16RegMem> Reg16sMem16dForm;
-        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Reg16, X64instr.Mem16>> Reg16sMem16dOperands;
+        public FSharpFunc<Value, X64instr.I_R16sM16d> Reg16sMem16dForm;
+        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.R16, X64instr.M16>> Reg16sMem16dOperands;
 
-        internal Reg16sMem16dDecoder(FSharpFunc<Value, X64instr.Instr16RegMem> _Reg16sMem16dForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Reg16, X64instr.Mem16>> _Reg16sMem16dOperands)
+        internal Reg16sMem16dDecoder(FSharpFunc<Value, X64instr.I_R16sM16d> _Reg16sMem16dForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.R16, X64instr.M16>> _Reg16sMem16dOperands)
             : base()
         {
             this.Reg16sMem16dForm = _Reg16sMem16dForm;
@@ -484,10 +484,10 @@ public static partial class AstIO
     [Serializable]
     internal class Reg32sMem32dDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.Instr32RegMem> Reg32sMem32dForm;
-        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Reg32, X64instr.MemOperand32>> Reg32sMem32dOperands;
+        public FSharpFunc<Value, X64instr.I_R32sM32d> Reg32sMem32dForm;
+        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.R32, X64instr.M32>> Reg32sMem32dOperands;
 
-        internal Reg32sMem32dDecoder(FSharpFunc<Value, X64instr.Instr32RegMem> _Reg32sMem32dForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Reg32, X64instr.MemOperand32>> _Reg32sMem32dOperands)
+        internal Reg32sMem32dDecoder(FSharpFunc<Value, X64instr.I_R32sM32d> _Reg32sMem32dForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.R32, X64instr.M32>> _Reg32sMem32dOperands)
             : base()
         {
             this.Reg32sMem32dForm = _Reg32sMem32dForm;
@@ -506,10 +506,10 @@ public static partial class AstIO
     [Serializable]
     internal class Reg64sMem64dDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.Instr64RegMem> Reg64sMem64dForm;
-        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Reg64, X64instr.Mem64>> Reg64sMem64dOperands;
+        public FSharpFunc<Value, X64instr.I_R64sM64d> Reg64sMem64dForm;
+        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.R64, X64instr.M64>> Reg64sMem64dOperands;
 
-        internal Reg64sMem64dDecoder(FSharpFunc<Value, X64instr.Instr64RegMem> _Reg64sMem64dForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Reg64, X64instr.Mem64>> _Reg64sMem64dOperands)
+        internal Reg64sMem64dDecoder(FSharpFunc<Value, X64instr.I_R64sM64d> _Reg64sMem64dForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.R64, X64instr.M64>> _Reg64sMem64dOperands)
             : base()
         {
             this.Reg64sMem64dForm = _Reg64sMem64dForm;
@@ -529,10 +529,10 @@ public static partial class AstIO
     [Serializable]
     internal class Reg8dsReg8dsDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.Instr8RegReg> Reg8dsReg8dsForm;
-        public FSharpFunc<Value, X64instr.Iargs_DS_DS<X64instr.Reg8, X64instr.Reg8>> Reg8dsReg8dsOperands;
+        public FSharpFunc<Value, X64instr.I_R8dsR8ds> Reg8dsReg8dsForm;
+        public FSharpFunc<Value, X64instr.Iargs_DS_DS<X64instr.R8, X64instr.R8>> Reg8dsReg8dsOperands;
 
-        internal Reg8dsReg8dsDecoder(FSharpFunc<Value, X64instr.Instr8RegReg> _Reg8dsReg8dsForm, FSharpFunc<Value, X64instr.Iargs_DS_DS<X64instr.Reg8, X64instr.Reg8>> _Reg8dsReg8dsOperands)
+        internal Reg8dsReg8dsDecoder(FSharpFunc<Value, X64instr.I_R8dsR8ds> _Reg8dsReg8dsForm, FSharpFunc<Value, X64instr.Iargs_DS_DS<X64instr.R8, X64instr.R8>> _Reg8dsReg8dsOperands)
             : base()
         {
             this.Reg8dsReg8dsForm = _Reg8dsReg8dsForm;
@@ -552,9 +552,9 @@ public static partial class AstIO
     internal class Reg16dsReg16dsDecoder : FSharpFunc<Value, X64instr.Instr>
     {
         public FSharpFunc<Value, X64instr.I_R16dsR16ds> Reg16dsReg16dsForm;
-        public FSharpFunc<Value, X64instr.Iargs_DS_DS<X64instr.Reg16, X64instr.Reg16>> Reg16dsReg16dsOperands;
+        public FSharpFunc<Value, X64instr.Iargs_DS_DS<X64instr.R16, X64instr.R16>> Reg16dsReg16dsOperands;
 
-        internal Reg16dsReg16dsDecoder(FSharpFunc<Value, X64instr.I_R16dsR16ds> _Reg16dsReg16dsForm, FSharpFunc<Value, X64instr.Iargs_DS_DS<X64instr.Reg16, X64instr.Reg16>> _Reg16dsReg16dsOperands)
+        internal Reg16dsReg16dsDecoder(FSharpFunc<Value, X64instr.I_R16dsR16ds> _Reg16dsReg16dsForm, FSharpFunc<Value, X64instr.Iargs_DS_DS<X64instr.R16, X64instr.R16>> _Reg16dsReg16dsOperands)
             : base()
         {
             this.Reg16dsReg16dsForm = _Reg16dsReg16dsForm;
@@ -574,9 +574,9 @@ public static partial class AstIO
     internal class Reg32dsReg32dsDecoder : FSharpFunc<Value, X64instr.Instr>
     {
         public FSharpFunc<Value, X64instr.I_R32dsR32ds> Reg32dsReg32dsForm;
-        public FSharpFunc<Value, X64instr.Iargs_DS_DS<X64instr.Reg32, X64instr.Reg32>> Reg32dsReg32dsOperands;
+        public FSharpFunc<Value, X64instr.Iargs_DS_DS<X64instr.R32, X64instr.R32>> Reg32dsReg32dsOperands;
 
-        internal Reg32dsReg32dsDecoder(FSharpFunc<Value, X64instr.I_R32dsR32ds> _Reg32dsReg32dsForm, FSharpFunc<Value, X64instr.Iargs_DS_DS<X64instr.Reg32, X64instr.Reg32>> _Reg32dsReg32dsOperands)
+        internal Reg32dsReg32dsDecoder(FSharpFunc<Value, X64instr.I_R32dsR32ds> _Reg32dsReg32dsForm, FSharpFunc<Value, X64instr.Iargs_DS_DS<X64instr.R32, X64instr.R32>> _Reg32dsReg32dsOperands)
             : base()
         {
             this.Reg32dsReg32dsForm = _Reg32dsReg32dsForm;
@@ -596,9 +596,9 @@ public static partial class AstIO
     internal class Reg64dsReg64dsDecoder : FSharpFunc<Value, X64instr.Instr>
     {
         public FSharpFunc<Value, X64instr.I_R64dsR64ds> Reg64dsReg64dsForm;
-        public FSharpFunc<Value, X64instr.Iargs_DS_DS<X64instr.Reg64, X64instr.Reg64>> Reg64dsReg64dsOperands;
+        public FSharpFunc<Value, X64instr.Iargs_DS_DS<X64instr.R64, X64instr.R64>> Reg64dsReg64dsOperands;
 
-        internal Reg64dsReg64dsDecoder(FSharpFunc<Value, X64instr.I_R64dsR64ds> _Reg64dsReg64dsForm, FSharpFunc<Value, X64instr.Iargs_DS_DS<X64instr.Reg64, X64instr.Reg64>> _Reg64dsReg64dsOperands)
+        internal Reg64dsReg64dsDecoder(FSharpFunc<Value, X64instr.I_R64dsR64ds> _Reg64dsReg64dsForm, FSharpFunc<Value, X64instr.Iargs_DS_DS<X64instr.R64, X64instr.R64>> _Reg64dsReg64dsOperands)
             : base()
         {
             this.Reg64dsReg64dsForm = _Reg64dsReg64dsForm;
@@ -619,9 +619,9 @@ public static partial class AstIO
     internal class Mem8sReg8dsDecoder : FSharpFunc<Value, X64instr.Instr>
     {
         public FSharpFunc<Value, X64instr.I_M8sR8ds> Mem8sReg8dsForm;
-        public FSharpFunc<Value, X64instr.Iargs_S_DS<X64instr.ByteMemory, X64instr.Reg8>> Mem8sReg8dsOperands;
+        public FSharpFunc<Value, X64instr.Iargs_S_DS<X64instr.M8, X64instr.R8>> Mem8sReg8dsOperands;
 
-        internal Mem8sReg8dsDecoder(FSharpFunc<Value, X64instr.I_M8sR8ds> _Mem8sReg8dsForm, FSharpFunc<Value, X64instr.Iargs_S_DS<X64instr.ByteMemory, X64instr.Reg8>> _Mem8sReg8dsOperands)
+        internal Mem8sReg8dsDecoder(FSharpFunc<Value, X64instr.I_M8sR8ds> _Mem8sReg8dsForm, FSharpFunc<Value, X64instr.Iargs_S_DS<X64instr.M8, X64instr.R8>> _Mem8sReg8dsOperands)
             : base()
         {
             this.Mem8sReg8dsForm = _Mem8sReg8dsForm;
@@ -640,10 +640,10 @@ public static partial class AstIO
     [Serializable]
     internal class Mem16sReg16dsDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.Op16Mem16Reg> Mem16sReg16dsForm;
-        public FSharpFunc<Value, X64instr.Iargs_S_DS<X64instr.Mem16, X64instr.Reg16>> Mem16sReg16dsOperands;
+        public FSharpFunc<Value, X64instr.I_M16sR16ds> Mem16sReg16dsForm;
+        public FSharpFunc<Value, X64instr.Iargs_S_DS<X64instr.M16, X64instr.R16>> Mem16sReg16dsOperands;
 
-        internal Mem16sReg16dsDecoder(FSharpFunc<Value, X64instr.Op16Mem16Reg> _Mem16sReg16dsForm, FSharpFunc<Value, X64instr.Iargs_S_DS<X64instr.Mem16, X64instr.Reg16>> _Mem16sReg16dsOperands)
+        internal Mem16sReg16dsDecoder(FSharpFunc<Value, X64instr.I_M16sR16ds> _Mem16sReg16dsForm, FSharpFunc<Value, X64instr.Iargs_S_DS<X64instr.M16, X64instr.R16>> _Mem16sReg16dsOperands)
             : base()
         {
             this.Mem16sReg16dsForm = _Mem16sReg16dsForm;
@@ -662,10 +662,10 @@ public static partial class AstIO
     [Serializable]
     internal class Mem32sReg32dsDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.Op32Mem32Reg> Mem32sReg32dsForm;
-        public FSharpFunc<Value, X64instr.Iargs_S_DS<X64instr.MemOperand32, X64instr.Reg32>> Mem32sReg32dsOperands;
+        public FSharpFunc<Value, X64instr.I_M32sR32ds> Mem32sReg32dsForm;
+        public FSharpFunc<Value, X64instr.Iargs_S_DS<X64instr.M32, X64instr.R32>> Mem32sReg32dsOperands;
 
-        internal Mem32sReg32dsDecoder(FSharpFunc<Value, X64instr.Op32Mem32Reg> _Mem32sReg32dsForm, FSharpFunc<Value, X64instr.Iargs_S_DS<X64instr.MemOperand32, X64instr.Reg32>> _Mem32sReg32dsOperands)
+        internal Mem32sReg32dsDecoder(FSharpFunc<Value, X64instr.I_M32sR32ds> _Mem32sReg32dsForm, FSharpFunc<Value, X64instr.Iargs_S_DS<X64instr.M32, X64instr.R32>> _Mem32sReg32dsOperands)
             : base()
         {
             this.Mem32sReg32dsForm = _Mem32sReg32dsForm;
@@ -684,10 +684,10 @@ public static partial class AstIO
     [Serializable]
     internal class Mem64sReg64dsDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.Op64Mem64Reg> Mem64sReg64dsForm;
-        public FSharpFunc<Value, X64instr.Iargs_S_DS<X64instr.Mem64, X64instr.Reg64>> Mem64sReg64dsOperands;
+        public FSharpFunc<Value, X64instr.I_M64sR64ds> Mem64sReg64dsForm;
+        public FSharpFunc<Value, X64instr.Iargs_S_DS<X64instr.M64, X64instr.R64>> Mem64sReg64dsOperands;
 
-        internal Mem64sReg64dsDecoder(FSharpFunc<Value, X64instr.Op64Mem64Reg> _Mem64sReg64dsForm, FSharpFunc<Value, X64instr.Iargs_S_DS<X64instr.Mem64, X64instr.Reg64>> _Mem64sReg64dsOperands)
+        internal Mem64sReg64dsDecoder(FSharpFunc<Value, X64instr.I_M64sR64ds> _Mem64sReg64dsForm, FSharpFunc<Value, X64instr.Iargs_S_DS<X64instr.M64, X64instr.R64>> _Mem64sReg64dsOperands)
             : base()
         {
             this.Mem64sReg64dsForm = _Mem64sReg64dsForm;
@@ -707,10 +707,10 @@ public static partial class AstIO
     [Serializable]
     internal class Reg8sMem8dsDecoder : FSharpFunc<Value, X64instr.Instr>
     {
-        public FSharpFunc<Value, X64instr.ByteOpcode2> Reg8sMem8dsForm;
-        public FSharpFunc<Value, X64instr.Iargs_S_DS<X64instr.Reg8, X64instr.ByteMemory>> Reg8sMem8dsOperands;
+        public FSharpFunc<Value, X64instr.I_R8sM8ds> Reg8sMem8dsForm;
+        public FSharpFunc<Value, X64instr.Iargs_S_DS<X64instr.R8, X64instr.M8>> Reg8sMem8dsOperands;
 
-        internal Reg8sMem8dsDecoder(FSharpFunc<Value, X64instr.ByteOpcode2> _Reg8sMem8dsForm, FSharpFunc<Value, X64instr.Iargs_S_DS<X64instr.Reg8, X64instr.ByteMemory>> _Reg8sMem8dsOperands)
+        internal Reg8sMem8dsDecoder(FSharpFunc<Value, X64instr.I_R8sM8ds> _Reg8sMem8dsForm, FSharpFunc<Value, X64instr.Iargs_S_DS<X64instr.R8, X64instr.M8>> _Reg8sMem8dsOperands)
             : base()
         {
             this.Reg8sMem8dsForm = _Reg8sMem8dsForm;

@@ -1,6 +1,6 @@
 using System;
 using Microsoft.FSharp.Core;
-using X64instr;
+using static X64instr;
 
 public static partial class AstIO
 {
@@ -15,19 +15,19 @@ public static partial class AstIO
 		/// Decodes element 1 of the array. Its result type fixes which opcodes this instruction
 		/// shape accepts.
 		/// </summary>
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Reg16MemRmwOp> OperandParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16sM16ds> OperandParser;
 		/// <summary>
 		/// Decodes element 2 of the array. The letters in the class name match the type arguments
 		/// in order: the 16-bit register is the source and the 16-bit memory operand is both
 		/// destination and source.
 		/// </summary>
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.Reg16, X64instr.Mem16>> ArgsParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.R16, X64instr.M16>> ArgsParser;
 
 		/// <summary>
 		/// Both parsers are stored as given and not checked. A null here only surfaces later, as a
 		/// failure inside Invoke.
 		/// </summary>
-		internal R16sM16dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.Reg16MemRmwOp> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.Reg16, X64instr.Mem16>> ArgsParser) {
+		internal R16sM16dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16sM16ds> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.R16, X64instr.M16>> ArgsParser) {
 			this.OperandParser = OperandParser;
 			this.ArgsParser = ArgsParser;
 		}
@@ -46,10 +46,10 @@ public static partial class AstIO
 	/// </summary>
 	[Serializable]
 	internal class R32sM32dsInstrParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr> {
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.DwordOpcode> OperandParser;
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.Reg32, X64instr.MemOperand32>> ArgsParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32sM32ds> OperandParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.R32, X64instr.M32>> ArgsParser;
 
-		internal R32sM32dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.DwordOpcode> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.Reg32, X64instr.MemOperand32>> ArgsParser) {
+		internal R32sM32dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32sM32ds> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.R32, X64instr.M32>> ArgsParser) {
 			this.OperandParser = OperandParser;
 			this.ArgsParser = ArgsParser;
 		}
@@ -66,10 +66,10 @@ public static partial class AstIO
 	/// </summary>
 	[Serializable]
 	internal class R64sM64dsInstrParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr> {
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Reg64MemRmwOp> OperandParser;
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.Reg64, X64instr.Mem64>> ArgsParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64sM64ds> OperandParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.R64, X64instr.M64>> ArgsParser;
 
-		internal R64sM64dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.Reg64MemRmwOp> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.Reg64, X64instr.Mem64>> ArgsParser) {
+		internal R64sM64dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64sM64ds> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.R64, X64instr.M64>> ArgsParser) {
 			this.OperandParser = OperandParser;
 			this.ArgsParser = ArgsParser;
 		}
@@ -84,13 +84,13 @@ public static partial class AstIO
 	/// </summary>
 	[Serializable]
 	internal class R8sR16sM16dsInstrParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr> {
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction16> OperandParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR16sM16ds> OperandParser;
 		/// <summary>
 		/// The Iargs_S_S_DS type arguments are in operand order: Reg8, then Reg16, then Mem16.
 		/// </summary>
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_DS<X64instr.Reg8, X64instr.Reg16, X64instr.Mem16>> ArgsParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_DS<X64instr.R8, X64instr.R16, X64instr.M16>> ArgsParser;
 
-		internal R8sR16sM16dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction16> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_DS<X64instr.Reg8, X64instr.Reg16, X64instr.Mem16>> ArgsParser) {
+		internal R8sR16sM16dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR16sM16ds> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_DS<X64instr.R8, X64instr.R16, X64instr.M16>> ArgsParser) {
 			this.OperandParser = OperandParser;
 			this.ArgsParser = ArgsParser;
 		}
@@ -103,10 +103,10 @@ public static partial class AstIO
 	/// </summary>
 	[Serializable]
 	internal class R8sR32sM32dsInstrParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr> {
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction322> OperandParser;
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_DS<X64instr.Reg8, X64instr.Reg32, X64instr.MemOperand32>> ArgsParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR32sM32ds> OperandParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_DS<X64instr.R8, X64instr.R32, X64instr.M32>> ArgsParser;
 
-		internal R8sR32sM32dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction322> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_DS<X64instr.Reg8, X64instr.Reg32, X64instr.MemOperand32>> ArgsParser) {
+		internal R8sR32sM32dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR32sM32ds> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_DS<X64instr.R8, X64instr.R32, X64instr.M32>> ArgsParser) {
 			this.OperandParser = OperandParser;
 			this.ArgsParser = ArgsParser;
 		}
@@ -119,10 +119,10 @@ public static partial class AstIO
 	/// </summary>
 	[Serializable]
 	internal class R8sR64sM64dsInstrParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr> {
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction642> OperandParser;
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_DS<X64instr.Reg8, X64instr.Reg64, X64instr.Mem64>> ArgsParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR64sM64ds> OperandParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_DS<X64instr.R8, X64instr.R64, X64instr.M64>> ArgsParser;
 
-		internal R8sR64sM64dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction642> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_DS<X64instr.Reg8, X64instr.Reg64, X64instr.Mem64>> ArgsParser) {
+		internal R8sR64sM64dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR64sM64ds> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_DS<X64instr.R8, X64instr.R64, X64instr.M64>> ArgsParser) {
 			this.OperandParser = OperandParser;
 			this.ArgsParser = ArgsParser;
 		}
@@ -136,10 +136,10 @@ public static partial class AstIO
 	/// </summary>
 	[Serializable]
 	internal class M8dsR8dsInstrParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr> {
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.OpcodeM8R8> OperandParser;
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS_DS<X64instr.ByteMemory, X64instr.Reg8>> ArgsParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8dsR8ds> OperandParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS_DS<X64instr.M8, X64instr.R8>> ArgsParser;
 
-		internal M8dsR8dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.OpcodeM8R8> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS_DS<X64instr.ByteMemory, X64instr.Reg8>> ArgsParser) {
+		internal M8dsR8dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8dsR8ds> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS_DS<X64instr.M8, X64instr.R8>> ArgsParser) {
 			this.OperandParser = OperandParser;
 			this.ArgsParser = ArgsParser;
 		}
@@ -153,10 +153,10 @@ public static partial class AstIO
 	/// </summary>
 	[Serializable]
 	internal class M16dsR16dsInstrParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr> {
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.OpcodeM16R16> OperandParser;
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS_DS<X64instr.Mem16, X64instr.Reg16>> ArgsParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16dsR16ds> OperandParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS_DS<X64instr.M16, X64instr.R16>> ArgsParser;
 
-		internal M16dsR16dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.OpcodeM16R16> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS_DS<X64instr.Mem16, X64instr.Reg16>> ArgsParser) {
+		internal M16dsR16dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16dsR16ds> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS_DS<X64instr.M16, X64instr.R16>> ArgsParser) {
 			this.OperandParser = OperandParser;
 			this.ArgsParser = ArgsParser;
 		}
@@ -170,10 +170,10 @@ public static partial class AstIO
 	/// </summary>
 	[Serializable]
 	internal class M32dsR32dsInstrParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr> {
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.OpcodeM32R32> OperandParser;
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS_DS<X64instr.MemOperand32, X64instr.Reg32>> ArgsParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32dsR32ds> OperandParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS_DS<X64instr.M32, X64instr.R32>> ArgsParser;
 
-		internal M32dsR32dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.OpcodeM32R32> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS_DS<X64instr.MemOperand32, X64instr.Reg32>> ArgsParser) {
+		internal M32dsR32dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32dsR32ds> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS_DS<X64instr.M32, X64instr.R32>> ArgsParser) {
 			this.OperandParser = OperandParser;
 			this.ArgsParser = ArgsParser;
 		}
@@ -188,9 +188,9 @@ public static partial class AstIO
 	[Serializable]
 	internal class M64dsR64dsInstrParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr> {
 		public FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64dsR64ds> OperandParser;
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS_DS<X64instr.Mem64, X64instr.Reg64>> ArgsParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS_DS<X64instr.M64, X64instr.R64>> ArgsParser;
 
-		internal M64dsR64dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64dsR64ds> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS_DS<X64instr.Mem64, X64instr.Reg64>> ArgsParser) {
+		internal M64dsR64dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64dsR64ds> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS_DS<X64instr.M64, X64instr.R64>> ArgsParser) {
 			this.OperandParser = OperandParser;
 			this.ArgsParser = ArgsParser;
 		}
@@ -204,9 +204,9 @@ public static partial class AstIO
 	[Serializable]
 	internal class R8sR16sR16dsInstrParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr> {
 		public FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR16sR16ds> OperandParser;
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_DS<X64instr.Reg8, X64instr.Reg16, X64instr.Reg16>> ArgsParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_DS<X64instr.R8, X64instr.R16, X64instr.R16>> ArgsParser;
 
-		internal R8sR16sR16dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR16sR16ds> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_DS<X64instr.Reg8, X64instr.Reg16, X64instr.Reg16>> ArgsParser) {
+		internal R8sR16sR16dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR16sR16ds> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_DS<X64instr.R8, X64instr.R16, X64instr.R16>> ArgsParser) {
 			this.OperandParser = OperandParser;
 			this.ArgsParser = ArgsParser;
 		}
@@ -220,10 +220,10 @@ public static partial class AstIO
 	/// </summary>
 	[Serializable]
 	internal class R8sR32sR32dsInstrParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr> {
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR32Instr> OperandParser;
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_DS<X64instr.Reg8, X64instr.Reg32, X64instr.Reg32>> ArgsParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR32sR32ds> OperandParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_DS<X64instr.R8, X64instr.R32, X64instr.R32>> ArgsParser;
 
-		internal R8sR32sR32dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR32Instr> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_DS<X64instr.Reg8, X64instr.Reg32, X64instr.Reg32>> ArgsParser) {
+		internal R8sR32sR32dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR32sR32ds> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_DS<X64instr.R8, X64instr.R32, X64instr.R32>> ArgsParser) {
 			this.OperandParser = OperandParser;
 			this.ArgsParser = ArgsParser;
 		}
@@ -237,10 +237,10 @@ public static partial class AstIO
 	/// </summary>
 	[Serializable]
 	internal class R8sR64sR64dsInstrParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr> {
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR64Instr> OperandParser;
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_DS<X64instr.Reg8, X64instr.Reg64, X64instr.Reg64>> ArgsParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR64sR64ds> OperandParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_DS<X64instr.R8, X64instr.R64, X64instr.R64>> ArgsParser;
 
-		internal R8sR64sR64dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR64Instr> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_DS<X64instr.Reg8, X64instr.Reg64, X64instr.Reg64>> ArgsParser) {
+		internal R8sR64sR64dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR64sR64ds> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_DS<X64instr.R8, X64instr.R64, X64instr.R64>> ArgsParser) {
 			this.OperandParser = OperandParser;
 			this.ArgsParser = ArgsParser;
 		}
@@ -254,10 +254,10 @@ public static partial class AstIO
 	/// </summary>
 	[Serializable]
 	internal class R8dsM8dsInstrParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr> {
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.ByteExchangeInstr> OperandParser;
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS_DS<X64instr.Reg8, X64instr.ByteMemory>> ArgsParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsM8ds> OperandParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS_DS<X64instr.R8, X64instr.M8>> ArgsParser;
 
-		internal R8dsM8dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.ByteExchangeInstr> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS_DS<X64instr.Reg8, X64instr.ByteMemory>> ArgsParser) {
+		internal R8dsM8dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsM8ds> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS_DS<X64instr.R8, X64instr.M8>> ArgsParser) {
 			this.OperandParser = OperandParser;
 			this.ArgsParser = ArgsParser;
 		}
@@ -270,10 +270,10 @@ public static partial class AstIO
 	/// </summary>
 	[Serializable]
 	internal class R16dsM16dsInstrParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr> {
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.WordExchangeInstr> OperandParser;
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS_DS<X64instr.Reg16, X64instr.Mem16>> ArgsParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16dsM16ds> OperandParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS_DS<X64instr.R16, X64instr.M16>> ArgsParser;
 
-		internal R16dsM16dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.WordExchangeInstr> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS_DS<X64instr.Reg16, X64instr.Mem16>> ArgsParser) {
+		internal R16dsM16dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16dsM16ds> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS_DS<X64instr.R16, X64instr.M16>> ArgsParser) {
 			this.OperandParser = OperandParser;
 			this.ArgsParser = ArgsParser;
 		}
@@ -286,10 +286,10 @@ public static partial class AstIO
 	/// </summary>
 	[Serializable]
 	internal class R32dsM32dsInstrParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr> {
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.DwordRegMemOpcode> OperandParser;
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS_DS<X64instr.Reg32, X64instr.MemOperand32>> ArgsParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32dsM32ds> OperandParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS_DS<X64instr.R32, X64instr.M32>> ArgsParser;
 
-		internal R32dsM32dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.DwordRegMemOpcode> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS_DS<X64instr.Reg32, X64instr.MemOperand32>> ArgsParser) {
+		internal R32dsM32dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32dsM32ds> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS_DS<X64instr.R32, X64instr.M32>> ArgsParser) {
 			this.OperandParser = OperandParser;
 			this.ArgsParser = ArgsParser;
 		}
@@ -302,10 +302,10 @@ public static partial class AstIO
 	/// </summary>
 	[Serializable]
 	internal class R64dsM64dsInstrParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr> {
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode64> OperandParser;
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS_DS<X64instr.Reg64, X64instr.Mem64>> ArgsParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64dsM64ds> OperandParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS_DS<X64instr.R64, X64instr.M64>> ArgsParser;
 
-		internal R64dsM64dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode64> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS_DS<X64instr.Reg64, X64instr.Mem64>> ArgsParser) {
+		internal R64dsM64dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64dsM64ds> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS_DS<X64instr.R64, X64instr.M64>> ArgsParser) {
 			this.OperandParser = OperandParser;
 			this.ArgsParser = ArgsParser;
 		}
@@ -319,10 +319,10 @@ public static partial class AstIO
 	/// </summary>
 	[Serializable]
 	internal class R8sR8dsInstrParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr> {
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.ByteOpcode3> OperandParser;
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.Reg8, X64instr.Reg8>> ArgsParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR8ds> OperandParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.R8, X64instr.R8>> ArgsParser;
 
-		internal R8sR8dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.ByteOpcode3> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.Reg8, X64instr.Reg8>> ArgsParser) {
+		internal R8sR8dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR8ds> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.R8, X64instr.R8>> ArgsParser) {
 			this.OperandParser = OperandParser;
 			this.ArgsParser = ArgsParser;
 		}
@@ -335,10 +335,10 @@ public static partial class AstIO
 	/// </summary>
 	[Serializable]
 	internal class R8sR16dsInstrParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr> {
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.InstrR8ToR16> OperandParser;
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.Reg8, X64instr.Reg16>> ArgsParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR16ds> OperandParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.R8, X64instr.R16>> ArgsParser;
 
-		internal R8sR16dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.InstrR8ToR16> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.Reg8, X64instr.Reg16>> ArgsParser) {
+		internal R8sR16dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR16ds> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.R8, X64instr.R16>> ArgsParser) {
 			this.OperandParser = OperandParser;
 			this.ArgsParser = ArgsParser;
 		}
@@ -351,10 +351,10 @@ public static partial class AstIO
 	/// </summary>
 	[Serializable]
 	internal class R8sR32dsInstrParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr> {
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.InstrR8ToR32> OperandParser;
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.Reg8, X64instr.Reg32>> ArgsParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR32ds> OperandParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.R8, X64instr.R32>> ArgsParser;
 
-		internal R8sR32dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.InstrR8ToR32> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.Reg8, X64instr.Reg32>> ArgsParser) {
+		internal R8sR32dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR32ds> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.R8, X64instr.R32>> ArgsParser) {
 			this.OperandParser = OperandParser;
 			this.ArgsParser = ArgsParser;
 		}
@@ -367,10 +367,10 @@ public static partial class AstIO
 	/// </summary>
 	[Serializable]
 	internal class R8sR64dsInstrParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr> {
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.InstrR8ToR64> OperandParser;
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.Reg8, X64instr.Reg64>> ArgsParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR64ds> OperandParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.R8, X64instr.R64>> ArgsParser;
 
-		internal R8sR64dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.InstrR8ToR64> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.Reg8, X64instr.Reg64>> ArgsParser) {
+		internal R8sR64dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR64ds> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.R8, X64instr.R64>> ArgsParser) {
 			this.OperandParser = OperandParser;
 			this.ArgsParser = ArgsParser;
 		}
@@ -383,10 +383,10 @@ public static partial class AstIO
 	/// </summary>
 	[Serializable]
 	internal class R16sR16dsInstrParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr> {
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.InstrR16ToR162> OperandParser;
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.Reg16, X64instr.Reg16>> ArgsParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16sR16ds> OperandParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.R16, X64instr.R16>> ArgsParser;
 
-		internal R16sR16dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.InstrR16ToR162> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.Reg16, X64instr.Reg16>> ArgsParser) {
+		internal R16sR16dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16sR16ds> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.R16, X64instr.R16>> ArgsParser) {
 			this.OperandParser = OperandParser;
 			this.ArgsParser = ArgsParser;
 		}
@@ -399,10 +399,10 @@ public static partial class AstIO
 	/// </summary>
 	[Serializable]
 	internal class R32sR32dsInstrParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr> {
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Reg32Reg32Op> OperandParser;
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.Reg32, X64instr.Reg32>> ArgsParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32sR32ds> OperandParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.R32, X64instr.R32>> ArgsParser;
 
-		internal R32sR32dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.Reg32Reg32Op> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.Reg32, X64instr.Reg32>> ArgsParser) {
+		internal R32sR32dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32sR32ds> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.R32, X64instr.R32>> ArgsParser) {
 			this.OperandParser = OperandParser;
 			this.ArgsParser = ArgsParser;
 		}
@@ -415,10 +415,10 @@ public static partial class AstIO
 	/// </summary>
 	[Serializable]
 	internal class R64sR64dsInstrParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr> {
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Reg64Reg64Op> OperandParser;
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.Reg64, X64instr.Reg64>> ArgsParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64sR64ds> OperandParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.R64, X64instr.R64>> ArgsParser;
 
-		internal R64sR64dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.Reg64Reg64Op> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.Reg64, X64instr.Reg64>> ArgsParser) {
+		internal R64sR64dsInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64sR64ds> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_DS<X64instr.R64, X64instr.R64>> ArgsParser) {
 			this.OperandParser = OperandParser;
 			this.ArgsParser = ArgsParser;
 		}
@@ -433,9 +433,9 @@ public static partial class AstIO
 	[Serializable]
 	internal class M8sR8dInstrParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr> {
 		public FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sR8d> OperandParser;
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.ByteMemory, X64instr.Reg8>> ArgsParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.M8, X64instr.R8>> ArgsParser;
 
-		internal M8sR8dInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sR8d> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.ByteMemory, X64instr.Reg8>> ArgsParser) {
+		internal M8sR8dInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sR8d> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.M8, X64instr.R8>> ArgsParser) {
 			this.OperandParser = OperandParser;
 			this.ArgsParser = ArgsParser;
 		}
@@ -449,9 +449,9 @@ public static partial class AstIO
 	[Serializable]
 	internal class M8sR16dInstrParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr> {
 		public FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sR16d> OperandParser;
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.ByteMemory, X64instr.Reg16>> ArgsParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.M8, X64instr.R16>> ArgsParser;
 
-		internal M8sR16dInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sR16d> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.ByteMemory, X64instr.Reg16>> ArgsParser) {
+		internal M8sR16dInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sR16d> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.M8, X64instr.R16>> ArgsParser) {
 			this.OperandParser = OperandParser;
 			this.ArgsParser = ArgsParser;
 		}
@@ -465,9 +465,9 @@ public static partial class AstIO
 	[Serializable]
 	internal class M8sR32dInstrParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr> {
 		public FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sR32d> OperandParser;
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.ByteMemory, X64instr.Reg32>> ArgsParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.M8, X64instr.R32>> ArgsParser;
 
-		internal M8sR32dInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sR32d> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.ByteMemory, X64instr.Reg32>> ArgsParser) {
+		internal M8sR32dInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sR32d> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.M8, X64instr.R32>> ArgsParser) {
 			this.OperandParser = OperandParser;
 			this.ArgsParser = ArgsParser;
 		}
@@ -481,9 +481,9 @@ public static partial class AstIO
 	[Serializable]
 	internal class M8sR64dInstrParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr> {
 		public FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sR64d> OperandParser;
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.ByteMemory, X64instr.Reg64>> ArgsParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.M8, X64instr.R64>> ArgsParser;
 
-		internal M8sR64dInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sR64d> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.ByteMemory, X64instr.Reg64>> ArgsParser) {
+		internal M8sR64dInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sR64d> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.M8, X64instr.R64>> ArgsParser) {
 			this.OperandParser = OperandParser;
 			this.ArgsParser = ArgsParser;
 		}
@@ -496,10 +496,10 @@ public static partial class AstIO
 	/// </summary>
 	[Serializable]
 	internal class M16sR16dInstrParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr> {
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Mem16Reg16Op> OperandParser;
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.Mem16, X64instr.Reg16>> ArgsParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16sR16d> OperandParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.M16, X64instr.R16>> ArgsParser;
 
-		internal M16sR16dInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.Mem16Reg16Op> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.Mem16, X64instr.Reg16>> ArgsParser) {
+		internal M16sR16dInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16sR16d> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.M16, X64instr.R16>> ArgsParser) {
 			this.OperandParser = OperandParser;
 			this.ArgsParser = ArgsParser;
 		}
@@ -513,9 +513,9 @@ public static partial class AstIO
 	[Serializable]
 	internal class M16sR32dInstrParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr> {
 		public FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16sR32d> OperandParser;
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.Mem16, X64instr.Reg32>> ArgsParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.M16, X64instr.R32>> ArgsParser;
 
-		internal M16sR32dInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16sR32d> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.Mem16, X64instr.Reg32>> ArgsParser) {
+		internal M16sR32dInstrParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16sR32d> OperandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.M16, X64instr.R32>> ArgsParser) {
 			this.OperandParser = OperandParser;
 			this.ArgsParser = ArgsParser;
 		}
@@ -533,6 +533,6 @@ public static partial class AstIO
 		/// <summary>
 		/// Decodes element 2 into a 16-bit memory source and a destination-only 64-bit register.
 		/// </summary>
-		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.Mem16, X64instr.Reg64>> ArgsParser;
+		public FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.M16, X64instr.R64>> ArgsParser;
 	}
 }

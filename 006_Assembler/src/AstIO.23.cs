@@ -1,8 +1,44 @@
-using DataFormats.JSON;
+using static DataFormats.JSON;
 using Microsoft.FSharp.Core;
 using System;
 using System.Runtime.CompilerServices;
-using X64instr;
+using static X64instr;
+using AvxInstruction = X64instr.I_XsXsXd;
+using ByteInsertInstr = X64instr.I_M8sXds;
+using ByteMemXmmInstruction = X64instr.I_M8sXsXd;
+using ByteMemory = X64instr.M8;
+using CompareOperation = X64instr.I_XsXs;
+using DestOperand = X64instr.Y;
+using DoubleScalarInstr = X64instr.I_M64sXds;
+using DoubleScalarInstr2 = X64instr.I_M64sXsXd;
+using FourOperandFormat = X64instr.I_XsXsXsXd;
+using Instruction128 = X64instr.I_M128sXsXsXd;
+using Instruction32 = X64instr.I_M32sXsXsXd;
+using Instruction64 = X64instr.I_M64sXsXsXd;
+using M128SXdsInstruction = X64instr.I_M128sXds;
+using M128ToXmmInstr = X64instr.I_M128sXs;
+using M16InsertInstr = X64instr.I_M16sXds;
+using M16sXsXdOpcode = X64instr.I_M16sXsXd;
+using M32ToXmmInstr2 = X64instr.I_M32sXs;
+using M64ToXmmInstr2 = X64instr.I_M64sXs;
+using Mem128Operand = X64instr.M128;
+using Mem16 = X64instr.M16;
+using Mem64 = X64instr.M64;
+using MemOperand32 = X64instr.M32;
+using Opcode128 = X64instr.I_M128sXsXd;
+using Operand2 = X64instr.X;
+using ScalarFmaInstr32 = X64instr.I_XsM32sXsXd;
+using ScalarFmaInstr64 = X64instr.I_XsM64sXsXd;
+using ScalarSingleOp = X64instr.I_M32sXsXd;
+using SingleScalarInstr = X64instr.I_M32sXds;
+using SseMemOpcode = X64instr.I_XsXsM128ds;
+using SseOperation = X64instr.I_XsXds;
+using VectorShiftInstr = X64instr.I_Xds;
+using X64Instruction = X64instr.I_XsXd;
+using XmmMem128ThreeOperandInstr = X64instr.I_XsM128sXd;
+using XmmToM128Instr = X64instr.I_XsM128d;
+using XmmToM64Instr = X64instr.I_XsM64d;
+using YmmInstr = X64instr.I_YsYd;
 
 public static partial class AstIO
 {

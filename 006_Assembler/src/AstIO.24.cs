@@ -5,9 +5,29 @@ using Microsoft.FSharp.Core;
 
 using JSON = DataFormats.JSON;
 
-using X64instr;
+using static X64instr;
 
 using Instr = X64instr.Instr;
+using AvxXmmOpcode = X64instr.I_YsYsYd;
+using AvxYmmOpcode = X64instr.I_M256sYsYd;
+using DestOperand = X64instr.Y;
+using ExtractF128Instr = X64instr.I_YsXd;
+using IOp128Instr = X64instr.I_M128sYd;
+using IOp256Instr = X64instr.I_M256sYd;
+using InsertF128Instr = X64instr.I_XsYsYd;
+using Instr128d = X64instr.I_YsM128d;
+using Instr256d = X64instr.I_YsM256d;
+using Instruction = X64instr.I_YsR64d;
+using Literal2 = X64instr.Lit;
+using Mem128Operand = X64instr.M128;
+using Mem64 = X64instr.M64;
+using MemOperand32 = X64instr.M32;
+using NoOperandInstr = X64instr.I_I0;
+using Operand2 = X64instr.X;
+using Operand256 = X64instr.M256;
+using Reg32 = X64instr.R32;
+using Reg64 = X64instr.R64;
+using YsR32dInstr = X64instr.I_YsR32d;
 
 public static partial class AstIO {
 

@@ -3,6 +3,10 @@ using System.Collections.Generic;
 using Microsoft.FSharp.Core;
 using static DataFormats.JSON;
 using static X64instr;
+using BranchInstr = X64instr.I_C;
+using Literal2 = X64instr.Lit;
+using NoOperandInstr = X64instr.I_I0;
+using NoOperandVectorInstr = X64instr.I_V0;
 
 public static partial class AstIO
 {

@@ -8,122 +8,122 @@ static public partial class AstIO {
   /// The arity check has already validated the shape before they run.
   /// </summary>
   [Serializable]
-  internal class JngConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> {
+  internal class JngConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.I_C> {
     internal JngConverter() {}
-    public override X64instr.BranchInstr Invoke(DataFormats.JSON.Value x) {
-      return X64instr.BranchInstr.Jng;
+    public override X64instr.I_C Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_C.Jng;
     }
   }
   [Serializable]
-  internal class JnlConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> {
+  internal class JnlConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.I_C> {
     internal JnlConverter() {}
-    public override X64instr.BranchInstr Invoke(DataFormats.JSON.Value x) {
-      return X64instr.BranchInstr.Jnl;
+    public override X64instr.I_C Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_C.Jnl;
     }
   }
   [Serializable]
-  internal class JnoConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> {
+  internal class JnoConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.I_C> {
     internal JnoConverter() {}
-    public override X64instr.BranchInstr Invoke(DataFormats.JSON.Value x) {
-      return X64instr.BranchInstr.Jno;
+    public override X64instr.I_C Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_C.Jno;
     }
   }
   [Serializable]
-  internal class JnpConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> {
+  internal class JnpConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.I_C> {
     internal JnpConverter() {}
-    public override X64instr.BranchInstr Invoke(DataFormats.JSON.Value x) {
-      return X64instr.BranchInstr.Jnp;
+    public override X64instr.I_C Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_C.Jnp;
     }
   }
   [Serializable]
-  internal class JnsConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> {
+  internal class JnsConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.I_C> {
     internal JnsConverter() {}
-    public override X64instr.BranchInstr Invoke(DataFormats.JSON.Value x) {
-      return X64instr.BranchInstr.Jns;
+    public override X64instr.I_C Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_C.Jns;
     }
   }
   [Serializable]
-  internal class JnzConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> {
+  internal class JnzConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.I_C> {
     internal JnzConverter() {}
-    public override X64instr.BranchInstr Invoke(DataFormats.JSON.Value x) {
-      return X64instr.BranchInstr.Jnz;
+    public override X64instr.I_C Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_C.Jnz;
     }
   }
   [Serializable]
-  internal class JoConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> {
+  internal class JoConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.I_C> {
     internal JoConverter() {}
-    public override X64instr.BranchInstr Invoke(DataFormats.JSON.Value x) {
-      return X64instr.BranchInstr.Jo;
+    public override X64instr.I_C Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_C.Jo;
     }
   }
   [Serializable]
-  internal class JpConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> {
+  internal class JpConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.I_C> {
     internal JpConverter() {}
-    public override X64instr.BranchInstr Invoke(DataFormats.JSON.Value x) {
-      return X64instr.BranchInstr.Jp;
+    public override X64instr.I_C Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_C.Jp;
     }
   }
   [Serializable]
-  internal class JrcxzConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> {
+  internal class JrcxzConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.I_C> {
     internal JrcxzConverter() {}
-    public override X64instr.BranchInstr Invoke(DataFormats.JSON.Value x) {
-      return X64instr.BranchInstr.Jrcxz;
+    public override X64instr.I_C Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_C.Jrcxz;
     }
   }
   [Serializable]
-  internal class JsConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> {
+  internal class JsConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.I_C> {
     internal JsConverter() {}
-    public override X64instr.BranchInstr Invoke(DataFormats.JSON.Value x) {
-      return X64instr.BranchInstr.Js;
+    public override X64instr.I_C Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_C.Js;
     }
   }
   [Serializable]
-  internal class JzConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> {
+  internal class JzConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.I_C> {
     internal JzConverter() {}
-    public override X64instr.BranchInstr Invoke(DataFormats.JSON.Value x) {
-      return X64instr.BranchInstr.Jz;
+    public override X64instr.I_C Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_C.Jz;
     }
   }
   [Serializable]
-  internal class LoopqConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> {
+  internal class LoopqConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.I_C> {
     internal LoopqConverter() {}
-    public override X64instr.BranchInstr Invoke(DataFormats.JSON.Value x) {
-      return X64instr.BranchInstr.Loopq;
+    public override X64instr.I_C Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_C.Loopq;
     }
   }
   [Serializable]
-  internal class LoopeqConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> {
+  internal class LoopeqConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.I_C> {
     internal LoopeqConverter() {}
-    public override X64instr.BranchInstr Invoke(DataFormats.JSON.Value x) {
-      return X64instr.BranchInstr.Loopeq;
+    public override X64instr.I_C Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_C.Loopeq;
     }
   }
   [Serializable]
-  internal class LoopelConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> {
+  internal class LoopelConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.I_C> {
     internal LoopelConverter() {}
-    public override X64instr.BranchInstr Invoke(DataFormats.JSON.Value x) {
-      return X64instr.BranchInstr.Loopel;
+    public override X64instr.I_C Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_C.Loopel;
     }
   }
   [Serializable]
-  internal class LooplConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> {
+  internal class LooplConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.I_C> {
     internal LooplConverter() {}
-    public override X64instr.BranchInstr Invoke(DataFormats.JSON.Value x) {
-      return X64instr.BranchInstr.Loopl;
+    public override X64instr.I_C Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_C.Loopl;
     }
   }
   [Serializable]
-  internal class LoopneConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> {
+  internal class LoopneConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.I_C> {
     internal LoopneConverter() {}
-    public override X64instr.BranchInstr Invoke(DataFormats.JSON.Value x) {
-      return X64instr.BranchInstr.Loopne;
+    public override X64instr.I_C Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_C.Loopne;
     }
   }
   [Serializable]
-  internal class LoopnelConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> {
+  internal class LoopnelConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.I_C> {
     internal LoopnelConverter() {}
-    public override X64instr.BranchInstr Invoke(DataFormats.JSON.Value x) {
-      return X64instr.BranchInstr.Loopnel;
+    public override X64instr.I_C Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_C.Loopnel;
     }
   }
   /// <summary>
@@ -131,9 +131,9 @@ static public partial class AstIO {
   /// is never produced.
   /// </summary>
   [Serializable]
-  internal class ConditionErrorThrower : FSharpFunc<string,X64instr.BranchInstr> {
+  internal class ConditionErrorThrower : FSharpFunc<string,X64instr.I_C> {
     internal ConditionErrorThrower() {}
-    public override X64instr.BranchInstr Invoke(string message) {
+    public override X64instr.I_C Invoke(string message) {
       throw new System.Exception(message);
     }
   }
@@ -142,12 +142,12 @@ static public partial class AstIO {
   /// formatted message and throws through the thrower continuation.
   /// </summary>
   [Serializable]
-  internal class ForwardingConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> {
-    public FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> Inner;
-    internal ForwardingConverter(FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> inner) {
+  internal class ForwardingConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.I_C> {
+    public FSharpFunc<DataFormats.JSON.Value,X64instr.I_C> Inner;
+    internal ForwardingConverter(FSharpFunc<DataFormats.JSON.Value,X64instr.I_C> inner) {
       this.Inner = inner;
     }
-    public override X64instr.BranchInstr Invoke(DataFormats.JSON.Value value) {
+    public override X64instr.I_C Invoke(DataFormats.JSON.Value value) {
       return this.Inner.Invoke(value);
     }
   }
@@ -156,13 +156,13 @@ static public partial class AstIO {
   /// chain stays typed as a branch-instruction result.
   /// </summary>
   [Serializable]
-  internal class IntPartialClosure : FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr>> {
-    public FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr>> Inner;
-    internal IntPartialClosure(FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr>> inner) {
+  internal class IntPartialClosure : FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_C>> {
+    public FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_C>> Inner;
+    internal IntPartialClosure(FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_C>> inner) {
       this.Inner = inner;
     }
-    public override FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> Invoke(int expected) {
-      FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> next = this.Inner.Invoke(expected);
+    public override FSharpFunc<DataFormats.JSON.Value,X64instr.I_C> Invoke(int expected) {
+      FSharpFunc<DataFormats.JSON.Value,X64instr.I_C> next = this.Inner.Invoke(expected);
       return new ForwardingConverter(next);
     }
   }
@@ -171,13 +171,13 @@ static public partial class AstIO {
   /// remaining stages to IntPartialClosure.
   /// </summary>
   [Serializable]
-  internal class IntPairPartialClosure : FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr>>> {
-    public FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr>>> Inner;
-    internal IntPairPartialClosure(FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr>>> inner) {
+  internal class IntPairPartialClosure : FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_C>>> {
+    public FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_C>>> Inner;
+    internal IntPairPartialClosure(FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_C>>> inner) {
       this.Inner = inner;
     }
-    public override FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr>> Invoke(int got) {
-      FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr>> next = this.Inner.Invoke(got);
+    public override FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_C>> Invoke(int got) {
+      FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_C>> next = this.Inner.Invoke(got);
       return new IntPartialClosure(next);
     }
   }
@@ -186,20 +186,20 @@ static public partial class AstIO {
   /// two int stages.
   /// </summary>
   [Serializable]
-  internal class StringPartialClosure : FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr>>>> {
-    public FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr>>>> Inner;
-    internal StringPartialClosure(FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr>>>> inner) {
+  internal class StringPartialClosure : FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_C>>>> {
+    public FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_C>>>> Inner;
+    internal StringPartialClosure(FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_C>>>> inner) {
       this.Inner = inner;
     }
-    public override FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr>>> Invoke(string name) {
-      FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr>>> next = this.Inner.Invoke(name);
+    public override FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_C>>> Invoke(string name) {
+      FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_C>>> next = this.Inner.Invoke(name);
       return new IntPairPartialClosure(next);
     }
   }
   [Serializable]
-  internal class ArityCheckedParserC : FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> {
-    public Dictionary<string,System.Tuple<int,FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr>>> CaseTable;
-    internal ArityCheckedParserC(Dictionary<string,System.Tuple<int,FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr>>> caseTable) {
+  internal class ArityCheckedParserC : FSharpFunc<DataFormats.JSON.Value,X64instr.I_C> {
+    public Dictionary<string,System.Tuple<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_C>>> CaseTable;
+    internal ArityCheckedParserC(Dictionary<string,System.Tuple<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_C>>> caseTable) {
       this.CaseTable = caseTable;
     }
     /// <summary>
@@ -208,14 +208,14 @@ static public partial class AstIO {
     /// element is the name, so its length must equal arity + 1. Example: an entry with arity 1
     /// needs a two-element array such as [name, operand].
     /// </summary>
-    public override X64instr.BranchInstr Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_C Invoke(DataFormats.JSON.Value x) {
       var nameValue = x.IsString ? x : x[0];
       string name = DataFormats.JSON.String_of_Value(nameValue);
       // An unknown name throws KeyNotFoundException from the dictionary before any arity check
       // runs, so the arity error message below never reports unknown names.
-      Tuple<int,FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr>> entry = this.CaseTable[name];
+      Tuple<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_C>> entry = this.CaseTable[name];
       int arity = entry.Item1;
-      FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr> parser = entry.Item2;
+      FSharpFunc<DataFormats.JSON.Value,X64instr.I_C> parser = entry.Item2;
       // A bare string with a nonzero arity is not treated as nullary. It falls through to the
       // length comparison on the string value.
       bool isNullary = x.IsString ? arity == 0 : false;
@@ -227,7 +227,7 @@ static public partial class AstIO {
         // The format string fixes the argument order to name, got count, expected count, then the
         // value itself. On a mismatch the ConditionErrorThrower continuation turns the formatted
         // text into a thrown System.Exception, so this branch never returns normally.
-        FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr>>>> formatter = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen(new ConditionErrorThrower(), new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.BranchInstr>>>>,Microsoft.FSharp.Core.Unit,string,X64instr.BranchInstr,System.Tuple<string,int,int,DataFormats.JSON.Value>>("parse error X64instr.I_C.%s: wrong arity: got %d expected %d (%A)"));
+        FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_C>>>> formatter = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen(new ConditionErrorThrower(), new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_C>>>>,Microsoft.FSharp.Core.Unit,string,X64instr.I_C,System.Tuple<string,int,int,DataFormats.JSON.Value>>("parse error X64instr.I_C.%s: wrong arity: got %d expected %d (%A)"));
         // Passes x.Length as the count received and arity + 1 as the count expected. Both counts
         // include the name slot, so an arity-2 entry given [name, a] reports got 2 expected 3.
         return FSharpFunc<string,int>.InvokeFast(new StringPartialClosure(formatter), name, x.Length, arity+1, x);
@@ -246,16 +246,16 @@ static public partial class AstIO {
     }
   }
   [Serializable]
-  internal class MovbLiteralParser : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> {
+  internal class MovbLiteralParser : FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d> {
     public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ExprParser;
     internal MovbLiteralParser(FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> exprParser) {
       this.ExprParser = exprParser;
     }
-    public override X64instr.ByteOpcode Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_M8d Invoke(DataFormats.JSON.Value x) {
       // Index 0 holds the instruction name, so the operand starts at index 1. The operand must be
       // an object with a "K" field holding the literal expression.
       DataFormats.JSON.Value operand = x[1];
-      return X64instr.ByteOpcode.NewMovb(new X64instr.Literal2(this.ExprParser.Invoke(operand["K"])));
+      return X64instr.I_M8d.NewMovb(new X64instr.Lit(this.ExprParser.Invoke(operand["K"])));
     }
   }
   /// <summary>
@@ -263,174 +263,174 @@ static public partial class AstIO {
   /// opcode.
   /// </summary>
   [Serializable]
-  internal class SetabParser : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> {
+  internal class SetabParser : FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d> {
     internal SetabParser() {}
-    public override X64instr.ByteOpcode Invoke(DataFormats.JSON.Value x) {
-      return X64instr.ByteOpcode.Setab;
+    public override X64instr.I_M8d Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_M8d.Setab;
     }
   }
   [Serializable]
-  internal class SetcbParser : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> {
+  internal class SetcbParser : FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d> {
     internal SetcbParser() {}
-    public override X64instr.ByteOpcode Invoke(DataFormats.JSON.Value x) {
-      return X64instr.ByteOpcode.Setcb;
+    public override X64instr.I_M8d Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_M8d.Setcb;
     }
   }
   [Serializable]
-  internal class SetgbParser : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> {
+  internal class SetgbParser : FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d> {
     internal SetgbParser() {}
-    public override X64instr.ByteOpcode Invoke(DataFormats.JSON.Value x) {
-      return X64instr.ByteOpcode.Setgb;
+    public override X64instr.I_M8d Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_M8d.Setgb;
     }
   }
   [Serializable]
-  internal class SetlbParser : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> {
+  internal class SetlbParser : FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d> {
     internal SetlbParser() {}
-    public override X64instr.ByteOpcode Invoke(DataFormats.JSON.Value x) {
-      return X64instr.ByteOpcode.Setlb;
+    public override X64instr.I_M8d Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_M8d.Setlb;
     }
   }
   [Serializable]
-  internal class SetnabParser : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> {
+  internal class SetnabParser : FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d> {
     internal SetnabParser() {}
-    public override X64instr.ByteOpcode Invoke(DataFormats.JSON.Value x) {
-      return X64instr.ByteOpcode.Setnab;
+    public override X64instr.I_M8d Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_M8d.Setnab;
     }
   }
   [Serializable]
-  internal class SetncbParser : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> {
+  internal class SetncbParser : FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d> {
     internal SetncbParser() {}
-    public override X64instr.ByteOpcode Invoke(DataFormats.JSON.Value x) {
-      return X64instr.ByteOpcode.Setncb;
+    public override X64instr.I_M8d Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_M8d.Setncb;
     }
   }
   [Serializable]
-  internal class SetngbParser : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> {
+  internal class SetngbParser : FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d> {
     internal SetngbParser() {}
-    public override X64instr.ByteOpcode Invoke(DataFormats.JSON.Value x) {
-      return X64instr.ByteOpcode.Setngb;
+    public override X64instr.I_M8d Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_M8d.Setngb;
     }
   }
   [Serializable]
-  internal class SetnlbParser : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> {
+  internal class SetnlbParser : FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d> {
     internal SetnlbParser() {}
-    public override X64instr.ByteOpcode Invoke(DataFormats.JSON.Value x) {
-      return X64instr.ByteOpcode.Setnlb;
+    public override X64instr.I_M8d Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_M8d.Setnlb;
     }
   }
   [Serializable]
-  internal class SetnpbParser : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> {
+  internal class SetnpbParser : FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d> {
     internal SetnpbParser() {}
-    public override X64instr.ByteOpcode Invoke(DataFormats.JSON.Value x) {
-      return X64instr.ByteOpcode.Setnpb;
+    public override X64instr.I_M8d Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_M8d.Setnpb;
     }
   }
   [Serializable]
-  internal class SetpbParser : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> {
+  internal class SetpbParser : FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d> {
     internal SetpbParser() {}
-    public override X64instr.ByteOpcode Invoke(DataFormats.JSON.Value x) {
-      return X64instr.ByteOpcode.Setpb;
+    public override X64instr.I_M8d Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_M8d.Setpb;
     }
   }
   [Serializable]
-  internal class SetzbParser : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> {
+  internal class SetzbParser : FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d> {
     internal SetzbParser() {}
-    public override X64instr.ByteOpcode Invoke(DataFormats.JSON.Value x) {
-      return X64instr.ByteOpcode.Setzb;
+    public override X64instr.I_M8d Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_M8d.Setzb;
     }
   }
   [Serializable]
-  internal class SetnzbParser : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> {
+  internal class SetnzbParser : FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d> {
     internal SetnzbParser() {}
-    public override X64instr.ByteOpcode Invoke(DataFormats.JSON.Value x) {
-      return X64instr.ByteOpcode.Setnzb;
+    public override X64instr.I_M8d Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_M8d.Setnzb;
     }
   }
   [Serializable]
-  internal class SetnobParser : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> {
+  internal class SetnobParser : FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d> {
     internal SetnobParser() {}
-    public override X64instr.ByteOpcode Invoke(DataFormats.JSON.Value x) {
-      return X64instr.ByteOpcode.Setnob;
+    public override X64instr.I_M8d Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_M8d.Setnob;
     }
   }
   [Serializable]
-  internal class SetnsbParser : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> {
+  internal class SetnsbParser : FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d> {
     internal SetnsbParser() {}
-    public override X64instr.ByteOpcode Invoke(DataFormats.JSON.Value x) {
-      return X64instr.ByteOpcode.Setnsb;
+    public override X64instr.I_M8d Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_M8d.Setnsb;
     }
   }
   [Serializable]
-  internal class SetobParser : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> {
+  internal class SetobParser : FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d> {
     internal SetobParser() {}
-    public override X64instr.ByteOpcode Invoke(DataFormats.JSON.Value x) {
-      return X64instr.ByteOpcode.Setob;
+    public override X64instr.I_M8d Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_M8d.Setob;
     }
   }
   [Serializable]
-  internal class SetsbParser : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> {
+  internal class SetsbParser : FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d> {
     internal SetsbParser() {}
-    public override X64instr.ByteOpcode Invoke(DataFormats.JSON.Value x) {
-      return X64instr.ByteOpcode.Setsb;
+    public override X64instr.I_M8d Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_M8d.Setsb;
     }
   }
   /// <summary>
   /// Continuation for the byte-opcode printf chain. It always throws, and nothing is ever returned.
   /// </summary>
   [Serializable]
-  internal class ByteErrorThrower2 : FSharpFunc<string,X64instr.ByteOpcode> {
+  internal class ByteErrorThrower2 : FSharpFunc<string,X64instr.I_M8d> {
     internal ByteErrorThrower2() {}
-    public override X64instr.ByteOpcode Invoke(string message) {
+    public override X64instr.I_M8d Invoke(string message) {
       throw new System.Exception(message);
     }
   }
   [Serializable]
-  internal class ByteForwardingConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> {
-    public FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> Inner;
-    internal ByteForwardingConverter(FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> inner) {
+  internal class ByteForwardingConverter : FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d> {
+    public FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d> Inner;
+    internal ByteForwardingConverter(FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d> inner) {
       this.Inner = inner;
     }
-    public override X64instr.ByteOpcode Invoke(DataFormats.JSON.Value value) {
+    public override X64instr.I_M8d Invoke(DataFormats.JSON.Value value) {
       return this.Inner.Invoke(value);
     }
   }
   [Serializable]
-  internal class ByteIntPartialClosure : FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode>> {
-    public FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode>> Inner;
-    internal ByteIntPartialClosure(FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode>> inner) {
+  internal class ByteIntPartialClosure : FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d>> {
+    public FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d>> Inner;
+    internal ByteIntPartialClosure(FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d>> inner) {
       this.Inner = inner;
     }
-    public override FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> Invoke(int expected) {
-      FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> next = this.Inner.Invoke(expected);
+    public override FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d> Invoke(int expected) {
+      FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d> next = this.Inner.Invoke(expected);
       return new ByteForwardingConverter(next);
     }
   }
   [Serializable]
-  internal class ByteIntPairPartialClosure : FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode>>> {
-    public FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode>>> Inner;
-    internal ByteIntPairPartialClosure(FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode>>> inner) {
+  internal class ByteIntPairPartialClosure : FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d>>> {
+    public FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d>>> Inner;
+    internal ByteIntPairPartialClosure(FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d>>> inner) {
       this.Inner = inner;
     }
-    public override FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode>> Invoke(int got) {
-      FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode>> next = this.Inner.Invoke(got);
+    public override FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d>> Invoke(int got) {
+      FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d>> next = this.Inner.Invoke(got);
       return new ByteIntPartialClosure(next);
     }
   }
   [Serializable]
-  internal class ByteStringPartialClosure : FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode>>>> {
-    public FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode>>>> Inner;
-    internal ByteStringPartialClosure(FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode>>>> inner) {
+  internal class ByteStringPartialClosure : FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d>>>> {
+    public FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d>>>> Inner;
+    internal ByteStringPartialClosure(FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d>>>> inner) {
       this.Inner = inner;
     }
-    public override FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode>>> Invoke(string name) {
-      FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode>>> next = this.Inner.Invoke(name);
+    public override FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d>>> Invoke(string name) {
+      FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d>>> next = this.Inner.Invoke(name);
       return new ByteIntPairPartialClosure(next);
     }
   }
   [Serializable]
-  internal class ByteArityCheckedParser : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> {
-    public Dictionary<string,System.Tuple<int,FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode>>> CaseTable;
-    internal ByteArityCheckedParser(Dictionary<string,System.Tuple<int,FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode>>> caseTable) {
+  internal class ByteArityCheckedParser : FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d> {
+    public Dictionary<string,System.Tuple<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d>>> CaseTable;
+    internal ByteArityCheckedParser(Dictionary<string,System.Tuple<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d>>> caseTable) {
       this.CaseTable = caseTable;
     }
     /// <summary>
@@ -438,14 +438,14 @@ static public partial class AstIO {
     /// bare string is valid only for an arity-0 entry; otherwise the value's length must be arity +
     /// 1, with the name at index 0.
     /// </summary>
-    public override X64instr.ByteOpcode Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_M8d Invoke(DataFormats.JSON.Value x) {
       var nameValue = x.IsString ? x : x[0];
       string name = DataFormats.JSON.String_of_Value(nameValue);
       // A name missing from the table throws KeyNotFoundException here, before any arity check
       // runs.
-      Tuple<int,FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode>> entry = this.CaseTable[name];
+      Tuple<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d>> entry = this.CaseTable[name];
       int arity = entry.Item1;
-      FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode> parser = entry.Item2;
+      FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d> parser = entry.Item2;
       bool isNullary = x.IsString ? arity == 0 : false;
       bool arityMatches = isNullary ? true : (x.Length == arity+1);
       if (arityMatches) {
@@ -454,7 +454,7 @@ static public partial class AstIO {
       else {
         // Same message layout as the branch case, with the I_M8d prefix. ByteErrorThrower2
         // converts the formatted text into a thrown System.Exception.
-        FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode>>>> formatter = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen(new ByteErrorThrower2(), new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.ByteOpcode>>>>,Microsoft.FSharp.Core.Unit,string,X64instr.ByteOpcode,System.Tuple<string,int,int,DataFormats.JSON.Value>>("parse error X64instr.I_M8d.%s: wrong arity: got %d expected %d (%A)"));
+        FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d>>>> formatter = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen(new ByteErrorThrower2(), new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d>>>>,Microsoft.FSharp.Core.Unit,string,X64instr.I_M8d,System.Tuple<string,int,int,DataFormats.JSON.Value>>("parse error X64instr.I_M8d.%s: wrong arity: got %d expected %d (%A)"));
         // The got and expected counts both include the name slot. For example, a Movb-style entry
         // with arity 1 given just [name] reports got 1 expected 2.
         return FSharpFunc<string,int>.InvokeFast(new ByteStringPartialClosure(formatter), name, x.Length, arity+1, x);
@@ -462,34 +462,34 @@ static public partial class AstIO {
     }
   }
   [Serializable]
-  internal class DestArgsParser : FSharpFunc<DataFormats.JSON.Value,X64instr.Iargs_D<X64instr.ByteMemory>> {
-    public FSharpFunc<DataFormats.JSON.Value,X64instr.ByteMemory> DestParser;
-    internal DestArgsParser(FSharpFunc<DataFormats.JSON.Value,X64instr.ByteMemory> destParser) {
+  internal class DestArgsParser : FSharpFunc<DataFormats.JSON.Value,X64instr.Iargs_D<X64instr.M8>> {
+    public FSharpFunc<DataFormats.JSON.Value,X64instr.M8> DestParser;
+    internal DestArgsParser(FSharpFunc<DataFormats.JSON.Value,X64instr.M8> destParser) {
       this.DestParser = destParser;
     }
-    public override X64instr.Iargs_D<X64instr.ByteMemory> Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.Iargs_D<X64instr.M8> Invoke(DataFormats.JSON.Value x) {
       // Expects an object with a "D" field holding the byte destination.
-      return new X64instr.Iargs_D<X64instr.ByteMemory>(this.DestParser.Invoke(x["D"]));
+      return new X64instr.Iargs_D<X64instr.M8>(this.DestParser.Invoke(x["D"]));
     }
   }
   [Serializable]
-  internal class SourceOperandParser : FSharpFunc<DataFormats.JSON.Value,X64instr.ByteMemory> {
-    public FSharpFunc<DataFormats.JSON.Value,X64instr.Operand> OperandParser;
-    internal SourceOperandParser(FSharpFunc<DataFormats.JSON.Value,X64instr.Operand> operandParser) {
+  internal class SourceOperandParser : FSharpFunc<DataFormats.JSON.Value,X64instr.M8> {
+    public FSharpFunc<DataFormats.JSON.Value,X64instr.M> OperandParser;
+    internal SourceOperandParser(FSharpFunc<DataFormats.JSON.Value,X64instr.M> operandParser) {
       this.OperandParser = operandParser;
     }
-    public override X64instr.ByteMemory Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.M8 Invoke(DataFormats.JSON.Value x) {
       // Index 0 is the case tag, so the payload is read from index 1 and wrapped as the S case.
-      return X64instr.ByteMemory.NewS(this.OperandParser.Invoke(x[1]));
+      return X64instr.M8.NewS(this.OperandParser.Invoke(x[1]));
     }
   }
   /// <summary>
   /// Has the same throwing role as the other throwers, typed for ByteMemory results.
   /// </summary>
   [Serializable]
-  internal class OperandErrorThrower : FSharpFunc<string,X64instr.ByteMemory> {
+  internal class OperandErrorThrower : FSharpFunc<string,X64instr.M8> {
     internal OperandErrorThrower() {}
-    public override X64instr.ByteMemory Invoke(string message) {
+    public override X64instr.M8 Invoke(string message) {
       throw new System.Exception(message);
     }
   }

@@ -10,41 +10,41 @@ public static class AstIO
     /// because the arity check has already accepted the entry's shape.
     /// </summary>
     [Serializable]
-    internal class IncByteOp : FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr>
+    internal class IncByteOp : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>
     {
         internal IncByteOp()
         {
         }
         
-        public override X64instr.ByteInstr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M8ds Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.ByteInstr.Incb;
+            return X64instr.I_M8ds.Incb;
         }
     }
     
     [Serializable]
-    internal class NegByteOp : FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr>
+    internal class NegByteOp : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>
     {
         internal NegByteOp()
         {
         }
         
-        public override X64instr.ByteInstr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M8ds Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.ByteInstr.Negb;
+            return X64instr.I_M8ds.Negb;
         }
     }
     
     [Serializable]
-    internal class NotByteOp : FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr>
+    internal class NotByteOp : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>
     {
         internal NotByteOp()
         {
         }
         
-        public override X64instr.ByteInstr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M8ds Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.ByteInstr.Notb;
+            return X64instr.I_M8ds.Notb;
         }
     }
     
@@ -54,7 +54,7 @@ public static class AstIO
     /// exists; a missing "K" fails in the JSON indexer.
     /// </summary>
     [Serializable]
-    internal class OrByteLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr>
+    internal class OrByteLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>
     {
         public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> expressionParser;
         
@@ -63,15 +63,15 @@ public static class AstIO
             this.expressionParser = expressionParser;
         }
         
-        public override X64instr.ByteInstr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M8ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value args = x[1];
-            return X64instr.ByteInstr.NewOrb(new X64instr.Literal2(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M8ds.NewOrb(new X64instr.Lit(expressionParser.Invoke(args["K"])));
         }
     }
     
     [Serializable]
-    internal class RclByteLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr>
+    internal class RclByteLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>
     {
         public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> expressionParser;
         
@@ -80,15 +80,15 @@ public static class AstIO
             this.expressionParser = expressionParser;
         }
         
-        public override X64instr.ByteInstr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M8ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value args = x[1];
-            return X64instr.ByteInstr.NewRclb(new X64instr.Literal2(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M8ds.NewRclb(new X64instr.Lit(expressionParser.Invoke(args["K"])));
         }
     }
     
     [Serializable]
-    internal class RcrByteLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr>
+    internal class RcrByteLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>
     {
         public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> expressionParser;
         
@@ -97,15 +97,15 @@ public static class AstIO
             this.expressionParser = expressionParser;
         }
         
-        public override X64instr.ByteInstr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M8ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value args = x[1];
-            return X64instr.ByteInstr.NewRcrb(new X64instr.Literal2(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M8ds.NewRcrb(new X64instr.Lit(expressionParser.Invoke(args["K"])));
         }
     }
     
     [Serializable]
-    internal class RolByteLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr>
+    internal class RolByteLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>
     {
         public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> expressionParser;
         
@@ -114,15 +114,15 @@ public static class AstIO
             this.expressionParser = expressionParser;
         }
         
-        public override X64instr.ByteInstr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M8ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value args = x[1];
-            return X64instr.ByteInstr.NewRolb(new X64instr.Literal2(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M8ds.NewRolb(new X64instr.Lit(expressionParser.Invoke(args["K"])));
         }
     }
     
     [Serializable]
-    internal class RorByteLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr>
+    internal class RorByteLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>
     {
         public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> expressionParser;
         
@@ -131,15 +131,15 @@ public static class AstIO
             this.expressionParser = expressionParser;
         }
         
-        public override X64instr.ByteInstr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M8ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value args = x[1];
-            return X64instr.ByteInstr.NewRorb(new X64instr.Literal2(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M8ds.NewRorb(new X64instr.Lit(expressionParser.Invoke(args["K"])));
         }
     }
     
     [Serializable]
-    internal class SarByteLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr>
+    internal class SarByteLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>
     {
         public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> expressionParser;
         
@@ -148,15 +148,15 @@ public static class AstIO
             this.expressionParser = expressionParser;
         }
         
-        public override X64instr.ByteInstr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M8ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value args = x[1];
-            return X64instr.ByteInstr.NewSarb(new X64instr.Literal2(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M8ds.NewSarb(new X64instr.Lit(expressionParser.Invoke(args["K"])));
         }
     }
     
     [Serializable]
-    internal class SbbByteLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr>
+    internal class SbbByteLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>
     {
         public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> expressionParser;
         
@@ -165,15 +165,15 @@ public static class AstIO
             this.expressionParser = expressionParser;
         }
         
-        public override X64instr.ByteInstr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M8ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value args = x[1];
-            return X64instr.ByteInstr.NewSbbb(new X64instr.Literal2(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M8ds.NewSbbb(new X64instr.Lit(expressionParser.Invoke(args["K"])));
         }
     }
     
     [Serializable]
-    internal class ShlByteLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr>
+    internal class ShlByteLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>
     {
         public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> expressionParser;
         
@@ -182,15 +182,15 @@ public static class AstIO
             this.expressionParser = expressionParser;
         }
         
-        public override X64instr.ByteInstr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M8ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value args = x[1];
-            return X64instr.ByteInstr.NewShlb(new X64instr.Literal2(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M8ds.NewShlb(new X64instr.Lit(expressionParser.Invoke(args["K"])));
         }
     }
     
     [Serializable]
-    internal class ShrByteLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr>
+    internal class ShrByteLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>
     {
         public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> expressionParser;
         
@@ -199,15 +199,15 @@ public static class AstIO
             this.expressionParser = expressionParser;
         }
         
-        public override X64instr.ByteInstr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M8ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value args = x[1];
-            return X64instr.ByteInstr.NewShrb(new X64instr.Literal2(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M8ds.NewShrb(new X64instr.Lit(expressionParser.Invoke(args["K"])));
         }
     }
     
     [Serializable]
-    internal class SubByteLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr>
+    internal class SubByteLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>
     {
         public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> expressionParser;
         
@@ -216,15 +216,15 @@ public static class AstIO
             this.expressionParser = expressionParser;
         }
         
-        public override X64instr.ByteInstr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M8ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value args = x[1];
-            return X64instr.ByteInstr.NewSubb(new X64instr.Literal2(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M8ds.NewSubb(new X64instr.Lit(expressionParser.Invoke(args["K"])));
         }
     }
     
     [Serializable]
-    internal class XorByteLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr>
+    internal class XorByteLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>
     {
         public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> expressionParser;
         
@@ -233,10 +233,10 @@ public static class AstIO
             this.expressionParser = expressionParser;
         }
         
-        public override X64instr.ByteInstr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M8ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value args = x[1];
-            return X64instr.ByteInstr.NewXorb(new X64instr.Literal2(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M8ds.NewXorb(new X64instr.Lit(expressionParser.Invoke(args["K"])));
         }
     }
     
@@ -245,13 +245,13 @@ public static class AstIO
     /// message, so its declared ByteInstr return is never produced.
     /// </summary>
     [Serializable]
-    internal class ParseErrorThrower18 : FSharpFunc<string, X64instr.ByteInstr>
+    internal class ParseErrorThrower18 : FSharpFunc<string, X64instr.I_M8ds>
     {
         internal ParseErrorThrower18()
         {
         }
         
-        public override X64instr.ByteInstr Invoke(string message)
+        public override X64instr.I_M8ds Invoke(string message)
         {
             throw new Exception(message);
         }
@@ -262,17 +262,17 @@ public static class AstIO
     /// JSON entry) reaches the formatter unchanged.
     /// </summary>
     [Serializable]
-    internal class ArgApplier : FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr>
+    internal class ArgApplier : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>
     {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr> Inner;
+        public FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds> Inner;
         
-        internal ArgApplier(FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr> Inner)
+        internal ArgApplier(FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds> Inner)
         {
             this.Inner = Inner;
         }
         
-        public override X64instr.ByteInstr Invoke(DataFormats.JSON.Value value)
+        public override X64instr.I_M8ds Invoke(DataFormats.JSON.Value value)
         {
             return Inner.Invoke(value);
         }
@@ -283,19 +283,19 @@ public static class AstIO
     /// so that the remaining argument can be applied.
     /// </summary>
     [Serializable]
-    internal class CurriedApplier3 : FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr>>
+    internal class CurriedApplier3 : FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>>
     {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr>> Inner;
+        public FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>> Inner;
         
-        internal CurriedApplier3(FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr>> Inner)
+        internal CurriedApplier3(FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>> Inner)
         {
             this.Inner = Inner;
         }
         
-        public override FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr> Invoke(int expected)
+        public override FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds> Invoke(int expected)
         {
-            FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr> next = Inner.Invoke(expected);
+            FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds> next = Inner.Invoke(expected);
             return new ArgApplier(next);
         }
     }
@@ -305,19 +305,19 @@ public static class AstIO
     /// stage.
     /// </summary>
     [Serializable]
-    internal class CurriedApplier2 : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr>>>
+    internal class CurriedApplier2 : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>>>
     {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr>>> Inner;
+        public FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>>> Inner;
         
-        internal CurriedApplier2(FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr>>> Inner)
+        internal CurriedApplier2(FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>>> Inner)
         {
             this.Inner = Inner;
         }
         
-        public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr>> Invoke(int actual)
+        public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>> Invoke(int actual)
         {
-            FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr>> next = Inner.Invoke(actual);
+            FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>> next = Inner.Invoke(actual);
             return new CurriedApplier3(next);
         }
     }
@@ -326,29 +326,29 @@ public static class AstIO
     /// Outer curried stage: takes the case name, which fills the %s in the arity error message.
     /// </summary>
     [Serializable]
-    internal class CurriedApplier1 : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr>>>>
+    internal class CurriedApplier1 : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>>>>
     {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr>>>> Inner;
+        public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>>>> Inner;
         
-        internal CurriedApplier1(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr>>>> Inner)
+        internal CurriedApplier1(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>>>> Inner)
         {
             this.Inner = Inner;
         }
         
-        public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr>>> Invoke(string name)
+        public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>>> Invoke(string name)
         {
-            FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr>>> next = Inner.Invoke(name);
+            FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>>> next = Inner.Invoke(name);
             return new CurriedApplier2(next);
         }
     }
     
     [Serializable]
-    internal class ArityCheckedByteParser : FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr>
+    internal class ArityCheckedByteParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>
     {
-        public Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr>>> caseTable;
+        public Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>>> caseTable;
         
-        internal ArityCheckedByteParser(Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr>>> caseTable)
+        internal ArityCheckedByteParser(Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>>> caseTable)
         {
             this.caseTable = caseTable;
         }
@@ -359,7 +359,7 @@ public static class AstIO
         /// arguments. The name decides which parser runs, and the arity stored beside it decides
         /// whether the shape is acceptable.
         /// </summary>
-        public override X64instr.ByteInstr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M8ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value nameValue;
             // A bare string is its own name; otherwise the name is element 0 of the array, so an
@@ -373,9 +373,9 @@ public static class AstIO
             string caseName = DataFormats.JSON.String_of_Value(nameValue);
             // The dictionary indexer throws KeyNotFoundException for an unknown case name, so a
             // name missing from the table fails here rather than as a formatted parse error.
-            Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr>> entry = caseTable[caseName];
+            Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>> entry = caseTable[caseName];
             int arity = entry.Item1;
-            FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr> parser = entry.Item2;
+            FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds> parser = entry.Item2;
             
             // A bare string passes the check only when its case takes no arguments. A bare string
             // naming a case that needs arguments falls through to the length comparison and is
@@ -407,10 +407,10 @@ public static class AstIO
                 // The message names the case, the length it got, the length it expected, and the
                 // whole entry. The continuation turns the formatted text into a thrown exception,
                 // so this branch never returns normally.
-                FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr>>>> format = PrintfModule.PrintFormatToStringThen<X64instr.ByteInstr, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr>>>>>(new ParseErrorThrower18(), new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteInstr>>>>, Unit, string, X64instr.ByteInstr, Tuple<string, int, int, DataFormats.JSON.Value>>("parse error X64instr.I_M8ds.%s: wrong arity: got %d expected %d (%A)"));
+                FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>>>> format = PrintfModule.PrintFormatToStringThen<X64instr.I_M8ds, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>>>>>(new ParseErrorThrower18(), new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>>>>, Unit, string, X64instr.I_M8ds, Tuple<string, int, int, DataFormats.JSON.Value>>("parse error X64instr.I_M8ds.%s: wrong arity: got %d expected %d (%A)"));
                 // The expected value is passed as arity + 1 so it matches the measure used in the
                 // check. For example, a one-argument case given ["name"] reports got 1 expected 2.
-                return FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.ByteInstr>(new CurriedApplier1(format), caseName, x.Length, (arity + 1), x);
+                return FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.I_M8ds>(new CurriedApplier1(format), caseName, x.Length, (arity + 1), x);
             }
         }
     }
@@ -420,18 +420,18 @@ public static class AstIO
     /// Whatever that member holds is handed on to the supplied operand parser.
     /// </summary>
     [Serializable]
-    internal class DsOperandParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS<X64instr.ByteMemory>>
+    internal class DsOperandParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS<X64instr.M8>>
     {
-        public FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemory> operandParser;
+        public FSharpFunc<DataFormats.JSON.Value, X64instr.M8> operandParser;
         
-        internal DsOperandParser(FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemory> operandParser)
+        internal DsOperandParser(FSharpFunc<DataFormats.JSON.Value, X64instr.M8> operandParser)
         {
             this.operandParser = operandParser;
         }
         
-        public override X64instr.Iargs_DS<X64instr.ByteMemory> Invoke(DataFormats.JSON.Value x)
+        public override X64instr.Iargs_DS<X64instr.M8> Invoke(DataFormats.JSON.Value x)
         {
-            return new X64instr.Iargs_DS<X64instr.ByteMemory>(operandParser.Invoke(x["DS"]));
+            return new X64instr.Iargs_DS<X64instr.M8>(operandParser.Invoke(x["DS"]));
         }
     }
     
@@ -440,7 +440,7 @@ public static class AstIO
     /// the object sits at index 1, and the immediate lives under "K".
     /// </summary>
     [Serializable]
-    internal class AdcWordLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>
+    internal class AdcWordLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>
     {
         public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> expressionParser;
         
@@ -449,15 +449,15 @@ public static class AstIO
             this.expressionParser = expressionParser;
         }
         
-        public override X64instr.Instr16Ds Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value args = x[1];
-            return X64instr.Instr16Ds.NewAdcw(new X64instr.Literal2(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M16ds.NewAdcw(new X64instr.Lit(expressionParser.Invoke(args["K"])));
         }
     }
     
     [Serializable]
-    internal class AddWordLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>
+    internal class AddWordLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>
     {
         public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> expressionParser;
         
@@ -466,15 +466,15 @@ public static class AstIO
             this.expressionParser = expressionParser;
         }
         
-        public override X64instr.Instr16Ds Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value args = x[1];
-            return X64instr.Instr16Ds.NewAddw(new X64instr.Literal2(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M16ds.NewAddw(new X64instr.Lit(expressionParser.Invoke(args["K"])));
         }
     }
     
     [Serializable]
-    internal class AndWordLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>
+    internal class AndWordLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>
     {
         public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> expressionParser;
         
@@ -483,15 +483,15 @@ public static class AstIO
             this.expressionParser = expressionParser;
         }
         
-        public override X64instr.Instr16Ds Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value args = x[1];
-            return X64instr.Instr16Ds.NewAndw(new X64instr.Literal2(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M16ds.NewAndw(new X64instr.Lit(expressionParser.Invoke(args["K"])));
         }
     }
     
     [Serializable]
-    internal class BtcWordLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>
+    internal class BtcWordLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>
     {
         public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> expressionParser;
         
@@ -500,15 +500,15 @@ public static class AstIO
             this.expressionParser = expressionParser;
         }
         
-        public override X64instr.Instr16Ds Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value args = x[1];
-            return X64instr.Instr16Ds.NewBtcw(new X64instr.Literal2(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M16ds.NewBtcw(new X64instr.Lit(expressionParser.Invoke(args["K"])));
         }
     }
     
     [Serializable]
-    internal class BtrWordLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>
+    internal class BtrWordLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>
     {
         public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> expressionParser;
         
@@ -517,15 +517,15 @@ public static class AstIO
             this.expressionParser = expressionParser;
         }
         
-        public override X64instr.Instr16Ds Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value args = x[1];
-            return X64instr.Instr16Ds.NewBtrw(new X64instr.Literal2(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M16ds.NewBtrw(new X64instr.Lit(expressionParser.Invoke(args["K"])));
         }
     }
     
     [Serializable]
-    internal class BtsWordLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>
+    internal class BtsWordLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>
     {
         public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> expressionParser;
         
@@ -534,10 +534,10 @@ public static class AstIO
             this.expressionParser = expressionParser;
         }
         
-        public override X64instr.Instr16Ds Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value args = x[1];
-            return X64instr.Instr16Ds.NewBtsw(new X64instr.Literal2(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M16ds.NewBtsw(new X64instr.Lit(expressionParser.Invoke(args["K"])));
         }
     }
     
@@ -546,59 +546,59 @@ public static class AstIO
     /// has already been checked, selects this value.
     /// </summary>
     [Serializable]
-    internal class DecWordParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>
+    internal class DecWordParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>
     {
         internal DecWordParser()
         {
         }
         
-        public override X64instr.Instr16Ds Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Instr16Ds.Decw;
+            return X64instr.I_M16ds.Decw;
         }
     }
     
     [Serializable]
-    internal class IncWordParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>
+    internal class IncWordParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>
     {
         internal IncWordParser()
         {
         }
         
-        public override X64instr.Instr16Ds Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Instr16Ds.Incw;
+            return X64instr.I_M16ds.Incw;
         }
     }
     
     [Serializable]
-    internal class NegWordParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>
+    internal class NegWordParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>
     {
         internal NegWordParser()
         {
         }
         
-        public override X64instr.Instr16Ds Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Instr16Ds.Negw;
+            return X64instr.I_M16ds.Negw;
         }
     }
     
     [Serializable]
-    internal class NotWordParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>
+    internal class NotWordParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>
     {
         internal NotWordParser()
         {
         }
         
-        public override X64instr.Instr16Ds Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Instr16Ds.Notw;
+            return X64instr.I_M16ds.Notw;
         }
     }
     
     [Serializable]
-    internal class OrWordLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>
+    internal class OrWordLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>
     {
         public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> expressionParser;
         
@@ -607,15 +607,15 @@ public static class AstIO
             this.expressionParser = expressionParser;
         }
         
-        public override X64instr.Instr16Ds Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value args = x[1];
-            return X64instr.Instr16Ds.NewOrw(new X64instr.Literal2(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M16ds.NewOrw(new X64instr.Lit(expressionParser.Invoke(args["K"])));
         }
     }
     
     [Serializable]
-    internal class RclWordLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>
+    internal class RclWordLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>
     {
         public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> expressionParser;
         
@@ -624,15 +624,15 @@ public static class AstIO
             this.expressionParser = expressionParser;
         }
         
-        public override X64instr.Instr16Ds Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value args = x[1];
-            return X64instr.Instr16Ds.NewRclw(new X64instr.Literal2(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M16ds.NewRclw(new X64instr.Lit(expressionParser.Invoke(args["K"])));
         }
     }
     
     [Serializable]
-    internal class RcrWordLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>
+    internal class RcrWordLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>
     {
         public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> expressionParser;
         
@@ -641,15 +641,15 @@ public static class AstIO
             this.expressionParser = expressionParser;
         }
         
-        public override X64instr.Instr16Ds Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value args = x[1];
-            return X64instr.Instr16Ds.NewRcrw(new X64instr.Literal2(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M16ds.NewRcrw(new X64instr.Lit(expressionParser.Invoke(args["K"])));
         }
     }
     
     [Serializable]
-    internal class RolWordLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>
+    internal class RolWordLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>
     {
         public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> expressionParser;
         
@@ -658,15 +658,15 @@ public static class AstIO
             this.expressionParser = expressionParser;
         }
         
-        public override X64instr.Instr16Ds Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value args = x[1];
-            return X64instr.Instr16Ds.NewRolw(new X64instr.Literal2(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M16ds.NewRolw(new X64instr.Lit(expressionParser.Invoke(args["K"])));
         }
     }
     
     [Serializable]
-    internal class RorWordLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>
+    internal class RorWordLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>
     {
         public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> expressionParser;
         
@@ -675,15 +675,15 @@ public static class AstIO
             this.expressionParser = expressionParser;
         }
         
-        public override X64instr.Instr16Ds Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value args = x[1];
-            return X64instr.Instr16Ds.NewRorw(new X64instr.Literal2(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M16ds.NewRorw(new X64instr.Lit(expressionParser.Invoke(args["K"])));
         }
     }
     
     [Serializable]
-    internal class SarWordLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>
+    internal class SarWordLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>
     {
         public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> expressionParser;
         
@@ -692,15 +692,15 @@ public static class AstIO
             this.expressionParser = expressionParser;
         }
         
-        public override X64instr.Instr16Ds Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value args = x[1];
-            return X64instr.Instr16Ds.NewSarw(new X64instr.Literal2(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M16ds.NewSarw(new X64instr.Lit(expressionParser.Invoke(args["K"])));
         }
     }
     
     [Serializable]
-    internal class SbbWordLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>
+    internal class SbbWordLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>
     {
         public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> expressionParser;
         
@@ -709,15 +709,15 @@ public static class AstIO
             this.expressionParser = expressionParser;
         }
         
-        public override X64instr.Instr16Ds Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value args = x[1];
-            return X64instr.Instr16Ds.NewSbbw(new X64instr.Literal2(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M16ds.NewSbbw(new X64instr.Lit(expressionParser.Invoke(args["K"])));
         }
     }
     
     [Serializable]
-    internal class ShlWordLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>
+    internal class ShlWordLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>
     {
         public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> expressionParser;
         
@@ -726,15 +726,15 @@ public static class AstIO
             this.expressionParser = expressionParser;
         }
         
-        public override X64instr.Instr16Ds Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value args = x[1];
-            return X64instr.Instr16Ds.NewShlw(new X64instr.Literal2(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M16ds.NewShlw(new X64instr.Lit(expressionParser.Invoke(args["K"])));
         }
     }
     
     [Serializable]
-    internal class ShrWordLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>
+    internal class ShrWordLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>
     {
         public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> expressionParser;
         
@@ -743,15 +743,15 @@ public static class AstIO
             this.expressionParser = expressionParser;
         }
         
-        public override X64instr.Instr16Ds Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value args = x[1];
-            return X64instr.Instr16Ds.NewShrw(new X64instr.Literal2(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M16ds.NewShrw(new X64instr.Lit(expressionParser.Invoke(args["K"])));
         }
     }
     
     [Serializable]
-    internal class SubWordLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>
+    internal class SubWordLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>
     {
         public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> expressionParser;
         
@@ -760,15 +760,15 @@ public static class AstIO
             this.expressionParser = expressionParser;
         }
         
-        public override X64instr.Instr16Ds Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value args = x[1];
-            return X64instr.Instr16Ds.NewSubw(new X64instr.Literal2(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M16ds.NewSubw(new X64instr.Lit(expressionParser.Invoke(args["K"])));
         }
     }
     
     [Serializable]
-    internal class XorWordLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>
+    internal class XorWordLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>
     {
         public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> expressionParser;
         
@@ -777,10 +777,10 @@ public static class AstIO
             this.expressionParser = expressionParser;
         }
         
-        public override X64instr.Instr16Ds Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value args = x[1];
-            return X64instr.Instr16Ds.NewXorw(new X64instr.Literal2(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M16ds.NewXorw(new X64instr.Lit(expressionParser.Invoke(args["K"])));
         }
     }
 }

@@ -7,43 +7,43 @@ static public partial class AstIO {
     /// Is property and cast instead. Reordering the checks is harmless because each case matches
     /// exactly one test. Any case not listed here reaches the MatchFailureException at the end.
     /// </summary>
-    internal  static DataFormats.JSON.Value InstructionToJson(X64instr.NoOperandInstr instr) { 
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Cltd))
+    internal  static DataFormats.JSON.Value InstructionToJson(X64instr.I_I0 instr) { 
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Cltd))
          return DataFormats.JSON.Value.String("Cltd");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Cltq))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Cltq))
          return DataFormats.JSON.Value.String("Cltq");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Cbw))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Cbw))
          return DataFormats.JSON.Value.String("Cbw");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Cmpsl))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Cmpsl))
          return DataFormats.JSON.Value.String("Cmpsl");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Cmpsb))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Cmpsb))
          return DataFormats.JSON.Value.String("Cmpsb");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Cmpsq))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Cmpsq))
          return DataFormats.JSON.Value.String("Cmpsq");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Cmpsw))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Cmpsw))
          return DataFormats.JSON.Value.String("Cmpsw");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Clc))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Clc))
          return DataFormats.JSON.Value.String("Clc");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Cld))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Cld))
          return DataFormats.JSON.Value.String("Cld");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Cli))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Cli))
          return DataFormats.JSON.Value.String("Cli");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Cmc))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Cmc))
          return DataFormats.JSON.Value.String("Cmc");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Cpuid))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Cpuid))
          return DataFormats.JSON.Value.String("Cpuid");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Cqto))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Cqto))
          return DataFormats.JSON.Value.String("Cqto");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Cwtd))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Cwtd))
          return DataFormats.JSON.Value.String("Cwtd");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Cwtl))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Cwtl))
          return DataFormats.JSON.Value.String("Cwtl");
         // Enterq carries two operands. The array puts Item1 before Item2, so the output is
         // ["Enterq", eke(Item1), eke(Item2)] even though Item2 is read first. Readers of this JSON
         // depend on that position order.
         if (instr.IsEnterq) 
         {
-            var enterq = (X64instr.NoOperandInstr.Enterq)instr;
+            var enterq = (X64instr.I_I0.Enterq)instr;
             var d = enterq.Item2;
             var c = enterq.Item1;
             return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Enterq"),eke(c),eke(d)});
@@ -53,111 +53,111 @@ static public partial class AstIO {
         // distinguishable.
         if (instr.IsInt) 
         {
-            var interrupt = (X64instr.NoOperandInstr.Int)instr;
+            var interrupt = (X64instr.I_I0.Int)instr;
             var b = interrupt.Item;
             return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Int"),eke(b)});
         }
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Int3))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Int3))
          return DataFormats.JSON.Value.String("Int3");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Leaveq))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Leaveq))
          return DataFormats.JSON.Value.String("Leaveq");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Lfence))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Lfence))
          return DataFormats.JSON.Value.String("Lfence");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Lock))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Lock))
          return DataFormats.JSON.Value.String("Lock");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Lodsl))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Lodsl))
          return DataFormats.JSON.Value.String("Lodsl");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Lodsb))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Lodsb))
          return DataFormats.JSON.Value.String("Lodsb");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Lodsq))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Lodsq))
          return DataFormats.JSON.Value.String("Lodsq");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Lodsw))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Lodsw))
          return DataFormats.JSON.Value.String("Lodsw");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Mfence))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Mfence))
          return DataFormats.JSON.Value.String("Mfence");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Movsl))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Movsl))
          return DataFormats.JSON.Value.String("Movsl");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Movsb))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Movsb))
          return DataFormats.JSON.Value.String("Movsb");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Movsq))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Movsq))
          return DataFormats.JSON.Value.String("Movsq");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Movsw))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Movsw))
          return DataFormats.JSON.Value.String("Movsw");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Nop))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Nop))
          return DataFormats.JSON.Value.String("Nop");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Pause))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Pause))
          return DataFormats.JSON.Value.String("Pause");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Popfq))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Popfq))
          return DataFormats.JSON.Value.String("Popfq");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Pushfq))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Pushfq))
          return DataFormats.JSON.Value.String("Pushfq");
         // Pushq is the one push form here that carries an operand, encoded as ["Pushq",
         // eke(Item)]. Pushfq, just above, is a plain string.
         if (instr.IsPushq) 
         {
-            var pushq = (X64instr.NoOperandInstr.Pushq)instr;
+            var pushq = (X64instr.I_I0.Pushq)instr;
             var b = pushq.Item;
             return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Pushq"),eke(b)});
         }
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Rdpmc))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Rdpmc))
          return DataFormats.JSON.Value.String("Rdpmc");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Rdtsc))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Rdtsc))
          return DataFormats.JSON.Value.String("Rdtsc");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Rdtscp))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Rdtscp))
          return DataFormats.JSON.Value.String("Rdtscp");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Rep))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Rep))
          return DataFormats.JSON.Value.String("Rep");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Repe))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Repe))
          return DataFormats.JSON.Value.String("Repe");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Repne))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Repne))
          return DataFormats.JSON.Value.String("Repne");
         // Retq has no operand and becomes a plain string. Ret carries an operand and becomes
         // ["Ret", eke(Item)], so a reader must accept both shapes for a return.
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Retq))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Retq))
          return DataFormats.JSON.Value.String("Retq");
         if (instr.IsRet) 
         {
-            var ret = (X64instr.NoOperandInstr.Ret)instr;
+            var ret = (X64instr.I_I0.Ret)instr;
             var c = ret.Item;
             return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Ret"),eke(c)});
         }
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Scasl))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Scasl))
          return DataFormats.JSON.Value.String("Scasl");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Scasb))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Scasb))
          return DataFormats.JSON.Value.String("Scasb");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Scasq))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Scasq))
          return DataFormats.JSON.Value.String("Scasq");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Scasw))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Scasw))
          return DataFormats.JSON.Value.String("Scasw");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Sfence))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Sfence))
          return DataFormats.JSON.Value.String("Sfence");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Stc))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Stc))
          return DataFormats.JSON.Value.String("Stc");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Std))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Std))
          return DataFormats.JSON.Value.String("Std");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Sti))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Sti))
          return DataFormats.JSON.Value.String("Sti");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Stosl))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Stosl))
          return DataFormats.JSON.Value.String("Stosl");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Stosb))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Stosb))
          return DataFormats.JSON.Value.String("Stosb");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Stosq))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Stosq))
          return DataFormats.JSON.Value.String("Stosq");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Stosw))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Stosw))
          return DataFormats.JSON.Value.String("Stosw");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Ud2))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Ud2))
          return DataFormats.JSON.Value.String("Ud2");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Xlatb))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Xlatb))
          return DataFormats.JSON.Value.String("Xlatb");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Wait))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Wait))
          return DataFormats.JSON.Value.String("Wait");
-        if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Sahf))
+        if (Object.ReferenceEquals(instr,X64instr.I_I0.Sahf))
          return DataFormats.JSON.Value.String("Sahf");
         {
             // Lahf is the last case tested. An instr that matches none of the cases, including
             // null, falls through to the throw below. The exception's empty file name and zero
             // line and column carry no location.
-            if (Object.ReferenceEquals(instr,X64instr.NoOperandInstr.Lahf))
+            if (Object.ReferenceEquals(instr,X64instr.I_I0.Lahf))
              return DataFormats.JSON.Value.String("Lahf");
             throw new MatchFailureException("",0,0);
         }
@@ -167,10 +167,10 @@ static public partial class AstIO {
     /// suggests they carry fields, yet none of those fields reach the JSON. Two Ja values with
     /// different contents therefore encode the same way.
     /// </summary>
-    internal  static DataFormats.JSON.Value ControlFlowToJson(X64instr.BranchInstr instr) { 
-        if (Object.ReferenceEquals(instr,X64instr.BranchInstr.Callq))
+    internal  static DataFormats.JSON.Value ControlFlowToJson(X64instr.I_C instr) { 
+        if (Object.ReferenceEquals(instr,X64instr.I_C.Callq))
          return DataFormats.JSON.Value.String("Callq");
-        if (Object.ReferenceEquals(instr,X64instr.BranchInstr.Jmp))
+        if (Object.ReferenceEquals(instr,X64instr.I_C.Jmp))
          return DataFormats.JSON.Value.String("Jmp");
         // IsJa is true for any Ja value whatever its contents, so this branch and the ones like it
         // match every instance of that case. The field-less cases further down are matched by
@@ -183,7 +183,7 @@ static public partial class AstIO {
         { 
             return DataFormats.JSON.Value.String("Jc");
         }
-        if (Object.ReferenceEquals(instr,X64instr.BranchInstr.Jecxz))
+        if (Object.ReferenceEquals(instr,X64instr.I_C.Jecxz))
          return DataFormats.JSON.Value.String("Jecxz");
         if (instr.IsJg) 
         { 
@@ -221,32 +221,32 @@ static public partial class AstIO {
         { 
             return DataFormats.JSON.Value.String("Jns");
         }
-        if (Object.ReferenceEquals(instr,X64instr.BranchInstr.Jnz))
+        if (Object.ReferenceEquals(instr,X64instr.I_C.Jnz))
          return DataFormats.JSON.Value.String("Jnz");
-        if (Object.ReferenceEquals(instr,X64instr.BranchInstr.Jo))
+        if (Object.ReferenceEquals(instr,X64instr.I_C.Jo))
          return DataFormats.JSON.Value.String("Jo");
-        if (Object.ReferenceEquals(instr,X64instr.BranchInstr.Jp))
+        if (Object.ReferenceEquals(instr,X64instr.I_C.Jp))
          return DataFormats.JSON.Value.String("Jp");
-        if (Object.ReferenceEquals(instr,X64instr.BranchInstr.Jrcxz))
+        if (Object.ReferenceEquals(instr,X64instr.I_C.Jrcxz))
          return DataFormats.JSON.Value.String("Jrcxz");
-        if (Object.ReferenceEquals(instr,X64instr.BranchInstr.Js))
+        if (Object.ReferenceEquals(instr,X64instr.I_C.Js))
          return DataFormats.JSON.Value.String("Js");
-        if (Object.ReferenceEquals(instr,X64instr.BranchInstr.Jz))
+        if (Object.ReferenceEquals(instr,X64instr.I_C.Jz))
          return DataFormats.JSON.Value.String("Jz");
-        if (Object.ReferenceEquals(instr,X64instr.BranchInstr.Loopq))
+        if (Object.ReferenceEquals(instr,X64instr.I_C.Loopq))
          return DataFormats.JSON.Value.String("Loopq");
-        if (Object.ReferenceEquals(instr,X64instr.BranchInstr.Loopeq))
+        if (Object.ReferenceEquals(instr,X64instr.I_C.Loopeq))
          return DataFormats.JSON.Value.String("Loopeq");
-        if (Object.ReferenceEquals(instr,X64instr.BranchInstr.Loopel))
+        if (Object.ReferenceEquals(instr,X64instr.I_C.Loopel))
          return DataFormats.JSON.Value.String("Loopel");
-        if (Object.ReferenceEquals(instr,X64instr.BranchInstr.Loopl))
+        if (Object.ReferenceEquals(instr,X64instr.I_C.Loopl))
          return DataFormats.JSON.Value.String("Loopl");
-        if (Object.ReferenceEquals(instr,X64instr.BranchInstr.Loopne))
+        if (Object.ReferenceEquals(instr,X64instr.I_C.Loopne))
          return DataFormats.JSON.Value.String("Loopne");
         {
             // Loopnel is the last branch case tested, and anything else falls through to the
             // MatchFailureException below.
-            if (Object.ReferenceEquals(instr,X64instr.BranchInstr.Loopnel))
+            if (Object.ReferenceEquals(instr,X64instr.I_C.Loopnel))
              return DataFormats.JSON.Value.String("Loopnel");
             throw new MatchFailureException("",0,0);
         }
@@ -255,42 +255,42 @@ static public partial class AstIO {
     /// The Set* cases have no fields and are matched by reference. Movb is the only case in this
     /// type that carries data, and its data goes out as an object under the key "K".
     /// </summary>
-    internal  static DataFormats.JSON.Value SetByteToJson(X64instr.ByteOpcode instr) { 
-        if (Object.ReferenceEquals(instr,X64instr.ByteOpcode.Setab))
+    internal  static DataFormats.JSON.Value SetByteToJson(X64instr.I_M8d instr) { 
+        if (Object.ReferenceEquals(instr,X64instr.I_M8d.Setab))
          return DataFormats.JSON.Value.String("Setab");
-        if (Object.ReferenceEquals(instr,X64instr.ByteOpcode.Setcb))
+        if (Object.ReferenceEquals(instr,X64instr.I_M8d.Setcb))
          return DataFormats.JSON.Value.String("Setcb");
-        if (Object.ReferenceEquals(instr,X64instr.ByteOpcode.Setgb))
+        if (Object.ReferenceEquals(instr,X64instr.I_M8d.Setgb))
          return DataFormats.JSON.Value.String("Setgb");
-        if (Object.ReferenceEquals(instr,X64instr.ByteOpcode.Setlb))
+        if (Object.ReferenceEquals(instr,X64instr.I_M8d.Setlb))
          return DataFormats.JSON.Value.String("Setlb");
-        if (Object.ReferenceEquals(instr,X64instr.ByteOpcode.Setnab))
+        if (Object.ReferenceEquals(instr,X64instr.I_M8d.Setnab))
          return DataFormats.JSON.Value.String("Setnab");
-        if (Object.ReferenceEquals(instr,X64instr.ByteOpcode.Setncb))
+        if (Object.ReferenceEquals(instr,X64instr.I_M8d.Setncb))
          return DataFormats.JSON.Value.String("Setncb");
-        if (Object.ReferenceEquals(instr,X64instr.ByteOpcode.Setngb))
+        if (Object.ReferenceEquals(instr,X64instr.I_M8d.Setngb))
          return DataFormats.JSON.Value.String("Setngb");
-        if (Object.ReferenceEquals(instr,X64instr.ByteOpcode.Setnlb))
+        if (Object.ReferenceEquals(instr,X64instr.I_M8d.Setnlb))
          return DataFormats.JSON.Value.String("Setnlb");
-        if (Object.ReferenceEquals(instr,X64instr.ByteOpcode.Setnpb))
+        if (Object.ReferenceEquals(instr,X64instr.I_M8d.Setnpb))
          return DataFormats.JSON.Value.String("Setnpb");
-        if (Object.ReferenceEquals(instr,X64instr.ByteOpcode.Setpb))
+        if (Object.ReferenceEquals(instr,X64instr.I_M8d.Setpb))
          return DataFormats.JSON.Value.String("Setpb");
-        if (Object.ReferenceEquals(instr,X64instr.ByteOpcode.Setzb))
+        if (Object.ReferenceEquals(instr,X64instr.I_M8d.Setzb))
          return DataFormats.JSON.Value.String("Setzb");
-        if (Object.ReferenceEquals(instr,X64instr.ByteOpcode.Setnzb))
+        if (Object.ReferenceEquals(instr,X64instr.I_M8d.Setnzb))
          return DataFormats.JSON.Value.String("Setnzb");
-        if (Object.ReferenceEquals(instr,X64instr.ByteOpcode.Setnob))
+        if (Object.ReferenceEquals(instr,X64instr.I_M8d.Setnob))
          return DataFormats.JSON.Value.String("Setnob");
-        if (Object.ReferenceEquals(instr,X64instr.ByteOpcode.Setnsb))
+        if (Object.ReferenceEquals(instr,X64instr.I_M8d.Setnsb))
          return DataFormats.JSON.Value.String("Setnsb");
-        if (Object.ReferenceEquals(instr,X64instr.ByteOpcode.Setob))
+        if (Object.ReferenceEquals(instr,X64instr.I_M8d.Setob))
          return DataFormats.JSON.Value.String("Setob");
         // Only the K member of the Movb payload is encoded, so any other member of that payload is
         // left out of the JSON. The output shape is ["Movb", {"K": EncodeExpr(K)}].
         if (instr.IsMovb) 
         {
-            var movb = (X64instr.ByteOpcode.Movb)instr;
+            var movb = (X64instr.I_M8d.Movb)instr;
             var b = movb.Item;
             var source = new Tuple<string, DataFormats.JSON.Value>("K",EncodeExpr(b.K));
             return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Movb"),DataFormats.JSON.Value.Assoc(new Tuple<string, DataFormats.JSON.Value>[]{source})});
@@ -298,7 +298,7 @@ static public partial class AstIO {
         {
             // Setsb is checked after Movb. The order does not matter because reference equality
             // can never match a Movb instance.
-            if (Object.ReferenceEquals(instr,X64instr.ByteOpcode.Setsb))
+            if (Object.ReferenceEquals(instr,X64instr.I_M8d.Setsb))
              return DataFormats.JSON.Value.String("Setsb");
             throw new MatchFailureException("",0,0);
         }
@@ -307,14 +307,14 @@ static public partial class AstIO {
     /// Popw is written without any payload. Movw becomes ["Movw", {"K": …}], with the same
     /// single-key object shape used for the byte moves.
     /// </summary>
-    internal  static DataFormats.JSON.Value MoveWordToJson(X64instr.MoveWordInstr instr) { 
+    internal  static DataFormats.JSON.Value MoveWordToJson(X64instr.I_M16d instr) { 
         if (instr.IsPopw) 
         { 
             return DataFormats.JSON.Value.String("Popw");
         }
         if (instr.IsMovw) 
         {
-            var movw = (X64instr.MoveWordInstr.Movw)instr;
+            var movw = (X64instr.I_M16d.Movw)instr;
             var b = movw.Item;
             var source = new Tuple<string, DataFormats.JSON.Value>("K",EncodeExpr(b.K));
             return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Movw"),DataFormats.JSON.Value.Assoc(new Tuple<string, DataFormats.JSON.Value>[]{source})});
@@ -327,10 +327,10 @@ static public partial class AstIO {
     /// Movl encodes its K operand, while Stmxcsr, though tested by its Is property, becomes a bare
     /// string. Vstmxcsr is a field-less case and is matched by reference.
     /// </summary>
-    internal  static DataFormats.JSON.Value MoveDwordToJson(X64instr.Instr32d instr) { 
+    internal  static DataFormats.JSON.Value MoveDwordToJson(X64instr.I_M32d instr) { 
         if (instr.IsMovl) 
         {
-            var movl = (X64instr.Instr32d.Movl)instr;
+            var movl = (X64instr.I_M32d.Movl)instr;
             var b = movl.Item;
             var source = new Tuple<string, DataFormats.JSON.Value>("K",EncodeExpr(b.K));
             return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Movl"),DataFormats.JSON.Value.Assoc(new Tuple<string, DataFormats.JSON.Value>[]{source})});
@@ -341,7 +341,7 @@ static public partial class AstIO {
         }
         {
             // Vstmxcsr is the last case tested. Anything else, or null, reaches the throw below.
-            if (Object.ReferenceEquals(instr,X64instr.Instr32d.Vstmxcsr))
+            if (Object.ReferenceEquals(instr,X64instr.I_M32d.Vstmxcsr))
              return DataFormats.JSON.Value.String("Vstmxcsr");
             throw new MatchFailureException("",0,0);
         }
@@ -350,14 +350,14 @@ static public partial class AstIO {
     /// This mirrors MoveWordToJson. Popq is written as a string, Movq as ["Movq", {"K":
     /// EncodeExpr(K)}], and anything else throws.
     /// </summary>
-    internal  static DataFormats.JSON.Value MoveQwordToJson(X64instr.Instr64d instr) { 
+    internal  static DataFormats.JSON.Value MoveQwordToJson(X64instr.I_M64d instr) { 
         if (instr.IsPopq) 
         { 
             return DataFormats.JSON.Value.String("Popq");
         }
         if (instr.IsMovq) 
         {
-            var movq = (X64instr.Instr64d.Movq)instr;
+            var movq = (X64instr.I_M64d.Movq)instr;
             var b = movq.Item;
             var source = new Tuple<string, DataFormats.JSON.Value>("K",EncodeExpr(b.K));
             return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Movq"),DataFormats.JSON.Value.Assoc(new Tuple<string, DataFormats.JSON.Value>[]{source})});
@@ -370,10 +370,10 @@ static public partial class AstIO {
     /// their payloads are never read. Every case here is tested by its Is property because each one
     /// carries a payload.
     /// </summary>
-    internal  static DataFormats.JSON.Value ByteOpToJson(X64instr.ByteInstr instr) { 
+    internal  static DataFormats.JSON.Value ByteOpToJson(X64instr.I_M8ds instr) { 
         if (instr.IsAdcb) 
         {
-            var adcb = (X64instr.ByteInstr.Adcb)instr;
+            var adcb = (X64instr.I_M8ds.Adcb)instr;
             var b = adcb.Item;
             var k = b.K;
             var source = new Tuple<string, DataFormats.JSON.Value>("K",EncodeExpr(k));
@@ -381,7 +381,7 @@ static public partial class AstIO {
         }
         if (instr.IsAddb) 
         {
-            var addb = (X64instr.ByteInstr.Addb)instr;
+            var addb = (X64instr.I_M8ds.Addb)instr;
             var b = addb.Item;
             var k = b.K;
             var source = new Tuple<string, DataFormats.JSON.Value>("K",EncodeExpr(k));
@@ -389,7 +389,7 @@ static public partial class AstIO {
         }
         if (instr.IsAndb) 
         {
-            var andb = (X64instr.ByteInstr.Andb)instr;
+            var andb = (X64instr.I_M8ds.Andb)instr;
             var b = andb.Item;
             var k = b.K;
             var source = new Tuple<string, DataFormats.JSON.Value>("K",EncodeExpr(k));
@@ -415,7 +415,7 @@ static public partial class AstIO {
         }
         if (instr.IsOrb) 
         {
-            var orb = (X64instr.ByteInstr.Orb)instr;
+            var orb = (X64instr.I_M8ds.Orb)instr;
             var b = orb.Item;
             var k = b.K;
             var source = new Tuple<string, DataFormats.JSON.Value>("K",EncodeExpr(k));
@@ -423,7 +423,7 @@ static public partial class AstIO {
         }
         if (instr.IsRclb) 
         {
-            var rclb = (X64instr.ByteInstr.Rclb)instr;
+            var rclb = (X64instr.I_M8ds.Rclb)instr;
             var b = rclb.Item;
             var k = b.K;
             var source = new Tuple<string, DataFormats.JSON.Value>("K",EncodeExpr(k));
@@ -431,7 +431,7 @@ static public partial class AstIO {
         }
         if (instr.IsRcrb) 
         {
-            var rcrb = (X64instr.ByteInstr.Rcrb)instr;
+            var rcrb = (X64instr.I_M8ds.Rcrb)instr;
             var b = rcrb.Item;
             var k = b.K;
             var source = new Tuple<string, DataFormats.JSON.Value>("K",EncodeExpr(k));
@@ -439,7 +439,7 @@ static public partial class AstIO {
         }
         if (instr.IsRolb) 
         {
-            var rolb = (X64instr.ByteInstr.Rolb)instr;
+            var rolb = (X64instr.I_M8ds.Rolb)instr;
             var b = rolb.Item;
             var k = b.K;
             var source = new Tuple<string, DataFormats.JSON.Value>("K",EncodeExpr(k));
@@ -447,7 +447,7 @@ static public partial class AstIO {
         }
         if (instr.IsRorb) 
         {
-            var rorb = (X64instr.ByteInstr.Rorb)instr;
+            var rorb = (X64instr.I_M8ds.Rorb)instr;
             var b = rorb.Item;
             var k = b.K;
             var source = new Tuple<string, DataFormats.JSON.Value>("K",EncodeExpr(k));
@@ -455,7 +455,7 @@ static public partial class AstIO {
         }
         if (instr.IsSarb) 
         {
-            var sarb = (X64instr.ByteInstr.Sarb)instr;
+            var sarb = (X64instr.I_M8ds.Sarb)instr;
             var b = sarb.Item;
             var k = b.K;
             var source = new Tuple<string, DataFormats.JSON.Value>("K",EncodeExpr(k));
@@ -463,7 +463,7 @@ static public partial class AstIO {
         }
         if (instr.IsSbbb) 
         {
-            var sbbb = (X64instr.ByteInstr.Sbbb)instr;
+            var sbbb = (X64instr.I_M8ds.Sbbb)instr;
             var b = sbbb.Item;
             var k = b.K;
             var source = new Tuple<string, DataFormats.JSON.Value>("K",EncodeExpr(k));
@@ -471,7 +471,7 @@ static public partial class AstIO {
         }
         if (instr.IsShlb) 
         {
-            var shlb = (X64instr.ByteInstr.Shlb)instr;
+            var shlb = (X64instr.I_M8ds.Shlb)instr;
             var b = shlb.Item;
             var k = b.K;
             var source = new Tuple<string, DataFormats.JSON.Value>("K",EncodeExpr(k));
@@ -479,7 +479,7 @@ static public partial class AstIO {
         }
         if (instr.IsShrb) 
         {
-            var shrb = (X64instr.ByteInstr.Shrb)instr;
+            var shrb = (X64instr.I_M8ds.Shrb)instr;
             var b = shrb.Item;
             var k = b.K;
             var source = new Tuple<string, DataFormats.JSON.Value>("K",EncodeExpr(k));
@@ -487,7 +487,7 @@ static public partial class AstIO {
         }
         if (instr.IsSubb) 
         {
-            var subb = (X64instr.ByteInstr.Subb)instr;
+            var subb = (X64instr.I_M8ds.Subb)instr;
             var b = subb.Item;
             var k = b.K;
             var source = new Tuple<string, DataFormats.JSON.Value>("K",EncodeExpr(k));
@@ -498,7 +498,7 @@ static public partial class AstIO {
             // including null, reaches the throw.
             if (instr.IsXorb)
              {
-                var xorb = (X64instr.ByteInstr.Xorb)instr;
+                var xorb = (X64instr.I_M8ds.Xorb)instr;
                 var b = xorb.Item;
                 var k = b.K;
                 var source = new Tuple<string, DataFormats.JSON.Value>("K",EncodeExpr(k));
@@ -512,10 +512,10 @@ static public partial class AstIO {
     /// operations, plus the bit-test forms Btcw, Btrw and Btsw, encode only Item.K under "K". Decw,
     /// Incw, Negw and Notw become bare strings.
     /// </summary>
-    internal  static DataFormats.JSON.Value WordOpToJson(X64instr.Instr16Ds instr) { 
+    internal  static DataFormats.JSON.Value WordOpToJson(X64instr.I_M16ds instr) { 
         if (instr.IsAdcw) 
         {
-            var adcw = (X64instr.Instr16Ds.Adcw)instr;
+            var adcw = (X64instr.I_M16ds.Adcw)instr;
             var b = adcw.Item;
             var k = b.K;
             var source = new Tuple<string, DataFormats.JSON.Value>("K",EncodeExpr(k));
@@ -523,7 +523,7 @@ static public partial class AstIO {
         }
         if (instr.IsAddw) 
         {
-            var addw = (X64instr.Instr16Ds.Addw)instr;
+            var addw = (X64instr.I_M16ds.Addw)instr;
             var b = addw.Item;
             var k = b.K;
             var source = new Tuple<string, DataFormats.JSON.Value>("K",EncodeExpr(k));
@@ -531,7 +531,7 @@ static public partial class AstIO {
         }
         if (instr.IsAndw) 
         {
-            var andw = (X64instr.Instr16Ds.Andw)instr;
+            var andw = (X64instr.I_M16ds.Andw)instr;
             var b = andw.Item;
             var k = b.K;
             var source = new Tuple<string, DataFormats.JSON.Value>("K",EncodeExpr(k));
@@ -541,7 +541,7 @@ static public partial class AstIO {
         // {"K": …} object shape as the arithmetic forms.
         if (instr.IsBtcw) 
         {
-            var btcw = (X64instr.Instr16Ds.Btcw)instr;
+            var btcw = (X64instr.I_M16ds.Btcw)instr;
             var b = btcw.Item;
             var k = b.K;
             var source = new Tuple<string, DataFormats.JSON.Value>("K",EncodeExpr(k));
@@ -549,7 +549,7 @@ static public partial class AstIO {
         }
         if (instr.IsBtrw) 
         {
-            var btrw = (X64instr.Instr16Ds.Btrw)instr;
+            var btrw = (X64instr.I_M16ds.Btrw)instr;
             var b = btrw.Item;
             var k = b.K;
             var source = new Tuple<string, DataFormats.JSON.Value>("K",EncodeExpr(k));
@@ -557,7 +557,7 @@ static public partial class AstIO {
         }
         if (instr.IsBtsw) 
         {
-            var btsw = (X64instr.Instr16Ds.Btsw)instr;
+            var btsw = (X64instr.I_M16ds.Btsw)instr;
             var b = btsw.Item;
             var k = b.K;
             var source = new Tuple<string, DataFormats.JSON.Value>("K",EncodeExpr(k));
@@ -581,7 +581,7 @@ static public partial class AstIO {
         }
         if (instr.IsOrw) 
         {
-            var orw = (X64instr.Instr16Ds.Orw)instr;
+            var orw = (X64instr.I_M16ds.Orw)instr;
             var b = orw.Item;
             var k = b.K;
             var source = new Tuple<string, DataFormats.JSON.Value>("K",EncodeExpr(k));
@@ -589,7 +589,7 @@ static public partial class AstIO {
         }
         if (instr.IsRclw) 
         {
-            var rclw = (X64instr.Instr16Ds.Rclw)instr;
+            var rclw = (X64instr.I_M16ds.Rclw)instr;
             var b = rclw.Item;
             var k = b.K;
             var source = new Tuple<string, DataFormats.JSON.Value>("K",EncodeExpr(k));
@@ -597,7 +597,7 @@ static public partial class AstIO {
         }
         if (instr.IsRcrw) 
         {
-            var rcrw = (X64instr.Instr16Ds.Rcrw)instr;
+            var rcrw = (X64instr.I_M16ds.Rcrw)instr;
             var b = rcrw.Item;
             var k = b.K;
             var source = new Tuple<string, DataFormats.JSON.Value>("K",EncodeExpr(k));
@@ -605,7 +605,7 @@ static public partial class AstIO {
         }
         if (instr.IsRolw) 
         {
-            var rolw = (X64instr.Instr16Ds.Rolw)instr;
+            var rolw = (X64instr.I_M16ds.Rolw)instr;
             var b = rolw.Item;
             var k = b.K;
             var source = new Tuple<string, DataFormats.JSON.Value>("K",EncodeExpr(k));
@@ -613,7 +613,7 @@ static public partial class AstIO {
         }
         if (instr.IsRorw) 
         {
-            var rorw = (X64instr.Instr16Ds.Rorw)instr;
+            var rorw = (X64instr.I_M16ds.Rorw)instr;
             var b = rorw.Item;
             var k = b.K;
             var source = new Tuple<string, DataFormats.JSON.Value>("K",EncodeExpr(k));
@@ -621,7 +621,7 @@ static public partial class AstIO {
         }
         if (instr.IsSarw) 
         {
-            var sarw = (X64instr.Instr16Ds.Sarw)instr;
+            var sarw = (X64instr.I_M16ds.Sarw)instr;
             var b = sarw.Item;
             var k = b.K;
             var source = new Tuple<string, DataFormats.JSON.Value>("K",EncodeExpr(k));
@@ -629,7 +629,7 @@ static public partial class AstIO {
         }
         if (instr.IsSbbw) 
         {
-            var sbbw = (X64instr.Instr16Ds.Sbbw)instr;
+            var sbbw = (X64instr.I_M16ds.Sbbw)instr;
             var b = sbbw.Item;
             var k = b.K;
             var source = new Tuple<string, DataFormats.JSON.Value>("K",EncodeExpr(k));
@@ -637,7 +637,7 @@ static public partial class AstIO {
         }
         if (instr.IsShlw) 
         {
-            var shlw = (X64instr.Instr16Ds.Shlw)instr;
+            var shlw = (X64instr.I_M16ds.Shlw)instr;
             var b = shlw.Item;
             var k = b.K;
             var source = new Tuple<string, DataFormats.JSON.Value>("K",EncodeExpr(k));
@@ -645,7 +645,7 @@ static public partial class AstIO {
         }
         if (instr.IsShrw) 
         {
-            var shrw = (X64instr.Instr16Ds.Shrw)instr;
+            var shrw = (X64instr.I_M16ds.Shrw)instr;
             var b = shrw.Item;
             var k = b.K;
             var source = new Tuple<string, DataFormats.JSON.Value>("K",EncodeExpr(k));
@@ -653,7 +653,7 @@ static public partial class AstIO {
         }
         if (instr.IsSubw) 
         {
-            var subw = (X64instr.Instr16Ds.Subw)instr;
+            var subw = (X64instr.I_M16ds.Subw)instr;
             var b = subw.Item;
             var k = b.K;
             var source = new Tuple<string, DataFormats.JSON.Value>("K",EncodeExpr(k));
@@ -663,7 +663,7 @@ static public partial class AstIO {
             // Xorw is the final word case, and anything unmatched, including null, throws below.
             if (instr.IsXorw)
              {
-                var xorw = (X64instr.Instr16Ds.Xorw)instr;
+                var xorw = (X64instr.I_M16ds.Xorw)instr;
                 var b = xorw.Item;
                 var k = b.K;
                 var source = new Tuple<string, DataFormats.JSON.Value>("K",EncodeExpr(k));

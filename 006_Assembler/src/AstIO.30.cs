@@ -7,10 +7,10 @@ public static partial class AstIO {
   /// signature.
   /// </summary>
   [System.Serializable]
-  internal class ParseFailure2 : Microsoft.FSharp.Core.FSharpFunc<string, X64instr.Instr16Ds> {
+  internal class ParseFailure2 : Microsoft.FSharp.Core.FSharpFunc<string, X64instr.I_M16ds> {
     internal ParseFailure2() {
     }
-    public override X64instr.Instr16Ds Invoke(string message) {
+    public override X64instr.I_M16ds Invoke(string message) {
       throw new System.Exception(message);
     }
   }
@@ -20,13 +20,13 @@ public static partial class AstIO {
   /// makes is the one that triggers ParseFailure2.
   /// </summary>
   [System.Serializable]
-  internal class ValueAdapter : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds> {
+  internal class ValueAdapter : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds> {
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds> Next;
-    internal ValueAdapter(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds> next) {
+    public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds> Next;
+    internal ValueAdapter(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds> next) {
       this.Next = next;
     }
-    public override X64instr.Instr16Ds Invoke(DataFormats.JSON.Value value) {
+    public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value value) {
       return this.Next.Invoke(value);
     }
   }
@@ -36,14 +36,14 @@ public static partial class AstIO {
   /// finish the message and throw.
   /// </summary>
   [System.Serializable]
-  internal class IntThenValueFunc : Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>> {
+  internal class IntThenValueFunc : Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>> {
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>> Next;
-    internal IntThenValueFunc(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>> next) {
+    public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>> Next;
+    internal IntThenValueFunc(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>> next) {
       this.Next = next;
     }
-    public override Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds> Invoke(int expected) {
-      Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds> next = this.Next.Invoke(expected);
+    public override Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds> Invoke(int expected) {
+      Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds> next = this.Next.Invoke(expected);
       return new AstIO.ValueAdapter(next);
     }
   }
@@ -54,14 +54,14 @@ public static partial class AstIO {
   /// applied.
   /// </summary>
   [System.Serializable]
-  internal class IntIntThenValueFunc : Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>>> {
+  internal class IntIntThenValueFunc : Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>>> {
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>>> Next;
-    internal IntIntThenValueFunc(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>>> next) {
+    public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>>> Next;
+    internal IntIntThenValueFunc(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>>> next) {
       this.Next = next;
     }
-    public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>> Invoke(int actual) {
-      Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>> next = this.Next.Invoke(actual);
+    public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>> Invoke(int actual) {
+      Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>> next = this.Next.Invoke(actual);
       return new AstIO.IntThenValueFunc(next);
     }
   }
@@ -73,14 +73,14 @@ public static partial class AstIO {
   /// exactly.
   /// </summary>
   [System.Serializable]
-  internal class StringIntIntValueFunc : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>>>> {
+  internal class StringIntIntValueFunc : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>>>> {
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>>>> Next;
-    internal StringIntIntValueFunc(Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>>>> next) {
+    public Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>>>> Next;
+    internal StringIntIntValueFunc(Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>>>> next) {
       this.Next = next;
     }
-    public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>>> Invoke(string name) {
-      Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>>> next = this.Next.Invoke(name);
+    public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>>> Invoke(string name) {
+      Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>>> next = this.Next.Invoke(name);
       return new AstIO.IntIntThenValueFunc(next);
     }
   }
@@ -91,12 +91,12 @@ public static partial class AstIO {
   /// the operand count before parsing.
   /// </summary>
   [System.Serializable]
-  internal class TaggedValueDecoder : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds> {
-    public System.Collections.Generic.Dictionary<string, System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>>> CaseTable;
-    internal TaggedValueDecoder(System.Collections.Generic.Dictionary<string, System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>>> caseTable) {
+  internal class TaggedValueDecoder : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds> {
+    public System.Collections.Generic.Dictionary<string, System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>>> CaseTable;
+    internal TaggedValueDecoder(System.Collections.Generic.Dictionary<string, System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>>> caseTable) {
       this.CaseTable = caseTable;
     }
-    public override X64instr.Instr16Ds Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x) {
       // A case arrives in one of two shapes: a bare JSON string holding just the case name, or an
       // array whose element 0 is the case name and whose later elements are the operands. Only the
       // second shape is indexed here, so the tag is always read before any operand.
@@ -105,9 +105,9 @@ public static partial class AstIO {
       // The dictionary indexer is used rather than TryGetValue, so an unknown case name throws
       // KeyNotFoundException here, before the arity check and without the formatted parse error
       // below.
-      System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>> entry = this.CaseTable[caseName];
+      System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>> entry = this.CaseTable[caseName];
       int arity = entry.Item1;
-      Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds> parser = entry.Item2;
+      Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds> parser = entry.Item2;
       // Each entry stores its arity without the tag. The array form must therefore be exactly
       // arity + 1 long. For example, a case with one operand is accepted only as a two-element
       // array such as [name, {...}]. A bare string passes only when the stored arity is 0. A
@@ -121,16 +121,16 @@ public static partial class AstIO {
       // This builds a curried printf whose continuation is ParseFailure2. Once all four arguments
       // are supplied, the formatted message is thrown as an exception instead of being returned.
       // This branch therefore never yields an Instr16Ds, even though the type says it does.
-      Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>>>> report =
-        Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<X64instr.Instr16Ds, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>>>>>(
+      Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>>>> report =
+        Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<X64instr.I_M16ds, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>>>>>(
           new AstIO.ParseFailure2(),
-          new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16Ds>>>>, Microsoft.FSharp.Core.Unit, string, X64instr.Instr16Ds, System.Tuple<string, int, int, DataFormats.JSON.Value>>("parse error X64instr.I_M16ds.%s: wrong arity: got %d expected %d (%A)"));
+          new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>>>>, Microsoft.FSharp.Core.Unit, string, X64instr.I_M16ds, System.Tuple<string, int, int, DataFormats.JSON.Value>>("parse error X64instr.I_M16ds.%s: wrong arity: got %d expected %d (%A)"));
       // The arguments fill the format in order. %s is the case name, the first %d is the length
       // actually found, the second %d is the expected length (arity + 1, not the bare arity), and
       // %A is the offending value. For example, a one-operand case given three elements reports
       // "got 3 expected 2". The StringIntIntValueFunc wrapper feeds the printf function one
       // argument at a time, so InvokeFast can apply all four in one call.
-      return Microsoft.FSharp.Core.FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.Instr16Ds>(new AstIO.StringIntIntValueFunc(report), caseName, x.Length, arity + 1, x);
+      return Microsoft.FSharp.Core.FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.I_M16ds>(new AstIO.StringIntIntValueFunc(report), caseName, x.Length, arity + 1, x);
     }
   }
 
@@ -140,13 +140,13 @@ public static partial class AstIO {
   /// consulted.
   /// </summary>
   [System.Serializable]
-  internal class DsArgsReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS<X64instr.Mem16>> {
-    public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Mem16> DsConverter;
-    internal DsArgsReader(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Mem16> dsConverter) {
+  internal class DsArgsReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS<X64instr.M16>> {
+    public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.M16> DsConverter;
+    internal DsArgsReader(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.M16> dsConverter) {
       this.DsConverter = dsConverter;
     }
-    public override X64instr.Iargs_DS<X64instr.Mem16> Invoke(DataFormats.JSON.Value x) {
-      return new X64instr.Iargs_DS<X64instr.Mem16>(this.DsConverter.Invoke(x["DS"]));
+    public override X64instr.Iargs_DS<X64instr.M16> Invoke(DataFormats.JSON.Value x) {
+      return new X64instr.Iargs_DS<X64instr.M16>(this.DsConverter.Invoke(x["DS"]));
     }
   }
 
@@ -157,75 +157,75 @@ public static partial class AstIO {
   /// guarantees that element 1 exists; called directly on a shorter array, x[1] is not protected.
   /// </summary>
   [System.Serializable]
-  internal class AdclReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds> {
+  internal class AdclReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds> {
     public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ExprReader;
     internal AdclReader(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> exprReader) {
       this.ExprReader = exprReader;
     }
-    public override X64instr.Instr32Ds Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value x) {
       // Index 1, not 0, is used because index 0 is the case-name tag.
       DataFormats.JSON.Value value = x[1];
-      return X64instr.Instr32Ds.NewAdcl(new X64instr.Literal2(this.ExprReader.Invoke(value["K"])));
+      return X64instr.I_M32ds.NewAdcl(new X64instr.Lit(this.ExprReader.Invoke(value["K"])));
     }
   }
 
   [System.Serializable]
-  internal class AddlReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds> {
+  internal class AddlReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds> {
     public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ExprReader;
     internal AddlReader(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> exprReader) {
       this.ExprReader = exprReader;
     }
-    public override X64instr.Instr32Ds Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value x) {
       DataFormats.JSON.Value value = x[1];
-      return X64instr.Instr32Ds.NewAddl(new X64instr.Literal2(this.ExprReader.Invoke(value["K"])));
+      return X64instr.I_M32ds.NewAddl(new X64instr.Lit(this.ExprReader.Invoke(value["K"])));
     }
   }
 
   [System.Serializable]
-  internal class AndlReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds> {
+  internal class AndlReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds> {
     public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ExprReader;
     internal AndlReader(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> exprReader) {
       this.ExprReader = exprReader;
     }
-    public override X64instr.Instr32Ds Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value x) {
       DataFormats.JSON.Value value = x[1];
-      return X64instr.Instr32Ds.NewAndl(new X64instr.Literal2(this.ExprReader.Invoke(value["K"])));
+      return X64instr.I_M32ds.NewAndl(new X64instr.Lit(this.ExprReader.Invoke(value["K"])));
     }
   }
 
   [System.Serializable]
-  internal class BtclReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds> {
+  internal class BtclReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds> {
     public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ExprReader;
     internal BtclReader(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> exprReader) {
       this.ExprReader = exprReader;
     }
-    public override X64instr.Instr32Ds Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value x) {
       DataFormats.JSON.Value value = x[1];
-      return X64instr.Instr32Ds.NewBtcl(new X64instr.Literal2(this.ExprReader.Invoke(value["K"])));
+      return X64instr.I_M32ds.NewBtcl(new X64instr.Lit(this.ExprReader.Invoke(value["K"])));
     }
   }
 
   [System.Serializable]
-  internal class BtrlReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds> {
+  internal class BtrlReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds> {
     public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ExprReader;
     internal BtrlReader(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> exprReader) {
       this.ExprReader = exprReader;
     }
-    public override X64instr.Instr32Ds Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value x) {
       DataFormats.JSON.Value value = x[1];
-      return X64instr.Instr32Ds.NewBtrl(new X64instr.Literal2(this.ExprReader.Invoke(value["K"])));
+      return X64instr.I_M32ds.NewBtrl(new X64instr.Lit(this.ExprReader.Invoke(value["K"])));
     }
   }
 
   [System.Serializable]
-  internal class BtslReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds> {
+  internal class BtslReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds> {
     public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ExprReader;
     internal BtslReader(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> exprReader) {
       this.ExprReader = exprReader;
     }
-    public override X64instr.Instr32Ds Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value x) {
       DataFormats.JSON.Value value = x[1];
-      return X64instr.Instr32Ds.NewBtsl(new X64instr.Literal2(this.ExprReader.Invoke(value["K"])));
+      return X64instr.I_M32ds.NewBtsl(new X64instr.Lit(this.ExprReader.Invoke(value["K"])));
     }
   }
 
@@ -234,11 +234,11 @@ public static partial class AstIO {
   /// value is returned on every call, so it can only be registered with arity 0.
   /// </summary>
   [System.Serializable]
-  internal class DeclReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds> {
+  internal class DeclReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds> {
     internal DeclReader() {
     }
-    public override X64instr.Instr32Ds Invoke(DataFormats.JSON.Value x) {
-      return X64instr.Instr32Ds.Decl;
+    public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_M32ds.Decl;
     }
   }
 
@@ -246,11 +246,11 @@ public static partial class AstIO {
   /// Like Decl, this reader ignores its input and needs arity 0 in the case table.
   /// </summary>
   [System.Serializable]
-  internal class InclReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds> {
+  internal class InclReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds> {
     internal InclReader() {
     }
-    public override X64instr.Instr32Ds Invoke(DataFormats.JSON.Value x) {
-      return X64instr.Instr32Ds.Incl;
+    public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_M32ds.Incl;
     }
   }
 
@@ -258,11 +258,11 @@ public static partial class AstIO {
   /// This reader takes no operands and always returns the same case value, whatever the input.
   /// </summary>
   [System.Serializable]
-  internal class NeglReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds> {
+  internal class NeglReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds> {
     internal NeglReader() {
     }
-    public override X64instr.Instr32Ds Invoke(DataFormats.JSON.Value x) {
-      return X64instr.Instr32Ds.Negl;
+    public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_M32ds.Negl;
     }
   }
 
@@ -270,143 +270,143 @@ public static partial class AstIO {
   /// This reader takes no operands, and its input is not read.
   /// </summary>
   [System.Serializable]
-  internal class NotlReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds> {
+  internal class NotlReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds> {
     internal NotlReader() {
     }
-    public override X64instr.Instr32Ds Invoke(DataFormats.JSON.Value x) {
-      return X64instr.Instr32Ds.Notl;
+    public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_M32ds.Notl;
     }
   }
 
   [System.Serializable]
-  internal class OrlReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds> {
+  internal class OrlReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds> {
     public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ExprReader;
     internal OrlReader(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> exprReader) {
       this.ExprReader = exprReader;
     }
-    public override X64instr.Instr32Ds Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value x) {
       DataFormats.JSON.Value value = x[1];
-      return X64instr.Instr32Ds.NewOrl(new X64instr.Literal2(this.ExprReader.Invoke(value["K"])));
+      return X64instr.I_M32ds.NewOrl(new X64instr.Lit(this.ExprReader.Invoke(value["K"])));
     }
   }
 
   [System.Serializable]
-  internal class RcllReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds> {
+  internal class RcllReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds> {
     public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ExprReader;
     internal RcllReader(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> exprReader) {
       this.ExprReader = exprReader;
     }
-    public override X64instr.Instr32Ds Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value x) {
       DataFormats.JSON.Value value = x[1];
-      return X64instr.Instr32Ds.NewRcll(new X64instr.Literal2(this.ExprReader.Invoke(value["K"])));
+      return X64instr.I_M32ds.NewRcll(new X64instr.Lit(this.ExprReader.Invoke(value["K"])));
     }
   }
 
   [System.Serializable]
-  internal class RcrlReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds> {
+  internal class RcrlReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds> {
     public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ExprReader;
     internal RcrlReader(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> exprReader) {
       this.ExprReader = exprReader;
     }
-    public override X64instr.Instr32Ds Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value x) {
       DataFormats.JSON.Value value = x[1];
-      return X64instr.Instr32Ds.NewRcrl(new X64instr.Literal2(this.ExprReader.Invoke(value["K"])));
+      return X64instr.I_M32ds.NewRcrl(new X64instr.Lit(this.ExprReader.Invoke(value["K"])));
     }
   }
 
   [System.Serializable]
-  internal class RollReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds> {
+  internal class RollReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds> {
     public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ExprReader;
     internal RollReader(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> exprReader) {
       this.ExprReader = exprReader;
     }
-    public override X64instr.Instr32Ds Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value x) {
       DataFormats.JSON.Value value = x[1];
-      return X64instr.Instr32Ds.NewRoll(new X64instr.Literal2(this.ExprReader.Invoke(value["K"])));
+      return X64instr.I_M32ds.NewRoll(new X64instr.Lit(this.ExprReader.Invoke(value["K"])));
     }
   }
 
   [System.Serializable]
-  internal class RorlReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds> {
+  internal class RorlReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds> {
     public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ExprReader;
     internal RorlReader(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> exprReader) {
       this.ExprReader = exprReader;
     }
-    public override X64instr.Instr32Ds Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value x) {
       DataFormats.JSON.Value value = x[1];
-      return X64instr.Instr32Ds.NewRorl(new X64instr.Literal2(this.ExprReader.Invoke(value["K"])));
+      return X64instr.I_M32ds.NewRorl(new X64instr.Lit(this.ExprReader.Invoke(value["K"])));
     }
   }
 
   [System.Serializable]
-  internal class SarlReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds> {
+  internal class SarlReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds> {
     public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ExprReader;
     internal SarlReader(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> exprReader) {
       this.ExprReader = exprReader;
     }
-    public override X64instr.Instr32Ds Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value x) {
       DataFormats.JSON.Value value = x[1];
-      return X64instr.Instr32Ds.NewSarl(new X64instr.Literal2(this.ExprReader.Invoke(value["K"])));
+      return X64instr.I_M32ds.NewSarl(new X64instr.Lit(this.ExprReader.Invoke(value["K"])));
     }
   }
 
   [System.Serializable]
-  internal class SbblReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds> {
+  internal class SbblReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds> {
     public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ExprReader;
     internal SbblReader(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> exprReader) {
       this.ExprReader = exprReader;
     }
-    public override X64instr.Instr32Ds Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value x) {
       DataFormats.JSON.Value value = x[1];
-      return X64instr.Instr32Ds.NewSbbl(new X64instr.Literal2(this.ExprReader.Invoke(value["K"])));
+      return X64instr.I_M32ds.NewSbbl(new X64instr.Lit(this.ExprReader.Invoke(value["K"])));
     }
   }
 
   [System.Serializable]
-  internal class ShllReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds> {
+  internal class ShllReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds> {
     public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ExprReader;
     internal ShllReader(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> exprReader) {
       this.ExprReader = exprReader;
     }
-    public override X64instr.Instr32Ds Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value x) {
       DataFormats.JSON.Value value = x[1];
-      return X64instr.Instr32Ds.NewShll(new X64instr.Literal2(this.ExprReader.Invoke(value["K"])));
+      return X64instr.I_M32ds.NewShll(new X64instr.Lit(this.ExprReader.Invoke(value["K"])));
     }
   }
 
   [System.Serializable]
-  internal class ShrlReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds> {
+  internal class ShrlReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds> {
     public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ExprReader;
     internal ShrlReader(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> exprReader) {
       this.ExprReader = exprReader;
     }
-    public override X64instr.Instr32Ds Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value x) {
       DataFormats.JSON.Value value = x[1];
-      return X64instr.Instr32Ds.NewShrl(new X64instr.Literal2(this.ExprReader.Invoke(value["K"])));
+      return X64instr.I_M32ds.NewShrl(new X64instr.Lit(this.ExprReader.Invoke(value["K"])));
     }
   }
 
   [System.Serializable]
-  internal class SublReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds> {
+  internal class SublReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds> {
     public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ExprReader;
     internal SublReader(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> exprReader) {
       this.ExprReader = exprReader;
     }
-    public override X64instr.Instr32Ds Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value x) {
       DataFormats.JSON.Value value = x[1];
-      return X64instr.Instr32Ds.NewSubl(new X64instr.Literal2(this.ExprReader.Invoke(value["K"])));
+      return X64instr.I_M32ds.NewSubl(new X64instr.Lit(this.ExprReader.Invoke(value["K"])));
     }
   }
 
   [System.Serializable]
-  internal class XorlReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds> {
+  internal class XorlReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds> {
     public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ExprReader;
     internal XorlReader(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> exprReader) {
       this.ExprReader = exprReader;
     }
-    public override X64instr.Instr32Ds Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value x) {
       DataFormats.JSON.Value value = x[1];
-      return X64instr.Instr32Ds.NewXorl(new X64instr.Literal2(this.ExprReader.Invoke(value["K"])));
+      return X64instr.I_M32ds.NewXorl(new X64instr.Lit(this.ExprReader.Invoke(value["K"])));
     }
   }
 
@@ -415,10 +415,10 @@ public static partial class AstIO {
   /// never returns a value.
   /// </summary>
   [System.Serializable]
-  internal class I32ParseFailure : Microsoft.FSharp.Core.FSharpFunc<string, X64instr.Instr32Ds> {
+  internal class I32ParseFailure : Microsoft.FSharp.Core.FSharpFunc<string, X64instr.I_M32ds> {
     internal I32ParseFailure() {
     }
-    public override X64instr.Instr32Ds Invoke(string message) {
+    public override X64instr.I_M32ds Invoke(string message) {
       throw new System.Exception(message);
     }
   }
@@ -428,13 +428,13 @@ public static partial class AstIO {
   /// completes the message.
   /// </summary>
   [System.Serializable]
-  internal class I32ValueAdapter : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds> {
+  internal class I32ValueAdapter : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds> {
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds> Next;
-    internal I32ValueAdapter(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds> next) {
+    public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds> Next;
+    internal I32ValueAdapter(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds> next) {
       this.Next = next;
     }
-    public override X64instr.Instr32Ds Invoke(DataFormats.JSON.Value value) {
+    public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value value) {
       return this.Next.Invoke(value);
     }
   }
@@ -443,14 +443,14 @@ public static partial class AstIO {
   /// This link consumes the expected length for the 32-bit message.
   /// </summary>
   [System.Serializable]
-  internal class I32IntThenValueFunc : Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds>> {
+  internal class I32IntThenValueFunc : Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds>> {
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds>> Next;
-    internal I32IntThenValueFunc(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds>> next) {
+    public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds>> Next;
+    internal I32IntThenValueFunc(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds>> next) {
       this.Next = next;
     }
-    public override Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds> Invoke(int expected) {
-      Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds> next = this.Next.Invoke(expected);
+    public override Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds> Invoke(int expected) {
+      Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds> next = this.Next.Invoke(expected);
       return new AstIO.I32ValueAdapter(next);
     }
   }
@@ -460,14 +460,14 @@ public static partial class AstIO {
   /// first, then expected length, matching the two %d slots.
   /// </summary>
   [System.Serializable]
-  internal class I32IntIntValueFunc : Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds>>> {
+  internal class I32IntIntValueFunc : Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds>>> {
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds>>> Next;
-    internal I32IntIntValueFunc(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds>>> next) {
+    public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds>>> Next;
+    internal I32IntIntValueFunc(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds>>> next) {
       this.Next = next;
     }
-    public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds>> Invoke(int actual) {
-      Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds>> next = this.Next.Invoke(actual);
+    public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds>> Invoke(int actual) {
+      Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds>> next = this.Next.Invoke(actual);
       return new AstIO.I32IntThenValueFunc(next);
     }
   }
@@ -477,26 +477,26 @@ public static partial class AstIO {
   /// function awaiting the two counts and the value.
   /// </summary>
   [System.Serializable]
-  internal class I32StringIntIntValueFunc : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds>>>> {
+  internal class I32StringIntIntValueFunc : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds>>>> {
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds>>>> Next;
-    internal I32StringIntIntValueFunc(Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds>>>> next) {
+    public Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds>>>> Next;
+    internal I32StringIntIntValueFunc(Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds>>>> next) {
       this.Next = next;
     }
-    public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds>>> Invoke(string name) {
-      Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds>>> next = this.Next.Invoke(name);
+    public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds>>> Invoke(string name) {
+      Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds>>> next = this.Next.Invoke(name);
       return new AstIO.I32IntIntValueFunc(next);
     }
   }
 
   [System.Serializable]
-  internal partial class I32TaggedValueDecoder : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds> {
+  internal partial class I32TaggedValueDecoder : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds> {
     /// <summary>
     /// Keys are case names. Each value pairs the operand count, excluding the tag, with the parser
     /// for that case, in the same layout as CaseTable in the 16-bit decoder.
     /// </summary>
-    public System.Collections.Generic.Dictionary<string, System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds>>> M49_UCdict;
-    internal I32TaggedValueDecoder(System.Collections.Generic.Dictionary<string, System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32Ds>>> M49_UCdict) {
+    public System.Collections.Generic.Dictionary<string, System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds>>> M49_UCdict;
+    internal I32TaggedValueDecoder(System.Collections.Generic.Dictionary<string, System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds>>> M49_UCdict) {
       this.M49_UCdict = M49_UCdict;
     }
   }

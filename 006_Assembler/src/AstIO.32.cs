@@ -2,8 +2,14 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using Microsoft.FSharp.Core;
-using X64instr;
+using static X64instr;
 using Value = DataFormats.JSON.Value;
+using DsInstruction = X64instr.I_M128ds;
+using Literal2 = X64instr.Lit;
+using Mem128Operand = X64instr.M128;
+using Operand = X64instr.M;
+using R8dInstruction = X64instr.I_R8d;
+using Reg8 = X64instr.R8;
 
 public static partial class AstIO
 {

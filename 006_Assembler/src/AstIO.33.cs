@@ -1,7 +1,14 @@
 using System;
 using System.Collections.Generic;
 using Microsoft.FSharp.Core;
-using X64instr;
+using static X64instr;
+using Literal2 = X64instr.Lit;
+using Operand = X64instr.M;
+using Reg16 = X64instr.R16;
+using Reg16Instruction = X64instr.I_R16d;
+using Reg32 = X64instr.R32;
+using Reg32Instruction = X64instr.I_R32d;
+using Reg64Instruction = X64instr.I_R64d;
 public static partial class AstIO
 {
   /// <summary>
@@ -9,7 +16,7 @@ public static partial class AstIO
   /// on the arity check having already confirmed the array length.
   /// </summary>
   [Serializable]
-  internal class MovwLitParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Reg16Instruction>
+  internal class MovwLitParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16d>
   {
     public FSharpFunc<DataFormats.JSON.Value, Iexpr> ExprConverter;
     
@@ -18,7 +25,7 @@ public static partial class AstIO
       this.ExprConverter = exprConverter;
     }
     
-    public override X64instr.Reg16Instruction Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_R16d Invoke(DataFormats.JSON.Value x)
     {
       DataFormats.JSON.Value e;
       e = x[1];
@@ -30,15 +37,15 @@ public static partial class AstIO
   /// The pop form takes no operands, so the JSON node is ignored.
   /// </summary>
   [Serializable]
-  internal class PopwParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.Reg16Instruction>
+  internal class PopwParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16d>
   {
     internal PopwParser2()
     {
     }
     
-    public override X64instr.Reg16Instruction Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_R16d Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.Reg16Instruction.Popw;
+      return X64instr.I_R16d.Popw;
     }
   }
   
@@ -47,30 +54,30 @@ public static partial class AstIO
   /// exception, so a mismatch always ends parsing here.
   /// </summary>
   [Serializable]
-  internal class ParseErrorThrower19 : FSharpFunc<string, X64instr.Reg16Instruction>
+  internal class ParseErrorThrower19 : FSharpFunc<string, X64instr.I_R16d>
   {
     internal ParseErrorThrower19()
     {
     }
     
-    public override X64instr.Reg16Instruction Invoke(string message)
+    public override X64instr.I_R16d Invoke(string message)
     {
       throw new System.Exception(message);
     }
   }
   
   [Serializable]
-  internal class ParserThunk : FSharpFunc<DataFormats.JSON.Value, X64instr.Reg16Instruction>
+  internal class ParserThunk : FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16d>
   {
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<DataFormats.JSON.Value, X64instr.Reg16Instruction> Operand;
+    public FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16d> Operand;
     
-    internal ParserThunk(FSharpFunc<DataFormats.JSON.Value, X64instr.Reg16Instruction> operand)
+    internal ParserThunk(FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16d> operand)
     {
       this.Operand = operand;
     }
     
-    public override X64instr.Reg16Instruction Invoke(DataFormats.JSON.Value arg40)
+    public override X64instr.I_R16d Invoke(DataFormats.JSON.Value arg40)
     {
       return this.Operand.Invoke(arg40);
     }
@@ -81,17 +88,17 @@ public static partial class AstIO
   /// applied.
   /// </summary>
   [Serializable]
-  internal class IntArgCurry : FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg16Instruction>>
+  internal class IntArgCurry : FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16d>>
   {
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg16Instruction>> FirstCurry;
+    public FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16d>> FirstCurry;
     
-    internal IntArgCurry(FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg16Instruction>> firstCurry)
+    internal IntArgCurry(FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16d>> firstCurry)
     {
       this.FirstCurry = firstCurry;
     }
     
-    public override FSharpFunc<DataFormats.JSON.Value, X64instr.Reg16Instruction> Invoke(int arg30)
+    public override FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16d> Invoke(int arg30)
     {
       FSharpFunc<DataFormats.JSON.Value, Reg16Instruction> arg4;
       arg4 = this.FirstCurry.Invoke(arg30);
@@ -103,17 +110,17 @@ public static partial class AstIO
   /// Curry step for the first %d after the name.
   /// </summary>
   [Serializable]
-  internal class IntPairCurry : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg16Instruction>>>
+  internal class IntPairCurry : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16d>>>
   {
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg16Instruction>>> SecondCurry;
+    public FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16d>>> SecondCurry;
     
-    internal IntPairCurry(FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg16Instruction>>> secondCurry)
+    internal IntPairCurry(FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16d>>> secondCurry)
     {
       this.SecondCurry = secondCurry;
     }
     
-    public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg16Instruction>> Invoke(int arg20)
+    public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16d>> Invoke(int arg20)
     {
       FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, Reg16Instruction>> arg3;
       arg3 = this.SecondCurry.Invoke(arg20);
@@ -126,17 +133,17 @@ public static partial class AstIO
   /// string, int, int, JSON must match the placeholders in the format text.
   /// </summary>
   [Serializable]
-  internal class StringArgCurry : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg16Instruction>>>>
+  internal class StringArgCurry : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16d>>>>
   {
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg16Instruction>>>> ThirdCurry;
+    public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16d>>>> ThirdCurry;
     
-    internal StringArgCurry(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg16Instruction>>>> thirdCurry)
+    internal StringArgCurry(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16d>>>> thirdCurry)
     {
       this.ThirdCurry = thirdCurry;
     }
     
-    public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg16Instruction>>> Invoke(string arg10)
+    public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16d>>> Invoke(string arg10)
     {
       FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, Reg16Instruction>>> arg2;
       arg2 = this.ThirdCurry.Invoke(arg10);
@@ -149,20 +156,20 @@ public static partial class AstIO
   /// parser) and checking the count before dispatching.
   /// </summary>
   [Serializable]
-  internal class R16ArityParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Reg16Instruction>
+  internal class R16ArityParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16d>
   {
     /// <summary>
     /// Maps an instruction name to its expected operand count, the name slot not counted, and to
     /// the parser for that form.
     /// </summary>
-    public Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg16Instruction>>> M58_UCdict;
+    public Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16d>>> M58_UCdict;
     
-    internal R16ArityParser(Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg16Instruction>>> M58_UCdict)
+    internal R16ArityParser(Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16d>>> M58_UCdict)
     {
       this.M58_UCdict = M58_UCdict;
     }
     
-    public override X64instr.Reg16Instruction Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_R16d Invoke(DataFormats.JSON.Value x)
     {
       string str;
       DataFormats.JSON.Value z;
@@ -204,16 +211,16 @@ public static partial class AstIO
   /// Reads the "D" member of the node as the 16-bit destination register.
   /// </summary>
   [Serializable]
-  internal class R16DispParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_D<X64instr.Reg16>>
+  internal class R16DispParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_D<X64instr.R16>>
   {
     public FSharpFunc<DataFormats.JSON.Value, Reg16> R16Converter;
     
-    internal R16DispParser(FSharpFunc<DataFormats.JSON.Value, X64instr.Reg16> r16Converter)
+    internal R16DispParser(FSharpFunc<DataFormats.JSON.Value, X64instr.R16> r16Converter)
     {
       this.R16Converter = r16Converter;
     }
     
-    public override X64instr.Iargs_D<X64instr.Reg16> Invoke(DataFormats.JSON.Value x)
+    public override X64instr.Iargs_D<X64instr.R16> Invoke(DataFormats.JSON.Value x)
     {
       return new Iargs_D<Reg16>(this.R16Converter.Invoke(x["D"]));
     }
@@ -224,16 +231,16 @@ public static partial class AstIO
   /// checked.
   /// </summary>
   [Serializable]
-  internal class LeaLParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Reg32Instruction>
+  internal class LeaLParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32d>
   {
     public FSharpFunc<DataFormats.JSON.Value, Operand> MemConverter;
     
-    internal LeaLParser(FSharpFunc<DataFormats.JSON.Value, X64instr.Operand> memConverter)
+    internal LeaLParser(FSharpFunc<DataFormats.JSON.Value, X64instr.M> memConverter)
     {
       this.MemConverter = memConverter;
     }
     
-    public override X64instr.Reg32Instruction Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_R32d Invoke(DataFormats.JSON.Value x)
     {
       return Reg32Instruction.NewLeal(this.MemConverter.Invoke(x[1]));
     }
@@ -243,7 +250,7 @@ public static partial class AstIO
   /// 32-bit literal move; operand 1 must be an object with a "K" member.
   /// </summary>
   [Serializable]
-  internal class MovlLitParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Reg32Instruction>
+  internal class MovlLitParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32d>
   {
     public FSharpFunc<DataFormats.JSON.Value, Iexpr> ExprConverter;
     
@@ -252,7 +259,7 @@ public static partial class AstIO
       this.ExprConverter = exprConverter;
     }
     
-    public override X64instr.Reg32Instruction Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_R32d Invoke(DataFormats.JSON.Value x)
     {
       DataFormats.JSON.Value e;
       e = x[1];
@@ -264,13 +271,13 @@ public static partial class AstIO
   /// Throws the finished arity message for 32-bit forms.
   /// </summary>
   [Serializable]
-  internal class R32ParseErrorThrower : FSharpFunc<string, X64instr.Reg32Instruction>
+  internal class R32ParseErrorThrower : FSharpFunc<string, X64instr.I_R32d>
   {
     internal R32ParseErrorThrower()
     {
     }
     
-    public override X64instr.Reg32Instruction Invoke(string message)
+    public override X64instr.I_R32d Invoke(string message)
     {
       throw new System.Exception(message);
     }
@@ -280,17 +287,17 @@ public static partial class AstIO
   /// Last step of the 32-bit formatter chain, taking the %A JSON argument.
   /// </summary>
   [Serializable]
-  internal class R32ThunkWrapper : FSharpFunc<DataFormats.JSON.Value, X64instr.Reg32Instruction>
+  internal class R32ThunkWrapper : FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32d>
   {
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<DataFormats.JSON.Value, X64instr.Reg32Instruction> Operand;
+    public FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32d> Operand;
     
-    internal R32ThunkWrapper(FSharpFunc<DataFormats.JSON.Value, X64instr.Reg32Instruction> operand)
+    internal R32ThunkWrapper(FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32d> operand)
     {
       this.Operand = operand;
     }
     
-    public override X64instr.Reg32Instruction Invoke(DataFormats.JSON.Value arg40)
+    public override X64instr.I_R32d Invoke(DataFormats.JSON.Value arg40)
     {
       return this.Operand.Invoke(arg40);
     }
@@ -300,17 +307,17 @@ public static partial class AstIO
   /// Curry step for the expected-count %d in the 32-bit chain.
   /// </summary>
   [Serializable]
-  internal class R32IntArgCurry : FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg32Instruction>>
+  internal class R32IntArgCurry : FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32d>>
   {
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg32Instruction>> FirstCurry;
+    public FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32d>> FirstCurry;
     
-    internal R32IntArgCurry(FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg32Instruction>> firstCurry)
+    internal R32IntArgCurry(FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32d>> firstCurry)
     {
       this.FirstCurry = firstCurry;
     }
     
-    public override FSharpFunc<DataFormats.JSON.Value, X64instr.Reg32Instruction> Invoke(int arg30)
+    public override FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32d> Invoke(int arg30)
     {
       FSharpFunc<DataFormats.JSON.Value, Reg32Instruction> arg4;
       arg4 = this.FirstCurry.Invoke(arg30);
@@ -322,17 +329,17 @@ public static partial class AstIO
   /// Curry step for the got-count %d in the 32-bit chain.
   /// </summary>
   [Serializable]
-  internal class R32IntPairCurry2 : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg32Instruction>>>
+  internal class R32IntPairCurry2 : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32d>>>
   {
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg32Instruction>>> SecondCurry;
+    public FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32d>>> SecondCurry;
     
-    internal R32IntPairCurry2(FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg32Instruction>>> secondCurry)
+    internal R32IntPairCurry2(FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32d>>> secondCurry)
     {
       this.SecondCurry = secondCurry;
     }
     
-    public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg32Instruction>> Invoke(int arg20)
+    public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32d>> Invoke(int arg20)
     {
       FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, Reg32Instruction>> arg3;
       arg3 = this.SecondCurry.Invoke(arg20);
@@ -344,17 +351,17 @@ public static partial class AstIO
   /// Start of the 32-bit formatter chain; takes the %s name first.
   /// </summary>
   [Serializable]
-  internal class R32StringArgCurry : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg32Instruction>>>>
+  internal class R32StringArgCurry : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32d>>>>
   {
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg32Instruction>>>> ThirdCurry;
+    public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32d>>>> ThirdCurry;
     
-    internal R32StringArgCurry(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg32Instruction>>>> thirdCurry)
+    internal R32StringArgCurry(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32d>>>> thirdCurry)
     {
       this.ThirdCurry = thirdCurry;
     }
     
-    public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg32Instruction>>> Invoke(string arg10)
+    public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32d>>> Invoke(string arg10)
     {
       FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, Reg32Instruction>>> arg2;
       arg2 = this.ThirdCurry.Invoke(arg10);
@@ -367,16 +374,16 @@ public static partial class AstIO
   /// rejecting wrong operand counts.
   /// </summary>
   [Serializable]
-  internal class R32ArityParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Reg32Instruction>
+  internal class R32ArityParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32d>
   {
-    public Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg32Instruction>>> M60_UCdict;
+    public Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32d>>> M60_UCdict;
     
-    internal R32ArityParser(Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg32Instruction>>> M60_UCdict)
+    internal R32ArityParser(Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32d>>> M60_UCdict)
     {
       this.M60_UCdict = M60_UCdict;
     }
     
-    public override X64instr.Reg32Instruction Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_R32d Invoke(DataFormats.JSON.Value x)
     {
       string str;
       DataFormats.JSON.Value z;
@@ -412,16 +419,16 @@ public static partial class AstIO
   /// Reads the "D" member as the 32-bit destination register.
   /// </summary>
   [Serializable]
-  internal class R32DispParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_D<X64instr.Reg32>>
+  internal class R32DispParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_D<X64instr.R32>>
   {
     public FSharpFunc<DataFormats.JSON.Value, Reg32> R32Converter;
     
-    internal R32DispParser(FSharpFunc<DataFormats.JSON.Value, X64instr.Reg32> r32Converter)
+    internal R32DispParser(FSharpFunc<DataFormats.JSON.Value, X64instr.R32> r32Converter)
     {
       this.R32Converter = r32Converter;
     }
     
-    public override X64instr.Iargs_D<X64instr.Reg32> Invoke(DataFormats.JSON.Value x)
+    public override X64instr.Iargs_D<X64instr.R32> Invoke(DataFormats.JSON.Value x)
     {
       return new Iargs_D<Reg32>(this.R32Converter.Invoke(x["D"]));
     }
@@ -431,16 +438,16 @@ public static partial class AstIO
   /// 64-bit address load from the memory operand at index 1.
   /// </summary>
   [Serializable]
-  internal class LeaqParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Reg64Instruction>
+  internal class LeaqParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64d>
   {
     public FSharpFunc<DataFormats.JSON.Value, Operand> MemConverter;
     
-    internal LeaqParser(FSharpFunc<DataFormats.JSON.Value, X64instr.Operand> memConverter)
+    internal LeaqParser(FSharpFunc<DataFormats.JSON.Value, X64instr.M> memConverter)
     {
       this.MemConverter = memConverter;
     }
     
-    public override X64instr.Reg64Instruction Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_R64d Invoke(DataFormats.JSON.Value x)
     {
       return Reg64Instruction.NewLeaq(this.MemConverter.Invoke(x[1]));
     }
@@ -450,7 +457,7 @@ public static partial class AstIO
   /// 64-bit literal move; operand 1 must carry a "K" member.
   /// </summary>
   [Serializable]
-  internal class MovqLitParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Reg64Instruction>
+  internal class MovqLitParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64d>
   {
     public FSharpFunc<DataFormats.JSON.Value, Iexpr> ExprConverter;
     
@@ -459,7 +466,7 @@ public static partial class AstIO
       this.ExprConverter = exprConverter;
     }
     
-    public override X64instr.Reg64Instruction Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_R64d Invoke(DataFormats.JSON.Value x)
     {
       DataFormats.JSON.Value e;
       e = x[1];
@@ -471,7 +478,7 @@ public static partial class AstIO
   /// Same operand shape as the plain 64-bit move, but it builds the Movabsq case.
   /// </summary>
   [Serializable]
-  internal class MovabsqLitParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Reg64Instruction>
+  internal class MovabsqLitParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64d>
   {
     public FSharpFunc<DataFormats.JSON.Value, Iexpr> ExprConverter;
     
@@ -480,7 +487,7 @@ public static partial class AstIO
       this.ExprConverter = exprConverter;
     }
     
-    public override X64instr.Reg64Instruction Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_R64d Invoke(DataFormats.JSON.Value x)
     {
       DataFormats.JSON.Value e;
       e = x[1];
@@ -492,15 +499,15 @@ public static partial class AstIO
   /// 64-bit pop has no operands and ignores its JSON node.
   /// </summary>
   [Serializable]
-  internal class PopqParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Reg64Instruction>
+  internal class PopqParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64d>
   {
     internal PopqParser()
     {
     }
     
-    public override X64instr.Reg64Instruction Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_R64d Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.Reg64Instruction.Popq;
+      return X64instr.I_R64d.Popq;
     }
   }
   
@@ -508,13 +515,13 @@ public static partial class AstIO
   /// Throws the finished arity message for 64-bit forms.
   /// </summary>
   [Serializable]
-  internal class R64ParseErrorThrower2 : FSharpFunc<string, X64instr.Reg64Instruction>
+  internal class R64ParseErrorThrower2 : FSharpFunc<string, X64instr.I_R64d>
   {
     internal R64ParseErrorThrower2()
     {
     }
     
-    public override X64instr.Reg64Instruction Invoke(string message)
+    public override X64instr.I_R64d Invoke(string message)
     {
       throw new System.Exception(message);
     }
@@ -524,17 +531,17 @@ public static partial class AstIO
   /// Last step of the 64-bit formatter chain, taking the %A JSON argument.
   /// </summary>
   [Serializable]
-  internal class R64ThunkWrapper : FSharpFunc<DataFormats.JSON.Value, X64instr.Reg64Instruction>
+  internal class R64ThunkWrapper : FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64d>
   {
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<DataFormats.JSON.Value, X64instr.Reg64Instruction> Operand;
+    public FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64d> Operand;
     
-    internal R64ThunkWrapper(FSharpFunc<DataFormats.JSON.Value, X64instr.Reg64Instruction> operand)
+    internal R64ThunkWrapper(FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64d> operand)
     {
       this.Operand = operand;
     }
     
-    public override X64instr.Reg64Instruction Invoke(DataFormats.JSON.Value arg40)
+    public override X64instr.I_R64d Invoke(DataFormats.JSON.Value arg40)
     {
       return this.Operand.Invoke(arg40);
     }
@@ -544,17 +551,17 @@ public static partial class AstIO
   /// Curry step for the expected-count %d in the 64-bit chain.
   /// </summary>
   [Serializable]
-  internal class R64IntArgCurry : FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg64Instruction>>
+  internal class R64IntArgCurry : FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64d>>
   {
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg64Instruction>> FirstCurry;
+    public FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64d>> FirstCurry;
     
-    internal R64IntArgCurry(FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg64Instruction>> firstCurry)
+    internal R64IntArgCurry(FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64d>> firstCurry)
     {
       this.FirstCurry = firstCurry;
     }
     
-    public override FSharpFunc<DataFormats.JSON.Value, X64instr.Reg64Instruction> Invoke(int arg30)
+    public override FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64d> Invoke(int arg30)
     {
       FSharpFunc<DataFormats.JSON.Value, Reg64Instruction> arg4;
       arg4 = this.FirstCurry.Invoke(arg30);
@@ -566,17 +573,17 @@ public static partial class AstIO
   /// Curry step for the got-count %d in the 64-bit chain.
   /// </summary>
   [Serializable]
-  internal class R64IntPairCurry : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg64Instruction>>>
+  internal class R64IntPairCurry : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64d>>>
   {
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg64Instruction>>> SecondCurry;
+    public FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64d>>> SecondCurry;
     
-    internal R64IntPairCurry(FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg64Instruction>>> secondCurry)
+    internal R64IntPairCurry(FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64d>>> secondCurry)
     {
       this.SecondCurry = secondCurry;
     }
     
-    public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg64Instruction>> Invoke(int arg20)
+    public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64d>> Invoke(int arg20)
     {
       FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, Reg64Instruction>> arg3;
       arg3 = this.SecondCurry.Invoke(arg20);
@@ -588,17 +595,17 @@ public static partial class AstIO
   /// Start of the 64-bit formatter chain; takes the %s name first.
   /// </summary>
   [Serializable]
-  internal class R64StringArgCurry : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg64Instruction>>>>
+  internal class R64StringArgCurry : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64d>>>>
   {
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg64Instruction>>>> ThirdCurry;
+    public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64d>>>> ThirdCurry;
     
-    internal R64StringArgCurry(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg64Instruction>>>> thirdCurry)
+    internal R64StringArgCurry(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64d>>>> thirdCurry)
     {
       this.ThirdCurry = thirdCurry;
     }
     
-    public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg64Instruction>>> Invoke(string arg10)
+    public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64d>>> Invoke(string arg10)
     {
       FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, Reg64Instruction>>> arg2;
       arg2 = this.ThirdCurry.Invoke(arg10);
@@ -607,15 +614,15 @@ public static partial class AstIO
   }
   
   [Serializable]
-  internal partial class R64ArityTable : FSharpFunc<DataFormats.JSON.Value, X64instr.Reg64Instruction>
+  internal partial class R64ArityTable : FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64d>
   {
     /// <summary>
     /// Name-to-(operand count, parser) table for 64-bit-destination instructions; counts exclude
     /// the name slot, as in the 16- and 32-bit tables.
     /// </summary>
-    public Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg64Instruction>>> M62_UCdict;
+    public Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64d>>> M62_UCdict;
     
-    internal R64ArityTable(Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg64Instruction>>> M62_UCdict)
+    internal R64ArityTable(Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64d>>> M62_UCdict)
     {
       this.M62_UCdict = M62_UCdict;
     }

@@ -5,13 +5,18 @@ using System.Diagnostics;
 using DataFormats;
 using static DataFormats.JSON;
 
-using X64instr;
+using static X64instr;
 
 using Microsoft.FSharp;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Control;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Linq;
+using Literal2 = X64instr.Lit;
+using Reg64 = X64instr.R64;
+using Reg64Instruction = X64instr.I_R64d;
+using Reg8 = X64instr.R8;
+using Reg8StoreInstruction = X64instr.I_R8ds;
 
 public static partial class AstIO
 {

@@ -15,7 +15,7 @@ public static partial class AstIO
     public override X64instr.I_R16ds Invoke(Value x)
     {
       Value value = x[1];
-      return X64instr.I_R16ds.NewOrw(new X64instr.Literal2(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R16ds.NewOrw(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
     }
   }
 
@@ -39,7 +39,7 @@ public static partial class AstIO
       // ensures for a one-operand case.
       Value value = x[1];
       // The parsed expression is wrapped in Literal2 before it becomes the case payload.
-      return X64instr.I_R16ds.NewRclw(new X64instr.Literal2(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R16ds.NewRclw(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
     }
   }
 
@@ -56,7 +56,7 @@ public static partial class AstIO
     public override X64instr.I_R16ds Invoke(Value x)
     {
       Value value = x[1];
-      return X64instr.I_R16ds.NewRcrw(new X64instr.Literal2(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R16ds.NewRcrw(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
     }
   }
 
@@ -73,7 +73,7 @@ public static partial class AstIO
     public override X64instr.I_R16ds Invoke(Value x)
     {
       Value value = x[1];
-      return X64instr.I_R16ds.NewRolw(new X64instr.Literal2(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R16ds.NewRolw(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
     }
   }
 
@@ -90,7 +90,7 @@ public static partial class AstIO
     public override X64instr.I_R16ds Invoke(Value x)
     {
       Value value = x[1];
-      return X64instr.I_R16ds.NewRorw(new X64instr.Literal2(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R16ds.NewRorw(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
     }
   }
 
@@ -107,7 +107,7 @@ public static partial class AstIO
     public override X64instr.I_R16ds Invoke(Value x)
     {
       Value value = x[1];
-      return X64instr.I_R16ds.NewSarw(new X64instr.Literal2(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R16ds.NewSarw(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
     }
   }
 
@@ -124,7 +124,7 @@ public static partial class AstIO
     public override X64instr.I_R16ds Invoke(Value x)
     {
       Value value = x[1];
-      return X64instr.I_R16ds.NewSbbw(new X64instr.Literal2(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R16ds.NewSbbw(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
     }
   }
 
@@ -141,7 +141,7 @@ public static partial class AstIO
     public override X64instr.I_R16ds Invoke(Value x)
     {
       Value value = x[1];
-      return X64instr.I_R16ds.NewShlw(new X64instr.Literal2(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R16ds.NewShlw(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
     }
   }
 
@@ -158,7 +158,7 @@ public static partial class AstIO
     public override X64instr.I_R16ds Invoke(Value x)
     {
       Value value = x[1];
-      return X64instr.I_R16ds.NewShrw(new X64instr.Literal2(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R16ds.NewShrw(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
     }
   }
 
@@ -175,7 +175,7 @@ public static partial class AstIO
     public override X64instr.I_R16ds Invoke(Value x)
     {
       Value value = x[1];
-      return X64instr.I_R16ds.NewSubw(new X64instr.Literal2(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R16ds.NewSubw(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
     }
   }
 
@@ -192,7 +192,7 @@ public static partial class AstIO
     public override X64instr.I_R16ds Invoke(Value x)
     {
       Value value = x[1];
-      return X64instr.I_R16ds.NewXorw(new X64instr.Literal2(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R16ds.NewXorw(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
     }
   }
 
@@ -338,11 +338,11 @@ public static partial class AstIO
   }
 
   [Serializable]
-  internal class DsArgsParser : FSharpFunc<Value, X64instr.Iargs_DS<X64instr.Reg16>>
+  internal class DsArgsParser : FSharpFunc<Value, X64instr.Iargs_DS<X64instr.R16>>
   {
-    public FSharpFunc<Value, X64instr.Reg16> RegisterParser;
+    public FSharpFunc<Value, X64instr.R16> RegisterParser;
 
-    internal DsArgsParser(FSharpFunc<Value, X64instr.Reg16> RegisterParser)
+    internal DsArgsParser(FSharpFunc<Value, X64instr.R16> RegisterParser)
     {
       this.RegisterParser = RegisterParser;
     }
@@ -351,12 +351,12 @@ public static partial class AstIO
     /// Builds the DS operand group from the register stored under the "DS" key; no other key is
     /// read.
     /// </summary>
-    public override X64instr.Iargs_DS<X64instr.Reg16> Invoke(Value x)
+    public override X64instr.Iargs_DS<X64instr.R16> Invoke(Value x)
     {
       // RegisterParser decides what register values are accepted; this class adds no checks of its
       // own.
-      X64instr.Reg16 r16 = this.RegisterParser.Invoke(x["DS"]);
-      return new X64instr.Iargs_DS<X64instr.Reg16>(r16);
+      X64instr.R16 r16 = this.RegisterParser.Invoke(x["DS"]);
+      return new X64instr.Iargs_DS<X64instr.R16>(r16);
     }
   }
 
@@ -376,7 +376,7 @@ public static partial class AstIO
     public override X64instr.I_R32ds Invoke(Value x)
     {
       Value value = x[1];
-      return X64instr.I_R32ds.NewAdcl(new X64instr.Literal2(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R32ds.NewAdcl(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
     }
   }
 
@@ -393,7 +393,7 @@ public static partial class AstIO
     public override X64instr.I_R32ds Invoke(Value x)
     {
       Value value = x[1];
-      return X64instr.I_R32ds.NewAddl(new X64instr.Literal2(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R32ds.NewAddl(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
     }
   }
 
@@ -410,7 +410,7 @@ public static partial class AstIO
     public override X64instr.I_R32ds Invoke(Value x)
     {
       Value value = x[1];
-      return X64instr.I_R32ds.NewAndl(new X64instr.Literal2(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R32ds.NewAndl(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
     }
   }
 
@@ -440,7 +440,7 @@ public static partial class AstIO
     public override X64instr.I_R32ds Invoke(Value x)
     {
       Value value = x[1];
-      return X64instr.I_R32ds.NewBtcl(new X64instr.Literal2(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R32ds.NewBtcl(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
     }
   }
 
@@ -457,7 +457,7 @@ public static partial class AstIO
     public override X64instr.I_R32ds Invoke(Value x)
     {
       Value value = x[1];
-      return X64instr.I_R32ds.NewBtrl(new X64instr.Literal2(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R32ds.NewBtrl(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
     }
   }
 
@@ -474,7 +474,7 @@ public static partial class AstIO
     public override X64instr.I_R32ds Invoke(Value x)
     {
       Value value = x[1];
-      return X64instr.I_R32ds.NewBtsl(new X64instr.Literal2(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R32ds.NewBtsl(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
     }
   }
 
@@ -506,7 +506,7 @@ public static partial class AstIO
     public override X64instr.I_R32ds Invoke(Value x)
     {
       Value value = x[1];
-      return X64instr.I_R32ds.NewImull(new X64instr.Literal2(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R32ds.NewImull(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
     }
   }
 
@@ -559,7 +559,7 @@ public static partial class AstIO
     public override X64instr.I_R32ds Invoke(Value x)
     {
       Value value = x[1];
-      return X64instr.I_R32ds.NewOrl(new X64instr.Literal2(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R32ds.NewOrl(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
     }
   }
 
@@ -576,7 +576,7 @@ public static partial class AstIO
     public override X64instr.I_R32ds Invoke(Value x)
     {
       Value value = x[1];
-      return X64instr.I_R32ds.NewRcll(new X64instr.Literal2(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R32ds.NewRcll(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
     }
   }
 
@@ -593,7 +593,7 @@ public static partial class AstIO
     public override X64instr.I_R32ds Invoke(Value x)
     {
       Value value = x[1];
-      return X64instr.I_R32ds.NewRcrl(new X64instr.Literal2(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R32ds.NewRcrl(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
     }
   }
 
@@ -610,7 +610,7 @@ public static partial class AstIO
     public override X64instr.I_R32ds Invoke(Value x)
     {
       Value value = x[1];
-      return X64instr.I_R32ds.NewRoll(new X64instr.Literal2(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R32ds.NewRoll(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
     }
   }
 
@@ -627,7 +627,7 @@ public static partial class AstIO
     public override X64instr.I_R32ds Invoke(Value x)
     {
       Value value = x[1];
-      return X64instr.I_R32ds.NewRorl(new X64instr.Literal2(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R32ds.NewRorl(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
     }
   }
 
@@ -644,7 +644,7 @@ public static partial class AstIO
     public override X64instr.I_R32ds Invoke(Value x)
     {
       Value value = x[1];
-      return X64instr.I_R32ds.NewSarl(new X64instr.Literal2(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R32ds.NewSarl(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
     }
   }
 
@@ -661,7 +661,7 @@ public static partial class AstIO
     public override X64instr.I_R32ds Invoke(Value x)
     {
       Value value = x[1];
-      return X64instr.I_R32ds.NewSbbl(new X64instr.Literal2(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R32ds.NewSbbl(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
     }
   }
 
@@ -678,7 +678,7 @@ public static partial class AstIO
     public override X64instr.I_R32ds Invoke(Value x)
     {
       Value value = x[1];
-      return X64instr.I_R32ds.NewShll(new X64instr.Literal2(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R32ds.NewShll(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
     }
   }
 
@@ -695,7 +695,7 @@ public static partial class AstIO
     public override X64instr.I_R32ds Invoke(Value x)
     {
       Value value = x[1];
-      return X64instr.I_R32ds.NewShrl(new X64instr.Literal2(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R32ds.NewShrl(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
     }
   }
 
@@ -712,7 +712,7 @@ public static partial class AstIO
     public override X64instr.I_R32ds Invoke(Value x)
     {
       Value value = x[1];
-      return X64instr.I_R32ds.NewSubl(new X64instr.Literal2(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R32ds.NewSubl(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
     }
   }
 
@@ -729,7 +729,7 @@ public static partial class AstIO
     public override X64instr.I_R32ds Invoke(Value x)
     {
       Value value = x[1];
-      return X64instr.I_R32ds.NewXorl(new X64instr.Literal2(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R32ds.NewXorl(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
     }
   }
 

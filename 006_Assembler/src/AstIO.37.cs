@@ -2,9 +2,18 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using Microsoft.FSharp.Core;
-using X64instr;
+using static X64instr;
 using DataFormats;
 using static DataFormats.JSON;
+using Literal2 = X64instr.Lit;
+using Mem64 = X64instr.M64;
+using NM64Operand = X64instr.NM64;
+using NM64sInstr = X64instr.I_NM64s;
+using NR64Operand = X64instr.NR64;
+using NR64sInstr = X64instr.I_NR64s;
+using R64DsInstr = X64instr.I_R64ds;
+using R8sInstr = X64instr.I_R8s;
+using Reg64 = X64instr.R64;
 
 public static partial class AstIO {
     internal partial class R64JsonInstructionParser : FSharpFunc<Value, R64DsInstr> {
@@ -66,7 +75,7 @@ public static partial class AstIO {
         /// a fixed case.
         /// </summary>
         public override NR64sInstr Invoke(Value x) {
-            return X64instr.NR64sInstr.Callq;
+            return X64instr.I_NR64s.Callq;
         }
     }
 
@@ -76,7 +85,7 @@ public static partial class AstIO {
         }
 
         public override NR64sInstr Invoke(Value x) {
-            return X64instr.NR64sInstr.Jmpq;
+            return X64instr.I_NR64s.Jmpq;
         }
     }
 
@@ -224,7 +233,7 @@ public static partial class AstIO {
         }
 
         public override NM64sInstr Invoke(Value x) {
-            return X64instr.NM64sInstr.Callq;
+            return X64instr.I_NM64s.Callq;
         }
     }
 
@@ -234,7 +243,7 @@ public static partial class AstIO {
         }
 
         public override NM64sInstr Invoke(Value x) {
-            return X64instr.NM64sInstr.Jmpq;
+            return X64instr.I_NM64s.Jmpq;
         }
     }
 
@@ -384,7 +393,7 @@ public static partial class AstIO {
         /// There are no operands to read, so the arity check alone has validated the record.
         /// </summary>
         public override R8sInstr Invoke(Value x) {
-            return X64instr.R8sInstr.Divb;
+            return X64instr.I_R8s.Divb;
         }
     }
 
@@ -394,7 +403,7 @@ public static partial class AstIO {
         }
 
         public override R8sInstr Invoke(Value x) {
-            return X64instr.R8sInstr.Idivb;
+            return X64instr.I_R8s.Idivb;
         }
     }
 
@@ -404,7 +413,7 @@ public static partial class AstIO {
         }
 
         public override R8sInstr Invoke(Value x) {
-            return X64instr.R8sInstr.Imulb;
+            return X64instr.I_R8s.Imulb;
         }
     }
 
@@ -414,7 +423,7 @@ public static partial class AstIO {
         }
 
         public override R8sInstr Invoke(Value x) {
-            return X64instr.R8sInstr.Mulb;
+            return X64instr.I_R8s.Mulb;
         }
     }
 

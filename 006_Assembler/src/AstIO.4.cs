@@ -338,164 +338,164 @@ public static partial class AstIO
     /// Same encoding rules as EncodeR16Op, for the 64-bit forms. Every case name ends in "q" here,
     /// which keeps the tag strings distinct from the 16- and 32-bit sets and from each other.
     /// </summary>
-    internal static DataFormats.JSON.Value EncodeR64Op(X64instr.R64DsInstr op)
+    internal static DataFormats.JSON.Value EncodeR64Op(X64instr.I_R64ds op)
     {
         switch (op.Tag)
         {
-            case X64instr.R64DsInstr.Tags.Addq:
+            case X64instr.I_R64ds.Tags.Addq:
             {
-                X64instr.R64DsInstr.Addq addq;
-                var literal = (addq = (X64instr.R64DsInstr.Addq)op).Item;
+                X64instr.I_R64ds.Addq addq;
+                var literal = (addq = (X64instr.I_R64ds.Addq)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Addq"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
-            case X64instr.R64DsInstr.Tags.Andq:
+            case X64instr.I_R64ds.Tags.Andq:
             {
-                X64instr.R64DsInstr.Andq andq;
-                var literal = (andq = (X64instr.R64DsInstr.Andq)op).Item;
+                X64instr.I_R64ds.Andq andq;
+                var literal = (andq = (X64instr.I_R64ds.Andq)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Andq"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             // Operations without a literal, Bswapq, Decq, Incq, Negq and Notq, are emitted as bare
             // strings.
-            case X64instr.R64DsInstr.Tags.Bswapq:
+            case X64instr.I_R64ds.Tags.Bswapq:
             {
                 return DataFormats.JSON.Value.String("Bswapq");
             }
 
-            case X64instr.R64DsInstr.Tags.Btcq:
+            case X64instr.I_R64ds.Tags.Btcq:
             {
-                X64instr.R64DsInstr.Btcq btcq;
-                var literal = (btcq = (X64instr.R64DsInstr.Btcq)op).Item;
+                X64instr.I_R64ds.Btcq btcq;
+                var literal = (btcq = (X64instr.I_R64ds.Btcq)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Btcq"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
-            case X64instr.R64DsInstr.Tags.Btrq:
+            case X64instr.I_R64ds.Tags.Btrq:
             {
-                X64instr.R64DsInstr.Btrq btrq;
-                var literal = (btrq = (X64instr.R64DsInstr.Btrq)op).Item;
+                X64instr.I_R64ds.Btrq btrq;
+                var literal = (btrq = (X64instr.I_R64ds.Btrq)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Btrq"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
-            case X64instr.R64DsInstr.Tags.Btsq:
+            case X64instr.I_R64ds.Tags.Btsq:
             {
-                X64instr.R64DsInstr.Btsq btsq;
-                var literal = (btsq = (X64instr.R64DsInstr.Btsq)op).Item;
+                X64instr.I_R64ds.Btsq btsq;
+                var literal = (btsq = (X64instr.I_R64ds.Btsq)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Btsq"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
-            case X64instr.R64DsInstr.Tags.Decq:
+            case X64instr.I_R64ds.Tags.Decq:
             {
                 return DataFormats.JSON.Value.String("Decq");
             }
 
-            case X64instr.R64DsInstr.Tags.Imulq:
+            case X64instr.I_R64ds.Tags.Imulq:
             {
-                X64instr.R64DsInstr.Imulq imulq;
-                var literal = (imulq = (X64instr.R64DsInstr.Imulq)op).Item;
+                X64instr.I_R64ds.Imulq imulq;
+                var literal = (imulq = (X64instr.I_R64ds.Imulq)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Imulq"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
-            case X64instr.R64DsInstr.Tags.Incq:
+            case X64instr.I_R64ds.Tags.Incq:
             {
                 return DataFormats.JSON.Value.String("Incq");
             }
 
-            case X64instr.R64DsInstr.Tags.Negq:
+            case X64instr.I_R64ds.Tags.Negq:
             {
                 return DataFormats.JSON.Value.String("Negq");
             }
 
-            case X64instr.R64DsInstr.Tags.Notq:
+            case X64instr.I_R64ds.Tags.Notq:
             {
                 return DataFormats.JSON.Value.String("Notq");
             }
 
-            case X64instr.R64DsInstr.Tags.Orq:
+            case X64instr.I_R64ds.Tags.Orq:
             {
-                X64instr.R64DsInstr.Orq orq;
-                var literal = (orq = (X64instr.R64DsInstr.Orq)op).Item;
+                X64instr.I_R64ds.Orq orq;
+                var literal = (orq = (X64instr.I_R64ds.Orq)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Orq"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
-            case X64instr.R64DsInstr.Tags.Rclq:
+            case X64instr.I_R64ds.Tags.Rclq:
             {
-                X64instr.R64DsInstr.Rclq rclq;
-                var literal = (rclq = (X64instr.R64DsInstr.Rclq)op).Item;
+                X64instr.I_R64ds.Rclq rclq;
+                var literal = (rclq = (X64instr.I_R64ds.Rclq)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Rclq"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
-            case X64instr.R64DsInstr.Tags.Rcrq:
+            case X64instr.I_R64ds.Tags.Rcrq:
             {
-                X64instr.R64DsInstr.Rcrq rcrq;
-                var literal = (rcrq = (X64instr.R64DsInstr.Rcrq)op).Item;
+                X64instr.I_R64ds.Rcrq rcrq;
+                var literal = (rcrq = (X64instr.I_R64ds.Rcrq)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Rcrq"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
-            case X64instr.R64DsInstr.Tags.Rolq:
+            case X64instr.I_R64ds.Tags.Rolq:
             {
-                X64instr.R64DsInstr.Rolq rolq;
-                var literal = (rolq = (X64instr.R64DsInstr.Rolq)op).Item;
+                X64instr.I_R64ds.Rolq rolq;
+                var literal = (rolq = (X64instr.I_R64ds.Rolq)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Rolq"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
-            case X64instr.R64DsInstr.Tags.Rorq:
+            case X64instr.I_R64ds.Tags.Rorq:
             {
-                X64instr.R64DsInstr.Rorq rorq;
-                var literal = (rorq = (X64instr.R64DsInstr.Rorq)op).Item;
+                X64instr.I_R64ds.Rorq rorq;
+                var literal = (rorq = (X64instr.I_R64ds.Rorq)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Rorq"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
-            case X64instr.R64DsInstr.Tags.Sarq:
+            case X64instr.I_R64ds.Tags.Sarq:
             {
-                X64instr.R64DsInstr.Sarq sarq;
-                var literal = (sarq = (X64instr.R64DsInstr.Sarq)op).Item;
+                X64instr.I_R64ds.Sarq sarq;
+                var literal = (sarq = (X64instr.I_R64ds.Sarq)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Sarq"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
-            case X64instr.R64DsInstr.Tags.Sbbq:
+            case X64instr.I_R64ds.Tags.Sbbq:
             {
-                X64instr.R64DsInstr.Sbbq sbbq;
-                var literal = (sbbq = (X64instr.R64DsInstr.Sbbq)op).Item;
+                X64instr.I_R64ds.Sbbq sbbq;
+                var literal = (sbbq = (X64instr.I_R64ds.Sbbq)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Sbbq"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
-            case X64instr.R64DsInstr.Tags.Shlq:
+            case X64instr.I_R64ds.Tags.Shlq:
             {
-                X64instr.R64DsInstr.Shlq shlq;
-                var literal = (shlq = (X64instr.R64DsInstr.Shlq)op).Item;
+                X64instr.I_R64ds.Shlq shlq;
+                var literal = (shlq = (X64instr.I_R64ds.Shlq)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Shlq"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
-            case X64instr.R64DsInstr.Tags.Shrq:
+            case X64instr.I_R64ds.Tags.Shrq:
             {
-                X64instr.R64DsInstr.Shrq shrq;
-                var literal = (shrq = (X64instr.R64DsInstr.Shrq)op).Item;
+                X64instr.I_R64ds.Shrq shrq;
+                var literal = (shrq = (X64instr.I_R64ds.Shrq)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Shrq"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
-            case X64instr.R64DsInstr.Tags.Subq:
+            case X64instr.I_R64ds.Tags.Subq:
             {
-                X64instr.R64DsInstr.Subq subq;
-                var literal = (subq = (X64instr.R64DsInstr.Subq)op).Item;
+                X64instr.I_R64ds.Subq subq;
+                var literal = (subq = (X64instr.I_R64ds.Subq)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Subq"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
-            case X64instr.R64DsInstr.Tags.Xorq:
+            case X64instr.I_R64ds.Tags.Xorq:
             {
-                X64instr.R64DsInstr.Xorq xorq;
-                var literal = (xorq = (X64instr.R64DsInstr.Xorq)op).Item;
+                X64instr.I_R64ds.Xorq xorq;
+                var literal = (xorq = (X64instr.I_R64ds.Xorq)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Xorq"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             // The Adcq branch also serves as the default. A tag with no case of its own reaches
             // the cast to Adcq, and that cast throws InvalidCastException for any other subtype. A
             // new union case therefore needs its own branch above this one.
-            case X64instr.R64DsInstr.Tags.Adcq:
+            case X64instr.I_R64ds.Tags.Adcq:
             default:
             {
-                X64instr.R64DsInstr.Adcq adcq;
-                var literal = (adcq = (X64instr.R64DsInstr.Adcq)op).Item;
+                X64instr.I_R64ds.Adcq adcq;
+                var literal = (adcq = (X64instr.I_R64ds.Adcq)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Adcq"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
         }
@@ -506,7 +506,7 @@ public static partial class AstIO
     /// operand.S&gt;}}. The outer key names the argument slot and the inner key names the operand's
     /// own field. A reader must unwrap both levels.
     /// </summary>
-    internal static DataFormats.JSON.Value EncodeNR64Args(X64instr.Iargs_S<X64instr.NR64Operand> x)
+    internal static DataFormats.JSON.Value EncodeNR64Args(X64instr.Iargs_S<X64instr.NR64> x)
     {
         {
             global::System.Tuple<string, DataFormats.JSON.Value>[] fields;
@@ -527,7 +527,7 @@ public static partial class AstIO
     /// Same shape as EncodeNR64Args, {"S": {"S": ...}}, but the inner value is encoded with ejz
     /// instead of ejh.
     /// </summary>
-    internal static DataFormats.JSON.Value EncodeNM64Args(X64instr.Iargs_S<X64instr.NM64Operand> x)
+    internal static DataFormats.JSON.Value EncodeNM64Args(X64instr.Iargs_S<X64instr.NM64> x)
     {
         {
             global::System.Tuple<string, DataFormats.JSON.Value>[] fields;
@@ -548,46 +548,46 @@ public static partial class AstIO
     /// Encodes an 8-bit source-register operation. Divb, Idivb, Imulb and Mulb carry no literal and
     /// become bare strings. Only Testb and Cmpb carry one and become [name, {"K": &lt;expr&gt;}].
     /// </summary>
-    internal static DataFormats.JSON.Value EncodeR8Op(X64instr.R8sInstr op)
+    internal static DataFormats.JSON.Value EncodeR8Op(X64instr.I_R8s op)
     {
         switch (op.Tag)
         {
-            case X64instr.R8sInstr.Tags.Divb:
+            case X64instr.I_R8s.Tags.Divb:
             {
                 return DataFormats.JSON.Value.String("Divb");
             }
 
-            case X64instr.R8sInstr.Tags.Idivb:
+            case X64instr.I_R8s.Tags.Idivb:
             {
                 return DataFormats.JSON.Value.String("Idivb");
             }
 
-            case X64instr.R8sInstr.Tags.Imulb:
+            case X64instr.I_R8s.Tags.Imulb:
             {
                 return DataFormats.JSON.Value.String("Imulb");
             }
 
-            case X64instr.R8sInstr.Tags.Mulb:
+            case X64instr.I_R8s.Tags.Mulb:
             {
                 return DataFormats.JSON.Value.String("Mulb");
             }
 
             // Testb is one of only two 8-bit cases that read a literal. The others are bare
             // strings.
-            case X64instr.R8sInstr.Tags.Testb:
+            case X64instr.I_R8s.Tags.Testb:
             {
-                X64instr.R8sInstr.Testb testb;
-                var literal = (testb = (X64instr.R8sInstr.Testb)op).Item;
+                X64instr.I_R8s.Testb testb;
+                var literal = (testb = (X64instr.I_R8s.Testb)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Testb"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             // The Cmpb branch also serves as the default. A tag with no case of its own reaches
             // the cast to Cmpb, and that cast throws InvalidCastException for any other subtype.
-            case X64instr.R8sInstr.Tags.Cmpb:
+            case X64instr.I_R8s.Tags.Cmpb:
             default:
             {
-                X64instr.R8sInstr.Cmpb cmpb;
-                var literal = (cmpb = (X64instr.R8sInstr.Cmpb)op).Item;
+                X64instr.I_R8s.Cmpb cmpb;
+                var literal = (cmpb = (X64instr.I_R8s.Cmpb)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Cmpb"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
         }

@@ -6,75 +6,75 @@ using JSON = DataFormats.JSON;
 
 public static partial class AstIO
 {
-    internal partial class R16ArityClosureLevel3 : FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.X64R16PairInstr>>
+    internal partial class R16ArityClosureLevel3 : FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_R16sR16s>>
     {
-        internal R16ArityClosureLevel3(FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.X64R16PairInstr>> inner)
+        internal R16ArityClosureLevel3(FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_R16sR16s>> inner)
         {
             this.Inner = inner;
         }
 
-        public override FSharpFunc<JSON.Value, X64instr.X64R16PairInstr> Invoke(int expected)
+        public override FSharpFunc<JSON.Value, X64instr.I_R16sR16s> Invoke(int expected)
         {
             // Applying the expected count leaves a function of the JSON value. It is wrapped so
             // the last argument goes through R16ArityWrapper.
-            FSharpFunc<JSON.Value, X64instr.X64R16PairInstr> next = Inner.Invoke(expected);
+            FSharpFunc<JSON.Value, X64instr.I_R16sR16s> next = Inner.Invoke(expected);
             return new AstIO.R16ArityWrapper(next);
         }
     }
 
     [Serializable]
-    internal class R16sPartialWithTwoInts : FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.X64R16PairInstr>>>
+    internal class R16sPartialWithTwoInts : FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_R16sR16s>>>
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.X64R16PairInstr>>> Inner;
+        public FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_R16sR16s>>> Inner;
 
-        internal R16sPartialWithTwoInts(FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.X64R16PairInstr>>> inner)
+        internal R16sPartialWithTwoInts(FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_R16sR16s>>> inner)
         {
             this.Inner = inner;
         }
 
-        public override FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.X64R16PairInstr>> Invoke(int got)
+        public override FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_R16sR16s>> Invoke(int got)
         {
             // This applies the got count, the second curried argument of the error format.
-            FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.X64R16PairInstr>> next = Inner.Invoke(got);
+            FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_R16sR16s>> next = Inner.Invoke(got);
             return new AstIO.R16ArityClosureLevel3(next);
         }
     }
 
     [Serializable]
-    internal class R16sParserFactory : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.X64R16PairInstr>>>>
+    internal class R16sParserFactory : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_R16sR16s>>>>
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.X64R16PairInstr>>>> Inner;
+        public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_R16sR16s>>>> Inner;
 
-        internal R16sParserFactory(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.X64R16PairInstr>>>> inner)
+        internal R16sParserFactory(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_R16sR16s>>>> inner)
         {
             this.Inner = inner;
         }
 
-        public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.X64R16PairInstr>>> Invoke(string caseName)
+        public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_R16sR16s>>> Invoke(string caseName)
         {
             // This applies the operation name, the first curried argument of the error format.
-            FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.X64R16PairInstr>>> next = Inner.Invoke(caseName);
+            FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_R16sR16s>>> next = Inner.Invoke(caseName);
             return new AstIO.R16sPartialWithTwoInts(next);
         }
     }
 
     [Serializable]
-    internal class R16sOpcodeParser : FSharpFunc<JSON.Value, X64instr.X64R16PairInstr>
+    internal class R16sOpcodeParser : FSharpFunc<JSON.Value, X64instr.I_R16sR16s>
     {
         /// <summary>
         /// Maps each operation name to its operand count and the function that builds the case from
         /// the full JSON value.
         /// </summary>
-        public Dictionary<string, Tuple<int, FSharpFunc<JSON.Value, X64instr.X64R16PairInstr>>> CaseTable;
+        public Dictionary<string, Tuple<int, FSharpFunc<JSON.Value, X64instr.I_R16sR16s>>> CaseTable;
 
-        internal R16sOpcodeParser(Dictionary<string, Tuple<int, FSharpFunc<JSON.Value, X64instr.X64R16PairInstr>>> caseTable)
+        internal R16sOpcodeParser(Dictionary<string, Tuple<int, FSharpFunc<JSON.Value, X64instr.I_R16sR16s>>> caseTable)
         {
             this.CaseTable = caseTable;
         }
 
-        public override X64instr.X64R16PairInstr Invoke(JSON.Value x)
+        public override X64instr.I_R16sR16s Invoke(JSON.Value x)
         {
             // The tag is the value itself when it is a bare string, and otherwise the first array
             // element. Any later elements are the operands.
@@ -82,9 +82,9 @@ public static partial class AstIO
             string caseName = JSON.String_of_Value(tag);
             // An operation name missing from the table makes this indexer throw
             // KeyNotFoundException before any arity check runs.
-            Tuple<int, FSharpFunc<JSON.Value, X64instr.X64R16PairInstr>> matchValue = CaseTable[caseName];
+            Tuple<int, FSharpFunc<JSON.Value, X64instr.I_R16sR16s>> matchValue = CaseTable[caseName];
             int arity = matchValue.Item1;
-            FSharpFunc<JSON.Value, X64instr.X64R16PairInstr> f = matchValue.Item2;
+            FSharpFunc<JSON.Value, X64instr.I_R16sR16s> f = matchValue.Item2;
             // A bare string is accepted only for an operation with no operands. An array must hold
             // the name plus exactly arity operands, so for arity 1 the form is ["Cmpl", {...}]
             // with length 2.
@@ -97,32 +97,32 @@ public static partial class AstIO
             // The format is curried: name, then got count, then expected count, then the offending
             // value. Each argument peels one wrapper layer off before R16ErrorThrower receives the
             // finished message.
-            FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.X64R16PairInstr>>>> format =
-                PrintfModule.PrintFormatToStringThen<X64instr.X64R16PairInstr, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.X64R16PairInstr>>>>>(
+            FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_R16sR16s>>>> format =
+                PrintfModule.PrintFormatToStringThen<X64instr.I_R16sR16s, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_R16sR16s>>>>>(
                     new AstIO.R16ErrorThrower(),
-                    new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.X64R16PairInstr>>>>, Unit, string, X64instr.X64R16PairInstr, Tuple<string, int, int, JSON.Value>>("parse error X64instr.I_R16sR16s.%s: wrong arity: got %d expected %d (%A)"));
+                    new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_R16sR16s>>>>, Unit, string, X64instr.I_R16sR16s, Tuple<string, int, int, JSON.Value>>("parse error X64instr.I_R16sR16s.%s: wrong arity: got %d expected %d (%A)"));
             // The expected count is arity + 1 because the tag counts in the length. Arity 2 given
             // ["Btl", a] reports "got 2 expected 3". The thrower raises, so this return never
             // yields a value.
-            return FSharpFunc<string, int>.InvokeFast<int, JSON.Value, X64instr.X64R16PairInstr>(new AstIO.R16sParserFactory(format), caseName, x.Length, arity + 1, x);
+            return FSharpFunc<string, int>.InvokeFast<int, JSON.Value, X64instr.I_R16sR16s>(new AstIO.R16sParserFactory(format), caseName, x.Length, arity + 1, x);
         }
     }
 
     [Serializable]
-    internal class R16sOperandPairParser : FSharpFunc<JSON.Value, X64instr.Iargs_S_S<X64instr.Reg16, X64instr.Reg16>>
+    internal class R16sOperandPairParser : FSharpFunc<JSON.Value, X64instr.Iargs_S_S<X64instr.R16, X64instr.R16>>
     {
-        public FSharpFunc<JSON.Value, X64instr.Reg16> ParseRegister;
+        public FSharpFunc<JSON.Value, X64instr.R16> ParseRegister;
 
-        internal R16sOperandPairParser(FSharpFunc<JSON.Value, X64instr.Reg16> parseRegister)
+        internal R16sOperandPairParser(FSharpFunc<JSON.Value, X64instr.R16> parseRegister)
         {
             this.ParseRegister = parseRegister;
         }
 
-        public override X64instr.Iargs_S_S<X64instr.Reg16, X64instr.Reg16> Invoke(JSON.Value x)
+        public override X64instr.Iargs_S_S<X64instr.R16, X64instr.R16> Invoke(JSON.Value x)
         {
             // Operands come from the named fields "S1" and "S2", not from positions. C# evaluates
             // arguments left to right, so a bad S1 fails before S2 is read.
-            return new X64instr.Iargs_S_S<X64instr.Reg16, X64instr.Reg16>(this.ParseRegister.Invoke(x["S1"]), this.ParseRegister.Invoke(x["S2"]));
+            return new X64instr.Iargs_S_S<X64instr.R16, X64instr.R16>(this.ParseRegister.Invoke(x["S1"]), this.ParseRegister.Invoke(x["S2"]));
         }
     }
 
@@ -316,20 +316,20 @@ public static partial class AstIO
     }
 
     [Serializable]
-    internal class R32OperandPairParser : FSharpFunc<JSON.Value, X64instr.Iargs_S_S<X64instr.Reg32, X64instr.Reg32>>
+    internal class R32OperandPairParser : FSharpFunc<JSON.Value, X64instr.Iargs_S_S<X64instr.R32, X64instr.R32>>
     {
-        public FSharpFunc<JSON.Value, X64instr.Reg32> ParseRegister;
+        public FSharpFunc<JSON.Value, X64instr.R32> ParseRegister;
 
-        internal R32OperandPairParser(FSharpFunc<JSON.Value, X64instr.Reg32> parseRegister)
+        internal R32OperandPairParser(FSharpFunc<JSON.Value, X64instr.R32> parseRegister)
         {
             this.ParseRegister = parseRegister;
         }
 
-        public override X64instr.Iargs_S_S<X64instr.Reg32, X64instr.Reg32> Invoke(JSON.Value x)
+        public override X64instr.Iargs_S_S<X64instr.R32, X64instr.R32> Invoke(JSON.Value x)
         {
             // "S1" is parsed before "S2" because C# evaluates arguments left to right. Both use
             // the same 32-bit register parser.
-            return new X64instr.Iargs_S_S<X64instr.Reg32, X64instr.Reg32>(this.ParseRegister.Invoke(x["S1"]), this.ParseRegister.Invoke(x["S2"]));
+            return new X64instr.Iargs_S_S<X64instr.R32, X64instr.R32>(this.ParseRegister.Invoke(x["S1"]), this.ParseRegister.Invoke(x["S2"]));
         }
     }
 
@@ -518,19 +518,19 @@ public static partial class AstIO
     }
 
     [Serializable]
-    internal class R64OperandPairParser : FSharpFunc<JSON.Value, X64instr.Iargs_S_S<X64instr.Reg64, X64instr.Reg64>>
+    internal class R64OperandPairParser : FSharpFunc<JSON.Value, X64instr.Iargs_S_S<X64instr.R64, X64instr.R64>>
     {
-        public FSharpFunc<JSON.Value, X64instr.Reg64> ParseRegister;
+        public FSharpFunc<JSON.Value, X64instr.R64> ParseRegister;
 
-        internal R64OperandPairParser(FSharpFunc<JSON.Value, X64instr.Reg64> parseRegister)
+        internal R64OperandPairParser(FSharpFunc<JSON.Value, X64instr.R64> parseRegister)
         {
             this.ParseRegister = parseRegister;
         }
 
-        public override X64instr.Iargs_S_S<X64instr.Reg64, X64instr.Reg64> Invoke(JSON.Value x)
+        public override X64instr.Iargs_S_S<X64instr.R64, X64instr.R64> Invoke(JSON.Value x)
         {
             // Both operands must be 64-bit registers, and "S1" is parsed first.
-            return new X64instr.Iargs_S_S<X64instr.Reg64, X64instr.Reg64>(this.ParseRegister.Invoke(x["S1"]), this.ParseRegister.Invoke(x["S2"]));
+            return new X64instr.Iargs_S_S<X64instr.R64, X64instr.R64>(this.ParseRegister.Invoke(x["S1"]), this.ParseRegister.Invoke(x["S2"]));
         }
     }
 

@@ -30,7 +30,7 @@ public static partial class AstIO
     public override global::X64instr.I_M8s Invoke(global::DataFormats.JSON.Value x)
     {
       var e = x[1];
-      return global::X64instr.I_M8s.NewCmpb((new global::X64instr.Literal2(this.ExprParser.Invoke(e["K"]))));
+      return global::X64instr.I_M8s.NewCmpb((new global::X64instr.Lit(this.ExprParser.Invoke(e["K"]))));
     }
   }
   [global::System.Serializable]
@@ -169,7 +169,7 @@ public static partial class AstIO
     public override global::X64instr.I_M8s Invoke(global::DataFormats.JSON.Value x)
     {
       var e = x[1];
-      return global::X64instr.I_M8s.NewTestb((new global::X64instr.Literal2(this.ExprParser.Invoke(e["K"]))));
+      return global::X64instr.I_M8s.NewTestb((new global::X64instr.Lit(this.ExprParser.Invoke(e["K"]))));
     }
   }
   /// <summary>
@@ -315,17 +315,17 @@ public static partial class AstIO
   /// Builds the operand wrapper from the JSON object's "S" key. Other keys are ignored.
   /// </summary>
   [global::System.Serializable]
-  internal class M8ArgsParser : FSharpFunc<global::DataFormats.JSON.Value,global::X64instr.Iargs_S<global::X64instr.ByteMemory>>
+  internal class M8ArgsParser : FSharpFunc<global::DataFormats.JSON.Value,global::X64instr.Iargs_S<global::X64instr.M8>>
   {
-    public FSharpFunc<global::DataFormats.JSON.Value,global::X64instr.ByteMemory> ArgParser;
+    public FSharpFunc<global::DataFormats.JSON.Value,global::X64instr.M8> ArgParser;
     
-    internal M8ArgsParser(FSharpFunc<global::DataFormats.JSON.Value,global::X64instr.ByteMemory> ArgParser)
+    internal M8ArgsParser(FSharpFunc<global::DataFormats.JSON.Value,global::X64instr.M8> ArgParser)
     {
       this.ArgParser = ArgParser;
     }
-    public override global::X64instr.Iargs_S<global::X64instr.ByteMemory> Invoke(global::DataFormats.JSON.Value x)
+    public override global::X64instr.Iargs_S<global::X64instr.M8> Invoke(global::DataFormats.JSON.Value x)
     {
-      return new global::X64instr.Iargs_S<global::X64instr.ByteMemory>(this.ArgParser.Invoke(x["S"]));
+      return new global::X64instr.Iargs_S<global::X64instr.M8>(this.ArgParser.Invoke(x["S"]));
     }
   }
   [global::System.Serializable]
@@ -356,7 +356,7 @@ public static partial class AstIO
     public override global::X64instr.I_M16s Invoke(global::DataFormats.JSON.Value x)
     {
       var e = x[1];
-      return global::X64instr.I_M16s.NewBtw((new global::X64instr.Literal2(this.ExprParser.Invoke(e["K"]))));
+      return global::X64instr.I_M16s.NewBtw((new global::X64instr.Lit(this.ExprParser.Invoke(e["K"]))));
     }
   }
   [global::System.Serializable]
@@ -375,7 +375,7 @@ public static partial class AstIO
     public override global::X64instr.I_M16s Invoke(global::DataFormats.JSON.Value x)
     {
       var e = x[1];
-      return global::X64instr.I_M16s.NewCmpw((new global::X64instr.Literal2(this.ExprParser.Invoke(e["K"]))));
+      return global::X64instr.I_M16s.NewCmpw((new global::X64instr.Lit(this.ExprParser.Invoke(e["K"]))));
     }
   }
   [global::System.Serializable]
@@ -453,7 +453,7 @@ public static partial class AstIO
     public override global::X64instr.I_M16s Invoke(global::DataFormats.JSON.Value x)
     {
       var e = x[1];
-      return global::X64instr.I_M16s.NewTestw((new global::X64instr.Literal2(this.ExprParser.Invoke(e["K"]))));
+      return global::X64instr.I_M16s.NewTestw((new global::X64instr.Lit(this.ExprParser.Invoke(e["K"]))));
     }
   }
   /// <summary>
@@ -577,33 +577,33 @@ public static partial class AstIO
   /// Reads only key "S" and parses it as a 16-bit memory operand.
   /// </summary>
   [global::System.Serializable]
-  internal class M16ArgsParser : FSharpFunc<global::DataFormats.JSON.Value,global::X64instr.Iargs_S<global::X64instr.Mem16>>
+  internal class M16ArgsParser : FSharpFunc<global::DataFormats.JSON.Value,global::X64instr.Iargs_S<global::X64instr.M16>>
   {
-    public FSharpFunc<global::DataFormats.JSON.Value,global::X64instr.Mem16> ArgParser;
+    public FSharpFunc<global::DataFormats.JSON.Value,global::X64instr.M16> ArgParser;
     
-    internal M16ArgsParser(FSharpFunc<global::DataFormats.JSON.Value,global::X64instr.Mem16> ArgParser)
+    internal M16ArgsParser(FSharpFunc<global::DataFormats.JSON.Value,global::X64instr.M16> ArgParser)
     {
       this.ArgParser = ArgParser;
     }
-    public override global::X64instr.Iargs_S<global::X64instr.Mem16> Invoke(global::DataFormats.JSON.Value x)
+    public override global::X64instr.Iargs_S<global::X64instr.M16> Invoke(global::DataFormats.JSON.Value x)
     {
-      return new global::X64instr.Iargs_S<global::X64instr.Mem16>(this.ArgParser.Invoke(x["S"]));
+      return new global::X64instr.Iargs_S<global::X64instr.M16>(this.ArgParser.Invoke(x["S"]));
     }
   }
   [global::System.Serializable]
-  internal class NoplParser : FSharpFunc<global::DataFormats.JSON.Value,global::X64instr.M32Opcode>
+  internal class NoplParser : FSharpFunc<global::DataFormats.JSON.Value,global::X64instr.I_M32s>
   {
     
     internal NoplParser()
     {
     }
-    public override global::X64instr.M32Opcode Invoke(global::DataFormats.JSON.Value x)
+    public override global::X64instr.I_M32s Invoke(global::DataFormats.JSON.Value x)
     {
-      return global::X64instr.M32Opcode.Nopl;
+      return global::X64instr.I_M32s.Nopl;
     }
   }
   [global::System.Serializable]
-  internal class BtlParser : FSharpFunc<global::DataFormats.JSON.Value,global::X64instr.M32Opcode>
+  internal class BtlParser : FSharpFunc<global::DataFormats.JSON.Value,global::X64instr.I_M32s>
   {
     public FSharpFunc<global::DataFormats.JSON.Value,global::X64instr.Iexpr> ExprParser;
     
@@ -614,14 +614,14 @@ public static partial class AstIO
     /// <summary>
     /// Like the 16-bit bit test, this reads index 1, key "K", and needs a table count of 1.
     /// </summary>
-    public override global::X64instr.M32Opcode Invoke(global::DataFormats.JSON.Value x)
+    public override global::X64instr.I_M32s Invoke(global::DataFormats.JSON.Value x)
     {
       var e = x[1];
-      return global::X64instr.M32Opcode.NewBtl((new global::X64instr.Literal2(this.ExprParser.Invoke(e["K"]))));
+      return global::X64instr.I_M32s.NewBtl((new global::X64instr.Lit(this.ExprParser.Invoke(e["K"]))));
     }
   }
   [global::System.Serializable]
-  internal class CmplParser : FSharpFunc<global::DataFormats.JSON.Value,global::X64instr.M32Opcode>
+  internal class CmplParser : FSharpFunc<global::DataFormats.JSON.Value,global::X64instr.I_M32s>
   {
     public FSharpFunc<global::DataFormats.JSON.Value,global::X64instr.Iexpr> ExprParser;
     
@@ -632,58 +632,58 @@ public static partial class AstIO
     /// <summary>
     /// Reads a single immediate at index 1, under "K".
     /// </summary>
-    public override global::X64instr.M32Opcode Invoke(global::DataFormats.JSON.Value x)
+    public override global::X64instr.I_M32s Invoke(global::DataFormats.JSON.Value x)
     {
       var e = x[1];
-      return global::X64instr.M32Opcode.NewCmpl((new global::X64instr.Literal2(this.ExprParser.Invoke(e["K"]))));
+      return global::X64instr.I_M32s.NewCmpl((new global::X64instr.Lit(this.ExprParser.Invoke(e["K"]))));
     }
   }
   [global::System.Serializable]
-  internal class DivlParser : FSharpFunc<global::DataFormats.JSON.Value,global::X64instr.M32Opcode>
+  internal class DivlParser : FSharpFunc<global::DataFormats.JSON.Value,global::X64instr.I_M32s>
   {
     
     internal DivlParser()
     {
     }
-    public override global::X64instr.M32Opcode Invoke(global::DataFormats.JSON.Value x)
+    public override global::X64instr.I_M32s Invoke(global::DataFormats.JSON.Value x)
     {
-      return global::X64instr.M32Opcode.Divl;
+      return global::X64instr.I_M32s.Divl;
     }
   }
   [global::System.Serializable]
-  internal class IdivlParser : FSharpFunc<global::DataFormats.JSON.Value,global::X64instr.M32Opcode>
+  internal class IdivlParser : FSharpFunc<global::DataFormats.JSON.Value,global::X64instr.I_M32s>
   {
     
     internal IdivlParser()
     {
     }
-    public override global::X64instr.M32Opcode Invoke(global::DataFormats.JSON.Value x)
+    public override global::X64instr.I_M32s Invoke(global::DataFormats.JSON.Value x)
     {
-      return global::X64instr.M32Opcode.Idivl;
+      return global::X64instr.I_M32s.Idivl;
     }
   }
   [global::System.Serializable]
-  internal class ImullParser2 : FSharpFunc<global::DataFormats.JSON.Value,global::X64instr.M32Opcode>
+  internal class ImullParser2 : FSharpFunc<global::DataFormats.JSON.Value,global::X64instr.I_M32s>
   {
     
     internal ImullParser2()
     {
     }
-    public override global::X64instr.M32Opcode Invoke(global::DataFormats.JSON.Value x)
+    public override global::X64instr.I_M32s Invoke(global::DataFormats.JSON.Value x)
     {
-      return global::X64instr.M32Opcode.Imull;
+      return global::X64instr.I_M32s.Imull;
     }
   }
   [global::System.Serializable]
-  internal class LdmxcsrParser : FSharpFunc<global::DataFormats.JSON.Value,global::X64instr.M32Opcode>
+  internal class LdmxcsrParser : FSharpFunc<global::DataFormats.JSON.Value,global::X64instr.I_M32s>
   {
     
     internal LdmxcsrParser()
     {
     }
-    public override global::X64instr.M32Opcode Invoke(global::DataFormats.JSON.Value x)
+    public override global::X64instr.I_M32s Invoke(global::DataFormats.JSON.Value x)
     {
-      return global::X64instr.M32Opcode.Ldmxcsr;
+      return global::X64instr.I_M32s.Ldmxcsr;
     }
   }
 }

@@ -2,7 +2,13 @@ using System;
 using System.Collections.Generic;
 using Microsoft.FSharp.Core;
 
-using X64instr;
+using static X64instr;
+using Instr8To8 = X64instr.I_R8sR8d;
+using Literal2 = X64instr.Lit;
+using M32Opcode = X64instr.I_M32s;
+using Mem64 = X64instr.M64;
+using MemOperand32 = X64instr.M32;
+using Q64Opcode = X64instr.I_M64s;
 
 public static partial class AstIO {
   /// <summary>

@@ -5,6 +5,13 @@ using Microsoft.FSharp.Core;
 // Allow using static in C#!
 using static DataFormats.JSON;
 using static X64instr;
+using Instr8To16 = X64instr.I_R8sR16d;
+using Instr8To32 = X64instr.I_R8sR32d;
+using Instr8To64 = X64instr.I_R8sR64d;
+using Instr8To8 = X64instr.I_R8sR8d;
+using Reg16 = X64instr.R16;
+using Reg32 = X64instr.R32;
+using Reg8 = X64instr.R8;
 public static partial class AstIO
 {
 

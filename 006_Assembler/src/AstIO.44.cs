@@ -4,6 +4,15 @@ using System.Diagnostics;
 using Microsoft.FSharp.Core;
 using static DataFormats.JSON;
 using static X64instr;
+using Instr16To64 = X64instr.I_R16sR64d;
+using Instr8To64 = X64instr.I_R8sR64d;
+using InstrR16ToR16 = X64instr.I_R16sR16d;
+using InstrR16ToR32 = X64instr.I_R16sR32d;
+using Literal2 = X64instr.Lit;
+using Reg16 = X64instr.R16;
+using Reg32 = X64instr.R32;
+using Reg64 = X64instr.R64;
+using Reg8 = X64instr.R8;
 
 public static partial class AstIO
 {

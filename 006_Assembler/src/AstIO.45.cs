@@ -1,9 +1,16 @@
 using System;
 using DataFormats;
 using Microsoft.FSharp.Core;
-using X64instr;
+using static X64instr;
 using System.Collections.Generic;
 using Value = DataFormats.JSON.Value;
+using Instr16To64 = X64instr.I_R16sR64d;
+using Instr32To32 = X64instr.I_R32sR32d;
+using Instr32To64 = X64instr.I_R32sR64d;
+using Literal2 = X64instr.Lit;
+using Reg16 = X64instr.R16;
+using Reg32 = X64instr.R32;
+using Reg64 = X64instr.R64;
 
 public static partial class AstIO
 {

@@ -1,12 +1,12 @@
 using System;
 
 public static partial class AstIO {
-    internal partial class R32sR64dArityParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32To64> {
+    internal partial class R32sR64dArityParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32sR64d> {
       /// <summary>
       /// Decodes one Instr32To64 case by looking the tag up in M116_UCdict and handing the whole
       /// value, tag included, to that case's parser once the argument count fits.
       /// </summary>
-      public override X64instr.Instr32To64 Invoke(DataFormats.JSON.Value x) {
+      public override X64instr.I_R32sR64d Invoke(DataFormats.JSON.Value x) {
         DataFormats.JSON.Value tagValue;
         // A case is encoded either as a bare string holding the tag or as an array whose first
         // element is the tag; both forms go through the same lookup.
@@ -18,9 +18,9 @@ public static partial class AstIO {
         string tag = DataFormats.JSON.String_of_Value(tagValue);
         // The tag must be a key of M116_UCdict; an unknown tag throws KeyNotFoundException from
         // the indexer before any arity check, not the formatted parse error.
-        System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32To64>> entry = M116_UCdict[tag];
+        System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32sR64d>> entry = M116_UCdict[tag];
         int arity = entry.Item1;
-        Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32To64> parser = entry.Item2;
+        Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32sR64d> parser = entry.Item2;
         bool isNullary;
         // A bare string is accepted only for a case with no arguments. A string naming a case that
         // takes arguments still reaches the length check, where it fails unless its length happens
@@ -45,24 +45,24 @@ public static partial class AstIO {
         // The message names the instruction family, the tag, the element count received, the count
         // expected (arity + 1) and the whole value; the thrower raises it as a plain Exception, so
         // this method never returns a value on this path.
-        Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32To64>>>> formatter = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<X64instr.Instr32To64, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32To64>>>>>((Microsoft.FSharp.Core.FSharpFunc<string, X64instr.Instr32To64>)new AstIO.ParseErrorThrower32To64(), (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32To64>>>>, Microsoft.FSharp.Core.Unit, string, X64instr.Instr32To64>)new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32To64>>>>, Microsoft.FSharp.Core.Unit, string, X64instr.Instr32To64, System.Tuple<string, int, int, DataFormats.JSON.Value>>("parse error X64instr.I_R32sR64d.%s: wrong arity: got %d expected %d (%A)"));
+        Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32sR64d>>>> formatter = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<X64instr.I_R32sR64d, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32sR64d>>>>>((Microsoft.FSharp.Core.FSharpFunc<string, X64instr.I_R32sR64d>)new AstIO.ParseErrorThrower32To64(), (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32sR64d>>>>, Microsoft.FSharp.Core.Unit, string, X64instr.I_R32sR64d>)new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32sR64d>>>>, Microsoft.FSharp.Core.Unit, string, X64instr.I_R32sR64d, System.Tuple<string, int, int, DataFormats.JSON.Value>>("parse error X64instr.I_R32sR64d.%s: wrong arity: got %d expected %d (%A)"));
         // The curried formatter is wrapped so it can be applied to all four format arguments in
         // one InvokeFast call; each argument fills one placeholder of the format string in order.
-        return Microsoft.FSharp.Core.FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.Instr32To64>((Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr32To64>>>>)new AstIO.R32sR64dFormatBinder(formatter), tag, x.Length, arity + 1, x);
+        return Microsoft.FSharp.Core.FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.I_R32sR64d>((Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32sR64d>>>>)new AstIO.R32sR64dFormatBinder(formatter), tag, x.Length, arity + 1, x);
       }
     }
     [Serializable]
-    internal class R32R64ArgsDecoder : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.Reg32, X64instr.Reg64>> {
-      public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Reg32> SourceParser;
-      public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Reg64> DestinationParser;
-      internal R32R64ArgsDecoder(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Reg32> sourceParser, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Reg64> destinationParser) {
+    internal class R32R64ArgsDecoder : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.R32, X64instr.R64>> {
+      public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R32> SourceParser;
+      public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64> DestinationParser;
+      internal R32R64ArgsDecoder(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R32> sourceParser, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64> destinationParser) {
         this.SourceParser = sourceParser;
         this.DestinationParser = destinationParser;
       }
-      public override X64instr.Iargs_S_D<X64instr.Reg32, X64instr.Reg64> Invoke(DataFormats.JSON.Value x) {
+      public override X64instr.Iargs_S_D<X64instr.R32, X64instr.R64> Invoke(DataFormats.JSON.Value x) {
         // Both operands are read by field name, "S" for the 32-bit source and "D" for the 64-bit
         // destination; a missing field fails inside the JSON indexer, not here.
-        return new X64instr.Iargs_S_D<X64instr.Reg32, X64instr.Reg64>(this.SourceParser.Invoke(x["S"]), this.DestinationParser.Invoke(x["D"]));
+        return new X64instr.Iargs_S_D<X64instr.R32, X64instr.R64>(this.SourceParser.Invoke(x["S"]), this.DestinationParser.Invoke(x["D"]));
       }
     }
     [Serializable]
@@ -88,7 +88,7 @@ public static partial class AstIO {
         // expression from its "K" field. This relies on the arity check having already required an
         // array of the right length.
         DataFormats.JSON.Value literal = x[1];
-        return X64instr.I_R64sR64d.NewImulq(new X64instr.Literal2(this.ExprParser.Invoke(literal["K"])));
+        return X64instr.I_R64sR64d.NewImulq(new X64instr.Lit(this.ExprParser.Invoke(literal["K"])));
       }
     }
     [Serializable]
@@ -208,15 +208,15 @@ public static partial class AstIO {
       }
     }
     [Serializable]
-    internal class R64R64ArgsDecoder : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.Reg64, X64instr.Reg64>> {
-      public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Reg64> RegisterParser;
-      internal R64R64ArgsDecoder(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Reg64> registerParser) {
+    internal class R64R64ArgsDecoder : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.R64, X64instr.R64>> {
+      public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64> RegisterParser;
+      internal R64R64ArgsDecoder(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64> registerParser) {
         this.RegisterParser = registerParser;
       }
-      public override X64instr.Iargs_S_D<X64instr.Reg64, X64instr.Reg64> Invoke(DataFormats.JSON.Value x) {
+      public override X64instr.Iargs_S_D<X64instr.R64, X64instr.R64> Invoke(DataFormats.JSON.Value x) {
         // Source is parsed before destination, so when both fields are bad the error reported is
         // the one from "S".
-        return new X64instr.Iargs_S_D<X64instr.Reg64, X64instr.Reg64>(this.RegisterParser.Invoke(x["S"]), this.RegisterParser.Invoke(x["D"]));
+        return new X64instr.Iargs_S_D<X64instr.R64, X64instr.R64>(this.RegisterParser.Invoke(x["S"]), this.RegisterParser.Invoke(x["D"]));
       }
     }
     [Serializable]
@@ -321,61 +321,61 @@ public static partial class AstIO {
       }
     }
     [Serializable]
-    internal class R8M8ArgsDecoder : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.Reg8, X64instr.ByteMemory>> {
-      public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Reg8> SourceParser;
-      public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemory> MemoryParser;
-      internal R8M8ArgsDecoder(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Reg8> sourceParser, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemory> memoryParser) {
+    internal class R8M8ArgsDecoder : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.R8, X64instr.M8>> {
+      public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R8> SourceParser;
+      public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.M8> MemoryParser;
+      internal R8M8ArgsDecoder(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R8> sourceParser, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.M8> memoryParser) {
         this.SourceParser = sourceParser;
         this.MemoryParser = memoryParser;
       }
-      public override X64instr.Iargs_S_D<X64instr.Reg8, X64instr.ByteMemory> Invoke(DataFormats.JSON.Value x) {
-        return new X64instr.Iargs_S_D<X64instr.Reg8, X64instr.ByteMemory>(this.SourceParser.Invoke(x["S"]), this.MemoryParser.Invoke(x["D"]));
+      public override X64instr.Iargs_S_D<X64instr.R8, X64instr.M8> Invoke(DataFormats.JSON.Value x) {
+        return new X64instr.Iargs_S_D<X64instr.R8, X64instr.M8>(this.SourceParser.Invoke(x["S"]), this.MemoryParser.Invoke(x["D"]));
       }
     }
     [Serializable]
-    internal class MovwDecoder : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16RegMem> {
-      public override X64instr.Instr16RegMem Invoke(DataFormats.JSON.Value x) {
-        return X64instr.Instr16RegMem.Movw;
+    internal class MovwDecoder : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16sM16d> {
+      public override X64instr.I_R16sM16d Invoke(DataFormats.JSON.Value x) {
+        return X64instr.I_R16sM16d.Movw;
       }
     }
     [Serializable]
-    internal class MovbewDecoder : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16RegMem> {
-      public override X64instr.Instr16RegMem Invoke(DataFormats.JSON.Value x) {
-        return X64instr.Instr16RegMem.Movbew;
+    internal class MovbewDecoder : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16sM16d> {
+      public override X64instr.I_R16sM16d Invoke(DataFormats.JSON.Value x) {
+        return X64instr.I_R16sM16d.Movbew;
       }
     }
     [Serializable]
-    internal class R16ParseErrorThrower : Microsoft.FSharp.Core.FSharpFunc<string, X64instr.Instr16RegMem> {
-      public override X64instr.Instr16RegMem Invoke(string message) {
+    internal class R16ParseErrorThrower : Microsoft.FSharp.Core.FSharpFunc<string, X64instr.I_R16sM16d> {
+      public override X64instr.I_R16sM16d Invoke(string message) {
         throw new Exception(message);
       }
     }
     [Serializable]
-    internal class R16ParserClosure4 : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16RegMem> {
+    internal class R16ParserClosure4 : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16sM16d> {
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-      public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16RegMem> Inner;
-      internal R16ParserClosure4(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16RegMem> inner) {
+      public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16sM16d> Inner;
+      internal R16ParserClosure4(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16sM16d> inner) {
         this.Inner = inner;
       }
-      public override X64instr.Instr16RegMem Invoke(DataFormats.JSON.Value value) {
+      public override X64instr.I_R16sM16d Invoke(DataFormats.JSON.Value value) {
         return this.Inner.Invoke(value);
       }
     }
     [Serializable]
-    internal class R16ParserClosure3 : Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16RegMem>> {
+    internal class R16ParserClosure3 : Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16sM16d>> {
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-      public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16RegMem>> Inner;
-      internal R16ParserClosure3(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16RegMem>> inner) {
+      public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16sM16d>> Inner;
+      internal R16ParserClosure3(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16sM16d>> inner) {
         this.Inner = inner;
       }
-      public override Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16RegMem> Invoke(int arg) {
+      public override Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16sM16d> Invoke(int arg) {
         var next = this.Inner.Invoke(arg);
         return new AstIO.R16ParserClosure4(next);
       }
     }
     [Serializable]
-    internal partial class R16IntClosure : Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16RegMem>>> {
+    internal partial class R16IntClosure : Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16sM16d>>> {
       [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-      public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr16RegMem>>> Inner;
+      public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16sM16d>>> Inner;
     }
 }

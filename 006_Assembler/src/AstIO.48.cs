@@ -6,9 +6,9 @@ public static partial class AstIO {
     /// Continuation for the arity error format. It turns the finished message into an Exception and
     /// never returns, which is why its declared result type is never produced.
     /// </summary>
-    internal class R8ErrorFunc : Microsoft.FSharp.Core.FSharpFunc<string, X64instr.Instr8RegReg> {
+    internal class R8ErrorFunc : Microsoft.FSharp.Core.FSharpFunc<string, X64instr.I_R8dsR8ds> {
         internal R8ErrorFunc() {}
-        public override X64instr.Instr8RegReg Invoke(string message) {
+        public override X64instr.I_R8dsR8ds Invoke(string message) {
             throw new Exception(message);
         }
     }
@@ -17,13 +17,13 @@ public static partial class AstIO {
     /// Last stage of the curried error formatter. It passes the JSON value through to the wrapped
     /// function unchanged.
     /// </summary>
-    internal class R8ValueForwarder : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr8RegReg> {
+    internal class R8ValueForwarder : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsR8ds> {
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr8RegReg> Target;
-        internal R8ValueForwarder(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr8RegReg> target) {
+        public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsR8ds> Target;
+        internal R8ValueForwarder(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsR8ds> target) {
             this.Target = target;
         }
-        public override X64instr.Instr8RegReg Invoke(DataFormats.JSON.Value arg40) {
+        public override X64instr.I_R8dsR8ds Invoke(DataFormats.JSON.Value arg40) {
             return Target.Invoke(arg40);
         }
     }
@@ -32,14 +32,14 @@ public static partial class AstIO {
     /// Takes the expected-length argument and wraps the remaining stage in R8ValueForwarder. It
     /// adds no behavior of its own.
     /// </summary>
-    internal class R8Partial1 : Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr8RegReg>> {
+    internal class R8Partial1 : Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsR8ds>> {
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr8RegReg>> Target;
-        internal R8Partial1(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr8RegReg>> target) {
+        public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsR8ds>> Target;
+        internal R8Partial1(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsR8ds>> target) {
             this.Target = target;
         }
-        public override Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr8RegReg> Invoke(int arg30) {
-            Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr8RegReg> inner = this.Target.Invoke(arg30);
+        public override Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsR8ds> Invoke(int arg30) {
+            Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsR8ds> inner = this.Target.Invoke(arg30);
             return new AstIO.R8ValueForwarder(inner);
         }
     }
@@ -47,14 +47,14 @@ public static partial class AstIO {
     /// <summary>
     /// Takes the actual-length argument and wraps the remaining stage in R8Partial1.
     /// </summary>
-    internal class R8Partial22 : Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr8RegReg>>> {
+    internal class R8Partial22 : Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsR8ds>>> {
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr8RegReg>>> Target;
-        internal R8Partial22(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr8RegReg>>> target) {
+        public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsR8ds>>> Target;
+        internal R8Partial22(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsR8ds>>> target) {
             this.Target = target;
         }
-        public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr8RegReg>> Invoke(int arg20) {
-            Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr8RegReg>> inner = this.Target.Invoke(arg20);
+        public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsR8ds>> Invoke(int arg20) {
+            Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsR8ds>> inner = this.Target.Invoke(arg20);
             return new AstIO.R8Partial1(inner);
         }
     }
@@ -63,14 +63,14 @@ public static partial class AstIO {
     /// First stage of the curried error formatter. It takes the opcode name and wraps the rest, so
     /// the arguments must arrive in the order name, length, expected length, value.
     /// </summary>
-    internal class R8Partial3 : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr8RegReg>>>> {
+    internal class R8Partial3 : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsR8ds>>>> {
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr8RegReg>>>> Target;
-        internal R8Partial3(Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr8RegReg>>>> target) {
+        public Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsR8ds>>>> Target;
+        internal R8Partial3(Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsR8ds>>>> target) {
             this.Target = target;
         }
-        public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr8RegReg>>> Invoke(string arg10) {
-            Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr8RegReg>>> inner = this.Target.Invoke(arg10);
+        public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsR8ds>>> Invoke(string arg10) {
+            Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsR8ds>>> inner = this.Target.Invoke(arg10);
             return new AstIO.R8Partial22(inner);
         }
     }
@@ -80,16 +80,16 @@ public static partial class AstIO {
     /// checks the operand count before parsing. A count mismatch is reported through the printf
     /// error path below.
     /// </summary>
-    internal class R8ArityChecker : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr8RegReg> {
+    internal class R8ArityChecker : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsR8ds> {
         /// <summary>
         /// Maps each opcode name to its operand count and its parser. A name absent from this map
         /// makes Invoke throw on lookup.
         /// </summary>
-        public Dictionary<string, System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr8RegReg>>> M128_UCdict;
-        internal R8ArityChecker(Dictionary<string, System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr8RegReg>>> M128_UCdict) {
+        public Dictionary<string, System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsR8ds>>> M128_UCdict;
+        internal R8ArityChecker(Dictionary<string, System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsR8ds>>> M128_UCdict) {
             this.M128_UCdict = M128_UCdict;
         }
-        public override X64instr.Instr8RegReg Invoke(DataFormats.JSON.Value x) {
+        public override X64instr.I_R8dsR8ds Invoke(DataFormats.JSON.Value x) {
             DataFormats.JSON.Value nameValue;
             // An instruction can appear either as a bare name string or as an array whose element
             // 0 is the name. The same test picks the accepted form again below, so both checks
@@ -103,9 +103,9 @@ public static partial class AstIO {
             // The dictionary indexer throws KeyNotFoundException for a name with no entry. That
             // happens before any arity check, so an unknown name never produces the arity error
             // message.
-            System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr8RegReg>> entry = this.M128_UCdict[name];
+            System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsR8ds>> entry = this.M128_UCdict[name];
             int arity = entry.Item1;
-            Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr8RegReg> parser = entry.Item2;
+            Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsR8ds> parser = entry.Item2;
             bool isBareName;
             if (x.IsString) {
                 // A bare string carries no operands, so it is accepted without a length check only
@@ -131,11 +131,11 @@ public static partial class AstIO {
             // Uses the F# printf machinery with R8ErrorFunc as the continuation, so the formatted
             // message is thrown as an Exception and never becomes a value. The format takes four
             // arguments in order: name, actual length, expected length, and the whole JSON value.
-            Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr8RegReg>>>> formatter = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<X64instr.Instr8RegReg, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr8RegReg>>>>>((Microsoft.FSharp.Core.FSharpFunc<string, X64instr.Instr8RegReg>) new AstIO.R8ErrorFunc(), (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr8RegReg>>>>, Microsoft.FSharp.Core.Unit, string, X64instr.Instr8RegReg>) (new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr8RegReg>>>>, Microsoft.FSharp.Core.Unit, string, X64instr.Instr8RegReg, System.Tuple<string, int, int, DataFormats.JSON.Value>>("parse error X64instr.I_R8dsR8ds.%s: wrong arity: got %d expected %d (%A)")));
+            Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsR8ds>>>> formatter = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<X64instr.I_R8dsR8ds, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsR8ds>>>>>((Microsoft.FSharp.Core.FSharpFunc<string, X64instr.I_R8dsR8ds>) new AstIO.R8ErrorFunc(), (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsR8ds>>>>, Microsoft.FSharp.Core.Unit, string, X64instr.I_R8dsR8ds>) (new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsR8ds>>>>, Microsoft.FSharp.Core.Unit, string, X64instr.I_R8dsR8ds, System.Tuple<string, int, int, DataFormats.JSON.Value>>("parse error X64instr.I_R8dsR8ds.%s: wrong arity: got %d expected %d (%A)")));
             // Arguments match the format order. The expected count is arity + 1 because the name
             // takes the first slot. This return is reached only through R8ErrorFunc, which always
             // throws, so no Instr8RegReg value is ever returned from here.
-            return Microsoft.FSharp.Core.FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.Instr8RegReg>((Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instr8RegReg>>>>) new AstIO.R8Partial3(formatter), name, x.Length, arity + 1, x);
+            return Microsoft.FSharp.Core.FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.I_R8dsR8ds>((Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsR8ds>>>>) new AstIO.R8Partial3(formatter), name, x.Length, arity + 1, x);
         }
     }
     
@@ -143,15 +143,15 @@ public static partial class AstIO {
     /// Builds the two-register operand pair for byte forms from the object fields DS1 and DS2,
     /// using the given register parser for each.
     /// </summary>
-    internal class R8PairArgs : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS_DS<X64instr.Reg8, X64instr.Reg8>> {
-        public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Reg8> R8Parser;
-        internal R8PairArgs(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Reg8> r8Parser) {
+    internal class R8PairArgs : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS_DS<X64instr.R8, X64instr.R8>> {
+        public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R8> R8Parser;
+        internal R8PairArgs(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R8> r8Parser) {
             this.R8Parser = r8Parser;
         }
-        public override X64instr.Iargs_DS_DS<X64instr.Reg8, X64instr.Reg8> Invoke(DataFormats.JSON.Value x) {
+        public override X64instr.Iargs_DS_DS<X64instr.R8, X64instr.R8> Invoke(DataFormats.JSON.Value x) {
             // DS1 is parsed before DS2, so when both are malformed, the failure comes from DS1.
             // Any failure inside R8Parser propagates unchanged.
-            return new X64instr.Iargs_DS_DS<X64instr.Reg8, X64instr.Reg8>(this.R8Parser.Invoke(x["DS1"]), this.R8Parser.Invoke(x["DS2"]));
+            return new X64instr.Iargs_DS_DS<X64instr.R8, X64instr.R8>(this.R8Parser.Invoke(x["DS1"]), this.R8Parser.Invoke(x["DS2"]));
         }
     }
     
@@ -297,15 +297,15 @@ public static partial class AstIO {
     /// Word-sized counterpart of R8PairArgs. It reads the DS1 and DS2 fields with the given Reg16
     /// parser.
     /// </summary>
-    internal class R16PairArgs : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS_DS<X64instr.Reg16, X64instr.Reg16>> {
-        public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Reg16> R16Parser;
-        internal R16PairArgs(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Reg16> r16Parser) {
+    internal class R16PairArgs : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS_DS<X64instr.R16, X64instr.R16>> {
+        public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R16> R16Parser;
+        internal R16PairArgs(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R16> r16Parser) {
             this.R16Parser = r16Parser;
         }
-        public override X64instr.Iargs_DS_DS<X64instr.Reg16, X64instr.Reg16> Invoke(DataFormats.JSON.Value x) {
+        public override X64instr.Iargs_DS_DS<X64instr.R16, X64instr.R16> Invoke(DataFormats.JSON.Value x) {
             // DS1 is parsed before DS2. Any error from R16Parser propagates unchanged to the
             // caller.
-            return new X64instr.Iargs_DS_DS<X64instr.Reg16, X64instr.Reg16>(this.R16Parser.Invoke(x["DS1"]), this.R16Parser.Invoke(x["DS2"]));
+            return new X64instr.Iargs_DS_DS<X64instr.R16, X64instr.R16>(this.R16Parser.Invoke(x["DS1"]), this.R16Parser.Invoke(x["DS2"]));
         }
     }
     

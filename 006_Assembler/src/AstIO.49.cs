@@ -3,7 +3,12 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using Microsoft.FSharp.Core;
 using static DataFormats.JSON;
-using X64instr;
+using static X64instr;
+using ByteMemory = X64instr.M8;
+using Op16Mem16Reg = X64instr.I_M16sR16ds;
+using Reg32 = X64instr.R32;
+using Reg64 = X64instr.R64;
+using Reg8 = X64instr.R8;
 
 public static partial class AstIO
 {

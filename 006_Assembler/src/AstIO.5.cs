@@ -1,4 +1,4 @@
-using DataFormats.JSON;
+using static DataFormats.JSON;
 
 public static partial class AstIO
 {
@@ -57,7 +57,7 @@ public static partial class AstIO
     /// Same layout as the 16-bit form with an "l" suffix, but with no push case, so Testl sits at
     /// tag 6 and Nopl at 7 rather than 7 and 8.
     /// </summary>
-    internal static Value ToJsonR32s(X64instr.X64R32Instr instr)
+    internal static Value ToJsonR32s(X64instr.I_R32s instr)
     {
         switch (instr.Tag) {
         case 2:
@@ -69,7 +69,7 @@ public static partial class AstIO
         case 5:
             return Value.String("Mull");
         case 6: {
-            var i = ((X64instr.X64R32Instr.Testl)instr).Item;
+            var i = ((X64instr.I_R32s.Testl)instr).Item;
             return Value.Array(new[] {
                 Value.String("Testl"),
                 Value.Assoc(new[] {
@@ -78,7 +78,7 @@ public static partial class AstIO
         case 7:
             return Value.String("Nopl");
         case 1: {
-            var i = ((X64instr.X64R32Instr.Cmpl)instr).Item;
+            var i = ((X64instr.I_R32s.Cmpl)instr).Item;
             return Value.Array(new[] {
                 Value.String("Cmpl"),
                 Value.Assoc(new[] {
@@ -88,7 +88,7 @@ public static partial class AstIO
         // producing output.
         case 0:
         default: {
-            var i = ((X64instr.X64R32Instr.Btl)instr).Item;
+            var i = ((X64instr.I_R32s.Btl)instr).Item;
             return Value.Array(new[] {
                 Value.String("Btl"),
                 Value.Assoc(new[] {
@@ -101,7 +101,7 @@ public static partial class AstIO
     /// The 64-bit counterpart keeps the same tag order as the 16-bit form, including Pushq at tag
     /// 6.
     /// </summary>
-    internal static Value ToJsonR64s(X64instr.X64R64Instr instr)
+    internal static Value ToJsonR64s(X64instr.I_R64s instr)
     {
         switch (instr.Tag) {
         case 2:
@@ -115,7 +115,7 @@ public static partial class AstIO
         case 6:
             return Value.String("Pushq");
         case 7: {
-            var i = ((X64instr.X64R64Instr.Testq)instr).Item;
+            var i = ((X64instr.I_R64s.Testq)instr).Item;
             return Value.Array(new[] {
                 Value.String("Testq"),
                 Value.Assoc(new[] {
@@ -124,7 +124,7 @@ public static partial class AstIO
         case 8:
             return Value.String("Nopq");
         case 1: {
-            var i = ((X64instr.X64R64Instr.Cmpq)instr).Item;
+            var i = ((X64instr.I_R64s.Cmpq)instr).Item;
             return Value.Array(new[] {
                 Value.String("Cmpq"),
                 Value.Assoc(new[] {
@@ -133,7 +133,7 @@ public static partial class AstIO
         // Unknown tags reach the Btq cast and throw.
         case 0:
         default: {
-            var i = ((X64instr.X64R64Instr.Btq)instr).Item;
+            var i = ((X64instr.I_R64s.Btq)instr).Item;
             return Value.Array(new[] {
                 Value.String("Btq"),
                 Value.Assoc(new[] {
@@ -146,7 +146,7 @@ public static partial class AstIO
     /// Two-register compare and test forms carry no immediate, so only the mnemonic is written; the
     /// operands are expected to be encoded by the caller.
     /// </summary>
-    internal static Value ToJsonR16sR16sName(X64instr.X64R16PairInstr instr)
+    internal static Value ToJsonR16sR16sName(X64instr.I_R16sR16s instr)
     {
         switch (instr.Tag) {
         case 1:
@@ -288,7 +288,7 @@ public static partial class AstIO
     /// 32-bit memory forms add Ldmxcsr and Vldmxcsr between Imull and Mull, which pushes Mull to
     /// tag 8 and Testl to 9.
     /// </summary>
-    internal static Value ToJsonM32s(X64instr.M32Opcode instr)
+    internal static Value ToJsonM32s(X64instr.I_M32s instr)
     {
         switch (instr.Tag) {
         case 3:
@@ -304,7 +304,7 @@ public static partial class AstIO
         case 8:
             return Value.String("Mull");
         case 9: {
-            var i = ((X64instr.M32Opcode.Testl)instr).Item;
+            var i = ((X64instr.I_M32s.Testl)instr).Item;
             return Value.Array(new[] {
                 Value.String("Testl"),
                 Value.Assoc(new[] {
@@ -315,14 +315,14 @@ public static partial class AstIO
         default:
             return Value.String("Nopl");
         case 1: {
-            var i = ((X64instr.M32Opcode.Btl)instr).Item;
+            var i = ((X64instr.I_M32s.Btl)instr).Item;
             return Value.Array(new[] {
                 Value.String("Btl"),
                 Value.Assoc(new[] {
                     new System.Tuple<string, Value>("K", EncodeExpr(i.K))})});
         }
         case 2: {
-            var i = ((X64instr.M32Opcode.Cmpl)instr).Item;
+            var i = ((X64instr.I_M32s.Cmpl)instr).Item;
             return Value.Array(new[] {
                 Value.String("Cmpl"),
                 Value.Assoc(new[] {
@@ -334,7 +334,7 @@ public static partial class AstIO
     /// <summary>
     /// Same tag order as the 16-bit memory form, with Pushq at tag 7 and Testq at 8.
     /// </summary>
-    internal static Value ToJsonM64s(X64instr.Q64Opcode instr)
+    internal static Value ToJsonM64s(X64instr.I_M64s instr)
     {
         switch (instr.Tag) {
         case 3:
@@ -348,7 +348,7 @@ public static partial class AstIO
         case 7:
             return Value.String("Pushq");
         case 8: {
-            var i = ((X64instr.Q64Opcode.Testq)instr).Item;
+            var i = ((X64instr.I_M64s.Testq)instr).Item;
             return Value.Array(new[] {
                 Value.String("Testq"),
                 Value.Assoc(new[] {
@@ -359,14 +359,14 @@ public static partial class AstIO
         default:
             return Value.String("Nopq");
         case 1: {
-            var i = ((X64instr.Q64Opcode.Btq)instr).Item;
+            var i = ((X64instr.I_M64s.Btq)instr).Item;
             return Value.Array(new[] {
                 Value.String("Btq"),
                 Value.Assoc(new[] {
                     new System.Tuple<string, Value>("K", EncodeExpr(i.K))})});
         }
         case 2: {
-            var i = ((X64instr.Q64Opcode.Cmpq)instr).Item;
+            var i = ((X64instr.I_M64s.Cmpq)instr).Item;
             return Value.Array(new[] {
                 Value.String("Cmpq"),
                 Value.Assoc(new[] {
@@ -379,13 +379,13 @@ public static partial class AstIO
     /// Register-to-register 16-bit forms; only Imulw at tag 2 carries the three-operand immediate
     /// under "K".
     /// </summary>
-    internal static Value ToJsonR16sR16d(X64instr.InstrR16ToR16 instr)
+    internal static Value ToJsonR16sR16d(X64instr.I_R16sR16d instr)
     {
         switch (instr.Tag) {
         case 1:
             return Value.String("Bsrw");
         case 2: {
-            var i = ((X64instr.InstrR16ToR16.Imulw)instr).Item;
+            var i = ((X64instr.I_R16sR16d.Imulw)instr).Item;
             return Value.Array(new[] {
                 Value.String("Imulw"),
                 Value.Assoc(new[] {
@@ -407,13 +407,13 @@ public static partial class AstIO
     /// <summary>
     /// Mirrors the 16-bit layout so that tag numbers line up across widths.
     /// </summary>
-    internal static Value ToJsonR32sR32d(X64instr.Instr32To32 instr)
+    internal static Value ToJsonR32sR32d(X64instr.I_R32sR32d instr)
     {
         switch (instr.Tag) {
         case 1:
             return Value.String("Bsrl");
         case 2: {
-            var i = ((X64instr.Instr32To32.Imull)instr).Item;
+            var i = ((X64instr.I_R32sR32d.Imull)instr).Item;
             return Value.Array(new[] {
                 Value.String("Imull"),
                 Value.Assoc(new[] {
@@ -463,7 +463,7 @@ public static partial class AstIO
     /// <summary>
     /// Register-to-memory stores carry no immediate, so only the name is written.
     /// </summary>
-    internal static Value ToJsonR32sM32d(X64instr.Instr32RegMem instr)
+    internal static Value ToJsonR32sM32d(X64instr.I_R32sM32d instr)
     {
         switch (instr.Tag) {
         case 1:
@@ -477,7 +477,7 @@ public static partial class AstIO
         }
     }
 
-    internal static Value ToJsonR64sM64d(X64instr.Instr64RegMem instr)
+    internal static Value ToJsonR64sM64d(X64instr.I_R64sM64d instr)
     {
         switch (instr.Tag) {
         case 1:
@@ -523,7 +523,7 @@ public static partial class AstIO
     /// Same alphabetical order as the byte form, with Imulw inserted at tag 3, so tags from Orw
     /// onward differ by one from the byte form.
     /// </summary>
-    internal static Value ToJsonM16sR16ds(X64instr.Op16Mem16Reg instr)
+    internal static Value ToJsonM16sR16ds(X64instr.I_M16sR16ds instr)
     {
         switch (instr.Tag) {
         case 1:
@@ -552,7 +552,7 @@ public static partial class AstIO
     /// Cmov variants run from tag 3 to 18 in alphabetical order; Crc32l is appended at 24 after
     /// Xorl rather than sorted, so new entries cannot be placed by alphabet alone.
     /// </summary>
-    internal static Value ToJsonM32sR32ds(X64instr.Op32Mem32Reg instr)
+    internal static Value ToJsonM32sR32ds(X64instr.I_M32sR32ds instr)
     {
         switch (instr.Tag) {
         case 1:
@@ -613,7 +613,7 @@ public static partial class AstIO
     /// <summary>
     /// Tag for tag the same order as the 32-bit form, only with a "q" suffix.
     /// </summary>
-    internal static Value ToJsonM64sR64ds(X64instr.Op64Mem64Reg instr)
+    internal static Value ToJsonM64sR64ds(X64instr.I_M64sR64ds instr)
     {
         switch (instr.Tag) {
         case 1:
@@ -675,7 +675,7 @@ public static partial class AstIO
     /// Byte register-to-memory forms include the rotates and shifts alphabetically between Orb and
     /// Xorb, so their tags do not match those in the byte memory-to-register form above.
     /// </summary>
-    internal static Value ToJsonR8sM8ds(X64instr.ByteOpcode2 instr)
+    internal static Value ToJsonR8sM8ds(X64instr.I_R8sM8ds instr)
     {
         switch (instr.Tag) {
         case 1:

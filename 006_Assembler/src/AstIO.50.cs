@@ -2,8 +2,15 @@ using System;
 using System.Diagnostics;
 using System.Collections.Generic;
 using Microsoft.FSharp.Core;
-using X64instr;
+using static X64instr;
 using Value = DataFormats.JSON.Value;
+using Mem16 = X64instr.M16;
+using MemOperand32 = X64instr.M32;
+using Op16Mem16Reg = X64instr.I_M16sR16ds;
+using Op32Mem32Reg = X64instr.I_M32sR32ds;
+using Op64Mem64Reg = X64instr.I_M64sR64ds;
+using Reg16 = X64instr.R16;
+using Reg32 = X64instr.R32;
 
 
 public static partial class AstIO

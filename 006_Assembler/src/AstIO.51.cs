@@ -2,10 +2,14 @@ using Microsoft.FSharp.Core;
 using System;
 using System.Collections.Generic;
 using Microsoft.FSharp.Collections;
-using X64instr;
+using static X64instr;
 using DataFormats;
 using Microsoft.FSharp.Reflection;
 using Value = DataFormats.JSON.Value;
+using ByteOpcode2 = X64instr.I_R8sM8ds;
+using Mem64 = X64instr.M64;
+using Op64Mem64Reg = X64instr.I_M64sR64ds;
+using Reg64 = X64instr.R64;
 
 public static partial class AstIO {
 

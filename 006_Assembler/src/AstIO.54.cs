@@ -6,15 +6,15 @@ using Microsoft.FSharp.Math;
 public static partial class AstIO
 {
 
-  internal partial class PartialApply23 : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR32Instr>>>
+  internal partial class PartialApply23 : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR32sR32ds>>>
   {
     /// <summary>
     /// Each stage applies one curried argument and wraps the partial result, so the error formatter
     /// receives its arguments one at a time in format order.
     /// </summary>
-    public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR32Instr>> Invoke(int arg20)
+    public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR32sR32ds>> Invoke(int arg20)
     {
-      FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR32Instr>> e;
+      FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR32sR32ds>> e;
       e = Inner.Invoke(arg20);
       return new AstIO.PartialApply13(e);
     }
@@ -23,11 +23,11 @@ public static partial class AstIO
   /// First stage of the curried error chain for the 32-bit double-shift parser.
   /// </summary>
   [Serializable]
-  internal class R32ParseStage1 : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR32Instr>>>>
+  internal class R32ParseStage1 : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR32sR32ds>>>>
   {
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR32Instr>>>> Inner;
-    internal R32ParseStage1(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR32Instr>>>> Inner)
+    public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR32sR32ds>>>> Inner;
+    internal R32ParseStage1(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR32sR32ds>>>> Inner)
     {
       this.Inner = Inner;
     }
@@ -35,9 +35,9 @@ public static partial class AstIO
     /// <summary>
     /// Applies the tag string first, matching the %s that comes first in the arity error format.
     /// </summary>
-    public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR32Instr>>> Invoke(string arg10)
+    public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR32sR32ds>>> Invoke(string arg10)
     {
-      FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR32Instr>>> e;
+      FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR32sR32ds>>> e;
       e = Inner.Invoke(arg10);
       return new AstIO.PartialApply23(e);
     }
@@ -47,15 +47,15 @@ public static partial class AstIO
   /// (operand count, case reader).
   /// </summary>
   [Serializable]
-  internal class R32InstructionParser : FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR32Instr>
+  internal class R32InstructionParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR32sR32ds>
   {
-    public System.Collections.Generic.Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR32Instr>>> UnionCaseTable;
-    internal R32InstructionParser(System.Collections.Generic.Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR32Instr>>> UnionCaseTable)
+    public System.Collections.Generic.Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR32sR32ds>>> UnionCaseTable;
+    internal R32InstructionParser(System.Collections.Generic.Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR32sR32ds>>> UnionCaseTable)
     {
       this.UnionCaseTable = UnionCaseTable;
     }
 
-    public override X64instr.ShiftDoubleR32Instr Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_R8sR32sR32ds Invoke(DataFormats.JSON.Value x)
     {
       DataFormats.JSON.Value x2;
       // A bare JSON string is the tag itself. Any other value is taken as an array whose element 0
@@ -88,25 +88,25 @@ public static partial class AstIO
       }
       else
       {
-        FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR32Instr>>>> errorFormat;
+        FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR32sR32ds>>>> errorFormat;
         // The format string yields a curried function taking the tag, got, expected and the value.
         // Once all four are applied, the text goes to ErrorThrower7, which is expected to throw
         // rather than return.
         errorFormat = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<
-            X64instr.ShiftDoubleR32Instr,
-            FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR32Instr>>>>>
+            X64instr.I_R8sR32sR32ds,
+            FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR32sR32ds>>>>>
           (new AstIO.ErrorThrower7(),
            new Microsoft.FSharp.Core.PrintfFormat<
-            FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR32Instr>>>>,
+            FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR32sR32ds>>>>,
             Unit,
             string,
-            X64instr.ShiftDoubleR32Instr,
+            X64instr.I_R8sR32sR32ds,
             Tuple<string, int, int, DataFormats.JSON.Value>>
             ("parse error X64instr.I_R8sR32sR32ds.%s: wrong arity: got %d expected %d (%A)"));
         // For example, tag "Shldq" with nargs 1 and an array of length 3 gives "got 3 expected 2".
         // The return type is only nominal, because the thrower ends this call with an exception.
         return
-          FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.ShiftDoubleR32Instr>
+          FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.I_R8sR32sR32ds>
           (
             new AstIO.R32ParseStage1(errorFormat), x0, x.Length, (nargs + 1), x
           );
@@ -114,11 +114,11 @@ public static partial class AstIO
     }
   }
   [Serializable]
-  internal class R32ArgsReader : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_DS<X64instr.Reg8, X64instr.Reg32, X64instr.Reg32>>
+  internal class R32ArgsReader : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_DS<X64instr.R8, X64instr.R32, X64instr.R32>>
   {
-    public FSharpFunc<DataFormats.JSON.Value, X64instr.Reg8> ByteOperandReader;
-    public FSharpFunc<DataFormats.JSON.Value, X64instr.Reg32> Operand32Reader;
-    internal R32ArgsReader(FSharpFunc<DataFormats.JSON.Value, X64instr.Reg8> ByteOperandReader, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg32> Operand32Reader)
+    public FSharpFunc<DataFormats.JSON.Value, X64instr.R8> ByteOperandReader;
+    public FSharpFunc<DataFormats.JSON.Value, X64instr.R32> Operand32Reader;
+    internal R32ArgsReader(FSharpFunc<DataFormats.JSON.Value, X64instr.R8> ByteOperandReader, FSharpFunc<DataFormats.JSON.Value, X64instr.R32> Operand32Reader)
     {
       this.ByteOperandReader = ByteOperandReader;
       this.Operand32Reader = Operand32Reader;
@@ -129,16 +129,16 @@ public static partial class AstIO
     /// and both S2 and DS as 32-bit registers. If more than one is bad, the first one read is the
     /// one that fails.
     /// </summary>
-    public override X64instr.Iargs_S_S_DS<X64instr.Reg8, X64instr.Reg32, X64instr.Reg32> Invoke(DataFormats.JSON.Value x)
+    public override X64instr.Iargs_S_S_DS<X64instr.R8, X64instr.R32, X64instr.R32> Invoke(DataFormats.JSON.Value x)
     {
       var x3 = ByteOperandReader.Invoke(x["S1"]);
       var x4 = Operand32Reader.Invoke(x["S2"]);
       var x5 = Operand32Reader.Invoke(x["DS"]);
-      return new X64instr.Iargs_S_S_DS<X64instr.Reg8, X64instr.Reg32, X64instr.Reg32>(x3, x4, x5);
+      return new X64instr.Iargs_S_S_DS<X64instr.R8, X64instr.R32, X64instr.R32>(x3, x4, x5);
     }
   }
   [Serializable]
-  internal class ShldqSelector : FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR64Instr>
+  internal class ShldqSelector : FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR64sR64ds>
   {
     internal ShldqSelector()
     {
@@ -147,13 +147,13 @@ public static partial class AstIO
     /// <summary>
     /// Zero-operand case: the JSON value is ignored and the constant case is returned.
     /// </summary>
-    public override X64instr.ShiftDoubleR64Instr Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_R8sR64sR64ds Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.ShiftDoubleR64Instr.Shldq;
+      return X64instr.I_R8sR64sR64ds.Shldq;
     }
   }
   [Serializable]
-  internal class ShrdqSelector : FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR64Instr>
+  internal class ShrdqSelector : FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR64sR64ds>
   {
     internal ShrdqSelector()
     {
@@ -162,13 +162,13 @@ public static partial class AstIO
     /// <summary>
     /// Zero-operand case: the input is ignored.
     /// </summary>
-    public override X64instr.ShiftDoubleR64Instr Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_R8sR64sR64ds Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.ShiftDoubleR64Instr.Shrdq;
+      return X64instr.I_R8sR64sR64ds.Shrdq;
     }
   }
   [Serializable]
-  internal class ParseErrorThrower3 : FSharpFunc<string, X64instr.ShiftDoubleR64Instr>
+  internal class ParseErrorThrower3 : FSharpFunc<string, X64instr.I_R8sR64sR64ds>
   {
     internal ParseErrorThrower3()
     {
@@ -178,17 +178,17 @@ public static partial class AstIO
     /// Ends the arity error path. The return type exists only so this fits the formatter's
     /// continuation type.
     /// </summary>
-    public override X64instr.ShiftDoubleR64Instr Invoke(string message)
+    public override X64instr.I_R8sR64sR64ds Invoke(string message)
     {
       throw new System.Exception(message);
     }
   }
   [Serializable]
-  internal class R64InvokeWrapper : FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR64Instr>
+  internal class R64InvokeWrapper : FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR64sR64ds>
   {
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR64Instr> Inner;
-    internal R64InvokeWrapper(FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR64Instr> Inner)
+    public FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR64sR64ds> Inner;
+    internal R64InvokeWrapper(FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR64sR64ds> Inner)
     {
       this.Inner = Inner;
     }
@@ -197,17 +197,17 @@ public static partial class AstIO
     /// Last curried stage: applies the JSON value, which completes the format and triggers the
     /// throw.
     /// </summary>
-    public override X64instr.ShiftDoubleR64Instr Invoke(DataFormats.JSON.Value arg40)
+    public override X64instr.I_R8sR64sR64ds Invoke(DataFormats.JSON.Value arg40)
     {
       return Inner.Invoke(arg40);
     }
   }
   [Serializable]
-  internal class R64ParseStage3 : FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR64Instr>>
+  internal class R64ParseStage3 : FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR64sR64ds>>
   {
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR64Instr>> Inner;
-    internal R64ParseStage3(FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR64Instr>> Inner)
+    public FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR64sR64ds>> Inner;
+    internal R64ParseStage3(FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR64sR64ds>> Inner)
     {
       this.Inner = Inner;
     }
@@ -215,19 +215,19 @@ public static partial class AstIO
     /// <summary>
     /// Applies the expected count, the second %d of the format.
     /// </summary>
-    public override FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR64Instr> Invoke(int arg30)
+    public override FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR64sR64ds> Invoke(int arg30)
     {
-      FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR64Instr> e;
+      FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR64sR64ds> e;
       e = Inner.Invoke(arg30);
       return new AstIO.R64InvokeWrapper(e);
     }
   }
   [Serializable]
-  internal class R64ParseStage2 : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR64Instr>>>
+  internal class R64ParseStage2 : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR64sR64ds>>>
   {
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR64Instr>>> Inner;
-    internal R64ParseStage2(FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR64Instr>>> Inner)
+    public FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR64sR64ds>>> Inner;
+    internal R64ParseStage2(FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR64sR64ds>>> Inner)
     {
       this.Inner = Inner;
     }
@@ -235,19 +235,19 @@ public static partial class AstIO
     /// <summary>
     /// Applies the actual length, the first %d of the format.
     /// </summary>
-    public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR64Instr>> Invoke(int arg20)
+    public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR64sR64ds>> Invoke(int arg20)
     {
-      FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR64Instr>> e;
+      FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR64sR64ds>> e;
       e = Inner.Invoke(arg20);
       return new AstIO.R64ParseStage3(e);
     }
   }
   [Serializable]
-  internal class R64ParseStage1 : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR64Instr>>>>
+  internal class R64ParseStage1 : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR64sR64ds>>>>
   {
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR64Instr>>>> Inner;
-    internal R64ParseStage1(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR64Instr>>>> Inner)
+    public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR64sR64ds>>>> Inner;
+    internal R64ParseStage1(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR64sR64ds>>>> Inner)
     {
       this.Inner = Inner;
     }
@@ -255,18 +255,18 @@ public static partial class AstIO
     /// <summary>
     /// Applies the tag string for %s.
     /// </summary>
-    public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR64Instr>>> Invoke(string arg10)
+    public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR64sR64ds>>> Invoke(string arg10)
     {
-      FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR64Instr>>> e;
+      FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR64sR64ds>>> e;
       e = Inner.Invoke(arg10);
       return new AstIO.R64ParseStage2(e);
     }
   }
   [Serializable]
-  internal class R64InstructionParser : FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR64Instr>
+  internal class R64InstructionParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR64sR64ds>
   {
-    public System.Collections.Generic.Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR64Instr>>> UnionCaseTable;
-    internal R64InstructionParser(System.Collections.Generic.Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR64Instr>>> UnionCaseTable)
+    public System.Collections.Generic.Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR64sR64ds>>> UnionCaseTable;
+    internal R64InstructionParser(System.Collections.Generic.Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR64sR64ds>>> UnionCaseTable)
     {
       this.UnionCaseTable = UnionCaseTable;
     }
@@ -275,7 +275,7 @@ public static partial class AstIO
     /// Same rules as the 32-bit parser: a bare string is valid only for a case with zero operands,
     /// and an array must hold the tag plus exactly nargs operands.
     /// </summary>
-    public override X64instr.ShiftDoubleR64Instr Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_R8sR64sR64ds Invoke(DataFormats.JSON.Value x)
     {
       DataFormats.JSON.Value x2;
       if (x.IsString)
@@ -300,24 +300,24 @@ public static partial class AstIO
       }
       else
       {
-        FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR64Instr>>>> errorFormat;
+        FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR64sR64ds>>>> errorFormat;
         // The message names I_R8sR64sR64ds, so arity failures here can be told apart from those of
         // the 32-bit and byte parsers.
         errorFormat = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<
-            X64instr.ShiftDoubleR64Instr,
-            FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR64Instr>>>>>
+            X64instr.I_R8sR64sR64ds,
+            FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR64sR64ds>>>>>
           (new AstIO.ParseErrorThrower3(),
            new Microsoft.FSharp.Core.PrintfFormat<
-            FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ShiftDoubleR64Instr>>>>,
+            FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8sR64sR64ds>>>>,
             Unit,
             string,
-            X64instr.ShiftDoubleR64Instr,
+            X64instr.I_R8sR64sR64ds,
             Tuple<string, int, int, DataFormats.JSON.Value>>
             ("parse error X64instr.I_R8sR64sR64ds.%s: wrong arity: got %d expected %d (%A)"));
         // ParseErrorThrower3 throws once the last argument is applied, so this return never yields
         // a real instruction.
         return
-          FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.ShiftDoubleR64Instr>
+          FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.I_R8sR64sR64ds>
           (
             new AstIO.R64ParseStage1(errorFormat), x0, x.Length, (nargs + 1), x
           );
@@ -325,11 +325,11 @@ public static partial class AstIO
     }
   }
   [Serializable]
-  internal class R64ArgsReader : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_DS<X64instr.Reg8, X64instr.Reg64, X64instr.Reg64>>
+  internal class R64ArgsReader : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_DS<X64instr.R8, X64instr.R64, X64instr.R64>>
   {
-    public FSharpFunc<DataFormats.JSON.Value, X64instr.Reg8> ByteOperandReader;
-    public FSharpFunc<DataFormats.JSON.Value, X64instr.Reg64> Operand64Reader;
-    internal R64ArgsReader(FSharpFunc<DataFormats.JSON.Value, X64instr.Reg8> ByteOperandReader, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg64> Operand64Reader)
+    public FSharpFunc<DataFormats.JSON.Value, X64instr.R8> ByteOperandReader;
+    public FSharpFunc<DataFormats.JSON.Value, X64instr.R64> Operand64Reader;
+    internal R64ArgsReader(FSharpFunc<DataFormats.JSON.Value, X64instr.R8> ByteOperandReader, FSharpFunc<DataFormats.JSON.Value, X64instr.R64> Operand64Reader)
     {
       this.ByteOperandReader = ByteOperandReader;
       this.Operand64Reader = Operand64Reader;
@@ -339,16 +339,16 @@ public static partial class AstIO
     /// Same field names as the 32-bit reader, but S2 and DS are read as 64-bit registers. Only S1
     /// stays byte-sized.
     /// </summary>
-    public override X64instr.Iargs_S_S_DS<X64instr.Reg8, X64instr.Reg64, X64instr.Reg64> Invoke(DataFormats.JSON.Value x)
+    public override X64instr.Iargs_S_S_DS<X64instr.R8, X64instr.R64, X64instr.R64> Invoke(DataFormats.JSON.Value x)
     {
       var x7 = ByteOperandReader.Invoke(x["S1"]);
       var x8 = Operand64Reader.Invoke(x["S2"]);
       var x9 = Operand64Reader.Invoke(x["DS"]);
-      return new X64instr.Iargs_S_S_DS<X64instr.Reg8, X64instr.Reg64, X64instr.Reg64>(x7, x8, x9);
+      return new X64instr.Iargs_S_S_DS<X64instr.R8, X64instr.R64, X64instr.R64>(x7, x8, x9);
     }
   }
   [Serializable]
-  internal class XaddbSelector : FSharpFunc<DataFormats.JSON.Value, X64instr.ByteExchangeInstr>
+  internal class XaddbSelector : FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsM8ds>
   {
     internal XaddbSelector()
     {
@@ -357,13 +357,13 @@ public static partial class AstIO
     /// <summary>
     /// The input is ignored because this case takes no operands.
     /// </summary>
-    public override X64instr.ByteExchangeInstr Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_R8dsM8ds Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.ByteExchangeInstr.Xaddb;
+      return X64instr.I_R8dsM8ds.Xaddb;
     }
   }
   [Serializable]
-  internal class XchgbSelector : FSharpFunc<DataFormats.JSON.Value, X64instr.ByteExchangeInstr>
+  internal class XchgbSelector : FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsM8ds>
   {
     internal XchgbSelector()
     {
@@ -372,95 +372,95 @@ public static partial class AstIO
     /// <summary>
     /// The input is ignored because this case takes no operands.
     /// </summary>
-    public override X64instr.ByteExchangeInstr Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_R8dsM8ds Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.ByteExchangeInstr.Xchgb;
+      return X64instr.I_R8dsM8ds.Xchgb;
     }
   }
   [Serializable]
-  internal class ByteErrorThrower : FSharpFunc<string, X64instr.ByteExchangeInstr>
+  internal class ByteErrorThrower : FSharpFunc<string, X64instr.I_R8dsM8ds>
   {
     internal ByteErrorThrower()
     {
     }
 
-    public override X64instr.ByteExchangeInstr Invoke(string message)
+    public override X64instr.I_R8dsM8ds Invoke(string message)
     {
       // Always throws, carrying the formatted arity message.
       throw new System.Exception(message);
     }
   }
   [Serializable]
-  internal class ByteInvokeWrapper : FSharpFunc<DataFormats.JSON.Value, X64instr.ByteExchangeInstr>
+  internal class ByteInvokeWrapper : FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsM8ds>
   {
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<DataFormats.JSON.Value, X64instr.ByteExchangeInstr> Inner;
-    internal ByteInvokeWrapper(FSharpFunc<DataFormats.JSON.Value, X64instr.ByteExchangeInstr> Inner)
+    public FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsM8ds> Inner;
+    internal ByteInvokeWrapper(FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsM8ds> Inner)
     {
       this.Inner = Inner;
     }
 
-    public override X64instr.ByteExchangeInstr Invoke(DataFormats.JSON.Value arg40)
+    public override X64instr.I_R8dsM8ds Invoke(DataFormats.JSON.Value arg40)
     {
       return Inner.Invoke(arg40);
     }
   }
   [Serializable]
-  internal class ByteParseStage3 : FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteExchangeInstr>>
+  internal class ByteParseStage3 : FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsM8ds>>
   {
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteExchangeInstr>> Inner;
-    internal ByteParseStage3(FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteExchangeInstr>> Inner)
+    public FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsM8ds>> Inner;
+    internal ByteParseStage3(FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsM8ds>> Inner)
     {
       this.Inner = Inner;
     }
 
-    public override FSharpFunc<DataFormats.JSON.Value, X64instr.ByteExchangeInstr> Invoke(int arg30)
+    public override FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsM8ds> Invoke(int arg30)
     {
-      FSharpFunc<DataFormats.JSON.Value, X64instr.ByteExchangeInstr> e;
+      FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsM8ds> e;
       e = Inner.Invoke(arg30);
       return new AstIO.ByteInvokeWrapper(e);
     }
   }
   [Serializable]
-  internal class ByteParseStage2 : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteExchangeInstr>>>
+  internal class ByteParseStage2 : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsM8ds>>>
   {
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteExchangeInstr>>> Inner;
-    internal ByteParseStage2(FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteExchangeInstr>>> Inner)
+    public FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsM8ds>>> Inner;
+    internal ByteParseStage2(FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsM8ds>>> Inner)
     {
       this.Inner = Inner;
     }
 
-    public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteExchangeInstr>> Invoke(int arg20)
+    public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsM8ds>> Invoke(int arg20)
     {
-      FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteExchangeInstr>> e;
+      FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsM8ds>> e;
       e = Inner.Invoke(arg20);
       return new AstIO.ByteParseStage3(e);
     }
   }
   [Serializable]
-  internal class ByteParseStage1 : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteExchangeInstr>>>>
+  internal class ByteParseStage1 : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsM8ds>>>>
   {
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteExchangeInstr>>>> Inner;
-    internal ByteParseStage1(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteExchangeInstr>>>> Inner)
+    public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsM8ds>>>> Inner;
+    internal ByteParseStage1(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsM8ds>>>> Inner)
     {
       this.Inner = Inner;
     }
 
-    public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteExchangeInstr>>> Invoke(string arg10)
+    public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsM8ds>>> Invoke(string arg10)
     {
-      FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteExchangeInstr>>> e;
+      FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsM8ds>>> e;
       e = Inner.Invoke(arg10);
       return new AstIO.ByteParseStage2(e);
     }
   }
   [Serializable]
-  internal class ByteInstructionParser : FSharpFunc<DataFormats.JSON.Value, X64instr.ByteExchangeInstr>
+  internal class ByteInstructionParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsM8ds>
   {
-    public System.Collections.Generic.Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteExchangeInstr>>> UnionCaseTable;
-    internal ByteInstructionParser(System.Collections.Generic.Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteExchangeInstr>>> UnionCaseTable)
+    public System.Collections.Generic.Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsM8ds>>> UnionCaseTable;
+    internal ByteInstructionParser(System.Collections.Generic.Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsM8ds>>> UnionCaseTable)
     {
       this.UnionCaseTable = UnionCaseTable;
     }
@@ -468,7 +468,7 @@ public static partial class AstIO
     /// <summary>
     /// Same rules as the shift parsers, with the byte exchange tag table.
     /// </summary>
-    public override X64instr.ByteExchangeInstr Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_R8dsM8ds Invoke(DataFormats.JSON.Value x)
     {
       DataFormats.JSON.Value x2;
       if (x.IsString)
@@ -491,23 +491,23 @@ public static partial class AstIO
       }
       else
       {
-        FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteExchangeInstr>>>> errorFormat;
+        FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsM8ds>>>> errorFormat;
         // The formatted message goes to ByteErrorThrower, which always throws System.Exception.
         errorFormat = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<
-            X64instr.ByteExchangeInstr,
-            FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteExchangeInstr>>>>>
+            X64instr.I_R8dsM8ds,
+            FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsM8ds>>>>>
           (new AstIO.ByteErrorThrower(),
            new Microsoft.FSharp.Core.PrintfFormat<
-            FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteExchangeInstr>>>>,
+            FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsM8ds>>>>,
             Unit,
             string,
-            X64instr.ByteExchangeInstr,
+            X64instr.I_R8dsM8ds,
             Tuple<string, int, int, DataFormats.JSON.Value>>
             ("parse error X64instr.I_R8dsM8ds.%s: wrong arity: got %d expected %d (%A)"));
         // The arguments are tag, actual length, expected length (nargs + 1) and the raw value, in
         // the order the format string uses them.
         return
-          FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.ByteExchangeInstr>
+          FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.I_R8dsM8ds>
           (
             new AstIO.ByteParseStage1(errorFormat), x0, x.Length, (nargs + 1), x
           );
@@ -515,11 +515,11 @@ public static partial class AstIO
     }
   }
   [Serializable]
-  internal class ByteMemArgsReader : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS_DS<X64instr.Reg8, X64instr.ByteMemory>>
+  internal class ByteMemArgsReader : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS_DS<X64instr.R8, X64instr.M8>>
   {
-    public FSharpFunc<DataFormats.JSON.Value, X64instr.Reg8> ByteOperandReader;
-    public FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemory> MemoryOperandReader;
-    internal ByteMemArgsReader(FSharpFunc<DataFormats.JSON.Value, X64instr.Reg8> ByteOperandReader, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemory> MemoryOperandReader)
+    public FSharpFunc<DataFormats.JSON.Value, X64instr.R8> ByteOperandReader;
+    public FSharpFunc<DataFormats.JSON.Value, X64instr.M8> MemoryOperandReader;
+    internal ByteMemArgsReader(FSharpFunc<DataFormats.JSON.Value, X64instr.R8> ByteOperandReader, FSharpFunc<DataFormats.JSON.Value, X64instr.M8> MemoryOperandReader)
     {
       this.ByteOperandReader = ByteOperandReader;
       this.MemoryOperandReader = MemoryOperandReader;
@@ -529,15 +529,15 @@ public static partial class AstIO
     /// DS1 is read as a byte register and DS2 as a byte memory operand. Swapping the fields would
     /// make each reader parse the wrong kind of operand.
     /// </summary>
-    public override X64instr.Iargs_DS_DS<X64instr.Reg8, X64instr.ByteMemory> Invoke(DataFormats.JSON.Value x)
+    public override X64instr.Iargs_DS_DS<X64instr.R8, X64instr.M8> Invoke(DataFormats.JSON.Value x)
     {
       var x11 = ByteOperandReader.Invoke(x["DS1"]);
       var x12 = MemoryOperandReader.Invoke(x["DS2"]);
-      return new X64instr.Iargs_DS_DS<X64instr.Reg8, X64instr.ByteMemory>(x11, x12);
+      return new X64instr.Iargs_DS_DS<X64instr.R8, X64instr.M8>(x11, x12);
     }
   }
   [Serializable]
-  internal class XaddwSelector : FSharpFunc<DataFormats.JSON.Value, X64instr.WordExchangeInstr>
+  internal class XaddwSelector : FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16dsM16ds>
   {
     internal XaddwSelector()
     {
@@ -546,13 +546,13 @@ public static partial class AstIO
     /// <summary>
     /// The input is ignored because this case takes no operands.
     /// </summary>
-    public override X64instr.WordExchangeInstr Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_R16dsM16ds Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.WordExchangeInstr.Xaddw;
+      return X64instr.I_R16dsM16ds.Xaddw;
     }
   }
   [Serializable]
-  internal partial class WordSelectorStub : FSharpFunc<DataFormats.JSON.Value, X64instr.WordExchangeInstr>
+  internal partial class WordSelectorStub : FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16dsM16ds>
   {
     internal WordSelectorStub()
     {

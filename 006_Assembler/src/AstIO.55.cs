@@ -2,8 +2,14 @@ using Microsoft.FSharp.Core;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using X64instr;
+using static X64instr;
 using static DataFormats.JSON;
+using ByteOpcode3 = X64instr.I_R8sR8ds;
+using InstrR8ToR16 = X64instr.I_R8sR16ds;
+using Mem64 = X64instr.M64;
+using Opcode64 = X64instr.I_R64dsM64ds;
+using Reg64 = X64instr.R64;
+using Reg8 = X64instr.R8;
 
 public static partial class AstIO
 {

@@ -4,12 +4,12 @@ using System.Diagnostics;
 using Microsoft.FSharp.Core;
 using JSON = DataFormats.JSON;
 using Value = DataFormats.JSON.Value;
-using Reg32 = X64instr.Reg32;
-using Reg64 = X64instr.Reg64;
-using Reg32Reg32Op = X64instr.Reg32Reg32Op;
-using Reg64Reg64Op = X64instr.Reg64Reg64Op;
+using Reg32 = X64instr.R32;
+using Reg64 = X64instr.R64;
+using Reg32Reg32Op = X64instr.I_R32sR32ds;
+using Reg64Reg64Op = X64instr.I_R64sR64ds;
 using Iexpr = X64instr.Iexpr;
-using Literal2 = X64instr.Literal2;
+using Literal2 = X64instr.Lit;
 using I_M8sR8d = X64instr.I_M8sR8d;
 
 public static partial class AstIO {

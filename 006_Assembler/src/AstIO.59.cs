@@ -1,9 +1,13 @@
 using System;
 using System.Collections.Generic;
 using Microsoft.FSharp.Core;
-using X64instr;
+using static X64instr;
 using Value = DataFormats.JSON.Value;
 using JSON = DataFormats.JSON;
+using ByteMemory = X64instr.M8;
+using Reg16 = X64instr.R16;
+using Reg32 = X64instr.R32;
+using Reg8 = X64instr.R8;
 public static partial class AstIO {
 /// <summary>
 /// Wraps the curried error formatter so that applying the case name yields the next stage of the

@@ -2,7 +2,7 @@ using System;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Text;
-using DataFormats.JSON;
+using static DataFormats.JSON;
 
 /// <summary>
 /// Marks this static class as an F# module, so F# code sees it as a module of functions rather than
@@ -14,9 +14,9 @@ using DataFormats.JSON;
 [CompilationMapping(SourceConstructFlags.Module)]
 public static class AstIO
 {
-    internal static Value RegMem16ToJson(X64instr.Reg16MemRmwOp op)
+    internal static Value RegMem16ToJson(X64instr.I_R16sM16ds op)
     {
-        X64instr.Reg16MemRmwOp instr = op;
+        X64instr.I_R16sM16ds instr = op;
         // Tag is the zero-based declaration index of the F# union case. Reordering or inserting
         // cases in the union shifts every number below, and the output changes silently. Keep
         // these case labels in step with the union's declaration order.
@@ -54,11 +54,11 @@ public static class AstIO
                 // The cast is valid only because tag 14 is the Shldw case. If a tag number no
                 // longer matches this subclass, the cast throws InvalidCastException rather than
                 // returning a wrong string.
-                X64instr.Reg16MemRmwOp.Shldw shld = (X64instr.Reg16MemRmwOp.Shldw)instr;
-                X64instr.Literal2 lit = shld.Item;
+                X64instr.I_R16sM16ds.Shldw shld = (X64instr.I_R16sM16ds.Shldw)instr;
+                X64instr.Lit lit = shld.Item;
                 return Value.Array(new[]{Value.String("Shldw"), Value.Assoc(new[]{new Tuple<string, Value>("K", EncodeExpr(lit.K))})});
             case 15:
-                X64instr.Reg16MemRmwOp.Shrdw shrd = (X64instr.Reg16MemRmwOp.Shrdw)instr;
+                X64instr.I_R16sM16ds.Shrdw shrd = (X64instr.I_R16sM16ds.Shrdw)instr;
                 // The lit variable declared under case 14 is reused here, because all switch
                 // sections share one scope in C#. Declaring it again would not compile. The same
                 // reuse occurs in every method that has a Shrd case.
@@ -84,9 +84,9 @@ public static class AstIO
     /// higher than in RegMem16ToJson, so Shldl is 15 here but Shldw is 14 there. Do not copy case
     /// numbers between these methods.
     /// </summary>
-    internal static Value RegMem32ToJson(X64instr.DwordOpcode op)
+    internal static Value RegMem32ToJson(X64instr.I_R32sM32ds op)
     {
-        X64instr.DwordOpcode instr = op;
+        X64instr.I_R32sM32ds instr = op;
         switch (instr.Tag)
         {
             case 0:
@@ -121,11 +121,11 @@ public static class AstIO
                 return Value.String("Shll");
             case 15:
                 // Valid only while tag 15 is the Shldl case. Otherwise the cast throws.
-                X64instr.DwordOpcode.Shldl shld = (X64instr.DwordOpcode.Shldl)instr;
-                X64instr.Literal2 lit = shld.Item;
+                X64instr.I_R32sM32ds.Shldl shld = (X64instr.I_R32sM32ds.Shldl)instr;
+                X64instr.Lit lit = shld.Item;
                 return Value.Array(new[]{Value.String("Shldl"), Value.Assoc(new[]{new Tuple<string, Value>("K", EncodeExpr(lit.K))})});
             case 16:
-                X64instr.DwordOpcode.Shrdl shrd = (X64instr.DwordOpcode.Shrdl)instr;
+                X64instr.I_R32sM32ds.Shrdl shrd = (X64instr.I_R32sM32ds.Shrdl)instr;
                 lit = shrd.Item;
                 return Value.Array(new[]{Value.String("Shrdl"), Value.Assoc(new[]{new Tuple<string, Value>("K", EncodeExpr(lit.K))})});
             case 17:
@@ -142,9 +142,9 @@ public static class AstIO
     /// <summary>
     /// Same layout and numbering as RegMem32ToJson, with the q suffix, including Cmpxchgq at tag 6.
     /// </summary>
-    internal static Value RegMem64ToJson(X64instr.Reg64MemRmwOp op)
+    internal static Value RegMem64ToJson(X64instr.I_R64sM64ds op)
     {
-        X64instr.Reg64MemRmwOp instr = op;
+        X64instr.I_R64sM64ds instr = op;
         switch (instr.Tag)
         {
             case 0:
@@ -179,11 +179,11 @@ public static class AstIO
                 return Value.String("Shlq");
             case 15:
                 // Valid only while tag 15 is the Shldq case. Otherwise the cast throws.
-                X64instr.Reg64MemRmwOp.Shldq shld = (X64instr.Reg64MemRmwOp.Shldq)instr;
-                X64instr.Literal2 lit = shld.Item;
+                X64instr.I_R64sM64ds.Shldq shld = (X64instr.I_R64sM64ds.Shldq)instr;
+                X64instr.Lit lit = shld.Item;
                 return Value.Array(new[]{Value.String("Shldq"), Value.Assoc(new[]{new Tuple<string, Value>("K", EncodeExpr(lit.K))})});
             case 16:
-                X64instr.Reg64MemRmwOp.Shrdq shrd = (X64instr.Reg64MemRmwOp.Shrdq)instr;
+                X64instr.I_R64sM64ds.Shrdq shrd = (X64instr.I_R64sM64ds.Shrdq)instr;
                 lit = shrd.Item;
                 return Value.Array(new[]{Value.String("Shrdq"), Value.Assoc(new[]{new Tuple<string, Value>("K", EncodeExpr(lit.K))})});
             case 17:
@@ -200,9 +200,9 @@ public static class AstIO
     /// <summary>
     /// Tags 0..14 map in order. Tag 3 is Crc32b, which sits between Andb and Orb in this union.
     /// </summary>
-    internal static Value Reg8Reg8ToJson(X64instr.ByteOpcode3 op)
+    internal static Value Reg8Reg8ToJson(X64instr.I_R8sR8ds op)
     {
-        X64instr.ByteOpcode3 instr = op;
+        X64instr.I_R8sR8ds instr = op;
         switch (instr.Tag)
         {
             case 0:
@@ -245,9 +245,9 @@ public static class AstIO
     /// not say which operand form produced it, so a reader needs to know which method's output it
     /// is parsing.
     /// </summary>
-    internal static Value Reg8Reg16ToJson(X64instr.InstrR8ToR16 op)
+    internal static Value Reg8Reg16ToJson(X64instr.I_R8sR16ds op)
     {
-        X64instr.InstrR8ToR16 instr = op;
+        X64instr.I_R8sR16ds instr = op;
         switch (instr.Tag)
         {
             case 0:
@@ -273,9 +273,9 @@ public static class AstIO
     /// Same seven shift and rotate names as Reg8Reg16ToJson, with the l suffix and identical tag
     /// order 0..6.
     /// </summary>
-    internal static Value Reg8Reg32ToJson(X64instr.InstrR8ToR32 op)
+    internal static Value Reg8Reg32ToJson(X64instr.I_R8sR32ds op)
     {
-        X64instr.InstrR8ToR32 instr = op;
+        X64instr.I_R8sR32ds instr = op;
         switch (instr.Tag)
         {
             case 0:
@@ -301,9 +301,9 @@ public static class AstIO
     /// Same seven shift and rotate names as Reg8Reg16ToJson, with the q suffix and identical tag
     /// order 0..6.
     /// </summary>
-    internal static Value Reg8Reg64ToJson(X64instr.InstrR8ToR64 op)
+    internal static Value Reg8Reg64ToJson(X64instr.I_R8sR64ds op)
     {
-        X64instr.InstrR8ToR64 instr = op;
+        X64instr.I_R8sR64ds instr = op;
         switch (instr.Tag)
         {
             case 0:
@@ -329,9 +329,9 @@ public static class AstIO
     /// In this form, Crc32w and Imulw occupy tags 6 and 7, so Shldw is tag 10 here but tag 14 in
     /// RegMem16ToJson.
     /// </summary>
-    internal static Value Reg16Reg16ToJson(X64instr.InstrR16ToR162 op)
+    internal static Value Reg16Reg16ToJson(X64instr.I_R16sR16ds op)
     {
-        X64instr.InstrR16ToR162 instr = op;
+        X64instr.I_R16sR16ds instr = op;
         switch (instr.Tag)
         {
             case 0:
@@ -357,11 +357,11 @@ public static class AstIO
             case 10:
                 // Tag 10 must be the Shldw case of this union. The cast throws if the order
                 // drifts.
-                X64instr.InstrR16ToR162.Shldw shld = (X64instr.InstrR16ToR162.Shldw)instr;
-                X64instr.Literal2 lit = shld.Item;
+                X64instr.I_R16sR16ds.Shldw shld = (X64instr.I_R16sR16ds.Shldw)instr;
+                X64instr.Lit lit = shld.Item;
                 return Value.Array(new[]{Value.String("Shldw"), Value.Assoc(new[]{new Tuple<string, Value>("K", EncodeExpr(lit.K))})});
             case 11:
-                X64instr.InstrR16ToR162.Shrdw shrd = (X64instr.InstrR16ToR162.Shrdw)instr;
+                X64instr.I_R16sR16ds.Shrdw shrd = (X64instr.I_R16sR16ds.Shrdw)instr;
                 lit = shrd.Item;
                 return Value.Array(new[]{Value.String("Shrdw"), Value.Assoc(new[]{new Tuple<string, Value>("K", EncodeExpr(lit.K))})});
             case 12:
@@ -377,9 +377,9 @@ public static class AstIO
     /// Tags 0..13 follow the same layout as Reg16Reg16ToJson. The conditional moves follow at
     /// 14..29 in the union's order, which is not alphabetical.
     /// </summary>
-    internal static Value Reg32Reg32ToJson(X64instr.Reg32Reg32Op op)
+    internal static Value Reg32Reg32ToJson(X64instr.I_R32sR32ds op)
     {
-        X64instr.Reg32Reg32Op instr = op;
+        X64instr.I_R32sR32ds instr = op;
         switch (instr.Tag)
         {
             case 0:
@@ -405,11 +405,11 @@ public static class AstIO
             case 10:
                 // Tag 10 must be the Shldl case of this union. The cast throws if the order
                 // drifts.
-                X64instr.Reg32Reg32Op.Shldl shld = (X64instr.Reg32Reg32Op.Shldl)instr;
-                X64instr.Literal2 lit = shld.Item;
+                X64instr.I_R32sR32ds.Shldl shld = (X64instr.I_R32sR32ds.Shldl)instr;
+                X64instr.Lit lit = shld.Item;
                 return Value.Array(new[]{Value.String("Shldl"), Value.Assoc(new[]{new Tuple<string, Value>("K", EncodeExpr(lit.K))})});
             case 11:
-                X64instr.Reg32Reg32Op.Shrdl shrd = (X64instr.Reg32Reg32Op.Shrdl)instr;
+                X64instr.I_R32sR32ds.Shrdl shrd = (X64instr.I_R32sR32ds.Shrdl)instr;
                 lit = shrd.Item;
                 return Value.Array(new[]{Value.String("Shrdl"), Value.Assoc(new[]{new Tuple<string, Value>("K", EncodeExpr(lit.K))})});
             case 12:
@@ -459,9 +459,9 @@ public static class AstIO
     /// Mirrors Reg32Reg32ToJson tag for tag, with the q suffix. A change to one union's order
     /// usually needs the same change in both methods.
     /// </summary>
-    internal static Value Reg64Reg64ToJson(X64instr.Reg64Reg64Op op)
+    internal static Value Reg64Reg64ToJson(X64instr.I_R64sR64ds op)
     {
-        X64instr.Reg64Reg64Op instr = op;
+        X64instr.I_R64sR64ds instr = op;
         switch (instr.Tag)
         {
             case 0:
@@ -487,11 +487,11 @@ public static class AstIO
             case 10:
                 // Tag 10 must be the Shldq case of this union. The cast throws if the order
                 // drifts.
-                X64instr.Reg64Reg64Op.Shldq shld = (X64instr.Reg64Reg64Op.Shldq)instr;
-                X64instr.Literal2 lit = shld.Item;
+                X64instr.I_R64sR64ds.Shldq shld = (X64instr.I_R64sR64ds.Shldq)instr;
+                X64instr.Lit lit = shld.Item;
                 return Value.Array(new[]{Value.String("Shldq"), Value.Assoc(new[]{new Tuple<string, Value>("K", EncodeExpr(lit.K))})});
             case 11:
-                X64instr.Reg64Reg64Op.Shrdq shrd = (X64instr.Reg64Reg64Op.Shrdq)instr;
+                X64instr.I_R64sR64ds.Shrdq shrd = (X64instr.I_R64sR64ds.Shrdq)instr;
                 lit = shrd.Item;
                 return Value.Array(new[]{Value.String("Shrdq"), Value.Assoc(new[]{new Tuple<string, Value>("K", EncodeExpr(lit.K))})});
             case 12:
@@ -539,9 +539,9 @@ public static class AstIO
     /// <summary>
     /// Only Imulw (tag 2) carries an immediate in this form, so it is the only array-shaped result.
     /// </summary>
-    internal static Value MemReg16ToJson(X64instr.Mem16Reg16Op op)
+    internal static Value MemReg16ToJson(X64instr.I_M16sR16d op)
     {
-        X64instr.Mem16Reg16Op instr = op;
+        X64instr.I_M16sR16d instr = op;
         switch (instr.Tag)
         {
             case 0:
@@ -550,8 +550,8 @@ public static class AstIO
                 return Value.String("Bsrw");
             case 2:
                 // Valid only while tag 2 is the Imulw case. Otherwise the cast throws.
-                X64instr.Mem16Reg16Op.Imulw imul = (X64instr.Mem16Reg16Op.Imulw)instr;
-                X64instr.Literal2 lit = imul.Item;
+                X64instr.I_M16sR16d.Imulw imul = (X64instr.I_M16sR16d.Imulw)instr;
+                X64instr.Lit lit = imul.Item;
                 return Value.Array(new[]{Value.String("Imulw"), Value.Assoc(new[]{new Tuple<string, Value>("K", EncodeExpr(lit.K))})});
             case 3:
                 return Value.String("Lzcntw");
@@ -570,9 +570,9 @@ public static class AstIO
     /// The four scalar conversions take tags 0..3, so Imull is tag 6 here, not tag 2 as in
     /// MemReg16ToJson.
     /// </summary>
-    internal static Value MemReg32ToJson(X64instr.Mem32Reg32Op op)
+    internal static Value MemReg32ToJson(X64instr.I_M32sR32d op)
     {
-        X64instr.Mem32Reg32Op instr = op;
+        X64instr.I_M32sR32d instr = op;
         switch (instr.Tag)
         {
             case 0:
@@ -589,8 +589,8 @@ public static class AstIO
                 return Value.String("Bsrl");
             case 6:
                 // Valid only while tag 6 is the Imull case. Otherwise the cast throws.
-                X64instr.Mem32Reg32Op.Imull imul = (X64instr.Mem32Reg32Op.Imull)instr;
-                X64instr.Literal2 lit = imul.Item;
+                X64instr.I_M32sR32d.Imull imul = (X64instr.I_M32sR32d.Imull)instr;
+                X64instr.Lit lit = imul.Item;
                 return Value.Array(new[]{Value.String("Imull"), Value.Assoc(new[]{new Tuple<string, Value>("K", EncodeExpr(lit.K))})});
             case 7:
                 return Value.String("Lzcntl");
@@ -609,9 +609,9 @@ public static class AstIO
     /// Same numbering as MemReg32ToJson with the q suffix. Imulq at tag 6 is the only case with a
     /// "K" operand.
     /// </summary>
-    internal static Value MemReg64ToJson(X64instr.M64SourceR64DestInstr op)
+    internal static Value MemReg64ToJson(X64instr.I_M64sR64d op)
     {
-        X64instr.M64SourceR64DestInstr instr = op;
+        X64instr.I_M64sR64d instr = op;
         switch (instr.Tag)
         {
             case 0:
@@ -628,8 +628,8 @@ public static class AstIO
                 return Value.String("Bsrq");
             case 6:
                 // Valid only while tag 6 is the Imulq case. Otherwise the cast throws.
-                X64instr.M64SourceR64DestInstr.Imulq imul = (X64instr.M64SourceR64DestInstr.Imulq)instr;
-                X64instr.Literal2 lit = imul.Item;
+                X64instr.I_M64sR64d.Imulq imul = (X64instr.I_M64sR64d.Imulq)instr;
+                X64instr.Lit lit = imul.Item;
                 return Value.Array(new[]{Value.String("Imulq"), Value.Assoc(new[]{new Tuple<string, Value>("K", EncodeExpr(lit.K))})});
             case 7:
                 return Value.String("Lzcntq");
@@ -648,9 +648,9 @@ public static class AstIO
     /// Bit test, compare and test take tags 0..2. Nothing here carries an immediate, so the result
     /// is always a string.
     /// </summary>
-    internal static Value Reg16MemTestToJson(X64instr.OpcodeR16M16 op)
+    internal static Value Reg16MemTestToJson(X64instr.I_R16sM16s op)
     {
-        X64instr.OpcodeR16M16 instr = op;
+        X64instr.I_R16sM16s instr = op;
         switch (instr.Tag)
         {
             case 0:
@@ -667,9 +667,9 @@ public static class AstIO
     /// <summary>
     /// Same three-case layout as Reg16MemTestToJson, with the l suffix.
     /// </summary>
-    internal static Value Reg32MemTestToJson(X64instr.OpcodeR32M32 op)
+    internal static Value Reg32MemTestToJson(X64instr.I_R32sM32s op)
     {
-        X64instr.OpcodeR32M32 instr = op;
+        X64instr.I_R32sM32s instr = op;
         switch (instr.Tag)
         {
             case 0:
@@ -686,9 +686,9 @@ public static class AstIO
     /// <summary>
     /// Same three-case layout as Reg16MemTestToJson, with the q suffix.
     /// </summary>
-    internal static Value Reg64MemTestToJson(X64instr.InstrReg64Mem64 op)
+    internal static Value Reg64MemTestToJson(X64instr.I_R64sM64s op)
     {
-        X64instr.InstrReg64Mem64 instr = op;
+        X64instr.I_R64sM64s instr = op;
         switch (instr.Tag)
         {
             case 0:
@@ -706,9 +706,9 @@ public static class AstIO
     /// Reads Item directly with no tag test, so every value of this type is emitted as Vpinsrb with
     /// its K.
     /// </summary>
-    internal static Value VpinsrbToJson(X64instr.Reg8VectorInsertOp op)
+    internal static Value VpinsrbToJson(X64instr.I_R8sXsXd op)
     {
-        X64instr.Literal2 lit = op.Item;
+        X64instr.Lit lit = op.Item;
         return Value.Array(new[]{Value.String("Vpinsrb"), Value.Assoc(new[]{new Tuple<string, Value>("K", EncodeExpr(lit.K))})});
     }
 
@@ -716,9 +716,9 @@ public static class AstIO
     /// Reads Item directly with no tag test, so every value of this type is emitted as Vpinsrw with
     /// its K.
     /// </summary>
-    internal static Value VpinsrwToJson(X64instr.Reg16VectorInsertOp op)
+    internal static Value VpinsrwToJson(X64instr.I_R16sXsXd op)
     {
-        X64instr.Literal2 lit = op.Item;
+        X64instr.Lit lit = op.Item;
         return Value.Array(new[]{Value.String("Vpinsrw"), Value.Assoc(new[]{new Tuple<string, Value>("K", EncodeExpr(lit.K))})});
     }
 
@@ -726,9 +726,9 @@ public static class AstIO
     /// Despite the name, this handles three cases: two conversions with no operand and Vpinsrd with
     /// an immediate.
     /// </summary>
-    internal static Value VpinsrdToJson(X64instr.Reg32VectorInsertOp op)
+    internal static Value VpinsrdToJson(X64instr.I_R32sXsXd op)
     {
-        X64instr.Reg32VectorInsertOp instr = op;
+        X64instr.I_R32sXsXd instr = op;
         // The conversion checks must run before the cast below. Moving the cast earlier would
         // throw for these two cases.
         if (instr.IsVcvtsi2sdl)
@@ -742,8 +742,8 @@ public static class AstIO
         // Any case that is neither conversion reaches this cast. A further case added to
         // Reg32VectorInsertOp would throw InvalidCastException here instead of falling back to a
         // default string as the switch-based methods do.
-        X64instr.Reg32VectorInsertOp.Vpinsrd vpinsrd = (X64instr.Reg32VectorInsertOp.Vpinsrd)op;
-        X64instr.Literal2 lit = vpinsrd.Item;
+        X64instr.I_R32sXsXd.Vpinsrd vpinsrd = (X64instr.I_R32sXsXd.Vpinsrd)op;
+        X64instr.Lit lit = vpinsrd.Item;
         return Value.Array(new[]{Value.String("Vpinsrd"), Value.Assoc(new[]{new Tuple<string, Value>("K", EncodeExpr(lit.K))})});
     }
 }

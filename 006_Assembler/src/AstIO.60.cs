@@ -2,8 +2,14 @@ using System;
 using System.Collections.Generic;
 using Microsoft.FSharp.Core;
 
-using X64instr;
+using static X64instr;
 using static DataFormats.JSON;
+using ByteMemory = X64instr.M8;
+using Literal2 = X64instr.Lit;
+using Mem16 = X64instr.M16;
+using Mem16Reg16Op = X64instr.I_M16sR16d;
+using Reg16 = X64instr.R16;
+using Reg64 = X64instr.R64;
 
 public static partial class AstIO
  {

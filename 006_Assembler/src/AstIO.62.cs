@@ -2,8 +2,15 @@ using System;
 using System.Collections.Generic;
 using Microsoft.FSharp.Core;
 
-using X64instr;
+using static X64instr;
 using Value = DataFormats.JSON.Value;
+using Literal2 = X64instr.Lit;
+using M32SourceR64DestInstr = X64instr.I_M32sR64d;
+using M64SourceR64DestInstr = X64instr.I_M64sR64d;
+using Mem64 = X64instr.M64;
+using MemOperand32 = X64instr.M32;
+using OpcodeR8M8 = X64instr.I_R8sM8s;
+using Reg64 = X64instr.R64;
 
 public static partial class AstIO {
   internal sealed partial class ClosureLevel4M32R64 : FSharpFunc<Value,M32SourceR64DestInstr> {

@@ -2,8 +2,18 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using Microsoft.FSharp.Core;
-using X64instr;
+using static X64instr;
 using static DataFormats.JSON;
+using ByteMemory = X64instr.M8;
+using InstrReg64Mem64 = X64instr.I_R64sM64s;
+using Mem16 = X64instr.M16;
+using MemOperand32 = X64instr.M32;
+using OpcodeR16M16 = X64instr.I_R16sM16s;
+using OpcodeR32M32 = X64instr.I_R32sM32s;
+using OpcodeR8M8 = X64instr.I_R8sM8s;
+using Reg16 = X64instr.R16;
+using Reg32 = X64instr.R32;
+using Reg8 = X64instr.R8;
 
   public static partial class AstIO {
     internal partial class Opcode8Parser : FSharpFunc<Value,OpcodeR8M8> {

@@ -3,8 +3,15 @@ using System;
 using System.Collections.Generic;
 using Microsoft.FSharp.Core;
 using DataFormats;
-using X64instr;
+using static X64instr;
 using Value = DataFormats.JSON.Value;
+using InstrMem32Reg32 = X64instr.I_M32sR32s;
+using Literal2 = X64instr.Lit;
+using Mem64 = X64instr.M64;
+using MemOperand32 = X64instr.M32;
+using Reg32 = X64instr.R32;
+using Reg64 = X64instr.R64;
+using Reg8VectorInsertOp = X64instr.I_R8sXsXd;
 
 public static partial class AstIO {
   internal partial class M32sR32sApplier : FSharpFunc<Value,InstrMem32Reg32> {

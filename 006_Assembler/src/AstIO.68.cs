@@ -2,8 +2,15 @@ using Microsoft.FSharp.Core;
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
-using X64instr;
+using static X64instr;
 using static DataFormats.JSON;
+using Literal2 = X64instr.Lit;
+using Operand2 = X64instr.X;
+using PinsrdInstr = X64instr.I_R32sXds;
+using R64XmmDstInstr = X64instr.I_R64sXds;
+using Reg32 = X64instr.R32;
+using Reg64 = X64instr.R64;
+using XmmToR32Instr = X64instr.I_XsR32d;
 
 public static partial class AstIO
 {

@@ -1,6 +1,18 @@
 using System;
-using X64instr;
+using static X64instr;
 using JsonValue = DataFormats.JSON.Value;
+using ByteInsertInstr = X64instr.I_M8sXds;
+using ExtractInstruction = X64instr.I_XsM8d;
+using Literal2 = X64instr.Lit;
+using M128ToXmmInstr = X64instr.I_M128sXs;
+using M16InsertInstr = X64instr.I_M16sXds;
+using M32ToXmmInstr2 = X64instr.I_M32sXs;
+using M64ToXmmInstr2 = X64instr.I_M64sXs;
+using Sse128Instr = X64instr.I_M128sXd;
+using XmmToM128Instr = X64instr.I_XsM128d;
+using XmmToM16Instr = X64instr.I_XsM16d;
+using XmmToM32Instr = X64instr.I_XsM32d;
+using XmmToM64Instr = X64instr.I_XsM64d;
 
 public static partial class AstIO
 {

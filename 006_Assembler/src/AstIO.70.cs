@@ -1,12 +1,12 @@
 using Microsoft.FSharp.Core;
 
 public static partial class AstIO {
-  internal partial class KeyedOperandParser64 : FSharpFunc<DataFormats.JSON.Value,X64instr.XmmToR64Instr> {
+  internal partial class KeyedOperandParser64 : FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsR64d> {
     /// <summary>
     /// Same dispatch rule as R32Dispatcher, but it reads the shared static table M248_UCdict
     /// instead of a table passed to a constructor.
     /// </summary>
-    public override X64instr.XmmToR64Instr Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_XsR64d Invoke(DataFormats.JSON.Value x) {
       DataFormats.JSON.Value i;
       if (x.IsString) {
         i = x;
@@ -16,7 +16,7 @@ public static partial class AstIO {
       string s = DataFormats.JSON.String_of_Value(i);
       // Unknown names are not reported as arity errors. The Dictionary indexer throws
       // KeyNotFoundException here, before any count is checked.
-      System.Tuple<int,FSharpFunc<DataFormats.JSON.Value,X64instr.XmmToR64Instr>> j = M248_UCdict[s];
+      System.Tuple<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsR64d>> j = M248_UCdict[s];
       bool k;
       // A bare string such as "Name" is accepted only for a case whose table arity is 0. An array
       // form never takes this shortcut and always goes through the length check.
@@ -43,33 +43,33 @@ public static partial class AstIO {
       // return type is therefore never actually produced.
       FSharpFunc<string,
                  FSharpFunc<int,FSharpFunc<int
-                                ,FSharpFunc<DataFormats.JSON.Value,X64instr.XmmToR64Instr>>>> n = 
+                                ,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsR64d>>>> n = 
         Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<
-          X64instr.XmmToR64Instr,
+          X64instr.I_XsR64d,
           FSharpFunc<string,FSharpFunc<int
                              ,FSharpFunc<int
-                                         ,FSharpFunc<DataFormats.JSON.Value,X64instr.XmmToR64Instr>>>>>(
+                                         ,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsR64d>>>>>(
           new ParseErrorThrower643(),
           new Microsoft.FSharp.Core.PrintfFormat<
                 FSharpFunc<string
                 ,FSharpFunc<int,FSharpFunc<int
-                                ,FSharpFunc<DataFormats.JSON.Value,X64instr.XmmToR64Instr>>>>,
-                  Microsoft.FSharp.Core.Unit,string,X64instr.XmmToR64Instr,
+                                ,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsR64d>>>>,
+                  Microsoft.FSharp.Core.Unit,string,X64instr.I_XsR64d,
                   System.Tuple<string,int,int,DataFormats.JSON.Value>>(
             "parse error X64instr.I_XsR64d.%s: wrong arity: got %d expected %d (%A)"));
       // Feeds the name, the actual length, the expected length and the raw value to the formatter
       // in one call. For example, ["Name", a] against arity 2 reports "got 2 expected 3". This
       // call always ends in an exception.
-      return FSharpFunc<string,int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.XmmToR64Instr>(
+      return FSharpFunc<string,int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.I_XsR64d>(
         new StringBoundParser64(n), s, x.Length, j.Item1 + 1, x);
     }
   }
 
   [System.Serializable]
-  internal class ArgsSdXR64Parser : FSharpFunc<DataFormats.JSON.Value,X64instr.Iargs_S_D<X64instr.Operand2,X64instr.Reg64>> {
-    public FSharpFunc<DataFormats.JSON.Value,X64instr.Reg64> r64Parser;
-    public FSharpFunc<DataFormats.JSON.Value,X64instr.Operand2> xParser;
-    internal ArgsSdXR64Parser(FSharpFunc<DataFormats.JSON.Value,X64instr.Reg64> r64Parser, FSharpFunc<DataFormats.JSON.Value,X64instr.Operand2> xParser) {
+  internal class ArgsSdXR64Parser : FSharpFunc<DataFormats.JSON.Value,X64instr.Iargs_S_D<X64instr.X,X64instr.R64>> {
+    public FSharpFunc<DataFormats.JSON.Value,X64instr.R64> r64Parser;
+    public FSharpFunc<DataFormats.JSON.Value,X64instr.X> xParser;
+    internal ArgsSdXR64Parser(FSharpFunc<DataFormats.JSON.Value,X64instr.R64> r64Parser, FSharpFunc<DataFormats.JSON.Value,X64instr.X> xParser) {
       this.r64Parser = r64Parser;
       this.xParser = xParser;
     }
@@ -78,8 +78,8 @@ public static partial class AstIO {
     /// with xParser, and the destination from key "D" with r64Parser. Arguments run left to right,
     /// so a bad "S" is reported before "D" is looked at.
     /// </summary>
-    public override X64instr.Iargs_S_D<X64instr.Operand2,X64instr.Reg64> Invoke(DataFormats.JSON.Value x) => 
-      new X64instr.Iargs_S_D<X64instr.Operand2,X64instr.Reg64>(
+    public override X64instr.Iargs_S_D<X64instr.X,X64instr.R64> Invoke(DataFormats.JSON.Value x) => 
+      new X64instr.Iargs_S_D<X64instr.X,X64instr.R64>(
         xParser.Invoke(x["S"]), r64Parser.Invoke(x["D"]));
   }
 
@@ -247,10 +247,10 @@ public static partial class AstIO {
   }
 
   [System.Serializable]
-  internal class ArgsSdR32XParser : FSharpFunc<DataFormats.JSON.Value,X64instr.Iargs_S_D<X64instr.Reg32,X64instr.Operand2>> {
-    public FSharpFunc<DataFormats.JSON.Value,X64instr.Reg32> r32Parser;
-    public FSharpFunc<DataFormats.JSON.Value,X64instr.Operand2> xParser;
-    internal ArgsSdR32XParser(FSharpFunc<DataFormats.JSON.Value,X64instr.Reg32> r32Parser, FSharpFunc<DataFormats.JSON.Value,X64instr.Operand2> xParser) {
+  internal class ArgsSdR32XParser : FSharpFunc<DataFormats.JSON.Value,X64instr.Iargs_S_D<X64instr.R32,X64instr.X>> {
+    public FSharpFunc<DataFormats.JSON.Value,X64instr.R32> r32Parser;
+    public FSharpFunc<DataFormats.JSON.Value,X64instr.X> xParser;
+    internal ArgsSdR32XParser(FSharpFunc<DataFormats.JSON.Value,X64instr.R32> r32Parser, FSharpFunc<DataFormats.JSON.Value,X64instr.X> xParser) {
       this.r32Parser = r32Parser;
       this.xParser = xParser;
     }
@@ -258,126 +258,126 @@ public static partial class AstIO {
     /// Here the source under "S" is a Reg32 and the destination under "D" is an Operand2. This is
     /// the reverse of the XR64 parser, so the parser fields must not be swapped.
     /// </summary>
-    public override X64instr.Iargs_S_D<X64instr.Reg32,X64instr.Operand2> Invoke(DataFormats.JSON.Value x) => 
-      new X64instr.Iargs_S_D<X64instr.Reg32,X64instr.Operand2>(
+    public override X64instr.Iargs_S_D<X64instr.R32,X64instr.X> Invoke(DataFormats.JSON.Value x) => 
+      new X64instr.Iargs_S_D<X64instr.R32,X64instr.X>(
         r32Parser.Invoke(x["S"]), xParser.Invoke(x["D"]));
   }
 
   [System.Serializable]
-  internal class MovdR64Constant : FSharpFunc<DataFormats.JSON.Value,X64instr.R64ToXmmMoveInstr> {
+  internal class MovdR64Constant : FSharpFunc<DataFormats.JSON.Value,X64instr.I_R64sXd> {
     internal MovdR64Constant() {}
     /// <summary>
     /// Zero-argument case. The input is ignored.
     /// </summary>
-    public override X64instr.R64ToXmmMoveInstr Invoke(DataFormats.JSON.Value x) => 
-      X64instr.R64ToXmmMoveInstr.Movd;
+    public override X64instr.I_R64sXd Invoke(DataFormats.JSON.Value x) => 
+      X64instr.I_R64sXd.Movd;
   }
   [System.Serializable]
-  internal class MovqR64Constant : FSharpFunc<DataFormats.JSON.Value,X64instr.R64ToXmmMoveInstr> {
+  internal class MovqR64Constant : FSharpFunc<DataFormats.JSON.Value,X64instr.I_R64sXd> {
     internal MovqR64Constant() {}
-    public override X64instr.R64ToXmmMoveInstr Invoke(DataFormats.JSON.Value x) => 
-      X64instr.R64ToXmmMoveInstr.Movq;
+    public override X64instr.I_R64sXd Invoke(DataFormats.JSON.Value x) => 
+      X64instr.I_R64sXd.Movq;
   }
   [System.Serializable]
-  internal class VmovdR64Constant : FSharpFunc<DataFormats.JSON.Value,X64instr.R64ToXmmMoveInstr> {
+  internal class VmovdR64Constant : FSharpFunc<DataFormats.JSON.Value,X64instr.I_R64sXd> {
     internal VmovdR64Constant() {}
-    public override X64instr.R64ToXmmMoveInstr Invoke(DataFormats.JSON.Value x) => 
-      X64instr.R64ToXmmMoveInstr.Vmovd;
+    public override X64instr.I_R64sXd Invoke(DataFormats.JSON.Value x) => 
+      X64instr.I_R64sXd.Vmovd;
   }
   [System.Serializable]
-  internal class VmovqR64Constant : FSharpFunc<DataFormats.JSON.Value,X64instr.R64ToXmmMoveInstr> {
+  internal class VmovqR64Constant : FSharpFunc<DataFormats.JSON.Value,X64instr.I_R64sXd> {
     internal VmovqR64Constant() {}
-    public override X64instr.R64ToXmmMoveInstr Invoke(DataFormats.JSON.Value x) => 
-      X64instr.R64ToXmmMoveInstr.Vmovq;
+    public override X64instr.I_R64sXd Invoke(DataFormats.JSON.Value x) => 
+      X64instr.I_R64sXd.Vmovq;
   }
   [System.Serializable]
-  internal class R64ErrorThrower4 : FSharpFunc<string,X64instr.R64ToXmmMoveInstr> {
+  internal class R64ErrorThrower4 : FSharpFunc<string,X64instr.I_R64sXd> {
     internal R64ErrorThrower4() {}
     /// <summary>
     /// Always throws the formatted arity message as a plain System.Exception.
     /// </summary>
-    public override X64instr.R64ToXmmMoveInstr Invoke(string message) => 
+    public override X64instr.I_R64sXd Invoke(string message) => 
       throw new System.Exception(message);
   }
   [System.Serializable]
-  internal class R64ArgWrapper : FSharpFunc<DataFormats.JSON.Value,X64instr.R64ToXmmMoveInstr> {
+  internal class R64ArgWrapper : FSharpFunc<DataFormats.JSON.Value,X64instr.I_R64sXd> {
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<DataFormats.JSON.Value,X64instr.R64ToXmmMoveInstr> innerR64Parser;
-    internal R64ArgWrapper(FSharpFunc<DataFormats.JSON.Value,X64instr.R64ToXmmMoveInstr> innerR64Parser) {
+    public FSharpFunc<DataFormats.JSON.Value,X64instr.I_R64sXd> innerR64Parser;
+    internal R64ArgWrapper(FSharpFunc<DataFormats.JSON.Value,X64instr.I_R64sXd> innerR64Parser) {
       this.innerR64Parser = innerR64Parser;
     }
     /// <summary>
     /// Applies the final %A argument, which triggers the throw.
     /// </summary>
-    public override X64instr.R64ToXmmMoveInstr Invoke(DataFormats.JSON.Value arg40) {
+    public override X64instr.I_R64sXd Invoke(DataFormats.JSON.Value arg40) {
       return this.innerR64Parser.Invoke(arg40);
     }
   }
   [System.Serializable]
-  internal class R64PartialApply1 : FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.R64ToXmmMoveInstr>> {
+  internal class R64PartialApply1 : FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_R64sXd>> {
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.R64ToXmmMoveInstr>> innerR64Partial1;
-    internal R64PartialApply1(FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.R64ToXmmMoveInstr>> innerR64Partial1) {
+    public FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_R64sXd>> innerR64Partial1;
+    internal R64PartialApply1(FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_R64sXd>> innerR64Partial1) {
       this.innerR64Partial1 = innerR64Partial1;
     }
     /// <summary>
     /// Applies the expected count and wraps the rest.
     /// </summary>
-    public override FSharpFunc<DataFormats.JSON.Value,X64instr.R64ToXmmMoveInstr> Invoke(int arg30) {
-      FSharpFunc<DataFormats.JSON.Value,X64instr.R64ToXmmMoveInstr> i = this.innerR64Partial1.Invoke(arg30);
+    public override FSharpFunc<DataFormats.JSON.Value,X64instr.I_R64sXd> Invoke(int arg30) {
+      FSharpFunc<DataFormats.JSON.Value,X64instr.I_R64sXd> i = this.innerR64Partial1.Invoke(arg30);
       return new R64ArgWrapper(i);
     }
   }
   [System.Serializable]
-  internal class R64PartialApply2 : FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.R64ToXmmMoveInstr>>> {
+  internal class R64PartialApply2 : FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_R64sXd>>> {
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.R64ToXmmMoveInstr>>> innerR64Partial2;
-    internal R64PartialApply2(FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.R64ToXmmMoveInstr>>> innerR64Partial2) {
+    public FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_R64sXd>>> innerR64Partial2;
+    internal R64PartialApply2(FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_R64sXd>>> innerR64Partial2) {
       this.innerR64Partial2 = innerR64Partial2;
     }
     /// <summary>
     /// Applies the actual length and wraps the rest.
     /// </summary>
-    public override FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.R64ToXmmMoveInstr>> Invoke(int arg20) {
-      FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.R64ToXmmMoveInstr>> i = this.innerR64Partial2.Invoke(arg20);
+    public override FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_R64sXd>> Invoke(int arg20) {
+      FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_R64sXd>> i = this.innerR64Partial2.Invoke(arg20);
       return new R64PartialApply1(i);
     }
   }
   [System.Serializable]
   internal class R64PartialApply3 : FSharpFunc<string
                        ,FSharpFunc<int,FSharpFunc<int
-                                   ,FSharpFunc<DataFormats.JSON.Value,X64instr.R64ToXmmMoveInstr>>>> {
+                                   ,FSharpFunc<DataFormats.JSON.Value,X64instr.I_R64sXd>>>> {
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
     public FSharpFunc<string
            ,FSharpFunc<int
-           ,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.R64ToXmmMoveInstr>>>> innerR64Partial3;
+           ,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_R64sXd>>>> innerR64Partial3;
     internal R64PartialApply3(FSharpFunc<string
                  ,FSharpFunc<int
                  ,FSharpFunc<int
-                             ,FSharpFunc<DataFormats.JSON.Value,X64instr.R64ToXmmMoveInstr>>>> innerR64Partial3) {
+                             ,FSharpFunc<DataFormats.JSON.Value,X64instr.I_R64sXd>>>> innerR64Partial3) {
       this.innerR64Partial3 = innerR64Partial3;
     }
     /// <summary>
     /// Applies the case name first, matching %s.
     /// </summary>
     public override FSharpFunc<int,FSharpFunc<int
-                                ,FSharpFunc<DataFormats.JSON.Value,X64instr.R64ToXmmMoveInstr>>> Invoke(string arg10) {
-      FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.R64ToXmmMoveInstr>>> i = this.innerR64Partial3.Invoke(arg10);
+                                ,FSharpFunc<DataFormats.JSON.Value,X64instr.I_R64sXd>>> Invoke(string arg10) {
+      FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_R64sXd>>> i = this.innerR64Partial3.Invoke(arg10);
       return new R64PartialApply2(i);
     }
   }
   [System.Serializable]
-  internal class R64Dispatcher : FSharpFunc<DataFormats.JSON.Value,X64instr.R64ToXmmMoveInstr> {
-    public System.Collections.Generic.Dictionary<string,System.Tuple<int,FSharpFunc<DataFormats.JSON.Value,X64instr.R64ToXmmMoveInstr>>> CaseTable;
+  internal class R64Dispatcher : FSharpFunc<DataFormats.JSON.Value,X64instr.I_R64sXd> {
+    public System.Collections.Generic.Dictionary<string,System.Tuple<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_R64sXd>>> CaseTable;
     internal R64Dispatcher(System.Collections.Generic.Dictionary<string,System.Tuple<int
-                                                                   ,FSharpFunc<DataFormats.JSON.Value,X64instr.R64ToXmmMoveInstr>>> CaseTable) {
+                                                                   ,FSharpFunc<DataFormats.JSON.Value,X64instr.I_R64sXd>>> CaseTable) {
       this.CaseTable = CaseTable;
     }
     /// <summary>
     /// Same dispatch rule as R32Dispatcher for R64ToXmmMoveInstr: a bare name only when arity is 0,
     /// otherwise an array whose length is arity + 1.
     /// </summary>
-    public override X64instr.R64ToXmmMoveInstr Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_R64sXd Invoke(DataFormats.JSON.Value x) {
       DataFormats.JSON.Value i;
       if (x.IsString) {
         i = x;
@@ -385,7 +385,7 @@ public static partial class AstIO {
         i = x[0];
       }
       string s = DataFormats.JSON.String_of_Value(i);
-      System.Tuple<int,FSharpFunc<DataFormats.JSON.Value,X64instr.R64ToXmmMoveInstr>> j = 
+      System.Tuple<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_R64sXd>> j = 
         CaseTable[s];
       bool k;
       if (x.IsString) {
@@ -405,31 +405,31 @@ public static partial class AstIO {
       }
       FSharpFunc<string,
                  FSharpFunc<int,FSharpFunc<int
-                                ,FSharpFunc<DataFormats.JSON.Value,X64instr.R64ToXmmMoveInstr>>>> n = 
+                                ,FSharpFunc<DataFormats.JSON.Value,X64instr.I_R64sXd>>>> n = 
         Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<
-          X64instr.R64ToXmmMoveInstr,
+          X64instr.I_R64sXd,
           FSharpFunc<string,FSharpFunc<int
                              ,FSharpFunc<int
-                                         ,FSharpFunc<DataFormats.JSON.Value,X64instr.R64ToXmmMoveInstr>>>>>(
+                                         ,FSharpFunc<DataFormats.JSON.Value,X64instr.I_R64sXd>>>>>(
           new R64ErrorThrower4(),
           new Microsoft.FSharp.Core.PrintfFormat<
                 FSharpFunc<string
                 ,FSharpFunc<int,FSharpFunc<int
-                                ,FSharpFunc<DataFormats.JSON.Value,X64instr.R64ToXmmMoveInstr>>>>,
-                  Microsoft.FSharp.Core.Unit,string,X64instr.R64ToXmmMoveInstr,
+                                ,FSharpFunc<DataFormats.JSON.Value,X64instr.I_R64sXd>>>>,
+                  Microsoft.FSharp.Core.Unit,string,X64instr.I_R64sXd,
                   System.Tuple<string,int,int,DataFormats.JSON.Value>>(
             "parse error X64instr.I_R64sXd.%s: wrong arity: got %d expected %d (%A)"));
       // Always throws. The formatter's continuation is R64ErrorThrower4.
-      return FSharpFunc<string,int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.R64ToXmmMoveInstr>(
+      return FSharpFunc<string,int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.I_R64sXd>(
         new R64PartialApply3(n), s, x.Length, j.Item1 + 1, x);
     }
   }
 
   [System.Serializable]
-  internal class ArgsSdR64XParser : FSharpFunc<DataFormats.JSON.Value,X64instr.Iargs_S_D<X64instr.Reg64,X64instr.Operand2>> {
-    public FSharpFunc<DataFormats.JSON.Value,X64instr.Reg64> r64Parser;
-    public FSharpFunc<DataFormats.JSON.Value,X64instr.Operand2> xParser;
-    internal ArgsSdR64XParser(FSharpFunc<DataFormats.JSON.Value,X64instr.Reg64> r64Parser, FSharpFunc<DataFormats.JSON.Value,X64instr.Operand2> xParser) {
+  internal class ArgsSdR64XParser : FSharpFunc<DataFormats.JSON.Value,X64instr.Iargs_S_D<X64instr.R64,X64instr.X>> {
+    public FSharpFunc<DataFormats.JSON.Value,X64instr.R64> r64Parser;
+    public FSharpFunc<DataFormats.JSON.Value,X64instr.X> xParser;
+    internal ArgsSdR64XParser(FSharpFunc<DataFormats.JSON.Value,X64instr.R64> r64Parser, FSharpFunc<DataFormats.JSON.Value,X64instr.X> xParser) {
       this.r64Parser = r64Parser;
       this.xParser = xParser;
     }
@@ -437,80 +437,80 @@ public static partial class AstIO {
     /// The source under "S" is a Reg64 and the destination under "D" is an Operand2. "S" is parsed
     /// before "D".
     /// </summary>
-    public override X64instr.Iargs_S_D<X64instr.Reg64,X64instr.Operand2> Invoke(DataFormats.JSON.Value x) => 
-      new X64instr.Iargs_S_D<X64instr.Reg64,X64instr.Operand2>(
+    public override X64instr.Iargs_S_D<X64instr.R64,X64instr.X> Invoke(DataFormats.JSON.Value x) => 
+      new X64instr.Iargs_S_D<X64instr.R64,X64instr.X>(
         r64Parser.Invoke(x["S"]), xParser.Invoke(x["D"]));
   }
 
   [System.Serializable]
-  internal class VpmovsxbqM16Constant : FSharpFunc<DataFormats.JSON.Value,X64instr.M16ToXmmInstr> {
+  internal class VpmovsxbqM16Constant : FSharpFunc<DataFormats.JSON.Value,X64instr.I_M16sXd> {
     internal VpmovsxbqM16Constant() {}
     /// <summary>
     /// Zero-argument case. The input is ignored, and the table arity should be 0 so a bare name
     /// string is accepted.
     /// </summary>
-    public override X64instr.M16ToXmmInstr Invoke(DataFormats.JSON.Value x) => 
-      X64instr.M16ToXmmInstr.Vpmovsxbq;
+    public override X64instr.I_M16sXd Invoke(DataFormats.JSON.Value x) => 
+      X64instr.I_M16sXd.Vpmovsxbq;
   }
   [System.Serializable]
-  internal class VpmovzxbqM16Constant : FSharpFunc<DataFormats.JSON.Value,X64instr.M16ToXmmInstr> {
+  internal class VpmovzxbqM16Constant : FSharpFunc<DataFormats.JSON.Value,X64instr.I_M16sXd> {
     internal VpmovzxbqM16Constant() {}
-    public override X64instr.M16ToXmmInstr Invoke(DataFormats.JSON.Value x) => 
-      X64instr.M16ToXmmInstr.Vpmovzxbq;
+    public override X64instr.I_M16sXd Invoke(DataFormats.JSON.Value x) => 
+      X64instr.I_M16sXd.Vpmovzxbq;
   }
   [System.Serializable]
-  internal class PmovsxbqM16Constant : FSharpFunc<DataFormats.JSON.Value,X64instr.M16ToXmmInstr> {
+  internal class PmovsxbqM16Constant : FSharpFunc<DataFormats.JSON.Value,X64instr.I_M16sXd> {
     internal PmovsxbqM16Constant() {}
-    public override X64instr.M16ToXmmInstr Invoke(DataFormats.JSON.Value x) => 
-      X64instr.M16ToXmmInstr.Pmovsxbq;
+    public override X64instr.I_M16sXd Invoke(DataFormats.JSON.Value x) => 
+      X64instr.I_M16sXd.Pmovsxbq;
   }
   [System.Serializable]
-  internal class PmovzxbqM16Constant : FSharpFunc<DataFormats.JSON.Value,X64instr.M16ToXmmInstr> {
+  internal class PmovzxbqM16Constant : FSharpFunc<DataFormats.JSON.Value,X64instr.I_M16sXd> {
     internal PmovzxbqM16Constant() {}
-    public override X64instr.M16ToXmmInstr Invoke(DataFormats.JSON.Value x) => 
-      X64instr.M16ToXmmInstr.Pmovzxbq;
+    public override X64instr.I_M16sXd Invoke(DataFormats.JSON.Value x) => 
+      X64instr.I_M16sXd.Pmovzxbq;
   }
   [System.Serializable]
-  internal class M16ErrorThrower : FSharpFunc<string,X64instr.M16ToXmmInstr> {
+  internal class M16ErrorThrower : FSharpFunc<string,X64instr.I_M16sXd> {
     internal M16ErrorThrower() {}
     /// <summary>
     /// Always throws the formatted arity message as a plain System.Exception.
     /// </summary>
-    public override X64instr.M16ToXmmInstr Invoke(string message) => 
+    public override X64instr.I_M16sXd Invoke(string message) => 
       throw new System.Exception(message);
   }
   [System.Serializable]
-  internal class M16ArgWrapper : FSharpFunc<DataFormats.JSON.Value,X64instr.M16ToXmmInstr> {
+  internal class M16ArgWrapper : FSharpFunc<DataFormats.JSON.Value,X64instr.I_M16sXd> {
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<DataFormats.JSON.Value,X64instr.M16ToXmmInstr> innerM16Parser;
-    internal M16ArgWrapper(FSharpFunc<DataFormats.JSON.Value,X64instr.M16ToXmmInstr> innerM16Parser) {
+    public FSharpFunc<DataFormats.JSON.Value,X64instr.I_M16sXd> innerM16Parser;
+    internal M16ArgWrapper(FSharpFunc<DataFormats.JSON.Value,X64instr.I_M16sXd> innerM16Parser) {
       this.innerM16Parser = innerM16Parser;
     }
     /// <summary>
     /// Applies the final %A argument, which triggers the throw.
     /// </summary>
-    public override X64instr.M16ToXmmInstr Invoke(DataFormats.JSON.Value arg40) {
+    public override X64instr.I_M16sXd Invoke(DataFormats.JSON.Value arg40) {
       return this.innerM16Parser.Invoke(arg40);
     }
   }
   [System.Serializable]
-  internal class IntPartialM16 : FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.M16ToXmmInstr>> {
+  internal class IntPartialM16 : FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_M16sXd>> {
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.M16ToXmmInstr>> innerM16Partial1;
-    internal IntPartialM16(FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.M16ToXmmInstr>> innerM16Partial1) {
+    public FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_M16sXd>> innerM16Partial1;
+    internal IntPartialM16(FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_M16sXd>> innerM16Partial1) {
       this.innerM16Partial1 = innerM16Partial1;
     }
     /// <summary>
     /// Applies the expected count and wraps the rest.
     /// </summary>
-    public override FSharpFunc<DataFormats.JSON.Value,X64instr.M16ToXmmInstr> Invoke(int arg30) {
-      FSharpFunc<DataFormats.JSON.Value,X64instr.M16ToXmmInstr> i = this.innerM16Partial1.Invoke(arg30);
+    public override FSharpFunc<DataFormats.JSON.Value,X64instr.I_M16sXd> Invoke(int arg30) {
+      FSharpFunc<DataFormats.JSON.Value,X64instr.I_M16sXd> i = this.innerM16Partial1.Invoke(arg30);
       return new M16ArgWrapper(i);
     }
   }
   [System.Serializable]
-  internal partial class IntIntPartialM16 : FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.M16ToXmmInstr>>> {
+  internal partial class IntIntPartialM16 : FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_M16sXd>>> {
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.M16ToXmmInstr>>> InnerFunc;
+    public FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_M16sXd>>> InnerFunc;
   }
 }

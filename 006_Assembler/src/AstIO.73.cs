@@ -4,7 +4,7 @@ using System.Collections.Generic;
 
 public static partial class AstIO
 {
-    internal partial class ImmediateOperand : FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>
+    internal partial class ImmediateOperand : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>
     {
         internal ImmediateOperand(FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> exprParser)
         {
@@ -16,15 +16,15 @@ public static partial class AstIO
         /// caller's arity check must already have ensured the array has that element, or x[1]
         /// fails.
         /// </summary>
-        public override X64instr.Sse128Instr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x)
         {
             var e = x[1];
-            return X64instr.Sse128Instr.NewRoundps(new X64instr.Literal2(ExprParser.Invoke(e["K"])));
+            return X64instr.I_M128sXd.NewRoundps(new X64instr.Lit(ExprParser.Invoke(e["K"])));
         }
     }
 
     [Serializable]
-    internal class PabsbParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>
+    internal class PabsbParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>
     {
         internal PabsbParser()
         {
@@ -34,288 +34,288 @@ public static partial class AstIO
         /// Cases with no operand ignore the node entirely, so they rely on the dispatcher's arity
         /// check to reject extra elements.
         /// </summary>
-        public override X64instr.Sse128Instr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Sse128Instr.Pabsb;
+            return X64instr.I_M128sXd.Pabsb;
         }
     }
 
     [Serializable]
-    internal class PabsdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>
+    internal class PabsdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>
     {
         internal PabsdParser()
         {
         }
 
-        public override X64instr.Sse128Instr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Sse128Instr.Pabsd;
+            return X64instr.I_M128sXd.Pabsd;
         }
     }
 
     [Serializable]
-    internal class PabswParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>
+    internal class PabswParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>
     {
         internal PabswParser()
         {
         }
 
-        public override X64instr.Sse128Instr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Sse128Instr.Pabsw;
+            return X64instr.I_M128sXd.Pabsw;
         }
     }
 
     [Serializable]
-    internal class VfrczpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>
+    internal class VfrczpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>
     {
         internal VfrczpdParser()
         {
         }
 
-        public override X64instr.Sse128Instr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Sse128Instr.Vfrczpd;
+            return X64instr.I_M128sXd.Vfrczpd;
         }
     }
 
     [Serializable]
-    internal class VfrczpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>
+    internal class VfrczpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>
     {
         internal VfrczpsParser()
         {
         }
 
-        public override X64instr.Sse128Instr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Sse128Instr.Vfrczps;
+            return X64instr.I_M128sXd.Vfrczps;
         }
     }
 
     [Serializable]
-    internal class VfrczsdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>
+    internal class VfrczsdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>
     {
         internal VfrczsdParser()
         {
         }
 
-        public override X64instr.Sse128Instr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Sse128Instr.Vfrczsd;
+            return X64instr.I_M128sXd.Vfrczsd;
         }
     }
 
     [Serializable]
-    internal class VfrcsszParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>
+    internal class VfrcsszParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>
     {
         internal VfrcsszParser()
         {
         }
 
-        public override X64instr.Sse128Instr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x)
         {
             // Despite the class name, this always yields the Vfrczss case.
-            return X64instr.Sse128Instr.Vfrczss;
+            return X64instr.I_M128sXd.Vfrczss;
         }
     }
 
     [Serializable]
-    internal class VphaddbdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>
+    internal class VphaddbdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>
     {
         internal VphaddbdParser()
         {
         }
 
-        public override X64instr.Sse128Instr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Sse128Instr.Vphaddbd;
+            return X64instr.I_M128sXd.Vphaddbd;
         }
     }
 
     [Serializable]
-    internal class VphaddbqParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>
+    internal class VphaddbqParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>
     {
         internal VphaddbqParser()
         {
         }
 
-        public override X64instr.Sse128Instr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Sse128Instr.Vphaddbq;
+            return X64instr.I_M128sXd.Vphaddbq;
         }
     }
 
     [Serializable]
-    internal class VphaddbwParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>
+    internal class VphaddbwParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>
     {
         internal VphaddbwParser()
         {
         }
 
-        public override X64instr.Sse128Instr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Sse128Instr.Vphaddbw;
+            return X64instr.I_M128sXd.Vphaddbw;
         }
     }
 
     [Serializable]
-    internal class VphadddqParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>
+    internal class VphadddqParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>
     {
         internal VphadddqParser()
         {
         }
 
-        public override X64instr.Sse128Instr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Sse128Instr.Vphadddq;
+            return X64instr.I_M128sXd.Vphadddq;
         }
     }
 
     [Serializable]
-    internal class VphaddubdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>
+    internal class VphaddubdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>
     {
         internal VphaddubdParser()
         {
         }
 
-        public override X64instr.Sse128Instr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Sse128Instr.Vphaddubd;
+            return X64instr.I_M128sXd.Vphaddubd;
         }
     }
 
     [Serializable]
-    internal class VphaddubqParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>
+    internal class VphaddubqParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>
     {
         internal VphaddubqParser()
         {
         }
 
-        public override X64instr.Sse128Instr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Sse128Instr.Vphaddubq;
+            return X64instr.I_M128sXd.Vphaddubq;
         }
     }
 
     [Serializable]
-    internal class VphaddubwParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>
+    internal class VphaddubwParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>
     {
         internal VphaddubwParser()
         {
         }
 
-        public override X64instr.Sse128Instr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Sse128Instr.Vphaddubw;
+            return X64instr.I_M128sXd.Vphaddubw;
         }
     }
 
     [Serializable]
-    internal class VphaddudqParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>
+    internal class VphaddudqParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>
     {
         internal VphaddudqParser()
         {
         }
 
-        public override X64instr.Sse128Instr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Sse128Instr.Vphaddudq;
+            return X64instr.I_M128sXd.Vphaddudq;
         }
     }
 
     [Serializable]
-    internal class VphadduwdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>
+    internal class VphadduwdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>
     {
         internal VphadduwdParser()
         {
         }
 
-        public override X64instr.Sse128Instr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Sse128Instr.Vphadduwd;
+            return X64instr.I_M128sXd.Vphadduwd;
         }
     }
 
     [Serializable]
-    internal class VphadduwqParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>
+    internal class VphadduwqParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>
     {
         internal VphadduwqParser()
         {
         }
 
-        public override X64instr.Sse128Instr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Sse128Instr.Vphadduwq;
+            return X64instr.I_M128sXd.Vphadduwq;
         }
     }
 
     [Serializable]
-    internal class VphaddwdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>
+    internal class VphaddwdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>
     {
         internal VphaddwdParser()
         {
         }
 
-        public override X64instr.Sse128Instr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Sse128Instr.Vphaddwd;
+            return X64instr.I_M128sXd.Vphaddwd;
         }
     }
 
     [Serializable]
-    internal class VphaddwqParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>
+    internal class VphaddwqParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>
     {
         internal VphaddwqParser()
         {
         }
 
-        public override X64instr.Sse128Instr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Sse128Instr.Vphaddwq;
+            return X64instr.I_M128sXd.Vphaddwq;
         }
     }
 
     [Serializable]
-    internal class VphsubbwParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>
+    internal class VphsubbwParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>
     {
         internal VphsubbwParser()
         {
         }
 
-        public override X64instr.Sse128Instr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Sse128Instr.Vphsubbw;
+            return X64instr.I_M128sXd.Vphsubbw;
         }
     }
 
     [Serializable]
-    internal class VphsubdqParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>
+    internal class VphsubdqParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>
     {
         internal VphsubdqParser()
         {
         }
 
-        public override X64instr.Sse128Instr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Sse128Instr.Vphsubdq;
+            return X64instr.I_M128sXd.Vphsubdq;
         }
     }
 
     [Serializable]
-    internal class VphsubwdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>
+    internal class VphsubwdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>
     {
         internal VphsubwdParser()
         {
         }
 
-        public override X64instr.Sse128Instr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Sse128Instr.Vphsubwd;
+            return X64instr.I_M128sXd.Vphsubwd;
         }
     }
 
     [Serializable]
-    internal class VprotbLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>
+    internal class VprotbLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>
     {
         public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ExprParser;
 
@@ -328,15 +328,15 @@ public static partial class AstIO
         /// Same shape as the other immediate parsers: x[1] must be an object carrying "K", whose
         /// parsed expression becomes the rotate count literal.
         /// </summary>
-        public override X64instr.Sse128Instr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x)
         {
             var e = x[1];
-            return X64instr.Sse128Instr.NewVprotb(new X64instr.Literal2(ExprParser.Invoke(e["K"])));
+            return X64instr.I_M128sXd.NewVprotb(new X64instr.Lit(ExprParser.Invoke(e["K"])));
         }
     }
 
     [Serializable]
-    internal class VprotdLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>
+    internal class VprotdLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>
     {
         public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ExprParser;
 
@@ -348,15 +348,15 @@ public static partial class AstIO
         /// <summary>
         /// Immediate comes from the "K" field of the object at index 1.
         /// </summary>
-        public override X64instr.Sse128Instr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x)
         {
             var e = x[1];
-            return X64instr.Sse128Instr.NewVprotd(new X64instr.Literal2(ExprParser.Invoke(e["K"])));
+            return X64instr.I_M128sXd.NewVprotd(new X64instr.Lit(ExprParser.Invoke(e["K"])));
         }
     }
 
     [Serializable]
-    internal class VprotqLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>
+    internal class VprotqLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>
     {
         public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ExprParser;
 
@@ -368,15 +368,15 @@ public static partial class AstIO
         /// <summary>
         /// Immediate comes from the "K" field of the object at index 1.
         /// </summary>
-        public override X64instr.Sse128Instr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x)
         {
             var e = x[1];
-            return X64instr.Sse128Instr.NewVprotq(new X64instr.Literal2(ExprParser.Invoke(e["K"])));
+            return X64instr.I_M128sXd.NewVprotq(new X64instr.Lit(ExprParser.Invoke(e["K"])));
         }
     }
 
     [Serializable]
-    internal class VprotwLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>
+    internal class VprotwLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>
     {
         public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ExprParser;
 
@@ -388,15 +388,15 @@ public static partial class AstIO
         /// <summary>
         /// Immediate comes from the "K" field of the object at index 1.
         /// </summary>
-        public override X64instr.Sse128Instr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x)
         {
             var e = x[1];
-            return X64instr.Sse128Instr.NewVprotw(new X64instr.Literal2(ExprParser.Invoke(e["K"])));
+            return X64instr.I_M128sXd.NewVprotw(new X64instr.Lit(ExprParser.Invoke(e["K"])));
         }
     }
 
     [Serializable]
-    internal class ParseErrorThrower8 : FSharpFunc<string, X64instr.Sse128Instr>
+    internal class ParseErrorThrower8 : FSharpFunc<string, X64instr.I_M128sXd>
     {
         internal ParseErrorThrower8()
         {
@@ -405,18 +405,18 @@ public static partial class AstIO
         /// <summary>
         /// Used as the continuation of the formatted arity error, so it never returns normally.
         /// </summary>
-        public override X64instr.Sse128Instr Invoke(string message)
+        public override X64instr.I_M128sXd Invoke(string message)
         {
             throw new Exception(message);
         }
     }
 
     [Serializable]
-    internal class ParserWrapper2 : FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>
+    internal class ParserWrapper2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>
     {
-        public FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr> Inner;
+        public FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd> Inner;
 
-        internal ParserWrapper2(FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr> inner)
+        internal ParserWrapper2(FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd> inner)
         {
             this.Inner = inner;
         }
@@ -424,18 +424,18 @@ public static partial class AstIO
         /// <summary>
         /// Forwards to the wrapped parser without changing the node or the result.
         /// </summary>
-        public override X64instr.Sse128Instr Invoke(DataFormats.JSON.Value value)
+        public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value value)
         {
             return this.Inner.Invoke(value);
         }
     }
 
     [Serializable]
-    internal class CurriedParserOneArg : FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>>
+    internal class CurriedParserOneArg : FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>>
     {
-        public FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>> Inner;
+        public FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>> Inner;
 
-        internal CurriedParserOneArg(FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>> inner)
+        internal CurriedParserOneArg(FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>> inner)
         {
             this.Inner = inner;
         }
@@ -445,19 +445,19 @@ public static partial class AstIO
         /// arguments can be supplied one at a time: name, actual length, expected length, then the
         /// node.
         /// </summary>
-        public override FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr> Invoke(int expected)
+        public override FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd> Invoke(int expected)
         {
-            FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr> e = this.Inner.Invoke(expected);
+            FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd> e = this.Inner.Invoke(expected);
             return new ParserWrapper2(e);
         }
     }
 
     [Serializable]
-    internal class CurriedParserTwoArgs : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>>>
+    internal class CurriedParserTwoArgs : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>>>
     {
-        public FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>>> Inner;
+        public FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>>> Inner;
 
-        internal CurriedParserTwoArgs(FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>>> inner)
+        internal CurriedParserTwoArgs(FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>>> inner)
         {
             this.Inner = inner;
         }
@@ -465,19 +465,19 @@ public static partial class AstIO
         /// <summary>
         /// Applies the actual length and hands the rest to the one-argument stage.
         /// </summary>
-        public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>> Invoke(int actual)
+        public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>> Invoke(int actual)
         {
-            FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>> e = this.Inner.Invoke(actual);
+            FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>> e = this.Inner.Invoke(actual);
             return new CurriedParserOneArg(e);
         }
     }
 
     [Serializable]
-    internal class CurriedParserThreeArgs : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>>>>
+    internal class CurriedParserThreeArgs : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>>>>
     {
-        public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>>>> Inner;
+        public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>>>> Inner;
 
-        internal CurriedParserThreeArgs(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>>>> inner)
+        internal CurriedParserThreeArgs(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>>>> inner)
         {
             this.Inner = inner;
         }
@@ -485,23 +485,23 @@ public static partial class AstIO
         /// <summary>
         /// First stage of the curried error formatter; applies the case name.
         /// </summary>
-        public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>>> Invoke(string name)
+        public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>>> Invoke(string name)
         {
-            FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>>> e = this.Inner.Invoke(name);
+            FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>>> e = this.Inner.Invoke(name);
             return new CurriedParserTwoArgs(e);
         }
     }
 
     [Serializable]
-    internal class ParserDispatch : FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>
+    internal class ParserDispatch : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>
     {
         /// <summary>
         /// Maps each case name to its argument count and the parser for that case. The count drives
         /// the arity check in Invoke.
         /// </summary>
-        public Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>>> UnionCases;
+        public Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>>> UnionCases;
 
-        internal ParserDispatch(Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>>> unionCases)
+        internal ParserDispatch(Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>>> unionCases)
         {
             this.UnionCases = unionCases;
         }
@@ -511,7 +511,7 @@ public static partial class AstIO
         /// otherwise an array holds the case name at index 0 followed by its arguments. Any name
         /// not in UnionCases throws KeyNotFoundException from the dictionary lookup.
         /// </summary>
-        public override X64instr.Sse128Instr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x)
         {
             // A string node is its own name; for an array the name is read from element 0 before
             // the table lookup.
@@ -530,22 +530,22 @@ public static partial class AstIO
             // On an arity mismatch the formatted message is handed to ParseErrorThrower8, so this
             // path always throws instead of returning a value. The format takes the name, actual
             // length, expected length and the node, in that order.
-            var w = PrintfModule.PrintFormatToStringThen<X64instr.Sse128Instr, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>>>>>(new ParseErrorThrower8(), new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Sse128Instr>>>>, Unit, string, X64instr.Sse128Instr, Tuple<string, int, int, DataFormats.JSON.Value>>("parse error X64instr.I_M128sXd.%s: wrong arity: got %d expected %d (%A)"));
+            var w = PrintfModule.PrintFormatToStringThen<X64instr.I_M128sXd, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>>>>>(new ParseErrorThrower8(), new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>>>>, Unit, string, X64instr.I_M128sXd, Tuple<string, int, int, DataFormats.JSON.Value>>("parse error X64instr.I_M128sXd.%s: wrong arity: got %d expected %d (%A)"));
             // Arguments are passed as name, x.Length, then m + 1, so "got" reports the array
             // length and "expected" the length including the name slot. For a count of 1 given a
             // three-element array the message says got 3 expected 2.
-            return FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.Sse128Instr>(new CurriedParserThreeArgs(w), e, x.Length, m + 1, x);
+            return FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.I_M128sXd>(new CurriedParserThreeArgs(w), e, x.Length, m + 1, x);
         }
     }
 
     [Serializable]
-    internal class ArgsSourceDestParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.Mem128Operand, X64instr.Operand2>>
+    internal class ArgsSourceDestParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.M128, X64instr.X>>
     {
-        public FSharpFunc<DataFormats.JSON.Value, X64instr.Operand2> DestParser;
+        public FSharpFunc<DataFormats.JSON.Value, X64instr.X> DestParser;
 
-        public FSharpFunc<DataFormats.JSON.Value, X64instr.Mem128Operand> SourceParser;
+        public FSharpFunc<DataFormats.JSON.Value, X64instr.M128> SourceParser;
 
-        internal ArgsSourceDestParser(FSharpFunc<DataFormats.JSON.Value, X64instr.Operand2> destParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Mem128Operand> sourceParser)
+        internal ArgsSourceDestParser(FSharpFunc<DataFormats.JSON.Value, X64instr.X> destParser, FSharpFunc<DataFormats.JSON.Value, X64instr.M128> sourceParser)
         {
             this.DestParser = destParser;
             this.SourceParser = sourceParser;
@@ -556,14 +556,14 @@ public static partial class AstIO
         /// field as the destination. Either key missing makes the JSON indexer fail, and the source
         /// is parsed before the destination.
         /// </summary>
-        public override X64instr.Iargs_S_D<X64instr.Mem128Operand, X64instr.Operand2> Invoke(DataFormats.JSON.Value x)
+        public override X64instr.Iargs_S_D<X64instr.M128, X64instr.X> Invoke(DataFormats.JSON.Value x)
         {
-            return new X64instr.Iargs_S_D<X64instr.Mem128Operand, X64instr.Operand2>(SourceParser.Invoke(x["S"]), DestParser.Invoke(x["D"]));
+            return new X64instr.Iargs_S_D<X64instr.M128, X64instr.X>(SourceParser.Invoke(x["S"]), DestParser.Invoke(x["D"]));
         }
     }
 
     [Serializable]
-    internal class PextrbLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractInstruction>
+    internal class PextrbLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM8d>
     {
         public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ExprParser;
 
@@ -576,15 +576,15 @@ public static partial class AstIO
         /// The byte-extract immediate is read from the "K" field of the argument object at index 1,
         /// just as the Sse128 immediate parsers read it.
         /// </summary>
-        public override X64instr.ExtractInstruction Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_XsM8d Invoke(DataFormats.JSON.Value x)
         {
             var e = x[1];
-            return X64instr.ExtractInstruction.NewPextrb(new X64instr.Literal2(ExprParser.Invoke(e["K"])));
+            return X64instr.I_XsM8d.NewPextrb(new X64instr.Lit(ExprParser.Invoke(e["K"])));
         }
     }
 
     [Serializable]
-    internal class VpextrbLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractInstruction>
+    internal class VpextrbLiteralParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM8d>
     {
         public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ExprParser;
 
@@ -596,15 +596,15 @@ public static partial class AstIO
         /// <summary>
         /// Immediate comes from the "K" field of the object at index 1.
         /// </summary>
-        public override X64instr.ExtractInstruction Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_XsM8d Invoke(DataFormats.JSON.Value x)
         {
             var e = x[1];
-            return X64instr.ExtractInstruction.NewVpextrb(new X64instr.Literal2(ExprParser.Invoke(e["K"])));
+            return X64instr.I_XsM8d.NewVpextrb(new X64instr.Lit(ExprParser.Invoke(e["K"])));
         }
     }
 
     [Serializable]
-    internal class ParseErrorThrowerExtract : FSharpFunc<string, X64instr.ExtractInstruction>
+    internal class ParseErrorThrowerExtract : FSharpFunc<string, X64instr.I_XsM8d>
     {
         internal ParseErrorThrowerExtract()
         {
@@ -613,34 +613,34 @@ public static partial class AstIO
         /// <summary>
         /// Continuation for the extract arity error; it always throws the formatted message.
         /// </summary>
-        public override X64instr.ExtractInstruction Invoke(string message)
+        public override X64instr.I_XsM8d Invoke(string message)
         {
             throw new Exception(message);
         }
     }
 
     [Serializable]
-    internal class ExtractWrapper : FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractInstruction>
+    internal class ExtractWrapper : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM8d>
     {
-        public FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractInstruction> Inner;
+        public FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM8d> Inner;
 
-        internal ExtractWrapper(FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractInstruction> inner)
+        internal ExtractWrapper(FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM8d> inner)
         {
             this.Inner = inner;
         }
 
-        public override X64instr.ExtractInstruction Invoke(DataFormats.JSON.Value value)
+        public override X64instr.I_XsM8d Invoke(DataFormats.JSON.Value value)
         {
             return this.Inner.Invoke(value);
         }
     }
 
     [Serializable]
-    internal class CurriedExtractParserOneArg : FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractInstruction>>
+    internal class CurriedExtractParserOneArg : FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM8d>>
     {
-        public FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractInstruction>> Inner;
+        public FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM8d>> Inner;
 
-        internal CurriedExtractParserOneArg(FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractInstruction>> inner)
+        internal CurriedExtractParserOneArg(FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM8d>> inner)
         {
             this.Inner = inner;
         }
@@ -648,19 +648,19 @@ public static partial class AstIO
         /// <summary>
         /// Applies the expected length and leaves the node to the final wrapper.
         /// </summary>
-        public override FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractInstruction> Invoke(int expected)
+        public override FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM8d> Invoke(int expected)
         {
-            FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractInstruction> e = this.Inner.Invoke(expected);
+            FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM8d> e = this.Inner.Invoke(expected);
             return new ExtractWrapper(e);
         }
     }
 
     [Serializable]
-    internal class CurriedExtractParserTwoArgs : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractInstruction>>>
+    internal class CurriedExtractParserTwoArgs : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM8d>>>
     {
-        public FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractInstruction>>> Inner;
+        public FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM8d>>> Inner;
 
-        internal CurriedExtractParserTwoArgs(FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractInstruction>>> inner)
+        internal CurriedExtractParserTwoArgs(FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM8d>>> inner)
         {
             this.Inner = inner;
         }
@@ -668,19 +668,19 @@ public static partial class AstIO
         /// <summary>
         /// Applies the actual length for the extract error message.
         /// </summary>
-        public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractInstruction>> Invoke(int actual)
+        public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM8d>> Invoke(int actual)
         {
-            FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractInstruction>> e = this.Inner.Invoke(actual);
+            FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM8d>> e = this.Inner.Invoke(actual);
             return new CurriedExtractParserOneArg(e);
         }
     }
 
     [Serializable]
-    internal class CurriedExtractParserThreeArgs : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractInstruction>>>>
+    internal class CurriedExtractParserThreeArgs : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM8d>>>>
     {
-        public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractInstruction>>>> Inner;
+        public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM8d>>>> Inner;
 
-        internal CurriedExtractParserThreeArgs(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractInstruction>>>> inner)
+        internal CurriedExtractParserThreeArgs(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM8d>>>> inner)
         {
             this.Inner = inner;
         }
@@ -688,22 +688,22 @@ public static partial class AstIO
         /// <summary>
         /// Applies the case name for the extract error message.
         /// </summary>
-        public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractInstruction>>> Invoke(string name)
+        public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM8d>>> Invoke(string name)
         {
-            FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractInstruction>>> e = this.Inner.Invoke(name);
+            FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM8d>>> e = this.Inner.Invoke(name);
             return new CurriedExtractParserTwoArgs(e);
         }
     }
 
     [Serializable]
-    internal partial class ExtractParserDispatch : FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractInstruction>
+    internal partial class ExtractParserDispatch : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM8d>
     {
         /// <summary>
         /// Same table shape as ParserDispatch, used for the extract instruction cases.
         /// </summary>
-        public Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractInstruction>>> UnionCases;
+        public Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM8d>>> UnionCases;
 
-        internal ExtractParserDispatch(Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractInstruction>>> unionCases)
+        internal ExtractParserDispatch(Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM8d>>> unionCases)
         {
             this.UnionCases = unionCases;
         }

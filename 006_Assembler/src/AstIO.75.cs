@@ -7,169 +7,169 @@ using Value = DataFormats.JSON.Value;
 public static partial class AstIO
 {
     [Serializable]
-    internal partial class MovhpsMapper : FSharpFunc<Value, X64instr.XmmToM64Instr>
+    internal partial class MovhpsMapper : FSharpFunc<Value, X64instr.I_XsM64d>
     {
         /// <summary>
         /// Nullary tag: the JSON value is ignored and the fixed case is returned.
         /// </summary>
-        public override X64instr.XmmToM64Instr Invoke(Value x)
+        public override X64instr.I_XsM64d Invoke(Value x)
         {
             return 
-      X64instr.XmmToM64Instr.Movhps;
+      X64instr.I_XsM64d.Movhps;
         }
     }
 
     [Serializable]
-    internal class MovlpdMapper : FSharpFunc<Value, X64instr.XmmToM64Instr>
+    internal class MovlpdMapper : FSharpFunc<Value, X64instr.I_XsM64d>
     {
         internal MovlpdMapper()
         {
         }
 
-        public override X64instr.XmmToM64Instr Invoke(Value x)
+        public override X64instr.I_XsM64d Invoke(Value x)
         {
             return 
-      X64instr.XmmToM64Instr.Movlpd;
+      X64instr.I_XsM64d.Movlpd;
         }
     }
 
     [Serializable]
-    internal class MovlpsMapper : FSharpFunc<Value, X64instr.XmmToM64Instr>
+    internal class MovlpsMapper : FSharpFunc<Value, X64instr.I_XsM64d>
     {
         internal MovlpsMapper()
         {
         }
 
-        public override X64instr.XmmToM64Instr Invoke(Value x)
+        public override X64instr.I_XsM64d Invoke(Value x)
         {
             return 
-      X64instr.XmmToM64Instr.Movlps;
+      X64instr.I_XsM64d.Movlps;
         }
     }
 
     [Serializable]
-    internal class MovqMapper : FSharpFunc<Value, X64instr.XmmToM64Instr>
+    internal class MovqMapper : FSharpFunc<Value, X64instr.I_XsM64d>
     {
         internal MovqMapper()
         {
         }
 
-        public override X64instr.XmmToM64Instr Invoke(Value x)
+        public override X64instr.I_XsM64d Invoke(Value x)
         {
             return 
-      X64instr.XmmToM64Instr.Movq;
+      X64instr.I_XsM64d.Movq;
         }
     }
 
     [Serializable]
-    internal class MovsdMapper : FSharpFunc<Value, X64instr.XmmToM64Instr>
+    internal class MovsdMapper : FSharpFunc<Value, X64instr.I_XsM64d>
     {
         internal MovsdMapper()
         {
         }
 
-        public override X64instr.XmmToM64Instr Invoke(Value x)
+        public override X64instr.I_XsM64d Invoke(Value x)
         {
             return 
-      X64instr.XmmToM64Instr.Movsd;
+      X64instr.I_XsM64d.Movsd;
         }
     }
 
     [Serializable]
-    internal class VmovhpdMapper : FSharpFunc<Value, X64instr.XmmToM64Instr>
+    internal class VmovhpdMapper : FSharpFunc<Value, X64instr.I_XsM64d>
     {
         internal VmovhpdMapper()
         {
         }
 
-        public override X64instr.XmmToM64Instr Invoke(Value x)
+        public override X64instr.I_XsM64d Invoke(Value x)
         {
             return 
-      X64instr.XmmToM64Instr.Vmovhpd;
+      X64instr.I_XsM64d.Vmovhpd;
         }
     }
 
     [Serializable]
-    internal class VmovhpsMapper : FSharpFunc<Value, X64instr.XmmToM64Instr>
+    internal class VmovhpsMapper : FSharpFunc<Value, X64instr.I_XsM64d>
     {
         internal VmovhpsMapper()
         {
         }
 
-        public override X64instr.XmmToM64Instr Invoke(Value x)
+        public override X64instr.I_XsM64d Invoke(Value x)
         {
             return 
-      X64instr.XmmToM64Instr.Vmovhps;
+      X64instr.I_XsM64d.Vmovhps;
         }
     }
 
     [Serializable]
-    internal class VmovlpdMapper : FSharpFunc<Value, X64instr.XmmToM64Instr>
+    internal class VmovlpdMapper : FSharpFunc<Value, X64instr.I_XsM64d>
     {
         internal VmovlpdMapper()
         {
         }
 
-        public override X64instr.XmmToM64Instr Invoke(Value x)
+        public override X64instr.I_XsM64d Invoke(Value x)
         {
             return 
-      X64instr.XmmToM64Instr.Vmovlpd;
+      X64instr.I_XsM64d.Vmovlpd;
         }
     }
 
     [Serializable]
-    internal class VmovlpsMapper : FSharpFunc<Value, X64instr.XmmToM64Instr>
+    internal class VmovlpsMapper : FSharpFunc<Value, X64instr.I_XsM64d>
     {
         internal VmovlpsMapper()
         {
         }
 
-        public override X64instr.XmmToM64Instr Invoke(Value x)
+        public override X64instr.I_XsM64d Invoke(Value x)
         {
             return 
-      X64instr.XmmToM64Instr.Vmovlps;
+      X64instr.I_XsM64d.Vmovlps;
         }
     }
 
     [Serializable]
-    internal class MovntsdMapper : FSharpFunc<Value, X64instr.XmmToM64Instr>
+    internal class MovntsdMapper : FSharpFunc<Value, X64instr.I_XsM64d>
     {
         internal MovntsdMapper()
         {
         }
 
-        public override X64instr.XmmToM64Instr Invoke(Value x)
+        public override X64instr.I_XsM64d Invoke(Value x)
         {
             return 
-      X64instr.XmmToM64Instr.Movntsd;
+      X64instr.I_XsM64d.Movntsd;
         }
     }
 
     [Serializable]
-    internal class VmovqMapper : FSharpFunc<Value, X64instr.XmmToM64Instr>
+    internal class VmovqMapper : FSharpFunc<Value, X64instr.I_XsM64d>
     {
         internal VmovqMapper()
         {
         }
 
-        public override X64instr.XmmToM64Instr Invoke(Value x)
+        public override X64instr.I_XsM64d Invoke(Value x)
         {
             return 
-      X64instr.XmmToM64Instr.Vmovq;
+      X64instr.I_XsM64d.Vmovq;
         }
     }
 
     [Serializable]
-    internal class VmovsdMapper : FSharpFunc<Value, X64instr.XmmToM64Instr>
+    internal class VmovsdMapper : FSharpFunc<Value, X64instr.I_XsM64d>
     {
         internal VmovsdMapper()
         {
         }
 
-        public override X64instr.XmmToM64Instr Invoke(Value x)
+        public override X64instr.I_XsM64d Invoke(Value x)
         {
             return 
-      X64instr.XmmToM64Instr.Vmovsd;
+      X64instr.I_XsM64d.Vmovsd;
         }
     }
 
@@ -178,7 +178,7 @@ public static partial class AstIO
     /// object at element 1 under key "K".
     /// </summary>
     [Serializable]
-    internal class PextrqParser2 : FSharpFunc<Value, X64instr.XmmToM64Instr>
+    internal class PextrqParser2 : FSharpFunc<Value, X64instr.I_XsM64d>
     {
         public FSharpFunc<Value, X64instr.Iexpr> ExprParser;
 
@@ -187,7 +187,7 @@ public static partial class AstIO
             this.ExprParser = ExprParser;
         }
 
-        public override X64instr.XmmToM64Instr Invoke(Value x)
+        public override X64instr.I_XsM64d Invoke(Value x)
         {
             // Element 1 is the first argument; element 0 holds the tag, which ArityChecker has
             // already matched.
@@ -196,7 +196,7 @@ public static partial class AstIO
       // The expression decoder must be supplied at construction, because the immediate may be any
       // Iexpr rather than a plain number.
       X64instr.Iexpr I = ExprParser.Invoke(e["K"]);
-      return X64instr.XmmToM64Instr.NewPextrq(new X64instr.Literal2(I));
+      return X64instr.I_XsM64d.NewPextrq(new X64instr.Lit(I));
         }
     }
 
@@ -205,7 +205,7 @@ public static partial class AstIO
     /// as Literal2.
     /// </summary>
     [Serializable]
-    internal class VpextrqParser2 : FSharpFunc<Value, X64instr.XmmToM64Instr>
+    internal class VpextrqParser2 : FSharpFunc<Value, X64instr.I_XsM64d>
     {
         public FSharpFunc<Value, X64instr.Iexpr> ExprParser;
 
@@ -214,12 +214,12 @@ public static partial class AstIO
             this.ExprParser = ExprParser;
         }
 
-        public override X64instr.XmmToM64Instr Invoke(Value x)
+        public override X64instr.I_XsM64d Invoke(Value x)
         {
             Value e = x[1];
             
       X64instr.Iexpr I = ExprParser.Invoke(e["K"]);
-      return X64instr.XmmToM64Instr.NewVpextrq(new X64instr.Literal2(I));
+      return X64instr.I_XsM64d.NewVpextrq(new X64instr.Lit(I));
         }
     }
 
@@ -228,7 +228,7 @@ public static partial class AstIO
     /// exception, so its declared return type is never produced.
     /// </summary>
     [Serializable]
-    internal class ParseErrorRaiser2 : FSharpFunc<string, X64instr.XmmToM64Instr>
+    internal class ParseErrorRaiser2 : FSharpFunc<string, X64instr.I_XsM64d>
     {
         internal ParseErrorRaiser2()
         {
@@ -238,7 +238,7 @@ public static partial class AstIO
         /// The message is raised as a plain Exception; callers cannot tell this error from others
         /// by its type.
         /// </summary>
-        public override X64instr.XmmToM64Instr Invoke(string message)
+        public override X64instr.I_XsM64d Invoke(string message)
         {
             throw new Exception(message);
         }
@@ -249,17 +249,17 @@ public static partial class AstIO
     /// JSON value on to the wrapped function.
     /// </summary>
     [Serializable]
-    internal class ForwardingFunc : FSharpFunc<Value, X64instr.XmmToM64Instr>
+    internal class ForwardingFunc : FSharpFunc<Value, X64instr.I_XsM64d>
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public FSharpFunc<Value, X64instr.XmmToM64Instr> Inner;
+        public FSharpFunc<Value, X64instr.I_XsM64d> Inner;
 
-        internal ForwardingFunc(FSharpFunc<Value, X64instr.XmmToM64Instr> Inner)
+        internal ForwardingFunc(FSharpFunc<Value, X64instr.I_XsM64d> Inner)
         {
             this.Inner = Inner;
         }
 
-        public override X64instr.XmmToM64Instr Invoke(Value arg40)
+        public override X64instr.I_XsM64d Invoke(Value arg40)
         {
             return 
       this.Inner.Invoke(arg40);
@@ -271,19 +271,19 @@ public static partial class AstIO
     /// value can be applied next.
     /// </summary>
     [Serializable]
-    internal class IntArgApplier : FSharpFunc<int, FSharpFunc<Value, X64instr.XmmToM64Instr>>
+    internal class IntArgApplier : FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM64d>>
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public FSharpFunc<int, FSharpFunc<Value, X64instr.XmmToM64Instr>> Inner;
+        public FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM64d>> Inner;
 
-        internal IntArgApplier(FSharpFunc<int, FSharpFunc<Value, X64instr.XmmToM64Instr>> Inner)
+        internal IntArgApplier(FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM64d>> Inner)
         {
             this.Inner = Inner;
         }
 
-        public override FSharpFunc<Value, X64instr.XmmToM64Instr> Invoke(int arg30)
+        public override FSharpFunc<Value, X64instr.I_XsM64d> Invoke(int arg30)
         {
-            FSharpFunc<Value, X64instr.XmmToM64Instr> lastArg = this.Inner.Invoke(arg30);
+            FSharpFunc<Value, X64instr.I_XsM64d> lastArg = this.Inner.Invoke(arg30);
             return new AstIO.ForwardingFunc(lastArg);
         }
     }
@@ -292,19 +292,19 @@ public static partial class AstIO
     /// Applies the actual-length argument and passes the rest of the chain to IntArgApplier.
     /// </summary>
     [Serializable]
-    internal class IntIntArgApplier : FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.XmmToM64Instr>>>
+    internal class IntIntArgApplier : FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM64d>>>
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.XmmToM64Instr>>> Inner;
+        public FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM64d>>> Inner;
 
-        internal IntIntArgApplier(FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.XmmToM64Instr>>> Inner)
+        internal IntIntArgApplier(FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM64d>>> Inner)
         {
             this.Inner = Inner;
         }
 
-        public override FSharpFunc<int, FSharpFunc<Value, X64instr.XmmToM64Instr>> Invoke(int arg20)
+        public override FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM64d>> Invoke(int arg20)
         {
-            FSharpFunc<int, FSharpFunc<Value, X64instr.XmmToM64Instr>> lastArg = this.Inner.Invoke(arg20);
+            FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM64d>> lastArg = this.Inner.Invoke(arg20);
             return new AstIO.IntArgApplier(lastArg);
         }
     }
@@ -314,30 +314,30 @@ public static partial class AstIO
     /// below it, it mirrors the string, int, int, value order of the format.
     /// </summary>
     [Serializable]
-    internal class StringArgApplier : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.XmmToM64Instr>>>>
+    internal class StringArgApplier : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM64d>>>>
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.XmmToM64Instr>>>> Inner;
+        public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM64d>>>> Inner;
 
-        internal StringArgApplier(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.XmmToM64Instr>>>> Inner)
+        internal StringArgApplier(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM64d>>>> Inner)
         {
             this.Inner = Inner;
         }
 
-        public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.XmmToM64Instr>>> Invoke(string arg10)
+        public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM64d>>> Invoke(string arg10)
         {
-            FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.XmmToM64Instr>>> lastArg = 
+            FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM64d>>> lastArg = 
         this.Inner.Invoke(arg10);
             return new AstIO.IntIntArgApplier(lastArg);
         }
     }
 
     [Serializable]
-    internal class ArityChecker : FSharpFunc<Value, X64instr.XmmToM64Instr>
+    internal class ArityChecker : FSharpFunc<Value, X64instr.I_XsM64d>
     {
-        public Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.XmmToM64Instr>>> CaseTable;
+        public Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.I_XsM64d>>> CaseTable;
 
-        internal ArityChecker(Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.XmmToM64Instr>>> CaseTable)
+        internal ArityChecker(Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.I_XsM64d>>> CaseTable)
         {
             this.CaseTable = CaseTable;
         }
@@ -346,7 +346,7 @@ public static partial class AstIO
         /// Decodes one instruction of this family. A bare JSON string names a tag with no
         /// arguments; otherwise element 0 is the tag and the rest are its arguments.
         /// </summary>
-        public override X64instr.XmmToM64Instr Invoke(Value x)
+        public override X64instr.I_XsM64d Invoke(Value x)
         {
             // The tag is taken from the string itself or from element 0, so both shapes share the
             // same table lookup.
@@ -362,11 +362,11 @@ public static partial class AstIO
             string e = DataFormats.JSON.String_of_Value(u);
             // The dictionary indexer throws KeyNotFoundException for a tag missing from CaseTable;
             // no arity message is produced in that case.
-            Tuple<int, FSharpFunc<Value, X64instr.XmmToM64Instr>> i = this.CaseTable[e];
+            Tuple<int, FSharpFunc<Value, X64instr.I_XsM64d>> i = this.CaseTable[e];
             // Item1 is the argument count the tag expects, not counting the tag itself; Item2
             // decodes the whole value, tag included.
             int m = i.Item1;
-            FSharpFunc<Value, X64instr.XmmToM64Instr> s = i.Item2;
+            FSharpFunc<Value, X64instr.I_XsM64d> s = i.Item2;
             bool isNullaryString;
             // A bare string is accepted only when the tag expects zero arguments. A bare string
             // for a tag that wants arguments falls to the length check and fails there.
@@ -400,16 +400,16 @@ public static partial class AstIO
             {
                 // Builds a curried formatter whose final continuation, ParseErrorRaiser2, throws
                 // with the formatted text, so this branch never returns normally.
-                FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.XmmToM64Instr>>>> format = 
-          PrintfModule.PrintFormatToStringThen<X64instr.XmmToM64Instr, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, 
-               FSharpFunc<Value, X64instr.XmmToM64Instr>>>>>(new AstIO.ParseErrorRaiser2(), 
-               new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.XmmToM64Instr>>>>, Unit, string, 
-               X64instr.XmmToM64Instr, Tuple<string, int, int, Value>>("parse error X64instr.I_XsM64d.%s: wrong arity: got %d expected %d (%A)"));
+                FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM64d>>>> format = 
+          PrintfModule.PrintFormatToStringThen<X64instr.I_XsM64d, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, 
+               FSharpFunc<Value, X64instr.I_XsM64d>>>>>(new AstIO.ParseErrorRaiser2(), 
+               new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM64d>>>>, Unit, string, 
+               X64instr.I_XsM64d, Tuple<string, int, int, Value>>("parse error X64instr.I_XsM64d.%s: wrong arity: got %d expected %d (%A)"));
                 // Arguments go in the order of the format: tag, actual length, expected length,
                 // then the raw value for %A. For example, a one-argument tag given three elements
                 // reports got 3 expected 2.
                 return 
-          FSharpFunc<string, int>.InvokeFast<int, Value, X64instr.XmmToM64Instr>(new AstIO.StringArgApplier(format), e, x.Length, m + 1, x);
+          FSharpFunc<string, int>.InvokeFast<int, Value, X64instr.I_XsM64d>(new AstIO.StringArgApplier(format), e, x.Length, m + 1, x);
             }
         }
     }
@@ -419,25 +419,25 @@ public static partial class AstIO
     /// destination under key "D".
     /// </summary>
     [Serializable]
-    internal class SourceDestParser : FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Operand2, X64instr.Mem64>>
+    internal class SourceDestParser : FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.X, X64instr.M64>>
     {
-        public FSharpFunc<Value, X64instr.Operand2> SourceParser;
+        public FSharpFunc<Value, X64instr.X> SourceParser;
 
-        public FSharpFunc<Value, X64instr.Mem64> DestParser;
+        public FSharpFunc<Value, X64instr.M64> DestParser;
 
-        internal SourceDestParser(FSharpFunc<Value, X64instr.Operand2> SourceParser, FSharpFunc<Value, X64instr.Mem64> DestParser)
+        internal SourceDestParser(FSharpFunc<Value, X64instr.X> SourceParser, FSharpFunc<Value, X64instr.M64> DestParser)
         {
             this.SourceParser = SourceParser;
             this.DestParser = DestParser;
         }
 
-        public override X64instr.Iargs_S_D<X64instr.Operand2, X64instr.Mem64> Invoke(Value x)
+        public override X64instr.Iargs_S_D<X64instr.X, X64instr.M64> Invoke(Value x)
         {
             // Source is parsed before destination. If both are malformed, the error from "S" is
             // the one that surfaces.
-            X64instr.Operand2 c = this.SourceParser.Invoke(x["S"]);
-            X64instr.Mem64 v = this.DestParser.Invoke(x["D"]);
-            return new X64instr.Iargs_S_D<X64instr.Operand2, X64instr.Mem64>(c, v);
+            X64instr.X c = this.SourceParser.Invoke(x["S"]);
+            X64instr.M64 v = this.DestParser.Invoke(x["D"]);
+            return new X64instr.Iargs_S_D<X64instr.X, X64instr.M64>(c, v);
         }
     }
 
@@ -445,282 +445,282 @@ public static partial class AstIO
     /// Nullary 128-bit store case; the input value is never read.
     /// </summary>
     [Serializable]
-    internal class MovapdMapper : FSharpFunc<Value, X64instr.XmmToM128Instr>
+    internal class MovapdMapper : FSharpFunc<Value, X64instr.I_XsM128d>
     {
         internal MovapdMapper()
         {
         }
 
-        public override X64instr.XmmToM128Instr Invoke(Value x)
+        public override X64instr.I_XsM128d Invoke(Value x)
         {
             return 
-      X64instr.XmmToM128Instr.Movapd;
+      X64instr.I_XsM128d.Movapd;
         }
     }
 
     [Serializable]
-    internal class MovapsMapper : FSharpFunc<Value, X64instr.XmmToM128Instr>
+    internal class MovapsMapper : FSharpFunc<Value, X64instr.I_XsM128d>
     {
         internal MovapsMapper()
         {
         }
 
-        public override X64instr.XmmToM128Instr Invoke(Value x)
+        public override X64instr.I_XsM128d Invoke(Value x)
         {
             return 
-      X64instr.XmmToM128Instr.Movaps;
+      X64instr.I_XsM128d.Movaps;
         }
     }
 
     [Serializable]
-    internal class MovdqaMapper : FSharpFunc<Value, X64instr.XmmToM128Instr>
+    internal class MovdqaMapper : FSharpFunc<Value, X64instr.I_XsM128d>
     {
         internal MovdqaMapper()
         {
         }
 
-        public override X64instr.XmmToM128Instr Invoke(Value x)
+        public override X64instr.I_XsM128d Invoke(Value x)
         {
             return 
-      X64instr.XmmToM128Instr.Movdqa;
+      X64instr.I_XsM128d.Movdqa;
         }
     }
 
     [Serializable]
-    internal class MovdquMapper : FSharpFunc<Value, X64instr.XmmToM128Instr>
+    internal class MovdquMapper : FSharpFunc<Value, X64instr.I_XsM128d>
     {
         internal MovdquMapper()
         {
         }
 
-        public override X64instr.XmmToM128Instr Invoke(Value x)
+        public override X64instr.I_XsM128d Invoke(Value x)
         {
             return 
-      X64instr.XmmToM128Instr.Movdqu;
+      X64instr.I_XsM128d.Movdqu;
         }
     }
 
     [Serializable]
-    internal class MovntdqMapper : FSharpFunc<Value, X64instr.XmmToM128Instr>
+    internal class MovntdqMapper : FSharpFunc<Value, X64instr.I_XsM128d>
     {
         internal MovntdqMapper()
         {
         }
 
-        public override X64instr.XmmToM128Instr Invoke(Value x)
+        public override X64instr.I_XsM128d Invoke(Value x)
         {
             return 
-      X64instr.XmmToM128Instr.Movntdq;
+      X64instr.I_XsM128d.Movntdq;
         }
     }
 
     [Serializable]
-    internal class MovntdqaMapper : FSharpFunc<Value, X64instr.XmmToM128Instr>
+    internal class MovntdqaMapper : FSharpFunc<Value, X64instr.I_XsM128d>
     {
         internal MovntdqaMapper()
         {
         }
 
-        public override X64instr.XmmToM128Instr Invoke(Value x)
+        public override X64instr.I_XsM128d Invoke(Value x)
         {
             return 
-      X64instr.XmmToM128Instr.Movntdqa;
+      X64instr.I_XsM128d.Movntdqa;
         }
     }
 
     [Serializable]
-    internal class MovntpdMapper : FSharpFunc<Value, X64instr.XmmToM128Instr>
+    internal class MovntpdMapper : FSharpFunc<Value, X64instr.I_XsM128d>
     {
         internal MovntpdMapper()
         {
         }
 
-        public override X64instr.XmmToM128Instr Invoke(Value x)
+        public override X64instr.I_XsM128d Invoke(Value x)
         {
             return 
-      X64instr.XmmToM128Instr.Movntpd;
+      X64instr.I_XsM128d.Movntpd;
         }
     }
 
     [Serializable]
-    internal class MovntpsMapper : FSharpFunc<Value, X64instr.XmmToM128Instr>
+    internal class MovntpsMapper : FSharpFunc<Value, X64instr.I_XsM128d>
     {
         internal MovntpsMapper()
         {
         }
 
-        public override X64instr.XmmToM128Instr Invoke(Value x)
+        public override X64instr.I_XsM128d Invoke(Value x)
         {
             return 
-      X64instr.XmmToM128Instr.Movntps;
+      X64instr.I_XsM128d.Movntps;
         }
     }
 
     [Serializable]
-    internal class MovupdMapper : FSharpFunc<Value, X64instr.XmmToM128Instr>
+    internal class MovupdMapper : FSharpFunc<Value, X64instr.I_XsM128d>
     {
         internal MovupdMapper()
         {
         }
 
-        public override X64instr.XmmToM128Instr Invoke(Value x)
+        public override X64instr.I_XsM128d Invoke(Value x)
         {
             return 
-      X64instr.XmmToM128Instr.Movupd;
+      X64instr.I_XsM128d.Movupd;
         }
     }
 
     [Serializable]
-    internal class MovupsMapper : FSharpFunc<Value, X64instr.XmmToM128Instr>
+    internal class MovupsMapper : FSharpFunc<Value, X64instr.I_XsM128d>
     {
         internal MovupsMapper()
         {
         }
 
-        public override X64instr.XmmToM128Instr Invoke(Value x)
+        public override X64instr.I_XsM128d Invoke(Value x)
         {
             return 
-      X64instr.XmmToM128Instr.Movups;
+      X64instr.I_XsM128d.Movups;
         }
     }
 
     [Serializable]
-    internal class VmovapdMapper : FSharpFunc<Value, X64instr.XmmToM128Instr>
+    internal class VmovapdMapper : FSharpFunc<Value, X64instr.I_XsM128d>
     {
         internal VmovapdMapper()
         {
         }
 
-        public override X64instr.XmmToM128Instr Invoke(Value x)
+        public override X64instr.I_XsM128d Invoke(Value x)
         {
             return 
-      X64instr.XmmToM128Instr.Vmovapd;
+      X64instr.I_XsM128d.Vmovapd;
         }
     }
 
     [Serializable]
-    internal class VmovapsMapper : FSharpFunc<Value, X64instr.XmmToM128Instr>
+    internal class VmovapsMapper : FSharpFunc<Value, X64instr.I_XsM128d>
     {
         internal VmovapsMapper()
         {
         }
 
-        public override X64instr.XmmToM128Instr Invoke(Value x)
+        public override X64instr.I_XsM128d Invoke(Value x)
         {
             return 
-      X64instr.XmmToM128Instr.Vmovaps;
+      X64instr.I_XsM128d.Vmovaps;
         }
     }
 
     [Serializable]
-    internal class VmovdqaMapper : FSharpFunc<Value, X64instr.XmmToM128Instr>
+    internal class VmovdqaMapper : FSharpFunc<Value, X64instr.I_XsM128d>
     {
         internal VmovdqaMapper()
         {
         }
 
-        public override X64instr.XmmToM128Instr Invoke(Value x)
+        public override X64instr.I_XsM128d Invoke(Value x)
         {
             return 
-      X64instr.XmmToM128Instr.Vmovdqa;
+      X64instr.I_XsM128d.Vmovdqa;
         }
     }
 
     [Serializable]
-    internal class VmovdquMapper : FSharpFunc<Value, X64instr.XmmToM128Instr>
+    internal class VmovdquMapper : FSharpFunc<Value, X64instr.I_XsM128d>
     {
         internal VmovdquMapper()
         {
         }
 
-        public override X64instr.XmmToM128Instr Invoke(Value x)
+        public override X64instr.I_XsM128d Invoke(Value x)
         {
             return 
-      X64instr.XmmToM128Instr.Vmovdqu;
+      X64instr.I_XsM128d.Vmovdqu;
         }
     }
 
     [Serializable]
-    internal class VmovntdqMapper : FSharpFunc<Value, X64instr.XmmToM128Instr>
+    internal class VmovntdqMapper : FSharpFunc<Value, X64instr.I_XsM128d>
     {
         internal VmovntdqMapper()
         {
         }
 
-        public override X64instr.XmmToM128Instr Invoke(Value x)
+        public override X64instr.I_XsM128d Invoke(Value x)
         {
             return 
-      X64instr.XmmToM128Instr.Vmovntdq;
+      X64instr.I_XsM128d.Vmovntdq;
         }
     }
 
     [Serializable]
-    internal class VmovntdqaMapper : FSharpFunc<Value, X64instr.XmmToM128Instr>
+    internal class VmovntdqaMapper : FSharpFunc<Value, X64instr.I_XsM128d>
     {
         internal VmovntdqaMapper()
         {
         }
 
-        public override X64instr.XmmToM128Instr Invoke(Value x)
+        public override X64instr.I_XsM128d Invoke(Value x)
         {
             return 
-      X64instr.XmmToM128Instr.Vmovntdqa;
+      X64instr.I_XsM128d.Vmovntdqa;
         }
     }
 
     [Serializable]
-    internal class VmovntpdMapper : FSharpFunc<Value, X64instr.XmmToM128Instr>
+    internal class VmovntpdMapper : FSharpFunc<Value, X64instr.I_XsM128d>
     {
         internal VmovntpdMapper()
         {
         }
 
-        public override X64instr.XmmToM128Instr Invoke(Value x)
+        public override X64instr.I_XsM128d Invoke(Value x)
         {
             return 
-      X64instr.XmmToM128Instr.Vmovntpd;
+      X64instr.I_XsM128d.Vmovntpd;
         }
     }
 
     [Serializable]
-    internal class VmovntpsMapper : FSharpFunc<Value, X64instr.XmmToM128Instr>
+    internal class VmovntpsMapper : FSharpFunc<Value, X64instr.I_XsM128d>
     {
         internal VmovntpsMapper()
         {
         }
 
-        public override X64instr.XmmToM128Instr Invoke(Value x)
+        public override X64instr.I_XsM128d Invoke(Value x)
         {
             return 
-      X64instr.XmmToM128Instr.Vmovntps;
+      X64instr.I_XsM128d.Vmovntps;
         }
     }
 
     [Serializable]
-    internal class VmovupdMapper : FSharpFunc<Value, X64instr.XmmToM128Instr>
+    internal class VmovupdMapper : FSharpFunc<Value, X64instr.I_XsM128d>
     {
         internal VmovupdMapper()
         {
         }
 
-        public override X64instr.XmmToM128Instr Invoke(Value x)
+        public override X64instr.I_XsM128d Invoke(Value x)
         {
             return 
-      X64instr.XmmToM128Instr.Vmovupd;
+      X64instr.I_XsM128d.Vmovupd;
         }
     }
 
     [Serializable]
-    internal class VmovupsMapper : FSharpFunc<Value, X64instr.XmmToM128Instr>
+    internal class VmovupsMapper : FSharpFunc<Value, X64instr.I_XsM128d>
     {
         internal VmovupsMapper()
         {
         }
 
-        public override X64instr.XmmToM128Instr Invoke(Value x)
+        public override X64instr.I_XsM128d Invoke(Value x)
         {
             return 
-      X64instr.XmmToM128Instr.Vmovups;
+      X64instr.I_XsM128d.Vmovups;
         }
     }
 
@@ -729,13 +729,13 @@ public static partial class AstIO
     /// same role as ParseErrorRaiser2.
     /// </summary>
     [Serializable]
-    internal class ParseErrorRaiser128 : FSharpFunc<string, X64instr.XmmToM128Instr>
+    internal class ParseErrorRaiser128 : FSharpFunc<string, X64instr.I_XsM128d>
     {
         internal ParseErrorRaiser128()
         {
         }
 
-        public override X64instr.XmmToM128Instr Invoke(string message)
+        public override X64instr.I_XsM128d Invoke(string message)
         {
             throw new Exception(message);
         }
@@ -746,17 +746,17 @@ public static partial class AstIO
     /// unchanged.
     /// </summary>
     [Serializable]
-    internal class ForwardingFunc128 : FSharpFunc<Value, X64instr.XmmToM128Instr>
+    internal class ForwardingFunc128 : FSharpFunc<Value, X64instr.I_XsM128d>
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public FSharpFunc<Value, X64instr.XmmToM128Instr> Inner;
+        public FSharpFunc<Value, X64instr.I_XsM128d> Inner;
 
-        internal ForwardingFunc128(FSharpFunc<Value, X64instr.XmmToM128Instr> Inner)
+        internal ForwardingFunc128(FSharpFunc<Value, X64instr.I_XsM128d> Inner)
         {
             this.Inner = Inner;
         }
 
-        public override X64instr.XmmToM128Instr Invoke(Value arg40)
+        public override X64instr.I_XsM128d Invoke(Value arg40)
         {
             return 
       this.Inner.Invoke(arg40);
@@ -768,19 +768,19 @@ public static partial class AstIO
     /// ForwardingFunc128.
     /// </summary>
     [Serializable]
-    internal class IntArgApplier128 : FSharpFunc<int, FSharpFunc<Value, X64instr.XmmToM128Instr>>
+    internal class IntArgApplier128 : FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM128d>>
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public FSharpFunc<int, FSharpFunc<Value, X64instr.XmmToM128Instr>> Inner;
+        public FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM128d>> Inner;
 
-        internal IntArgApplier128(FSharpFunc<int, FSharpFunc<Value, X64instr.XmmToM128Instr>> Inner)
+        internal IntArgApplier128(FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM128d>> Inner)
         {
             this.Inner = Inner;
         }
 
-        public override FSharpFunc<Value, X64instr.XmmToM128Instr> Invoke(int arg30)
+        public override FSharpFunc<Value, X64instr.I_XsM128d> Invoke(int arg30)
         {
-            FSharpFunc<Value, X64instr.XmmToM128Instr> lastArg = this.Inner.Invoke(arg30);
+            FSharpFunc<Value, X64instr.I_XsM128d> lastArg = this.Inner.Invoke(arg30);
             return new AstIO.ForwardingFunc128(lastArg);
         }
     }
@@ -790,19 +790,19 @@ public static partial class AstIO
     /// IntArgApplier128.
     /// </summary>
     [Serializable]
-    internal class IntIntArgApplier128 : FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.XmmToM128Instr>>>
+    internal class IntIntArgApplier128 : FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM128d>>>
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.XmmToM128Instr>>> Inner;
+        public FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM128d>>> Inner;
 
-        internal IntIntArgApplier128(FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.XmmToM128Instr>>> Inner)
+        internal IntIntArgApplier128(FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM128d>>> Inner)
         {
             this.Inner = Inner;
         }
 
-        public override FSharpFunc<int, FSharpFunc<Value, X64instr.XmmToM128Instr>> Invoke(int arg20)
+        public override FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM128d>> Invoke(int arg20)
         {
-            FSharpFunc<int, FSharpFunc<Value, X64instr.XmmToM128Instr>> lastArg = this.Inner.Invoke(arg20);
+            FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM128d>> lastArg = this.Inner.Invoke(arg20);
             return new AstIO.IntArgApplier128(lastArg);
         }
     }
@@ -812,34 +812,34 @@ public static partial class AstIO
     /// int, int, value order as the 64-bit chain.
     /// </summary>
     [Serializable]
-    internal class StringArgApplier128 : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.XmmToM128Instr>>>>
+    internal class StringArgApplier128 : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM128d>>>>
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.XmmToM128Instr>>>> Inner;
+        public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM128d>>>> Inner;
 
-        internal StringArgApplier128(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.XmmToM128Instr>>>> Inner)
+        internal StringArgApplier128(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM128d>>>> Inner)
         {
             this.Inner = Inner;
         }
 
-        public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.XmmToM128Instr>>> Invoke(string arg10)
+        public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM128d>>> Invoke(string arg10)
         {
-            FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.XmmToM128Instr>>> lastArg = 
+            FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM128d>>> lastArg = 
         this.Inner.Invoke(arg10);
             return new AstIO.IntIntArgApplier128(lastArg);
         }
     }
 
     [Serializable]
-    internal partial class ArityTable128 : FSharpFunc<Value, X64instr.XmmToM128Instr>
+    internal partial class ArityTable128 : FSharpFunc<Value, X64instr.I_XsM128d>
     {
         /// <summary>
         /// Keyed by tag name. Each entry pairs the expected argument count, excluding the tag, with
         /// the decoder for that case.
         /// </summary>
-        public Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.XmmToM128Instr>>> CaseTable;
+        public Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.I_XsM128d>>> CaseTable;
 
-        internal ArityTable128(Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.XmmToM128Instr>>> CaseTable)
+        internal ArityTable128(Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.I_XsM128d>>> CaseTable)
         {
             this.CaseTable = CaseTable;
         }

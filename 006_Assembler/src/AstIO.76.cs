@@ -10,12 +10,12 @@ public static partial class AstIO
     /// Parser for an operand-less case: it ignores its input and always yields Vtestps.
     /// </summary>
     [Serializable]
-    internal class VtestpsParser : FSharpFunc<Value, X64instr.M128ToXmmInstr>
+    internal class VtestpsParser : FSharpFunc<Value, X64instr.I_M128sXs>
     {
         internal VtestpsParser() {
         }
-        public override X64instr.M128ToXmmInstr Invoke(Value x) {
-            return X64instr.M128ToXmmInstr.Vtestps;
+        public override X64instr.I_M128sXs Invoke(Value x) {
+            return X64instr.I_M128sXs.Vtestps;
         }
     }
     
@@ -24,11 +24,11 @@ public static partial class AstIO
     /// so never returns.
     /// </summary>
     [Serializable]
-    internal class ErrorThrower9 : FSharpFunc<string, X64instr.M128ToXmmInstr>
+    internal class ErrorThrower9 : FSharpFunc<string, X64instr.I_M128sXs>
     {
         internal ErrorThrower9() {
         } 
-        public override X64instr.M128ToXmmInstr Invoke(string message) {
+        public override X64instr.I_M128sXs Invoke(string message) {
             throw new Exception(message);
         }
     }
@@ -38,14 +38,14 @@ public static partial class AstIO
     /// formatter.
     /// </summary>
     [Serializable]
-    internal class ArityOneWrapper : FSharpFunc<Value, X64instr.M128ToXmmInstr>
+    internal class ArityOneWrapper : FSharpFunc<Value, X64instr.I_M128sXs>
     {
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public FSharpFunc<Value, X64instr.M128ToXmmInstr> Inner;
-        internal ArityOneWrapper(FSharpFunc<Value, X64instr.M128ToXmmInstr> inner) {
+        public FSharpFunc<Value, X64instr.I_M128sXs> Inner;
+        internal ArityOneWrapper(FSharpFunc<Value, X64instr.I_M128sXs> inner) {
             this.Inner = inner;
         }
-        public override X64instr.M128ToXmmInstr Invoke(Value arg40) {
+        public override X64instr.I_M128sXs Invoke(Value arg40) {
             return Inner.Invoke(arg40);
         }
     }
@@ -54,15 +54,15 @@ public static partial class AstIO
     /// Applies the second %d (expected count) and wraps the rest for the final Value argument.
     /// </summary>
     [Serializable]
-    internal class IntArgBinder : FSharpFunc<int, FSharpFunc<Value, X64instr.M128ToXmmInstr>>
+    internal class IntArgBinder : FSharpFunc<int, FSharpFunc<Value, X64instr.I_M128sXs>>
     {
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public FSharpFunc<int, FSharpFunc<Value, X64instr.M128ToXmmInstr>> Inner;
-        internal IntArgBinder(FSharpFunc<int, FSharpFunc<Value, X64instr.M128ToXmmInstr>> inner) {
+        public FSharpFunc<int, FSharpFunc<Value, X64instr.I_M128sXs>> Inner;
+        internal IntArgBinder(FSharpFunc<int, FSharpFunc<Value, X64instr.I_M128sXs>> inner) {
             this.Inner = inner;
         }
-        public override FSharpFunc<Value, X64instr.M128ToXmmInstr> Invoke(int arg30) {
-            FSharpFunc<Value, X64instr.M128ToXmmInstr> e = 
+        public override FSharpFunc<Value, X64instr.I_M128sXs> Invoke(int arg30) {
+            FSharpFunc<Value, X64instr.I_M128sXs> e = 
                this.Inner.Invoke(arg30);
             return new AstIO.ArityOneWrapper(e);
         }
@@ -72,15 +72,15 @@ public static partial class AstIO
     /// Applies the first %d (actual count) and passes on to IntArgBinder.
     /// </summary>
     [Serializable]
-    internal class IntPairBinder : FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M128ToXmmInstr>>>
+    internal class IntPairBinder : FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M128sXs>>>
     {
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M128ToXmmInstr>>> Inner;
-        internal IntPairBinder(FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M128ToXmmInstr>>> inner) {
+        public FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M128sXs>>> Inner;
+        internal IntPairBinder(FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M128sXs>>> inner) {
             this.Inner = inner;
         }
-        public override FSharpFunc<int, FSharpFunc<Value, X64instr.M128ToXmmInstr>> Invoke(int arg20) {
-            FSharpFunc<int, FSharpFunc<Value, X64instr.M128ToXmmInstr>> e = 
+        public override FSharpFunc<int, FSharpFunc<Value, X64instr.I_M128sXs>> Invoke(int arg20) {
+            FSharpFunc<int, FSharpFunc<Value, X64instr.I_M128sXs>> e = 
                this.Inner.Invoke(arg20);
             return new AstIO.IntArgBinder(e);
         }
@@ -91,15 +91,15 @@ public static partial class AstIO
     /// arguments one at a time.
     /// </summary>
     [Serializable]
-    internal class NamedArgBinder : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M128ToXmmInstr>>>>
+    internal class NamedArgBinder : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M128sXs>>>>
     {
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M128ToXmmInstr>>>> Inner;
-        internal NamedArgBinder(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M128ToXmmInstr>>>> inner) {
+        public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M128sXs>>>> Inner;
+        internal NamedArgBinder(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M128sXs>>>> inner) {
             this.Inner = inner;
         }
-        public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M128ToXmmInstr>>> Invoke(string arg10) {
-            FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M128ToXmmInstr>>> e = 
+        public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M128sXs>>> Invoke(string arg10) {
+            FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M128sXs>>> e = 
                this.Inner.Invoke(arg10); 
             return new AstIO.IntPairBinder(e);
         }
@@ -110,13 +110,13 @@ public static partial class AstIO
     /// checking the operand count against the table.
     /// </summary>
     [Serializable]
-    internal class NamedParserDispatch : FSharpFunc<Value, X64instr.M128ToXmmInstr>
+    internal class NamedParserDispatch : FSharpFunc<Value, X64instr.I_M128sXs>
     {
-        public Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.M128ToXmmInstr>>> CaseTable;
-        internal NamedParserDispatch(Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.M128ToXmmInstr>>> caseTable) {
+        public Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.I_M128sXs>>> CaseTable;
+        internal NamedParserDispatch(Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.I_M128sXs>>> caseTable) {
             this.CaseTable = caseTable;
         }
-        public override X64instr.M128ToXmmInstr Invoke(Value x) {
+        public override X64instr.I_M128sXs Invoke(Value x) {
             // The mnemonic is the string itself when the instruction has no operands, otherwise
             // element 0 of the array; elements after it are the operands.
             Value z;
@@ -131,12 +131,12 @@ public static partial class AstIO
             string e = JSON.String_of_Value(z);
             // An unknown mnemonic is not reported as a parse error here: the dictionary indexer
             // throws KeyNotFoundException.
-            Tuple<int, FSharpFunc<Value, X64instr.M128ToXmmInstr>> i = 
+            Tuple<int, FSharpFunc<Value, X64instr.I_M128sXs>> i = 
               this.CaseTable[e]; 
             // m is the operand count the mnemonic expects; the array form must hold m + 1 elements
             // because the mnemonic takes slot 0.
             int m = i.Item1; 
-            FSharpFunc<Value, X64instr.M128ToXmmInstr> s = i.Item2; 
+            FSharpFunc<Value, X64instr.I_M128sXs> s = i.Item2; 
             bool w;
             // A bare string is accepted only when the mnemonic takes no operands; a string for a
             // mnemonic with operands falls through to the length check.
@@ -162,18 +162,18 @@ public static partial class AstIO
             {
                 // Builds a curried formatter whose continuation throws, so the error branch never
                 // returns a value even though it is typed to.
-                FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M128ToXmmInstr>>>> b =
-                   PrintfModule.PrintFormatToStringThen<X64instr.M128ToXmmInstr,
-                    FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M128ToXmmInstr>>>>>(
+                FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M128sXs>>>> b =
+                   PrintfModule.PrintFormatToStringThen<X64instr.I_M128sXs,
+                    FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M128sXs>>>>>(
                        new AstIO.ErrorThrower9(), 
                        new PrintfFormat<
-                          FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M128ToXmmInstr>>>>,
-                          Unit, string, X64instr.M128ToXmmInstr, Tuple<string, int, int, Value>>(
+                          FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M128sXs>>>>,
+                          Unit, string, X64instr.I_M128sXs, Tuple<string, int, int, Value>>(
                              "parse error X64instr.I_M128sXs.%s: wrong arity: got %d expected %d (%A)"));
                 // Arguments fill the format holes in order: %s gets the mnemonic, %d the actual
                 // length, %d the expected m + 1, and %A the whole value. Both counts include the
                 // mnemonic slot, so "got 3 expected 2" means one operand too many.
-                return FSharpFunc<string, int>.InvokeFast<int, Value, X64instr.M128ToXmmInstr>(new AstIO.NamedArgBinder(b), e, x.Length, m + 1, x);
+                return FSharpFunc<string, int>.InvokeFast<int, Value, X64instr.I_M128sXs>(new AstIO.NamedArgBinder(b), e, x.Length, m + 1, x);
             }
         }
     }
@@ -184,17 +184,17 @@ public static partial class AstIO
     /// second-operand parser. A missing key fails in the JSON indexer.
     /// </summary>
     [Serializable]
-    internal class TwoSourceArgsParser : FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.Mem128Operand, X64instr.Operand2>>
+    internal class TwoSourceArgsParser : FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.M128, X64instr.X>>
     {
-        public FSharpFunc<Value, X64instr.Operand2> XParser;
-        public FSharpFunc<Value, X64instr.Mem128Operand> M128Parser;
-        internal TwoSourceArgsParser(FSharpFunc<Value, X64instr.Operand2> xParser, FSharpFunc<Value, X64instr.Mem128Operand> m128Parser) {
+        public FSharpFunc<Value, X64instr.X> XParser;
+        public FSharpFunc<Value, X64instr.M128> M128Parser;
+        internal TwoSourceArgsParser(FSharpFunc<Value, X64instr.X> xParser, FSharpFunc<Value, X64instr.M128> m128Parser) {
             this.XParser = xParser;
             this.M128Parser = m128Parser;
         }
-        public override X64instr.Iargs_S_S<X64instr.Mem128Operand, X64instr.Operand2> Invoke(Value x) {
+        public override X64instr.Iargs_S_S<X64instr.M128, X64instr.X> Invoke(Value x) {
             // S1 is parsed before S2, so a failure in S1 is reported before S2 is looked at.
-            return new X64instr.Iargs_S_S<X64instr.Mem128Operand, X64instr.Operand2>(M128Parser.Invoke(x["S1"]), XParser.Invoke(x["S2"])); 
+            return new X64instr.Iargs_S_S<X64instr.M128, X64instr.X>(M128Parser.Invoke(x["S1"]), XParser.Invoke(x["S2"])); 
         }
     }
     
@@ -203,16 +203,16 @@ public static partial class AstIO
     /// has already checked the array length.
     /// </summary>
     [Serializable]
-    internal class ByteInsertParser : FSharpFunc<Value, X64instr.ByteInsertInstr>
+    internal class ByteInsertParser : FSharpFunc<Value, X64instr.I_M8sXds>
     {
         public FSharpFunc<Value, X64instr.Iexpr> ExprParser;
         internal ByteInsertParser(FSharpFunc<Value, X64instr.Iexpr> exprParser) {
             this.ExprParser = exprParser;
         }
-        public override X64instr.ByteInsertInstr Invoke(Value x) {
+        public override X64instr.I_M8sXds Invoke(Value x) {
             // Element 0 is the mnemonic, so operands start at index 1.
             Value y = x[1];
-            return X64instr.ByteInsertInstr.NewPinsrb(new X64instr.Literal2(ExprParser.Invoke(y["K"])));
+            return X64instr.I_M8sXds.NewPinsrb(new X64instr.Lit(ExprParser.Invoke(y["K"])));
         }
     }
     
@@ -220,68 +220,68 @@ public static partial class AstIO
     /// Same throwing continuation as ErrorThrower9, typed for ByteInsertInstr.
     /// </summary>
     [Serializable]
-    internal class ByteInsertErrorThrower : FSharpFunc<string, X64instr.ByteInsertInstr>
+    internal class ByteInsertErrorThrower : FSharpFunc<string, X64instr.I_M8sXds>
     {
         internal ByteInsertErrorThrower() {
         }
-        public override X64instr.ByteInsertInstr Invoke(string message) {
+        public override X64instr.I_M8sXds Invoke(string message) {
             throw new Exception(message);
         }
     }
     
     [Serializable]
-    internal class ByteInsertArityOneWrapper : FSharpFunc<Value, X64instr.ByteInsertInstr>
+    internal class ByteInsertArityOneWrapper : FSharpFunc<Value, X64instr.I_M8sXds>
     {
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public FSharpFunc<Value, X64instr.ByteInsertInstr> Inner;
-        internal ByteInsertArityOneWrapper(FSharpFunc<Value, X64instr.ByteInsertInstr> inner) {
+        public FSharpFunc<Value, X64instr.I_M8sXds> Inner;
+        internal ByteInsertArityOneWrapper(FSharpFunc<Value, X64instr.I_M8sXds> inner) {
             this.Inner = inner;
         }
-        public override X64instr.ByteInsertInstr Invoke(Value arg40) {
+        public override X64instr.I_M8sXds Invoke(Value arg40) {
             return Inner.Invoke(arg40);
         }
     }
     
     [Serializable]
-    internal class ByteInsertIntBinder : FSharpFunc<int, FSharpFunc<Value, X64instr.ByteInsertInstr>>
+    internal class ByteInsertIntBinder : FSharpFunc<int, FSharpFunc<Value, X64instr.I_M8sXds>>
     {
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public FSharpFunc<int, FSharpFunc<Value, X64instr.ByteInsertInstr>> Inner;
-        internal ByteInsertIntBinder(FSharpFunc<int, FSharpFunc<Value, X64instr.ByteInsertInstr>> inner) {
+        public FSharpFunc<int, FSharpFunc<Value, X64instr.I_M8sXds>> Inner;
+        internal ByteInsertIntBinder(FSharpFunc<int, FSharpFunc<Value, X64instr.I_M8sXds>> inner) {
             this.Inner = inner;
         }
-        public override FSharpFunc<Value, X64instr.ByteInsertInstr> Invoke(int arg30) {
-            FSharpFunc<Value, X64instr.ByteInsertInstr> e = 
+        public override FSharpFunc<Value, X64instr.I_M8sXds> Invoke(int arg30) {
+            FSharpFunc<Value, X64instr.I_M8sXds> e = 
                this.Inner.Invoke(arg30);
             return new AstIO.ByteInsertArityOneWrapper(e);
         }
     }
     
     [Serializable]
-    internal class ByteInsertIntPairBinder : FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.ByteInsertInstr>>>
+    internal class ByteInsertIntPairBinder : FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M8sXds>>>
     {
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.ByteInsertInstr>>> Inner;
-        internal ByteInsertIntPairBinder(FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.ByteInsertInstr>>> inner) {
+        public FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M8sXds>>> Inner;
+        internal ByteInsertIntPairBinder(FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M8sXds>>> inner) {
             this.Inner = inner;
         }
-        public override FSharpFunc<int, FSharpFunc<Value, X64instr.ByteInsertInstr>> Invoke(int arg20) {
-            FSharpFunc<int, FSharpFunc<Value, X64instr.ByteInsertInstr>> e = 
+        public override FSharpFunc<int, FSharpFunc<Value, X64instr.I_M8sXds>> Invoke(int arg20) {
+            FSharpFunc<int, FSharpFunc<Value, X64instr.I_M8sXds>> e = 
                this.Inner.Invoke(arg20);
             return new AstIO.ByteInsertIntBinder(e);
         }
     }
     
     [Serializable]
-    internal class ByteInsertNamedArgBinder : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.ByteInsertInstr>>>>
+    internal class ByteInsertNamedArgBinder : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M8sXds>>>>
     {
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.ByteInsertInstr>>>> Inner;
-        internal ByteInsertNamedArgBinder(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.ByteInsertInstr>>>> inner) {
+        public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M8sXds>>>> Inner;
+        internal ByteInsertNamedArgBinder(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M8sXds>>>> inner) {
             this.Inner = inner;
         }
-        public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.ByteInsertInstr>>> Invoke(string arg10) {
-            FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.ByteInsertInstr>>> e = 
+        public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M8sXds>>> Invoke(string arg10) {
+            FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M8sXds>>> e = 
                this.Inner.Invoke(arg10); 
             return new AstIO.ByteInsertIntPairBinder(e);
         }
@@ -292,13 +292,13 @@ public static partial class AstIO
     /// message prefix differs.
     /// </summary>
     [Serializable]
-    internal class ByteInsertParserDispatch : FSharpFunc<Value, X64instr.ByteInsertInstr>
+    internal class ByteInsertParserDispatch : FSharpFunc<Value, X64instr.I_M8sXds>
     {
-        public Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.ByteInsertInstr>>> CaseTable;
-        internal ByteInsertParserDispatch(Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.ByteInsertInstr>>> caseTable) {
+        public Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.I_M8sXds>>> CaseTable;
+        internal ByteInsertParserDispatch(Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.I_M8sXds>>> caseTable) {
             this.CaseTable = caseTable;
         }
-        public override X64instr.ByteInsertInstr Invoke(Value x) {
+        public override X64instr.I_M8sXds Invoke(Value x) {
             Value z;
             if (x.IsString)
             {
@@ -309,10 +309,10 @@ public static partial class AstIO
                 z = x[0];
             } 
             string e = JSON.String_of_Value(z);
-            Tuple<int, FSharpFunc<Value, X64instr.ByteInsertInstr>> i = 
+            Tuple<int, FSharpFunc<Value, X64instr.I_M8sXds>> i = 
               this.CaseTable[e]; 
             int m = i.Item1; 
-            FSharpFunc<Value, X64instr.ByteInsertInstr> s = i.Item2; 
+            FSharpFunc<Value, X64instr.I_M8sXds> s = i.Item2; 
             bool w;
             if (x.IsString) {
                 w = m == 0;
@@ -333,17 +333,17 @@ public static partial class AstIO
             } 
             else
             {
-                FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.ByteInsertInstr>>>> b =
-                   PrintfModule.PrintFormatToStringThen<X64instr.ByteInsertInstr,
-                    FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.ByteInsertInstr>>>>>(
+                FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M8sXds>>>> b =
+                   PrintfModule.PrintFormatToStringThen<X64instr.I_M8sXds,
+                    FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M8sXds>>>>>(
                        new AstIO.ByteInsertErrorThrower(),
                        new PrintfFormat<
-                          FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.ByteInsertInstr>>>>,
-                          Unit, string, X64instr.ByteInsertInstr, Tuple<string, int, int, Value>>(
+                          FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M8sXds>>>>,
+                          Unit, string, X64instr.I_M8sXds, Tuple<string, int, int, Value>>(
                              "parse error X64instr.I_M8sXds.%s: wrong arity: got %d expected %d (%A)"));
                 // Format arguments in order: mnemonic, actual length, expected length, whole
                 // value.
-                return FSharpFunc<string, int>.InvokeFast<int, Value, X64instr.ByteInsertInstr>(
+                return FSharpFunc<string, int>.InvokeFast<int, Value, X64instr.I_M8sXds>(
                       new AstIO.ByteInsertNamedArgBinder(b), e, x.Length, m + 1, x);
             }
         }
@@ -354,16 +354,16 @@ public static partial class AstIO
     /// in that order.
     /// </summary>
     [Serializable]
-    internal class SourceDestArgsParser : FSharpFunc<Value, X64instr.Iargs_S_DS<X64instr.ByteMemory, X64instr.Operand2>>
+    internal class SourceDestArgsParser : FSharpFunc<Value, X64instr.Iargs_S_DS<X64instr.M8, X64instr.X>>
     {
-        public FSharpFunc<Value, X64instr.Operand2> XParser;
-        public FSharpFunc<Value, X64instr.ByteMemory> M8Parser;
-        internal SourceDestArgsParser(FSharpFunc<Value, X64instr.Operand2> xParser, FSharpFunc<Value, X64instr.ByteMemory> m8Parser) {
+        public FSharpFunc<Value, X64instr.X> XParser;
+        public FSharpFunc<Value, X64instr.M8> M8Parser;
+        internal SourceDestArgsParser(FSharpFunc<Value, X64instr.X> xParser, FSharpFunc<Value, X64instr.M8> m8Parser) {
             this.XParser = xParser;
             this.M8Parser = m8Parser;
         }
-        public override X64instr.Iargs_S_DS<X64instr.ByteMemory, X64instr.Operand2> Invoke(Value x) {
-            return new X64instr.Iargs_S_DS<X64instr.ByteMemory, X64instr.Operand2>(M8Parser.Invoke(x["S"]), XParser.Invoke(x["DS"])); 
+        public override X64instr.Iargs_S_DS<X64instr.M8, X64instr.X> Invoke(Value x) {
+            return new X64instr.Iargs_S_DS<X64instr.M8, X64instr.X>(M8Parser.Invoke(x["S"]), XParser.Invoke(x["DS"])); 
         }
     }
     
@@ -372,15 +372,15 @@ public static partial class AstIO
     /// holds the mnemonic.
     /// </summary>
     [Serializable]
-    internal class WordInsertParser : FSharpFunc<Value, X64instr.M16InsertInstr>
+    internal class WordInsertParser : FSharpFunc<Value, X64instr.I_M16sXds>
     {
         public FSharpFunc<Value, X64instr.Iexpr> ExprParser;
         internal WordInsertParser(FSharpFunc<Value, X64instr.Iexpr> exprParser) {
             this.ExprParser = exprParser;
         }
-        public override X64instr.M16InsertInstr Invoke(Value x) {
+        public override X64instr.I_M16sXds Invoke(Value x) {
             Value y = x[1];
-            return X64instr.M16InsertInstr.NewPinsrw(new X64instr.Literal2(ExprParser.Invoke(y["K"])));
+            return X64instr.I_M16sXds.NewPinsrw(new X64instr.Lit(ExprParser.Invoke(y["K"])));
         }
     }
     
@@ -388,82 +388,82 @@ public static partial class AstIO
     /// Throwing continuation for the M16InsertInstr arity error message.
     /// </summary>
     [Serializable]
-    internal class WordInsertErrorThrower : FSharpFunc<string, X64instr.M16InsertInstr>
+    internal class WordInsertErrorThrower : FSharpFunc<string, X64instr.I_M16sXds>
     {
         internal WordInsertErrorThrower() {
         }
-        public override X64instr.M16InsertInstr Invoke(string message) {
+        public override X64instr.I_M16sXds Invoke(string message) {
             throw new Exception(message);
         }
     }
     
     [Serializable]
-    internal class WordInsertArityOneWrapper : FSharpFunc<Value, X64instr.M16InsertInstr>
+    internal class WordInsertArityOneWrapper : FSharpFunc<Value, X64instr.I_M16sXds>
     {
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public FSharpFunc<Value, X64instr.M16InsertInstr> Inner;
-        internal WordInsertArityOneWrapper(FSharpFunc<Value, X64instr.M16InsertInstr> inner) {
+        public FSharpFunc<Value, X64instr.I_M16sXds> Inner;
+        internal WordInsertArityOneWrapper(FSharpFunc<Value, X64instr.I_M16sXds> inner) {
             this.Inner = inner;
         }
-        public override X64instr.M16InsertInstr Invoke(Value arg40) {
+        public override X64instr.I_M16sXds Invoke(Value arg40) {
             return Inner.Invoke(arg40);
         }
     }
     
     [Serializable]
-    internal class WordInsertIntBinder : FSharpFunc<int, FSharpFunc<Value, X64instr.M16InsertInstr>>
+    internal class WordInsertIntBinder : FSharpFunc<int, FSharpFunc<Value, X64instr.I_M16sXds>>
     {
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public FSharpFunc<int, FSharpFunc<Value, X64instr.M16InsertInstr>> Inner;
-        internal WordInsertIntBinder(FSharpFunc<int, FSharpFunc<Value, X64instr.M16InsertInstr>> inner) {
+        public FSharpFunc<int, FSharpFunc<Value, X64instr.I_M16sXds>> Inner;
+        internal WordInsertIntBinder(FSharpFunc<int, FSharpFunc<Value, X64instr.I_M16sXds>> inner) {
             this.Inner = inner;
         }
-        public override FSharpFunc<Value, X64instr.M16InsertInstr> Invoke(int arg30) {
-            FSharpFunc<Value, X64instr.M16InsertInstr> e = 
+        public override FSharpFunc<Value, X64instr.I_M16sXds> Invoke(int arg30) {
+            FSharpFunc<Value, X64instr.I_M16sXds> e = 
                this.Inner.Invoke(arg30);
             return new AstIO.WordInsertArityOneWrapper(e);
         }
     }
     
     [Serializable]
-    internal class WordInsertIntPairBinder : FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M16InsertInstr>>>
+    internal class WordInsertIntPairBinder : FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M16sXds>>>
     {
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M16InsertInstr>>> Inner;
-        internal WordInsertIntPairBinder(FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M16InsertInstr>>> inner) {
+        public FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M16sXds>>> Inner;
+        internal WordInsertIntPairBinder(FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M16sXds>>> inner) {
             this.Inner = inner;
         }
-        public override FSharpFunc<int, FSharpFunc<Value, X64instr.M16InsertInstr>> Invoke(int arg20) {
-            FSharpFunc<int, FSharpFunc<Value, X64instr.M16InsertInstr>> e = 
+        public override FSharpFunc<int, FSharpFunc<Value, X64instr.I_M16sXds>> Invoke(int arg20) {
+            FSharpFunc<int, FSharpFunc<Value, X64instr.I_M16sXds>> e = 
                this.Inner.Invoke(arg20);
             return new AstIO.WordInsertIntBinder(e);
         }
     }
     
     [Serializable]
-    internal class WordInsertNamedArgBinder : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M16InsertInstr>>>>
+    internal class WordInsertNamedArgBinder : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M16sXds>>>>
     {
         [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M16InsertInstr>>>> Inner;
-        internal WordInsertNamedArgBinder(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M16InsertInstr>>>> inner) {
+        public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M16sXds>>>> Inner;
+        internal WordInsertNamedArgBinder(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M16sXds>>>> inner) {
             this.Inner = inner;
         }
-        public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M16InsertInstr>>> Invoke(string arg10) {
-            FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M16InsertInstr>>> e = 
+        public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M16sXds>>> Invoke(string arg10) {
+            FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M16sXds>>> e = 
                this.Inner.Invoke(arg10); 
             return new AstIO.WordInsertIntPairBinder(e);
         }
     }
     
     [Serializable]
-    internal partial class Instr16Dispatcher : FSharpFunc<Value, X64instr.M16InsertInstr>
+    internal partial class Instr16Dispatcher : FSharpFunc<Value, X64instr.I_M16sXds>
     {
         /// <summary>
         /// Maps each mnemonic to its expected operand count and its parser, as CaseTable does in
         /// the other dispatchers.
         /// </summary>
-        public Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.M16InsertInstr>>> M280_UCdict;
-        internal Instr16Dispatcher(Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.M16InsertInstr>>> M280_UCdict) {
+        public Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.I_M16sXds>>> M280_UCdict;
+        internal Instr16Dispatcher(Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.I_M16sXds>>> M280_UCdict) {
             this.M280_UCdict = M280_UCdict;
         }
     }

@@ -1,9 +1,14 @@
 using System;
 using System.Collections.Generic;
 using DataFormats;
-using X64instr;
+using static X64instr;
 using Microsoft.FSharp.Core;
 using Value = DataFormats.JSON.Value;
+using DoubleScalarInstr = X64instr.I_M64sXds;
+using Literal2 = X64instr.Lit;
+using M128SXdsInstruction = X64instr.I_M128sXds;
+using Mem64 = X64instr.M64;
+using Operand2 = X64instr.X;
 public static partial class AstIO
 {
   internal partial class Arity64Partial2 : FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,DoubleScalarInstr>>>

@@ -3,12 +3,12 @@ using System.Collections.Generic;
 using Microsoft.FSharp.Core;
 using JSON=DataFormats.JSON;
 using Iexpr=X64instr.Iexpr;
-using Literal2=X64instr.Literal2;
-using Operand2=X64instr.Operand2;
-using Mem128Operand=X64instr.Mem128Operand;
-using X64Instruction=X64instr.X64Instruction;
-using VectorShiftInstr=X64instr.VectorShiftInstr;
-using M128SXdsInstruction=X64instr.M128SXdsInstruction;
+using Literal2=X64instr.Lit;
+using Operand2=X64instr.X;
+using Mem128Operand=X64instr.M128;
+using X64Instruction=X64instr.I_XsXd;
+using VectorShiftInstr=X64instr.I_Xds;
+using M128SXdsInstruction=X64instr.I_M128sXds;
 
 public static partial class AstIO
 {

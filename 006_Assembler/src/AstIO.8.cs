@@ -9,78 +9,78 @@ public static partial class AstIO
     /// two-element array: the mnemonic first, then an object whose single key "K" holds the encoded
     /// immediate. For example, Addss gives "Addss", while Cmpss gives ["Cmpss", {"K": ...}].
     /// </summary>
-    internal static DataFormats.JSON.Value SingleScalarToJson(X64instr.SingleScalarInstr instr)
+    internal static DataFormats.JSON.Value SingleScalarToJson(X64instr.I_M32sXds instr)
     {
         // The local only renames the argument; every case reads its tag and casts from this same
         // value.
-        X64instr.SingleScalarInstr tupledArg = instr;
+        X64instr.I_M32sXds tupledArg = instr;
         // Each case matches on the union tag and does not test the runtime type. A case that
         // casts, as Cmpss does, relies on the tag and the subtype agreeing; if they disagreed, the
         // cast would throw InvalidCastException.
         switch (tupledArg.Tag)
         {
-            case (int)X64instr.SingleScalarInstr.Tags.Cvtsi2sdl:
+            case (int)X64instr.I_M32sXds.Tags.Cvtsi2sdl:
                 {
                     return DataFormats.JSON.Value.String("Cvtsi2sdl");
                 }
-            case (int)X64instr.SingleScalarInstr.Tags.Cvtss2sd:
+            case (int)X64instr.I_M32sXds.Tags.Cvtss2sd:
                 {
                     return DataFormats.JSON.Value.String("Cvtss2sd");
                 }
-            case (int)X64instr.SingleScalarInstr.Tags.Cvtsi2ssl:
+            case (int)X64instr.I_M32sXds.Tags.Cvtsi2ssl:
                 {
                     return DataFormats.JSON.Value.String("Cvtsi2ssl");
                 }
-            case (int)X64instr.SingleScalarInstr.Tags.Addss:
+            case (int)X64instr.I_M32sXds.Tags.Addss:
                 {
                     return DataFormats.JSON.Value.String("Addss");
                 }
             // Cmpss carries its comparison predicate as an immediate, so it is written in the
             // array form. If its "K" object were dropped, a reader could not recover which
             // comparison the instruction performs.
-            case (int)X64instr.SingleScalarInstr.Tags.Cmpss:
+            case (int)X64instr.I_M32sXds.Tags.Cmpss:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Cmpss"),
-                    DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.SingleScalarInstr.Cmpss)tupledArg).Item.K)) }) });
+                    DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.I_M32sXds.Cmpss)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.SingleScalarInstr.Tags.Divss:
+            case (int)X64instr.I_M32sXds.Tags.Divss:
                 {
                     return DataFormats.JSON.Value.String("Divss");
                 }
             // Insertps keeps its immediate selector in "K". Without it, the output would not show
             // which element is inserted or where.
-            case (int)X64instr.SingleScalarInstr.Tags.Insertps:
+            case (int)X64instr.I_M32sXds.Tags.Insertps:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Insertps"),
-                    DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.SingleScalarInstr.Insertps)tupledArg).Item.K)) }) });
+                    DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.I_M32sXds.Insertps)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.SingleScalarInstr.Tags.Maxss:
+            case (int)X64instr.I_M32sXds.Tags.Maxss:
                 {
                     return DataFormats.JSON.Value.String("Maxss");
                 }
-            case (int)X64instr.SingleScalarInstr.Tags.Minss:
+            case (int)X64instr.I_M32sXds.Tags.Minss:
                 {
                     return DataFormats.JSON.Value.String("Minss");
                 }
-            case (int)X64instr.SingleScalarInstr.Tags.Mulss:
+            case (int)X64instr.I_M32sXds.Tags.Mulss:
                 {
                     return DataFormats.JSON.Value.String("Mulss");
                 }
             // Roundss keeps its rounding-control immediate in "K".
-            case (int)X64instr.SingleScalarInstr.Tags.Roundss:
+            case (int)X64instr.I_M32sXds.Tags.Roundss:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Roundss"),
-                    DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.SingleScalarInstr.Roundss)tupledArg).Item.K)) }) });
+                    DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.I_M32sXds.Roundss)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.SingleScalarInstr.Tags.Rsqrtss:
+            case (int)X64instr.I_M32sXds.Tags.Rsqrtss:
                 {
                     return DataFormats.JSON.Value.String("Rsqrtss");
                 }
-            case (int)X64instr.SingleScalarInstr.Tags.Sqrtss:
+            case (int)X64instr.I_M32sXds.Tags.Sqrtss:
                 {
                     return DataFormats.JSON.Value.String("Sqrtss");
                 }
-            case (int)X64instr.SingleScalarInstr.Tags.Subss:
+            case (int)X64instr.I_M32sXds.Tags.Subss:
                 {
                     return DataFormats.JSON.Value.String("Subss");
                 }
@@ -93,7 +93,7 @@ public static partial class AstIO
                     // The array has the same shape as the other cases that carry an immediate: the
                     // mnemonic, then {"K": immediate}.
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Pinsrd"),
-                    DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.SingleScalarInstr.Pinsrd)tupledArg).Item.K)) }) });
+                    DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.I_M32sXds.Pinsrd)tupledArg).Item.K)) }) });
                 }
         };
     }
@@ -105,88 +105,88 @@ public static partial class AstIO
     /// this union defines them, even where a mnemonic is not a double scalar, such as Cvtsi2ssq or
     /// Movhps.
     /// </summary>
-    internal static DataFormats.JSON.Value DoubleScalarToJson(X64instr.DoubleScalarInstr instr)
+    internal static DataFormats.JSON.Value DoubleScalarToJson(X64instr.I_M64sXds instr)
     {
-        X64instr.DoubleScalarInstr tupledArg = instr;
+        X64instr.I_M64sXds tupledArg = instr;
         // Cases that cast depend on the tag matching the subtype, as in SingleScalarToJson.
         switch (tupledArg.Tag)
         {
 
-            case (int)X64instr.DoubleScalarInstr.Tags.Cvtsd2ss:
+            case (int)X64instr.I_M64sXds.Tags.Cvtsd2ss:
                 {
                     return DataFormats.JSON.Value.String("Cvtsd2ss");
                 }
-            case (int)X64instr.DoubleScalarInstr.Tags.Cvtsi2sdq:
+            case (int)X64instr.I_M64sXds.Tags.Cvtsi2sdq:
                 {
                     return DataFormats.JSON.Value.String("Cvtsi2sdq");
                 }
-            case (int)X64instr.DoubleScalarInstr.Tags.Cvtsi2ssq:
+            case (int)X64instr.I_M64sXds.Tags.Cvtsi2ssq:
                 {
                     return DataFormats.JSON.Value.String("Cvtsi2ssq");
                 }
-            case (int)X64instr.DoubleScalarInstr.Tags.Addsd:
+            case (int)X64instr.I_M64sXds.Tags.Addsd:
                 {
                     return DataFormats.JSON.Value.String("Addsd");
                 }
             // Cmpsd is in the array form because its comparison predicate is an immediate that
             // must appear in the output.
-            case (int)X64instr.DoubleScalarInstr.Tags.Cmpsd:
+            case (int)X64instr.I_M64sXds.Tags.Cmpsd:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Cmpsd"),
-                    DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.DoubleScalarInstr.Cmpsd)tupledArg).Item.K)) }) });
+                    DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.I_M64sXds.Cmpsd)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.DoubleScalarInstr.Tags.Divsd:
+            case (int)X64instr.I_M64sXds.Tags.Divsd:
                 {
                     return DataFormats.JSON.Value.String("Divsd");
                 }
-            case (int)X64instr.DoubleScalarInstr.Tags.Maxsd:
+            case (int)X64instr.I_M64sXds.Tags.Maxsd:
                 {
                     return DataFormats.JSON.Value.String("Maxsd");
                 }
-            case (int)X64instr.DoubleScalarInstr.Tags.Minsd:
+            case (int)X64instr.I_M64sXds.Tags.Minsd:
                 {
                     return DataFormats.JSON.Value.String("Minsd");
                 }
-            case (int)X64instr.DoubleScalarInstr.Tags.Movhpd:
+            case (int)X64instr.I_M64sXds.Tags.Movhpd:
                 {
                     return DataFormats.JSON.Value.String("Movhpd");
                 }
-            case (int)X64instr.DoubleScalarInstr.Tags.Movhps:
+            case (int)X64instr.I_M64sXds.Tags.Movhps:
                 {
                     return DataFormats.JSON.Value.String("Movhps");
                 }
-            case (int)X64instr.DoubleScalarInstr.Tags.Movlpd:
+            case (int)X64instr.I_M64sXds.Tags.Movlpd:
                 {
                     return DataFormats.JSON.Value.String("Movlpd");
                 }
-            case (int)X64instr.DoubleScalarInstr.Tags.Movlps:
+            case (int)X64instr.I_M64sXds.Tags.Movlps:
                 {
                     return DataFormats.JSON.Value.String("Movlps");
                 }
-            case (int)X64instr.DoubleScalarInstr.Tags.Mulsd:
+            case (int)X64instr.I_M64sXds.Tags.Mulsd:
                 {
                     return DataFormats.JSON.Value.String("Mulsd");
                 }
             // Roundsd keeps its rounding-control immediate in "K".
-            case (int)X64instr.DoubleScalarInstr.Tags.Roundsd:
+            case (int)X64instr.I_M64sXds.Tags.Roundsd:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Roundsd"),
-                    DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.DoubleScalarInstr.Roundsd)tupledArg).Item.K)) }) });
+                    DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.I_M64sXds.Roundsd)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.DoubleScalarInstr.Tags.Sqrtsd:
+            case (int)X64instr.I_M64sXds.Tags.Sqrtsd:
                 {
                     return DataFormats.JSON.Value.String("Sqrtsd");
                 }
-            case (int)X64instr.DoubleScalarInstr.Tags.Subsd:
+            case (int)X64instr.I_M64sXds.Tags.Subsd:
                 {
                     return DataFormats.JSON.Value.String("Subsd");
                 }
             // Pinsrq is the only case in this union with an immediate that does not come from a
             // compare or a rounding instruction. Its lane-index immediate also goes in "K".
-            case (int)X64instr.DoubleScalarInstr.Tags.Pinsrq:
+            case (int)X64instr.I_M64sXds.Tags.Pinsrq:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Pinsrq"),
-                    DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.DoubleScalarInstr.Pinsrq)tupledArg).Item.K)) }) });
+                    DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.I_M64sXds.Pinsrq)tupledArg).Item.K)) }) });
                 }
             // The default branch stands for Cvtpi2ps, so every unlisted tag comes out as
             // "Cvtpi2ps". Because this branch does no cast, an unlisted tag raises no error; it is
@@ -205,563 +205,563 @@ public static partial class AstIO
     /// the two shapes apart only by whether the value is a string or an array, so an instruction
     /// must keep the same shape every time it is written.
     /// </summary>
-    internal static DataFormats.JSON.Value PackedVectorToJson(X64instr.M128SXdsInstruction instr)
+    internal static DataFormats.JSON.Value PackedVectorToJson(X64instr.I_M128sXds instr)
     {
-        X64instr.M128SXdsInstruction tupledArg = instr;
+        X64instr.I_M128sXds tupledArg = instr;
         // Cases that cast depend on the tag matching the subtype, as in the scalar methods.
         switch (tupledArg.Tag)
         {
 
-            case (int)X64instr.M128SXdsInstruction.Tags.Addpd:
+            case (int)X64instr.I_M128sXds.Tags.Addpd:
                 {
                     return DataFormats.JSON.Value.String("Addpd");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Addps:
+            case (int)X64instr.I_M128sXds.Tags.Addps:
                 {
                     return DataFormats.JSON.Value.String("Addps");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Addsubpd:
+            case (int)X64instr.I_M128sXds.Tags.Addsubpd:
                 {
                     return DataFormats.JSON.Value.String("Addsubpd");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Addsubps:
+            case (int)X64instr.I_M128sXds.Tags.Addsubps:
                 {
                     return DataFormats.JSON.Value.String("Addsubps");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Aesdec:
+            case (int)X64instr.I_M128sXds.Tags.Aesdec:
                 {
                     return DataFormats.JSON.Value.String("Aesdec");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Aesdeclast:
+            case (int)X64instr.I_M128sXds.Tags.Aesdeclast:
                 {
                     return DataFormats.JSON.Value.String("Aesdeclast");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Aesenc:
+            case (int)X64instr.I_M128sXds.Tags.Aesenc:
                 {
                     return DataFormats.JSON.Value.String("Aesenc");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Aesenclast:
+            case (int)X64instr.I_M128sXds.Tags.Aesenclast:
                 {
                     return DataFormats.JSON.Value.String("Aesenclast");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Andnpd:
+            case (int)X64instr.I_M128sXds.Tags.Andnpd:
                 {
                     return DataFormats.JSON.Value.String("Andnpd");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Andnps:
+            case (int)X64instr.I_M128sXds.Tags.Andnps:
                 {
                     return DataFormats.JSON.Value.String("Andnps");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Andpd:
+            case (int)X64instr.I_M128sXds.Tags.Andpd:
                 {
                     return DataFormats.JSON.Value.String("Andpd");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Andps:
+            case (int)X64instr.I_M128sXds.Tags.Andps:
                 {
                     return DataFormats.JSON.Value.String("Andps");
                 }
             // Blendpd and Blendps take their blend mask as an immediate. Blendvpd and Blendvps,
             // further down, take the mask from a register instead, so they stay bare strings.
-            case (int)X64instr.M128SXdsInstruction.Tags.Blendpd:
+            case (int)X64instr.I_M128sXds.Tags.Blendpd:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Blendpd"),
-                    DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.M128SXdsInstruction.Blendpd)tupledArg).Item.K)) }) });
+                    DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.I_M128sXds.Blendpd)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Blendps:
+            case (int)X64instr.I_M128sXds.Tags.Blendps:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
                         DataFormats.JSON.Value.String("Blendps"),
                         DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string,
-                            DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.M128SXdsInstruction.Blendps)tupledArg).Item.K)) }) });
+                            DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.I_M128sXds.Blendps)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Blendvpd:
+            case (int)X64instr.I_M128sXds.Tags.Blendvpd:
                 {
                     return DataFormats.JSON.Value.String("Blendvpd");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Blendvps:
+            case (int)X64instr.I_M128sXds.Tags.Blendvps:
                 {
                     return DataFormats.JSON.Value.String("Blendvps");
                 }
             // The packed compare predicates are immediates, as with the scalar Cmpss and Cmpsd.
-            case (int)X64instr.M128SXdsInstruction.Tags.Cmppd:
+            case (int)X64instr.I_M128sXds.Tags.Cmppd:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Cmppd"),
                     DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>(
-                    "K", EncodeExpr(((X64instr.M128SXdsInstruction.Cmppd)tupledArg).Item.K)) }) });
+                    "K", EncodeExpr(((X64instr.I_M128sXds.Cmppd)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Cmpps:
+            case (int)X64instr.I_M128sXds.Tags.Cmpps:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
                         DataFormats.JSON.Value.String("Cmpps"),
                         DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
-                            EncodeExpr(((X64instr.M128SXdsInstruction.Cmpps)tupledArg).Item.K)) }) });
+                            EncodeExpr(((X64instr.I_M128sXds.Cmpps)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Divpd:
+            case (int)X64instr.I_M128sXds.Tags.Divpd:
                 {
                     return DataFormats.JSON.Value.String("Divpd");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Divps:
+            case (int)X64instr.I_M128sXds.Tags.Divps:
                 {
                     return DataFormats.JSON.Value.String("Divps");
                 }
             // Dppd and Dpps carry their immediate mask in "K".
-            case (int)X64instr.M128SXdsInstruction.Tags.Dppd:
+            case (int)X64instr.I_M128sXds.Tags.Dppd:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Dppd"),
                     DataFormats.JSON.Value.Assoc(new[] {
-                    Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.M128SXdsInstruction.Dppd)tupledArg).Item.K)) }) });
+                    Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.I_M128sXds.Dppd)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Dpps:
+            case (int)X64instr.I_M128sXds.Tags.Dpps:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
                         DataFormats.JSON.Value.String("Dpps"),
                         DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
-                            EncodeExpr(((X64instr.M128SXdsInstruction.Dpps)tupledArg).Item.K)) }) });
+                            EncodeExpr(((X64instr.I_M128sXds.Dpps)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Haddpd:
+            case (int)X64instr.I_M128sXds.Tags.Haddpd:
                 {
                     return DataFormats.JSON.Value.String("Haddpd");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Haddps:
+            case (int)X64instr.I_M128sXds.Tags.Haddps:
                 {
                     return DataFormats.JSON.Value.String("Haddps");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Hsubpd:
+            case (int)X64instr.I_M128sXds.Tags.Hsubpd:
                 {
                     return DataFormats.JSON.Value.String("Hsubpd");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Hsubps:
+            case (int)X64instr.I_M128sXds.Tags.Hsubps:
                 {
                     return DataFormats.JSON.Value.String("Hsubps");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Maxpd:
+            case (int)X64instr.I_M128sXds.Tags.Maxpd:
                 {
                     return DataFormats.JSON.Value.String("Maxpd");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Maxps:
+            case (int)X64instr.I_M128sXds.Tags.Maxps:
                 {
                     return DataFormats.JSON.Value.String("Maxps");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Minpd:
+            case (int)X64instr.I_M128sXds.Tags.Minpd:
                 {
                     return DataFormats.JSON.Value.String("Minpd");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Minps:
+            case (int)X64instr.I_M128sXds.Tags.Minps:
                 {
                     return DataFormats.JSON.Value.String("Minps");
                 }
             // Mpsadbw keeps its immediate block selector in "K".
-            case (int)X64instr.M128SXdsInstruction.Tags.Mpsadbw:
+            case (int)X64instr.I_M128sXds.Tags.Mpsadbw:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Mpsadbw"),
                     DataFormats.JSON.Value.Assoc(new[] {
-                    Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.M128SXdsInstruction.Mpsadbw)tupledArg).Item.K)) }) });
+                    Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.I_M128sXds.Mpsadbw)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Mulpd:
+            case (int)X64instr.I_M128sXds.Tags.Mulpd:
                 {
                     return DataFormats.JSON.Value.String("Mulpd");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Mulps:
+            case (int)X64instr.I_M128sXds.Tags.Mulps:
                 {
                     return DataFormats.JSON.Value.String("Mulps");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Orpd:
+            case (int)X64instr.I_M128sXds.Tags.Orpd:
                 {
                     return DataFormats.JSON.Value.String("Orpd");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Orps:
+            case (int)X64instr.I_M128sXds.Tags.Orps:
                 {
                     return DataFormats.JSON.Value.String("Orps");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Packssdw:
+            case (int)X64instr.I_M128sXds.Tags.Packssdw:
                 {
                     return DataFormats.JSON.Value.String("Packssdw");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Packsswb:
+            case (int)X64instr.I_M128sXds.Tags.Packsswb:
                 {
                     return DataFormats.JSON.Value.String("Packsswb");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Packusdw:
+            case (int)X64instr.I_M128sXds.Tags.Packusdw:
                 {
                     return DataFormats.JSON.Value.String("Packusdw");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Packuswb:
+            case (int)X64instr.I_M128sXds.Tags.Packuswb:
                 {
                     return DataFormats.JSON.Value.String("Packuswb");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Paddb:
+            case (int)X64instr.I_M128sXds.Tags.Paddb:
                 {
                     return DataFormats.JSON.Value.String("Paddb");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Paddd:
+            case (int)X64instr.I_M128sXds.Tags.Paddd:
                 {
                     return DataFormats.JSON.Value.String("Paddd");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Paddq:
+            case (int)X64instr.I_M128sXds.Tags.Paddq:
                 {
                     return DataFormats.JSON.Value.String("Paddq");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Paddsb:
+            case (int)X64instr.I_M128sXds.Tags.Paddsb:
                 {
                     return DataFormats.JSON.Value.String("Paddsb");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Paddsw:
+            case (int)X64instr.I_M128sXds.Tags.Paddsw:
                 {
                     return DataFormats.JSON.Value.String("Paddsw");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Paddusb:
+            case (int)X64instr.I_M128sXds.Tags.Paddusb:
                 {
                     return DataFormats.JSON.Value.String("Paddusb");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Paddusw:
+            case (int)X64instr.I_M128sXds.Tags.Paddusw:
                 {
                     return DataFormats.JSON.Value.String("Paddusw");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Paddw:
+            case (int)X64instr.I_M128sXds.Tags.Paddw:
                 {
                     return DataFormats.JSON.Value.String("Paddw");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Pand:
+            case (int)X64instr.I_M128sXds.Tags.Pand:
                 {
                     return DataFormats.JSON.Value.String("Pand");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Pandn:
+            case (int)X64instr.I_M128sXds.Tags.Pandn:
                 {
                     return DataFormats.JSON.Value.String("Pandn");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Pavgb:
+            case (int)X64instr.I_M128sXds.Tags.Pavgb:
                 {
                     return DataFormats.JSON.Value.String("Pavgb");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Pavgw:
+            case (int)X64instr.I_M128sXds.Tags.Pavgw:
                 {
                     return DataFormats.JSON.Value.String("Pavgw");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Pblendvb:
+            case (int)X64instr.I_M128sXds.Tags.Pblendvb:
                 {
                     return DataFormats.JSON.Value.String("Pblendvb");
                 }
             // Pblendw uses an immediate mask, unlike Pblendvb above it, which is a bare string.
-            case (int)X64instr.M128SXdsInstruction.Tags.Pblendw:
+            case (int)X64instr.I_M128sXds.Tags.Pblendw:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Pblendw"),
                     DataFormats.JSON.Value.Assoc(new[] {
-                    Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.M128SXdsInstruction.Pblendw)tupledArg).Item.K)) }) });
+                    Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.I_M128sXds.Pblendw)tupledArg).Item.K)) }) });
                 }
             // Pclmulqdq uses its immediate to choose which quadwords are multiplied.
-            case (int)X64instr.M128SXdsInstruction.Tags.Pclmulqdq:
+            case (int)X64instr.I_M128sXds.Tags.Pclmulqdq:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
                         DataFormats.JSON.Value.String("Pclmulqdq"),
                         DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
-                            EncodeExpr(((X64instr.M128SXdsInstruction.Pclmulqdq)tupledArg).Item.K)) }) });
+                            EncodeExpr(((X64instr.I_M128sXds.Pclmulqdq)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Pcmpeqb:
+            case (int)X64instr.I_M128sXds.Tags.Pcmpeqb:
                 {
                     return DataFormats.JSON.Value.String("Pcmpeqb");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Pcmpeqd:
+            case (int)X64instr.I_M128sXds.Tags.Pcmpeqd:
                 {
                     return DataFormats.JSON.Value.String("Pcmpeqd");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Pcmpeqq:
+            case (int)X64instr.I_M128sXds.Tags.Pcmpeqq:
                 {
                     return DataFormats.JSON.Value.String("Pcmpeqq");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Pcmpeqw:
+            case (int)X64instr.I_M128sXds.Tags.Pcmpeqw:
                 {
                     return DataFormats.JSON.Value.String("Pcmpeqw");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Pcmpgtb:
+            case (int)X64instr.I_M128sXds.Tags.Pcmpgtb:
                 {
                     return DataFormats.JSON.Value.String("Pcmpgtb");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Pcmpgtd:
+            case (int)X64instr.I_M128sXds.Tags.Pcmpgtd:
                 {
                     return DataFormats.JSON.Value.String("Pcmpgtd");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Pcmpgtq:
+            case (int)X64instr.I_M128sXds.Tags.Pcmpgtq:
                 {
                     return DataFormats.JSON.Value.String("Pcmpgtq");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Pcmpgtw:
+            case (int)X64instr.I_M128sXds.Tags.Pcmpgtw:
                 {
                     return DataFormats.JSON.Value.String("Pcmpgtw");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Phaddd:
+            case (int)X64instr.I_M128sXds.Tags.Phaddd:
                 {
                     return DataFormats.JSON.Value.String("Phaddd");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Phaddsw:
+            case (int)X64instr.I_M128sXds.Tags.Phaddsw:
                 {
                     return DataFormats.JSON.Value.String("Phaddsw");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Phaddw:
+            case (int)X64instr.I_M128sXds.Tags.Phaddw:
                 {
                     return DataFormats.JSON.Value.String("Phaddw");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Phsubd:
+            case (int)X64instr.I_M128sXds.Tags.Phsubd:
                 {
                     return DataFormats.JSON.Value.String("Phsubd");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Phsubsw:
+            case (int)X64instr.I_M128sXds.Tags.Phsubsw:
                 {
                     return DataFormats.JSON.Value.String("Phsubsw");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Phsubw:
+            case (int)X64instr.I_M128sXds.Tags.Phsubw:
                 {
                     return DataFormats.JSON.Value.String("Phsubw");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Pmaddubsw:
+            case (int)X64instr.I_M128sXds.Tags.Pmaddubsw:
                 {
                     return DataFormats.JSON.Value.String("Pmaddubsw");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Pmaddwd:
+            case (int)X64instr.I_M128sXds.Tags.Pmaddwd:
                 {
                     return DataFormats.JSON.Value.String("Pmaddwd");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Pmaxsb:
+            case (int)X64instr.I_M128sXds.Tags.Pmaxsb:
                 {
                     return DataFormats.JSON.Value.String("Pmaxsb");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Pmaxsd:
+            case (int)X64instr.I_M128sXds.Tags.Pmaxsd:
                 {
                     return DataFormats.JSON.Value.String("Pmaxsd");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Pmaxsw:
+            case (int)X64instr.I_M128sXds.Tags.Pmaxsw:
                 {
                     return DataFormats.JSON.Value.String("Pmaxsw");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Pmaxub:
+            case (int)X64instr.I_M128sXds.Tags.Pmaxub:
                 {
                     return DataFormats.JSON.Value.String("Pmaxub");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Pmaxud:
+            case (int)X64instr.I_M128sXds.Tags.Pmaxud:
                 {
                     return DataFormats.JSON.Value.String("Pmaxud");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Pmaxuw:
+            case (int)X64instr.I_M128sXds.Tags.Pmaxuw:
                 {
                     return DataFormats.JSON.Value.String("Pmaxuw");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Pminsb:
+            case (int)X64instr.I_M128sXds.Tags.Pminsb:
                 {
                     return DataFormats.JSON.Value.String("Pminsb");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Pminsd:
+            case (int)X64instr.I_M128sXds.Tags.Pminsd:
                 {
                     return DataFormats.JSON.Value.String("Pminsd");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Pminsw:
+            case (int)X64instr.I_M128sXds.Tags.Pminsw:
                 {
                     return DataFormats.JSON.Value.String("Pminsw");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Pminub:
+            case (int)X64instr.I_M128sXds.Tags.Pminub:
                 {
                     return DataFormats.JSON.Value.String("Pminub");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Pminud:
+            case (int)X64instr.I_M128sXds.Tags.Pminud:
                 {
                     return DataFormats.JSON.Value.String("Pminud");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Pminuw:
+            case (int)X64instr.I_M128sXds.Tags.Pminuw:
                 {
                     return DataFormats.JSON.Value.String("Pminuw");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Pmuldq:
+            case (int)X64instr.I_M128sXds.Tags.Pmuldq:
                 {
                     return DataFormats.JSON.Value.String("Pmuldq");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Pmulhrsw:
+            case (int)X64instr.I_M128sXds.Tags.Pmulhrsw:
                 {
                     return DataFormats.JSON.Value.String("Pmulhrsw");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Pmulhuw:
+            case (int)X64instr.I_M128sXds.Tags.Pmulhuw:
                 {
                     return DataFormats.JSON.Value.String("Pmulhuw");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Pmulhw:
+            case (int)X64instr.I_M128sXds.Tags.Pmulhw:
                 {
                     return DataFormats.JSON.Value.String("Pmulhw");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Pmulld:
+            case (int)X64instr.I_M128sXds.Tags.Pmulld:
                 {
                     return DataFormats.JSON.Value.String("Pmulld");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Pmullw:
+            case (int)X64instr.I_M128sXds.Tags.Pmullw:
                 {
                     return DataFormats.JSON.Value.String("Pmullw");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Pmuludq:
+            case (int)X64instr.I_M128sXds.Tags.Pmuludq:
                 {
                     return DataFormats.JSON.Value.String("Pmuludq");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Por:
+            case (int)X64instr.I_M128sXds.Tags.Por:
                 {
                     return DataFormats.JSON.Value.String("Por");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Psadbw:
+            case (int)X64instr.I_M128sXds.Tags.Psadbw:
                 {
                     return DataFormats.JSON.Value.String("Psadbw");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Pshufb:
+            case (int)X64instr.I_M128sXds.Tags.Pshufb:
                 {
                     return DataFormats.JSON.Value.String("Pshufb");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Psignb:
+            case (int)X64instr.I_M128sXds.Tags.Psignb:
                 {
                     return DataFormats.JSON.Value.String("Psignb");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Psignd:
+            case (int)X64instr.I_M128sXds.Tags.Psignd:
                 {
                     return DataFormats.JSON.Value.String("Psignd");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Psignw:
+            case (int)X64instr.I_M128sXds.Tags.Psignw:
                 {
                     return DataFormats.JSON.Value.String("Psignw");
                 }
             // These shift forms take their count from a register operand and carry no immediate,
             // so they stay bare strings. The forms with an immediate count are written by
             // VectorShiftToJson.
-            case (int)X64instr.M128SXdsInstruction.Tags.Pslld:
+            case (int)X64instr.I_M128sXds.Tags.Pslld:
                 {
                     return DataFormats.JSON.Value.String("Pslld");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Psllq:
+            case (int)X64instr.I_M128sXds.Tags.Psllq:
                 {
                     return DataFormats.JSON.Value.String("Psllq");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Psllw:
+            case (int)X64instr.I_M128sXds.Tags.Psllw:
                 {
                     return DataFormats.JSON.Value.String("Psllw");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Psrad:
+            case (int)X64instr.I_M128sXds.Tags.Psrad:
                 {
                     return DataFormats.JSON.Value.String("Psrad");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Psraw:
+            case (int)X64instr.I_M128sXds.Tags.Psraw:
                 {
                     return DataFormats.JSON.Value.String("Psraw");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Psrld:
+            case (int)X64instr.I_M128sXds.Tags.Psrld:
                 {
                     return DataFormats.JSON.Value.String("Psrld");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Psrlq:
+            case (int)X64instr.I_M128sXds.Tags.Psrlq:
                 {
                     return DataFormats.JSON.Value.String("Psrlq");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Psrlw:
+            case (int)X64instr.I_M128sXds.Tags.Psrlw:
                 {
                     return DataFormats.JSON.Value.String("Psrlw");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Psubb:
+            case (int)X64instr.I_M128sXds.Tags.Psubb:
                 {
                     return DataFormats.JSON.Value.String("Psubb");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Psubd:
+            case (int)X64instr.I_M128sXds.Tags.Psubd:
                 {
                     return DataFormats.JSON.Value.String("Psubd");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Psubq:
+            case (int)X64instr.I_M128sXds.Tags.Psubq:
                 {
                     return DataFormats.JSON.Value.String("Psubq");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Psubsb:
+            case (int)X64instr.I_M128sXds.Tags.Psubsb:
                 {
                     return DataFormats.JSON.Value.String("Psubsb");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Psubsw:
+            case (int)X64instr.I_M128sXds.Tags.Psubsw:
                 {
                     return DataFormats.JSON.Value.String("Psubsw");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Psubusb:
+            case (int)X64instr.I_M128sXds.Tags.Psubusb:
                 {
                     return DataFormats.JSON.Value.String("Psubusb");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Psubusw:
+            case (int)X64instr.I_M128sXds.Tags.Psubusw:
                 {
                     return DataFormats.JSON.Value.String("Psubusw");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Psubw:
+            case (int)X64instr.I_M128sXds.Tags.Psubw:
                 {
                     return DataFormats.JSON.Value.String("Psubw");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Punpckhbw:
+            case (int)X64instr.I_M128sXds.Tags.Punpckhbw:
                 {
                     return DataFormats.JSON.Value.String("Punpckhbw");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Punpckhdq:
+            case (int)X64instr.I_M128sXds.Tags.Punpckhdq:
                 {
                     return DataFormats.JSON.Value.String("Punpckhdq");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Punpckhqdq:
+            case (int)X64instr.I_M128sXds.Tags.Punpckhqdq:
                 {
                     return DataFormats.JSON.Value.String("Punpckhqdq");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Punpckhwd:
+            case (int)X64instr.I_M128sXds.Tags.Punpckhwd:
                 {
                     return DataFormats.JSON.Value.String("Punpckhwd");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Punpcklbw:
+            case (int)X64instr.I_M128sXds.Tags.Punpcklbw:
                 {
                     return DataFormats.JSON.Value.String("Punpcklbw");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Punpckldq:
+            case (int)X64instr.I_M128sXds.Tags.Punpckldq:
                 {
                     return DataFormats.JSON.Value.String("Punpckldq");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Punpcklqdq:
+            case (int)X64instr.I_M128sXds.Tags.Punpcklqdq:
                 {
                     return DataFormats.JSON.Value.String("Punpcklqdq");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Punpcklwd:
+            case (int)X64instr.I_M128sXds.Tags.Punpcklwd:
                 {
                     return DataFormats.JSON.Value.String("Punpcklwd");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Pxor:
+            case (int)X64instr.I_M128sXds.Tags.Pxor:
                 {
                     return DataFormats.JSON.Value.String("Pxor");
                 }
             // Shufpd and Shufps keep their shuffle-control immediate in "K".
-            case (int)X64instr.M128SXdsInstruction.Tags.Shufpd:
+            case (int)X64instr.I_M128sXds.Tags.Shufpd:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Shufpd"),
                     DataFormats.JSON.Value.Assoc(new[] {
-                    Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.M128SXdsInstruction.Shufpd)tupledArg).Item.K)) }) });
+                    Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.I_M128sXds.Shufpd)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Shufps:
+            case (int)X64instr.I_M128sXds.Tags.Shufps:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
                         DataFormats.JSON.Value.String("Shufps"),
                         DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
-                            EncodeExpr(((X64instr.M128SXdsInstruction.Shufps)tupledArg).Item.K)) }) });
+                            EncodeExpr(((X64instr.I_M128sXds.Shufps)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Subpd:
+            case (int)X64instr.I_M128sXds.Tags.Subpd:
                 {
                     return DataFormats.JSON.Value.String("Subpd");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Subps:
+            case (int)X64instr.I_M128sXds.Tags.Subps:
                 {
                     return DataFormats.JSON.Value.String("Subps");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Unpckhpd:
+            case (int)X64instr.I_M128sXds.Tags.Unpckhpd:
                 {
                     return DataFormats.JSON.Value.String("Unpckhpd");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Unpckhps:
+            case (int)X64instr.I_M128sXds.Tags.Unpckhps:
                 {
                     return DataFormats.JSON.Value.String("Unpckhps");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Unpcklpd:
+            case (int)X64instr.I_M128sXds.Tags.Unpcklpd:
                 {
                     return DataFormats.JSON.Value.String("Unpcklpd");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Unpcklps:
+            case (int)X64instr.I_M128sXds.Tags.Unpcklps:
                 {
                     return DataFormats.JSON.Value.String("Unpcklps");
                 }
-            case (int)X64instr.M128SXdsInstruction.Tags.Xorpd:
+            case (int)X64instr.I_M128sXds.Tags.Xorpd:
                 {
                     return DataFormats.JSON.Value.String("Xorpd");
                 }
@@ -781,23 +781,23 @@ public static partial class AstIO
     /// count gives [mnemonic, {"K": count}]. For example, Psrld with a count of 4 gives ["Psrld",
     /// {"K": &lt;encoded 4&gt;}].
     /// </summary>
-    internal static DataFormats.JSON.Value VectorShiftToJson(X64instr.VectorShiftInstr instr)
+    internal static DataFormats.JSON.Value VectorShiftToJson(X64instr.I_Xds instr)
     {
-        X64instr.VectorShiftInstr tupledArg = instr;
+        X64instr.I_Xds tupledArg = instr;
         // Cases that cast depend on the tag matching the subtype; a mismatch throws
         // InvalidCastException.
         switch (tupledArg.Tag)
         {
             // Extrq is the only form with two immediates, so its array has three elements.
-            case (int)X64instr.VectorShiftInstr.Tags.Extrq:
+            case (int)X64instr.I_Xds.Tags.Extrq:
                 {
-                    var e = (X64instr.VectorShiftInstr.Extrq)tupledArg;
+                    var e = (X64instr.I_Xds.Extrq)tupledArg;
                     // Both literals are read before the array is built, but the array lists Item1
                     // before Item2. The order of the elements in the output follows Item1 then
                     // Item2, not the order of these two local declarations, and readers of the
                     // output depend on that positional order.
-                    X64instr.Literal2 second = e.Item2;
-                    X64instr.Literal2 first = e.Item1;
+                    X64instr.Lit second = e.Item2;
+                    X64instr.Lit first = e.Item1;
                     // Each immediate sits in its own {"K": ...} object. For example, the output is
                     // ["Extrq", {"K": first}, {"K": second}]. Merging the two into one object
                     // would make the second "K" key clash with the first.
@@ -805,68 +805,68 @@ public static partial class AstIO
                     DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(first.K)) }),
                     DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(second.K)) }) });
                 }
-            case (int)X64instr.VectorShiftInstr.Tags.Pslld:
+            case (int)X64instr.I_Xds.Tags.Pslld:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
                         DataFormats.JSON.Value.String("Pslld"),
                         DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
-                            EncodeExpr(((X64instr.VectorShiftInstr.Pslld)tupledArg).Item.K)) }) });
+                            EncodeExpr(((X64instr.I_Xds.Pslld)tupledArg).Item.K)) }) });
                 }
             // Pslldq and Psrldq shift the whole register by bytes, unlike the element-wise shifts.
             // They still use the same single-"K" shape.
-            case (int)X64instr.VectorShiftInstr.Tags.Pslldq:
+            case (int)X64instr.I_Xds.Tags.Pslldq:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
                         DataFormats.JSON.Value.String("Pslldq")
                         ,
                         DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
-                            EncodeExpr(((X64instr.VectorShiftInstr.Pslldq)tupledArg).Item.K)) }) });
+                            EncodeExpr(((X64instr.I_Xds.Pslldq)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.VectorShiftInstr.Tags.Psllq:
+            case (int)X64instr.I_Xds.Tags.Psllq:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
                         DataFormats.JSON.Value.String("Psllq"),
                             DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
-                            EncodeExpr(((X64instr.VectorShiftInstr.Psllq)tupledArg).Item.K)) }) });
+                            EncodeExpr(((X64instr.I_Xds.Psllq)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.VectorShiftInstr.Tags.Psllw:
+            case (int)X64instr.I_Xds.Tags.Psllw:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Psllw"),
                         DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
-                            EncodeExpr(((X64instr.VectorShiftInstr.Psllw)tupledArg).Item.K)) }) });
+                            EncodeExpr(((X64instr.I_Xds.Psllw)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.VectorShiftInstr.Tags.Psrad:
+            case (int)X64instr.I_Xds.Tags.Psrad:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Psrad")
                         , DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
-                            EncodeExpr(((X64instr.VectorShiftInstr.Psrad)tupledArg).Item.K)) }) });
+                            EncodeExpr(((X64instr.I_Xds.Psrad)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.VectorShiftInstr.Tags.Psraw:
+            case (int)X64instr.I_Xds.Tags.Psraw:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
                         DataFormats.JSON.Value.String("Psraw"),
                         DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
-                            EncodeExpr(((X64instr.VectorShiftInstr.Psraw)tupledArg).Item.K)) }) });
+                            EncodeExpr(((X64instr.I_Xds.Psraw)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.VectorShiftInstr.Tags.Psrld:
+            case (int)X64instr.I_Xds.Tags.Psrld:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Psrld"),
                     DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
-                        EncodeExpr(((X64instr.VectorShiftInstr.Psrld)tupledArg).Item.K)) }) });
+                        EncodeExpr(((X64instr.I_Xds.Psrld)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.VectorShiftInstr.Tags.Psrldq:
+            case (int)X64instr.I_Xds.Tags.Psrldq:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
                         DataFormats.JSON.Value.String("Psrldq"),
                         DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
-                            EncodeExpr(((X64instr.VectorShiftInstr.Psrldq)tupledArg).Item.K)) }) });
+                            EncodeExpr(((X64instr.I_Xds.Psrldq)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.VectorShiftInstr.Tags.Psrlq:
+            case (int)X64instr.I_Xds.Tags.Psrlq:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
                         DataFormats.JSON.Value.String("Psrlq"),
                         DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
-                            EncodeExpr(((X64instr.VectorShiftInstr.Psrlq)tupledArg).Item.K)) }) });
+                            EncodeExpr(((X64instr.I_Xds.Psrlq)tupledArg).Item.K)) }) });
                 }
             // The default branch stands for Psrlw. Its cast to the Psrlw subtype throws
             // InvalidCastException for any other subtype, so a new shift tag needs its own case
@@ -876,7 +876,7 @@ public static partial class AstIO
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
                         DataFormats.JSON.Value.String("Psrlw"),
                         DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
-                            EncodeExpr(((X64instr.VectorShiftInstr.Psrlw)tupledArg).Item.K)) }) });
+                            EncodeExpr(((X64instr.I_Xds.Psrlw)tupledArg).Item.K)) }) });
                 }
         };
     }

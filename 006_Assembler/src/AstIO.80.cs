@@ -1,8 +1,10 @@
 using Microsoft.FSharp.Core;
 using System;
 using System.Runtime.CompilerServices;
-using X64instr;
+using static X64instr;
 using JSON = DataFormats.JSON.Value;
+using Literal2 = X64instr.Lit;
+using X64Instruction = X64instr.I_XsXd;
 public static partial class AstIO
 {
   /// <summary>

@@ -4,20 +4,20 @@ using Microsoft.FSharp.Core;
 
 public static partial class AstIO {
 
-  internal partial class ImmediateOpcodeMapper : FSharpFunc<DataFormats.JSON.Value, X64instr.X64Instruction> {
+  internal partial class ImmediateOpcodeMapper : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXd> {
     /// <summary>
     /// Reads the immediate from the object at element 1, under key "K"; the arity check has already
     /// guaranteed that element exists. A missing "K" key fails inside the JSON indexer rather than
     /// with the arity message. This mapper always yields Roundpd.
     /// </summary>
-    public override X64instr.X64Instruction Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_XsXd Invoke(DataFormats.JSON.Value x) {
       DataFormats.JSON.Value e = x[1];
-      return X64instr.X64Instruction.NewRoundpd(new X64instr.Literal2(this.ConstantParser.Invoke(e["K"])));
+      return X64instr.I_XsXd.NewRoundpd(new X64instr.Lit(this.ConstantParser.Invoke(e["K"])));
     }
   }
 
   [Serializable]
-  internal class RoundpsImmParser : FSharpFunc<DataFormats.JSON.Value, X64instr.X64Instruction> {
+  internal class RoundpsImmParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXd> {
     internal RoundpsImmParser(FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> constantParser) {
       this.ConstantParser = constantParser;
     }
@@ -25,199 +25,199 @@ public static partial class AstIO {
     /// Element 0 is the case name and is not read again here; the immediate is parsed by the shared
     /// constant parser and wrapped as a Literal2 operand.
     /// </summary>
-    public override X64instr.X64Instruction Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_XsXd Invoke(DataFormats.JSON.Value x) {
       DataFormats.JSON.Value e = x[1];
-      return X64instr.X64Instruction.NewRoundps(new X64instr.Literal2(this.ConstantParser.Invoke(e["K"])));
+      return X64instr.I_XsXd.NewRoundps(new X64instr.Lit(this.ConstantParser.Invoke(e["K"])));
     }
     public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ConstantParser;
   }
 
   [Serializable]
-  internal class PabsbParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.X64Instruction> {
+  internal class PabsbParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXd> {
     internal PabsbParser2() {}
     /// <summary>
     /// Zero-argument case: the value is ignored, so these parsers pair with an arity of 0 in the
     /// case table and accept a bare name.
     /// </summary>
-    public override X64instr.X64Instruction Invoke(DataFormats.JSON.Value x) {
-      return X64instr.X64Instruction.Pabsb;
+    public override X64instr.I_XsXd Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXd.Pabsb;
     }
   }
 
   [Serializable]
-  internal class PabsdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.X64Instruction> {
+  internal class PabsdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXd> {
     internal PabsdParser2() {}
-    public override X64instr.X64Instruction Invoke(DataFormats.JSON.Value x) {
-      return X64instr.X64Instruction.Pabsd;
+    public override X64instr.I_XsXd Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXd.Pabsd;
     }
   }
 
   [Serializable]
-  internal class PabswParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.X64Instruction> {
+  internal class PabswParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXd> {
     internal PabswParser2() {}
-    public override X64instr.X64Instruction Invoke(DataFormats.JSON.Value x) {
-      return X64instr.X64Instruction.Pabsw;
+    public override X64instr.I_XsXd Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXd.Pabsw;
     }
   }
 
   [Serializable]
-  internal class VfrczpdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.X64Instruction> {
+  internal class VfrczpdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXd> {
     internal VfrczpdParser2() {}
     /// <summary>
     /// Zero-argument case: the value is ignored and the same shared case value is returned each
     /// time.
     /// </summary>
-    public override X64instr.X64Instruction Invoke(DataFormats.JSON.Value x) {
-      return X64instr.X64Instruction.Vfrczpd;
+    public override X64instr.I_XsXd Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXd.Vfrczpd;
     }
   }
 
   [Serializable]
-  internal class VfrczpsParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.X64Instruction> {
+  internal class VfrczpsParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXd> {
     internal VfrczpsParser2() {}
-    public override X64instr.X64Instruction Invoke(DataFormats.JSON.Value x) {
-      return X64instr.X64Instruction.Vfrczps;
+    public override X64instr.I_XsXd Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXd.Vfrczps;
     }
   }
 
   [Serializable]
-  internal class VfrczsdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.X64Instruction> {
+  internal class VfrczsdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXd> {
     internal VfrczsdParser2() {}
-    public override X64instr.X64Instruction Invoke(DataFormats.JSON.Value x) {
-      return X64instr.X64Instruction.Vfrczsd;
+    public override X64instr.I_XsXd Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXd.Vfrczsd;
     }
   }
 
   [Serializable]
-  internal class VfrczssParser : FSharpFunc<DataFormats.JSON.Value, X64instr.X64Instruction> {
+  internal class VfrczssParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXd> {
     internal VfrczssParser() {}
-    public override X64instr.X64Instruction Invoke(DataFormats.JSON.Value x) {
-      return X64instr.X64Instruction.Vfrczss;
+    public override X64instr.I_XsXd Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXd.Vfrczss;
     }
   }
 
   [Serializable]
-  internal class VphaddbdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.X64Instruction> {
+  internal class VphaddbdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXd> {
     internal VphaddbdParser2() {}
-    public override X64instr.X64Instruction Invoke(DataFormats.JSON.Value x) {
-      return X64instr.X64Instruction.Vphaddbd;
+    public override X64instr.I_XsXd Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXd.Vphaddbd;
     }
   }
 
   [Serializable]
-  internal class VphaddbqParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.X64Instruction> {
+  internal class VphaddbqParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXd> {
     internal VphaddbqParser2() {}
-    public override X64instr.X64Instruction Invoke(DataFormats.JSON.Value x) {
-      return X64instr.X64Instruction.Vphaddbq;
+    public override X64instr.I_XsXd Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXd.Vphaddbq;
     }
   }
 
   [Serializable]
-  internal class VphaddbwParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.X64Instruction> {
+  internal class VphaddbwParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXd> {
     internal VphaddbwParser2() {}
-    public override X64instr.X64Instruction Invoke(DataFormats.JSON.Value x) {
-      return X64instr.X64Instruction.Vphaddbw;
+    public override X64instr.I_XsXd Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXd.Vphaddbw;
     }
   }
 
   [Serializable]
-  internal class VphadddqParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.X64Instruction> {
+  internal class VphadddqParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXd> {
     internal VphadddqParser2() {}
-    public override X64instr.X64Instruction Invoke(DataFormats.JSON.Value x) {
-      return X64instr.X64Instruction.Vphadddq;
+    public override X64instr.I_XsXd Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXd.Vphadddq;
     }
   }
 
   [Serializable]
-  internal class VphaddubdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.X64Instruction> {
+  internal class VphaddubdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXd> {
     internal VphaddubdParser2() {}
-    public override X64instr.X64Instruction Invoke(DataFormats.JSON.Value x) {
-      return X64instr.X64Instruction.Vphaddubd;
+    public override X64instr.I_XsXd Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXd.Vphaddubd;
     }
   }
 
   [Serializable]
-  internal class VphaddubqParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.X64Instruction> {
+  internal class VphaddubqParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXd> {
     internal VphaddubqParser2() {}
-    public override X64instr.X64Instruction Invoke(DataFormats.JSON.Value x) {
-      return X64instr.X64Instruction.Vphaddubq;
+    public override X64instr.I_XsXd Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXd.Vphaddubq;
     }
   }
 
   [Serializable]
-  internal class VphaddubwParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.X64Instruction> {
+  internal class VphaddubwParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXd> {
     internal VphaddubwParser2() {}
-    public override X64instr.X64Instruction Invoke(DataFormats.JSON.Value x) {
-      return X64instr.X64Instruction.Vphaddubw;
+    public override X64instr.I_XsXd Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXd.Vphaddubw;
     }
   }
 
   [Serializable]
-  internal class VphaddudqParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.X64Instruction> {
+  internal class VphaddudqParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXd> {
     internal VphaddudqParser2() {}
-    public override X64instr.X64Instruction Invoke(DataFormats.JSON.Value x) {
-      return X64instr.X64Instruction.Vphaddudq;
+    public override X64instr.I_XsXd Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXd.Vphaddudq;
     }
   }
 
   [Serializable]
-  internal class VphadduwdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.X64Instruction> {
+  internal class VphadduwdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXd> {
     internal VphadduwdParser2() {}
-    public override X64instr.X64Instruction Invoke(DataFormats.JSON.Value x) {
-      return X64instr.X64Instruction.Vphadduwd;
+    public override X64instr.I_XsXd Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXd.Vphadduwd;
     }
   }
 
   [Serializable]
-  internal class VphadduwqParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.X64Instruction> {
+  internal class VphadduwqParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXd> {
     internal VphadduwqParser2() {}
-    public override X64instr.X64Instruction Invoke(DataFormats.JSON.Value x) {
-      return X64instr.X64Instruction.Vphadduwq;
+    public override X64instr.I_XsXd Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXd.Vphadduwq;
     }
   }
 
   [Serializable]
-  internal class VphaddwdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.X64Instruction> {
+  internal class VphaddwdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXd> {
     internal VphaddwdParser2() {}
-    public override X64instr.X64Instruction Invoke(DataFormats.JSON.Value x) {
-      return X64instr.X64Instruction.Vphaddwd;
+    public override X64instr.I_XsXd Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXd.Vphaddwd;
     }
   }
 
   [Serializable]
-  internal class VphaddwqParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.X64Instruction> {
+  internal class VphaddwqParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXd> {
     internal VphaddwqParser2() {}
-    public override X64instr.X64Instruction Invoke(DataFormats.JSON.Value x) {
-      return X64instr.X64Instruction.Vphaddwq;
+    public override X64instr.I_XsXd Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXd.Vphaddwq;
     }
   }
 
   [Serializable]
-  internal class VphsubbwParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.X64Instruction> {
+  internal class VphsubbwParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXd> {
     internal VphsubbwParser2() {}
-    public override X64instr.X64Instruction Invoke(DataFormats.JSON.Value x) {
-      return X64instr.X64Instruction.Vphsubbw;
+    public override X64instr.I_XsXd Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXd.Vphsubbw;
     }
   }
 
   [Serializable]
-  internal class VphsubdqParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.X64Instruction> {
+  internal class VphsubdqParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXd> {
     internal VphsubdqParser2() {}
-    public override X64instr.X64Instruction Invoke(DataFormats.JSON.Value x) {
-      return X64instr.X64Instruction.Vphsubdq;
+    public override X64instr.I_XsXd Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXd.Vphsubdq;
     }
   }
 
   [Serializable]
-  internal class VphsubwdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.X64Instruction> {
+  internal class VphsubwdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXd> {
     internal VphsubwdParser2() {}
-    public override X64instr.X64Instruction Invoke(DataFormats.JSON.Value x) {
-      return X64instr.X64Instruction.Vphsubwd;
+    public override X64instr.I_XsXd Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXd.Vphsubwd;
     }
   }
 
   [Serializable]
-  internal class VprotbImmParser : FSharpFunc<DataFormats.JSON.Value, X64instr.X64Instruction> {
+  internal class VprotbImmParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXd> {
     internal VprotbImmParser(FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> constantParser) {
       this.ConstantParser = constantParser;
     }
@@ -225,15 +225,15 @@ public static partial class AstIO {
     /// Same layout as the other immediate cases: element 1 must be an object whose "K" field holds
     /// the rotate count expression.
     /// </summary>
-    public override X64instr.X64Instruction Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_XsXd Invoke(DataFormats.JSON.Value x) {
       DataFormats.JSON.Value e = x[1];
-      return X64instr.X64Instruction.NewVprotb(new X64instr.Literal2(this.ConstantParser.Invoke(e["K"])));
+      return X64instr.I_XsXd.NewVprotb(new X64instr.Lit(this.ConstantParser.Invoke(e["K"])));
     }
     public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ConstantParser;
   }
 
   [Serializable]
-  internal class VprotdImmParser : FSharpFunc<DataFormats.JSON.Value, X64instr.X64Instruction> {
+  internal class VprotdImmParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXd> {
     internal VprotdImmParser(FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> constantParser) {
       this.ConstantParser = constantParser;
     }
@@ -241,15 +241,15 @@ public static partial class AstIO {
     /// Same layout as the other immediate cases: element 1 must be an object whose "K" field holds
     /// the rotate count expression.
     /// </summary>
-    public override X64instr.X64Instruction Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_XsXd Invoke(DataFormats.JSON.Value x) {
       DataFormats.JSON.Value e = x[1];
-      return X64instr.X64Instruction.NewVprotd(new X64instr.Literal2(this.ConstantParser.Invoke(e["K"])));
+      return X64instr.I_XsXd.NewVprotd(new X64instr.Lit(this.ConstantParser.Invoke(e["K"])));
     }
     public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ConstantParser;
   }
 
   [Serializable]
-  internal class VprotqImmParser : FSharpFunc<DataFormats.JSON.Value, X64instr.X64Instruction> {
+  internal class VprotqImmParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXd> {
     internal VprotqImmParser(FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> constantParser) {
       this.ConstantParser = constantParser;
     }
@@ -257,15 +257,15 @@ public static partial class AstIO {
     /// Same layout as the other immediate cases: element 1 must be an object whose "K" field holds
     /// the rotate count expression.
     /// </summary>
-    public override X64instr.X64Instruction Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_XsXd Invoke(DataFormats.JSON.Value x) {
       DataFormats.JSON.Value e = x[1];
-      return X64instr.X64Instruction.NewVprotq(new X64instr.Literal2(this.ConstantParser.Invoke(e["K"])));
+      return X64instr.I_XsXd.NewVprotq(new X64instr.Lit(this.ConstantParser.Invoke(e["K"])));
     }
     public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ConstantParser;
   }
 
   [Serializable]
-  internal class VprotwImmParser : FSharpFunc<DataFormats.JSON.Value, X64instr.X64Instruction> {
+  internal class VprotwImmParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXd> {
     internal VprotwImmParser(FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> constantParser) {
       this.ConstantParser = constantParser;
     }
@@ -273,17 +273,17 @@ public static partial class AstIO {
     /// Same layout as the other immediate cases: element 1 must be an object whose "K" field holds
     /// the rotate count expression.
     /// </summary>
-    public override X64instr.X64Instruction Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_XsXd Invoke(DataFormats.JSON.Value x) {
       DataFormats.JSON.Value e = x[1];
-      return X64instr.X64Instruction.NewVprotw(new X64instr.Literal2(this.ConstantParser.Invoke(e["K"])));
+      return X64instr.I_XsXd.NewVprotw(new X64instr.Lit(this.ConstantParser.Invoke(e["K"])));
     }
     public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ConstantParser;
   }
 
   [Serializable]
-  internal class ErrorThrower10 : FSharpFunc<string, X64instr.X64Instruction> {
+  internal class ErrorThrower10 : FSharpFunc<string, X64instr.I_XsXd> {
     internal ErrorThrower10() {}
-    public override X64instr.X64Instruction Invoke(string message) {
+    public override X64instr.I_XsXd Invoke(string message) {
       throw new Exception(message);
     }
   }
@@ -293,59 +293,59 @@ public static partial class AstIO {
   /// value completes the formatted message and, through ErrorThrower10, throws.
   /// </summary>
   [Serializable]
-  internal class BoundParser : FSharpFunc<DataFormats.JSON.Value, X64instr.X64Instruction> {
-    internal BoundParser(FSharpFunc<DataFormats.JSON.Value,X64instr.X64Instruction> inner) {
+  internal class BoundParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXd> {
+    internal BoundParser(FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsXd> inner) {
       this.Inner = inner;
     }
-    public override X64instr.X64Instruction Invoke(DataFormats.JSON.Value value) {
+    public override X64instr.I_XsXd Invoke(DataFormats.JSON.Value value) {
       return this.Inner.Invoke(value);
     }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<DataFormats.JSON.Value,X64instr.X64Instruction> Inner;
+    public FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsXd> Inner;
   }
 
   [Serializable]
-  internal class IntArgBinder2 : FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value,X64instr.X64Instruction>> {
-    internal IntArgBinder2(FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.X64Instruction>> inner) {
+  internal class IntArgBinder2 : FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsXd>> {
+    internal IntArgBinder2(FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsXd>> inner) {
       this.Inner = inner;
     }
-    public override FSharpFunc<DataFormats.JSON.Value,X64instr.X64Instruction> Invoke(int expected) {
-      FSharpFunc<DataFormats.JSON.Value,X64instr.X64Instruction> inner = this.Inner.Invoke(expected);
+    public override FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsXd> Invoke(int expected) {
+      FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsXd> inner = this.Inner.Invoke(expected);
       return new AstIO.BoundParser(inner);
     }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.X64Instruction>> Inner;
+    public FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsXd>> Inner;
   }
 
   [Serializable]
-  internal class IntPairBinder2 : FSharpFunc<int, FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.X64Instruction>>> {
-    internal IntPairBinder2(FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.X64Instruction>>> inner) {
+  internal class IntPairBinder2 : FSharpFunc<int, FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsXd>>> {
+    internal IntPairBinder2(FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsXd>>> inner) {
       this.Inner = inner;
     }
-    public override FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.X64Instruction>> Invoke(int actual) {
-      FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.X64Instruction>> inner = this.Inner.Invoke(actual);
+    public override FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsXd>> Invoke(int actual) {
+      FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsXd>> inner = this.Inner.Invoke(actual);
       return new AstIO.IntArgBinder2(inner);
     }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.X64Instruction>>> Inner;
+    public FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsXd>>> Inner;
   }
 
   [Serializable]
-  internal class NamedArgBinder2 : FSharpFunc<string, FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.X64Instruction>>>> {
-    internal NamedArgBinder2(FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.X64Instruction>>>> inner) {
+  internal class NamedArgBinder2 : FSharpFunc<string, FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsXd>>>> {
+    internal NamedArgBinder2(FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsXd>>>> inner) {
       this.Inner = inner;
     }
-    public override FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.X64Instruction>>> Invoke(string name) {
-      FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.X64Instruction>>> inner = this.Inner.Invoke(name);
+    public override FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsXd>>> Invoke(string name) {
+      FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsXd>>> inner = this.Inner.Invoke(name);
       return new AstIO.IntPairBinder2(inner);
     }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.X64Instruction>>>> Inner;
+    public FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsXd>>>> Inner;
   }
 
   [Serializable]
-  internal class ArityCheckedParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.X64Instruction> {
-    internal ArityCheckedParser2(Dictionary<string,Tuple<int,FSharpFunc<DataFormats.JSON.Value,X64instr.X64Instruction>>> caseTable) {
+  internal class ArityCheckedParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXd> {
+    internal ArityCheckedParser2(Dictionary<string,Tuple<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsXd>>> caseTable) {
       this.CaseTable = caseTable;
     }
     /// <summary>
@@ -353,7 +353,7 @@ public static partial class AstIO {
     /// element 0 is the case name followed by that case's arguments; this selects where the name
     /// lives before anything else is read.
     /// </summary>
-    public override X64instr.X64Instruction Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_XsXd Invoke(DataFormats.JSON.Value x) {
       DataFormats.JSON.Value z;
       if (x.IsString) {
         z = x;
@@ -366,9 +366,9 @@ public static partial class AstIO {
       string e = DataFormats.JSON.String_of_Value(z);
       // Each table entry pairs the number of arguments the case takes with the parser that builds
       // it from the whole value, name included.
-      Tuple<int,FSharpFunc<DataFormats.JSON.Value,X64instr.X64Instruction>> tupledArg = this.CaseTable[e];
+      Tuple<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsXd>> tupledArg = this.CaseTable[e];
       int m = tupledArg.Item1;
-      FSharpFunc<DataFormats.JSON.Value,X64instr.X64Instruction> s = tupledArg.Item2;
+      FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsXd> s = tupledArg.Item2;
       // A bare string is accepted only for a case declared with zero arguments; a bare string
       // naming a case that takes arguments falls through to the length comparison below.
       bool predicate;
@@ -397,105 +397,105 @@ public static partial class AstIO {
         // The format string takes, in order, the case name, the actual length, the expected length
         // and the offending value; the binder chain below must supply them in that same order or
         // the printf types stop lining up.
-        FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.X64Instruction>>>> formatter = PrintfModule.PrintFormatToStringThen<X64instr.X64Instruction,FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.X64Instruction>>>>>(new AstIO.ErrorThrower10(), new PrintfFormat<FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.X64Instruction>>>>,Unit,string,X64instr.X64Instruction,Tuple<string,int,int,DataFormats.JSON.Value>>("parse error X64instr.I_XsXd.%s: wrong arity: got %d expected %d (%A)"));
+        FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsXd>>>> formatter = PrintfModule.PrintFormatToStringThen<X64instr.I_XsXd,FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsXd>>>>>(new AstIO.ErrorThrower10(), new PrintfFormat<FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsXd>>>>,Unit,string,X64instr.I_XsXd,Tuple<string,int,int,DataFormats.JSON.Value>>("parse error X64instr.I_XsXd.%s: wrong arity: got %d expected %d (%A)"));
         // Every argument is applied here, so the formatter completes and hands its text to
         // ErrorThrower10, which throws; this branch never returns an instruction. The expected
         // count is reported as m + 1 so it is comparable with x.Length, which also counts the
         // name.
-        return FSharpFunc<string,int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.X64Instruction>(new AstIO.NamedArgBinder2(formatter), e, x.Length, (m + 1), x);
+        return FSharpFunc<string,int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.I_XsXd>(new AstIO.NamedArgBinder2(formatter), e, x.Length, (m + 1), x);
       }
     }
     /// <summary>
     /// Keys are the case names exactly as they appear in the JSON; lookup is case-sensitive under
     /// the default string comparer.
     /// </summary>
-    public Dictionary<string,Tuple<int,FSharpFunc<DataFormats.JSON.Value,X64instr.X64Instruction>>> CaseTable;
+    public Dictionary<string,Tuple<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsXd>>> CaseTable;
   }
 
   [Serializable]
-  internal class SrcDstArgsParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.Operand2, X64instr.Operand2>> {
-    internal SrcDstArgsParser2(FSharpFunc<DataFormats.JSON.Value,X64instr.Operand2> operandParser) {
+  internal class SrcDstArgsParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.X, X64instr.X>> {
+    internal SrcDstArgsParser2(FSharpFunc<DataFormats.JSON.Value,X64instr.X> operandParser) {
       this.OperandParser = operandParser;
     }
     /// <summary>
     /// Both keys must be present on the object; the source operand is parsed before the
     /// destination, so an error in "S" is reported even when "D" is also malformed.
     /// </summary>
-    public override X64instr.Iargs_S_D<X64instr.Operand2, X64instr.Operand2> Invoke(DataFormats.JSON.Value x) {
-      return new X64instr.Iargs_S_D<X64instr.Operand2, X64instr.Operand2>(this.OperandParser.Invoke(x["S"]), this.OperandParser.Invoke(x["D"]));
+    public override X64instr.Iargs_S_D<X64instr.X, X64instr.X> Invoke(DataFormats.JSON.Value x) {
+      return new X64instr.Iargs_S_D<X64instr.X, X64instr.X>(this.OperandParser.Invoke(x["S"]), this.OperandParser.Invoke(x["D"]));
     }
-    public FSharpFunc<DataFormats.JSON.Value,X64instr.Operand2> OperandParser;
+    public FSharpFunc<DataFormats.JSON.Value,X64instr.X> OperandParser;
   }
 
   [Serializable]
-  internal class AddpdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.SseOperation> {
+  internal class AddpdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXds> {
     internal AddpdParser2() {}
     /// <summary>
     /// Zero-argument SSE operation: the value is ignored, so its table entry must declare arity 0.
     /// </summary>
-    public override X64instr.SseOperation Invoke(DataFormats.JSON.Value x) {
-      return X64instr.SseOperation.Addpd;
+    public override X64instr.I_XsXds Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXds.Addpd;
     }
   }
 
   [Serializable]
-  internal class AddpsParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.SseOperation> {
+  internal class AddpsParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXds> {
     internal AddpsParser2() {}
-    public override X64instr.SseOperation Invoke(DataFormats.JSON.Value x) {
-      return X64instr.SseOperation.Addps;
+    public override X64instr.I_XsXds Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXds.Addps;
     }
   }
 
   [Serializable]
-  internal class AddsdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.SseOperation> {
+  internal class AddsdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXds> {
     internal AddsdParser2() {}
-    public override X64instr.SseOperation Invoke(DataFormats.JSON.Value x) {
-      return X64instr.SseOperation.Addsd;
+    public override X64instr.I_XsXds Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXds.Addsd;
     }
   }
 
   [Serializable]
-  internal class AddssParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.SseOperation> {
+  internal class AddssParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXds> {
     internal AddssParser2() {}
-    public override X64instr.SseOperation Invoke(DataFormats.JSON.Value x) {
-      return X64instr.SseOperation.Addss;
+    public override X64instr.I_XsXds Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXds.Addss;
     }
   }
 
   [Serializable]
-  internal class AndnpdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.SseOperation> {
+  internal class AndnpdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXds> {
     internal AndnpdParser2() {}
-    public override X64instr.SseOperation Invoke(DataFormats.JSON.Value x) {
-      return X64instr.SseOperation.Andnpd;
+    public override X64instr.I_XsXds Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXds.Andnpd;
     }
   }
 
   [Serializable]
-  internal class AndnpsParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.SseOperation> {
+  internal class AndnpsParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXds> {
     internal AndnpsParser2() {}
-    public override X64instr.SseOperation Invoke(DataFormats.JSON.Value x) {
-      return X64instr.SseOperation.Andnps;
+    public override X64instr.I_XsXds Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXds.Andnps;
     }
   }
 
   [Serializable]
-  internal class AndpdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.SseOperation> {
+  internal class AndpdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXds> {
     internal AndpdParser2() {}
-    public override X64instr.SseOperation Invoke(DataFormats.JSON.Value x) {
-      return X64instr.SseOperation.Andpd;
+    public override X64instr.I_XsXds Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXds.Andpd;
     }
   }
 
   [Serializable]
-  internal class AndpsParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.SseOperation> {
+  internal class AndpsParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXds> {
     internal AndpsParser2() {}
-    public override X64instr.SseOperation Invoke(DataFormats.JSON.Value x) {
-      return X64instr.SseOperation.Andps;
+    public override X64instr.I_XsXds Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXds.Andps;
     }
   }
 
   [Serializable]
-  internal class CmppdImmParser : FSharpFunc<DataFormats.JSON.Value, X64instr.SseOperation> {
+  internal class CmppdImmParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXds> {
     internal CmppdImmParser(FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> constantParser) {
       this.ConstantParser = constantParser;
     }
@@ -503,15 +503,15 @@ public static partial class AstIO {
     /// Element 1 must be an object whose "K" field holds the comparison predicate, which is kept as
     /// an unevaluated expression inside Literal2.
     /// </summary>
-    public override X64instr.SseOperation Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_XsXds Invoke(DataFormats.JSON.Value x) {
       DataFormats.JSON.Value e = x[1];
-      return X64instr.SseOperation.NewCmppd(new X64instr.Literal2(this.ConstantParser.Invoke(e["K"])));
+      return X64instr.I_XsXds.NewCmppd(new X64instr.Lit(this.ConstantParser.Invoke(e["K"])));
     }
     public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ConstantParser;
   }
 
   [Serializable]
-  internal class CmppsImmParser : FSharpFunc<DataFormats.JSON.Value, X64instr.SseOperation> {
+  internal class CmppsImmParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXds> {
     internal CmppsImmParser(FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> constantParser) {
       this.ConstantParser = constantParser;
     }
@@ -519,15 +519,15 @@ public static partial class AstIO {
     /// Element 1 must be an object whose "K" field holds the comparison predicate, which is kept as
     /// an unevaluated expression inside Literal2.
     /// </summary>
-    public override X64instr.SseOperation Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_XsXds Invoke(DataFormats.JSON.Value x) {
       DataFormats.JSON.Value e = x[1];
-      return X64instr.SseOperation.NewCmpps(new X64instr.Literal2(this.ConstantParser.Invoke(e["K"])));
+      return X64instr.I_XsXds.NewCmpps(new X64instr.Lit(this.ConstantParser.Invoke(e["K"])));
     }
     public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ConstantParser;
   }
 
   [Serializable]
-  internal class CmpsdImmParser : FSharpFunc<DataFormats.JSON.Value, X64instr.SseOperation> {
+  internal class CmpsdImmParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXds> {
     internal CmpsdImmParser(FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> constantParser) {
       this.ConstantParser = constantParser;
     }
@@ -535,15 +535,15 @@ public static partial class AstIO {
     /// Element 1 must be an object whose "K" field holds the comparison predicate, which is kept as
     /// an unevaluated expression inside Literal2.
     /// </summary>
-    public override X64instr.SseOperation Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_XsXds Invoke(DataFormats.JSON.Value x) {
       DataFormats.JSON.Value e = x[1];
-      return X64instr.SseOperation.NewCmpsd(new X64instr.Literal2(this.ConstantParser.Invoke(e["K"])));
+      return X64instr.I_XsXds.NewCmpsd(new X64instr.Lit(this.ConstantParser.Invoke(e["K"])));
     }
     public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ConstantParser;
   }
 
   [Serializable]
-  internal class CmpssImmParser : FSharpFunc<DataFormats.JSON.Value, X64instr.SseOperation> {
+  internal class CmpssImmParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXds> {
     internal CmpssImmParser(FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> constantParser) {
       this.ConstantParser = constantParser;
     }
@@ -551,131 +551,131 @@ public static partial class AstIO {
     /// Element 1 must be an object whose "K" field holds the comparison predicate, which is kept as
     /// an unevaluated expression inside Literal2.
     /// </summary>
-    public override X64instr.SseOperation Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_XsXds Invoke(DataFormats.JSON.Value x) {
       DataFormats.JSON.Value e = x[1];
-      return X64instr.SseOperation.NewCmpss(new X64instr.Literal2(this.ConstantParser.Invoke(e["K"])));
+      return X64instr.I_XsXds.NewCmpss(new X64instr.Lit(this.ConstantParser.Invoke(e["K"])));
     }
     public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ConstantParser;
   }
 
   [Serializable]
-  internal class Cvtsd2ssParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.SseOperation> {
+  internal class Cvtsd2ssParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXds> {
     internal Cvtsd2ssParser2() {}
     /// <summary>
     /// Zero-argument conversion case: the value is ignored, so its table entry must declare arity
     /// 0.
     /// </summary>
-    public override X64instr.SseOperation Invoke(DataFormats.JSON.Value x) {
-      return X64instr.SseOperation.Cvtsd2ss;
+    public override X64instr.I_XsXds Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXds.Cvtsd2ss;
     }
   }
 
   [Serializable]
-  internal class Cvtss2sdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.SseOperation> {
+  internal class Cvtss2sdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXds> {
     internal Cvtss2sdParser2() {}
-    public override X64instr.SseOperation Invoke(DataFormats.JSON.Value x) {
-      return X64instr.SseOperation.Cvtss2sd;
+    public override X64instr.I_XsXds Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXds.Cvtss2sd;
     }
   }
 
   [Serializable]
-  internal class DivpdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.SseOperation> {
+  internal class DivpdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXds> {
     internal DivpdParser2() {}
-    public override X64instr.SseOperation Invoke(DataFormats.JSON.Value x) {
-      return X64instr.SseOperation.Divpd;
+    public override X64instr.I_XsXds Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXds.Divpd;
     }
   }
 
   [Serializable]
-  internal class DivpsParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.SseOperation> {
+  internal class DivpsParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXds> {
     internal DivpsParser2() {}
-    public override X64instr.SseOperation Invoke(DataFormats.JSON.Value x) {
-      return X64instr.SseOperation.Divps;
+    public override X64instr.I_XsXds Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXds.Divps;
     }
   }
 
   [Serializable]
-  internal class DivsdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.SseOperation> {
+  internal class DivsdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXds> {
     internal DivsdParser2() {}
-    public override X64instr.SseOperation Invoke(DataFormats.JSON.Value x) {
-      return X64instr.SseOperation.Divsd;
+    public override X64instr.I_XsXds Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXds.Divsd;
     }
   }
 
   [Serializable]
-  internal class DivssParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.SseOperation> {
+  internal class DivssParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXds> {
     internal DivssParser2() {}
-    public override X64instr.SseOperation Invoke(DataFormats.JSON.Value x) {
-      return X64instr.SseOperation.Divss;
+    public override X64instr.I_XsXds Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXds.Divss;
     }
   }
 
   [Serializable]
-  internal class MaxpdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.SseOperation> {
+  internal class MaxpdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXds> {
     internal MaxpdParser2() {}
-    public override X64instr.SseOperation Invoke(DataFormats.JSON.Value x) {
-      return X64instr.SseOperation.Maxpd;
+    public override X64instr.I_XsXds Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXds.Maxpd;
     }
   }
 
   [Serializable]
-  internal class MaxpsParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.SseOperation> {
+  internal class MaxpsParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXds> {
     internal MaxpsParser2() {}
-    public override X64instr.SseOperation Invoke(DataFormats.JSON.Value x) {
-      return X64instr.SseOperation.Maxps;
+    public override X64instr.I_XsXds Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXds.Maxps;
     }
   }
 
   [Serializable]
-  internal class MaxsdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.SseOperation> {
+  internal class MaxsdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXds> {
     internal MaxsdParser2() {}
-    public override X64instr.SseOperation Invoke(DataFormats.JSON.Value x) {
-      return X64instr.SseOperation.Maxsd;
+    public override X64instr.I_XsXds Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXds.Maxsd;
     }
   }
 
   [Serializable]
-  internal class MaxssParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.SseOperation> {
+  internal class MaxssParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXds> {
     internal MaxssParser2() {}
-    public override X64instr.SseOperation Invoke(DataFormats.JSON.Value x) {
-      return X64instr.SseOperation.Maxss;
+    public override X64instr.I_XsXds Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXds.Maxss;
     }
   }
 
   [Serializable]
-  internal class MinpdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.SseOperation> {
+  internal class MinpdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXds> {
     internal MinpdParser2() {}
-    public override X64instr.SseOperation Invoke(DataFormats.JSON.Value x) {
-      return X64instr.SseOperation.Minpd;
+    public override X64instr.I_XsXds Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXds.Minpd;
     }
   }
 
   [Serializable]
-  internal class MinpsParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.SseOperation> {
+  internal class MinpsParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXds> {
     internal MinpsParser2() {}
-    public override X64instr.SseOperation Invoke(DataFormats.JSON.Value x) {
-      return X64instr.SseOperation.Minps;
+    public override X64instr.I_XsXds Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXds.Minps;
     }
   }
 
   [Serializable]
-  internal class MinsdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.SseOperation> {
+  internal class MinsdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXds> {
     internal MinsdParser2() {}
-    public override X64instr.SseOperation Invoke(DataFormats.JSON.Value x) {
-      return X64instr.SseOperation.Minsd;
+    public override X64instr.I_XsXds Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXds.Minsd;
     }
   }
 
   [Serializable]
-  internal class MinssParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.SseOperation> {
+  internal class MinssParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXds> {
     internal MinssParser2() {}
-    public override X64instr.SseOperation Invoke(DataFormats.JSON.Value x) {
-      return X64instr.SseOperation.Minss;
+    public override X64instr.I_XsXds Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXds.Minss;
     }
   }
 
   [Serializable]
-  internal partial class MovhlpsSelector : FSharpFunc<DataFormats.JSON.Value, X64instr.SseOperation> {
+  internal partial class MovhlpsSelector : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXds> {
     internal MovhlpsSelector() {}
   }
 }

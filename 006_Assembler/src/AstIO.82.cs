@@ -2,10 +2,10 @@ using System;
 using System.Collections.Generic;
 using Microsoft.FSharp.Core;
 using Value = DataFormats.JSON.Value;
-using SseOperation = X64instr.SseOperation;
-using CompareOperation = X64instr.CompareOperation;
-using Literal2 = X64instr.Literal2;
-using Operand2 = X64instr.Operand2;
+using SseOperation = X64instr.I_XsXds;
+using CompareOperation = X64instr.I_XsXs;
+using Literal2 = X64instr.Lit;
+using Operand2 = X64instr.X;
 using Iexpr = X64instr.Iexpr;
 
 public static partial class AstIO {

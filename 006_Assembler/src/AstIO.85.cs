@@ -1,7 +1,9 @@
 using Microsoft.FSharp.Core;
 using System;
-using DataFormats.JSON;
-using X64instr;
+using static DataFormats.JSON;
+using static X64instr;
+using AvxInstruction = X64instr.I_XsXsXd;
+using Literal2 = X64instr.Lit;
 
 public static partial class AstIO
 {

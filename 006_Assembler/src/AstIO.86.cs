@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 public static partial class AstIO {
   [System.Serializable]
-  internal class VpshlbConverter : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction> {
+  internal class VpshlbConverter : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXsXd> {
     internal VpshlbConverter() {
       
     }
@@ -11,54 +11,54 @@ public static partial class AstIO {
     /// <summary>
     /// Vpshlb has no operands, so the JSON value is ignored.
     /// </summary>
-    public override X64instr.AvxInstruction Invoke(DataFormats.JSON.Value x) {
-      return X64instr.AvxInstruction.Vpshlb;
+    public override X64instr.I_XsXsXd Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXsXd.Vpshlb;
       
     }
     
   }
   
   [System.Serializable]
-  internal class VpshldConverter : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction> {
+  internal class VpshldConverter : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXsXd> {
     internal VpshldConverter() {
       
     }
     
-    public override X64instr.AvxInstruction Invoke(DataFormats.JSON.Value x) {
-      return X64instr.AvxInstruction.Vpshld;
+    public override X64instr.I_XsXsXd Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXsXd.Vpshld;
       
     }
     
   }
   
   [System.Serializable]
-  internal class VpshlqConverter : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction> {
+  internal class VpshlqConverter : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXsXd> {
     internal VpshlqConverter() {
       
     }
     
-    public override X64instr.AvxInstruction Invoke(DataFormats.JSON.Value x) {
-      return X64instr.AvxInstruction.Vpshlq;
+    public override X64instr.I_XsXsXd Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXsXd.Vpshlq;
       
     }
     
   }
   
   [System.Serializable]
-  internal class VpshlwConverter : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction> {
+  internal class VpshlwConverter : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXsXd> {
     internal VpshlwConverter() {
       
     }
     
-    public override X64instr.AvxInstruction Invoke(DataFormats.JSON.Value x) {
-      return X64instr.AvxInstruction.Vpshlw;
+    public override X64instr.I_XsXsXd Invoke(DataFormats.JSON.Value x) {
+      return X64instr.I_XsXsXd.Vpshlw;
       
     }
     
   }
   
   [System.Serializable]
-  internal class ThrowXsXsXdParseError : FSharpFunc<string, X64instr.AvxInstruction> {
+  internal class ThrowXsXsXdParseError : FSharpFunc<string, X64instr.I_XsXsXd> {
     internal ThrowXsXsXdParseError() {
       
     }
@@ -67,7 +67,7 @@ public static partial class AstIO {
     /// Ends the printf continuation by throwing the finished message; the declared return type
     /// exists only to fit the continuation's type.
     /// </summary>
-    public override X64instr.AvxInstruction Invoke(string message) {
+    public override X64instr.I_XsXsXd Invoke(string message) {
       throw new System.Exception(message);
       
     }
@@ -75,27 +75,27 @@ public static partial class AstIO {
   }
   
   [System.Serializable]
-  internal class BoundParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction> {
+  internal class BoundParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXsXd> {
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction> Inner;
+    public FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXsXd> Inner;
     
-    internal BoundParser2(FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction> inner) {
+    internal BoundParser2(FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXsXd> inner) {
       this.Inner = inner;
       
     }
     
-    public override X64instr.AvxInstruction Invoke(DataFormats.JSON.Value arg40) {
+    public override X64instr.I_XsXsXd Invoke(DataFormats.JSON.Value arg40) {
       return this.Inner.Invoke(arg40);
     }
     
   }
   
   [System.Serializable]
-  internal class PartialIntBinder : FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction>> {
+  internal class PartialIntBinder : FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXsXd>> {
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction>> Inner;
+    public FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXsXd>> Inner;
     
-    internal PartialIntBinder(FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction>> inner) {
+    internal PartialIntBinder(FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXsXd>> inner) {
       this.Inner = inner;
       
     }
@@ -103,36 +103,36 @@ public static partial class AstIO {
     /// <summary>
     /// Wraps each partial application so the next argument goes through the same chain of binders.
     /// </summary>
-    public override FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction> Invoke(int arg30) {
-      FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction> next = this.Inner.Invoke(arg30);
+    public override FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXsXd> Invoke(int arg30) {
+      FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXsXd> next = this.Inner.Invoke(arg30);
       return new AstIO.BoundParser2(next);
     }
     
   }
   
   [System.Serializable]
-  internal class PartialIntPairBinder : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction>>> {
+  internal class PartialIntPairBinder : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXsXd>>> {
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction>>> Inner;
+    public FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXsXd>>> Inner;
     
-    internal PartialIntPairBinder(FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction>>> inner) {
+    internal PartialIntPairBinder(FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXsXd>>> inner) {
       this.Inner = inner;
       
     }
     
-    public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction>> Invoke(int arg20) {
-      FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction>> next = this.Inner.Invoke(arg20);
+    public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXsXd>> Invoke(int arg20) {
+      FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXsXd>> next = this.Inner.Invoke(arg20);
       return new AstIO.PartialIntBinder(next);
     }
     
   }
   
   [System.Serializable]
-  internal class PartialNamedBinder : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction>>>> {
+  internal class PartialNamedBinder : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXsXd>>>> {
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction>>>> Inner;
+    public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXsXd>>>> Inner;
     
-    internal PartialNamedBinder(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction>>>> inner) {
+    internal PartialNamedBinder(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXsXd>>>> inner) {
       this.Inner = inner;
       
     }
@@ -141,21 +141,21 @@ public static partial class AstIO {
     /// First step of the four-argument formatter chain: name, then actual length, expected length
     /// and value.
     /// </summary>
-    public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction>>> Invoke(string arg10) {
-      FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction>>> next = this.Inner.Invoke(arg10);
+    public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXsXd>>> Invoke(string arg10) {
+      FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXsXd>>> next = this.Inner.Invoke(arg10);
       return new AstIO.PartialIntPairBinder(next);
     }
     
   }
   
   [System.Serializable]
-  internal class XsXsXdDispatcher : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction> {
+  internal class XsXsXdDispatcher : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXsXd> {
     /// <summary>
     /// Maps each mnemonic to its operand count and the reader for that case.
     /// </summary>
-    public Dictionary<string, System.Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction>>> UnionCases;
+    public Dictionary<string, System.Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXsXd>>> UnionCases;
     
-    internal XsXsXdDispatcher(Dictionary<string, System.Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction>>> unionCases) {
+    internal XsXsXdDispatcher(Dictionary<string, System.Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXsXd>>> unionCases) {
       this.UnionCases = unionCases;
       
     }
@@ -164,7 +164,7 @@ public static partial class AstIO {
     /// Looks up the mnemonic, checks operand count against the table entry, and hands the whole
     /// value to that case's reader. Cases with no operands ignore the value.
     /// </summary>
-    public override X64instr.AvxInstruction Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_XsXsXd Invoke(DataFormats.JSON.Value x) {
       DataFormats.JSON.Value nameValue;
       // The mnemonic is either the whole value, when it is a bare string, or the first element of
       // a list whose later elements are the operands.
@@ -174,11 +174,11 @@ public static partial class AstIO {
         nameValue = x[0];
       }
       string e = DataFormats.JSON.String_of_Value(nameValue);
-      FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction> s;
+      FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXsXd> s;
       int arity;
       // An unknown mnemonic is not caught here: the dictionary indexer throws KeyNotFoundException
       // before any arity message can be built.
-      System.Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction>> t = this.UnionCases[e];
+      System.Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXsXd>> t = this.UnionCases[e];
       arity = t.Item1;
       s = t.Item2;
       bool isBareName;
@@ -204,35 +204,35 @@ public static partial class AstIO {
       // The failure message is formatted with the mnemonic, the length found, the length expected
       // and the whole value; the final continuation throws, so this path never returns an
       // instruction.
-      FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction>>>> format = PrintfModule.PrintFormatToStringThen<X64instr.AvxInstruction, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction>>>>>(new AstIO.ThrowXsXsXdParseError(), new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxInstruction>>>>, Unit, string, X64instr.AvxInstruction, System.Tuple<string, int, int, DataFormats.JSON.Value>>("parse error X64instr.I_XsXsXd.%s: wrong arity: got %d expected %d (%A)"));
+      FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXsXd>>>> format = PrintfModule.PrintFormatToStringThen<X64instr.I_XsXsXd, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXsXd>>>>>(new AstIO.ThrowXsXsXdParseError(), new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXsXd>>>>, Unit, string, X64instr.I_XsXsXd, System.Tuple<string, int, int, DataFormats.JSON.Value>>("parse error X64instr.I_XsXsXd.%s: wrong arity: got %d expected %d (%A)"));
       // Applies the four format arguments in order: name, actual length, expected length (arity +
       // 1) and the offending value. For ["Vpinsrb"] with arity 1 the message reports got 1
       // expected 2.
-      return FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.AvxInstruction>(new AstIO.PartialNamedBinder(format), e, x.Length, arity + 1, x);
+      return FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.I_XsXsXd>(new AstIO.PartialNamedBinder(format), e, x.Length, arity + 1, x);
     }
     
   }
   
   [System.Serializable]
-  internal class TripleOperandParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_D<X64instr.Operand2, X64instr.Operand2, X64instr.Operand2>> {
-    public FSharpFunc<DataFormats.JSON.Value, X64instr.Operand2> OperandParser;
+  internal class TripleOperandParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_D<X64instr.X, X64instr.X, X64instr.X>> {
+    public FSharpFunc<DataFormats.JSON.Value, X64instr.X> OperandParser;
     
-    internal TripleOperandParser(FSharpFunc<DataFormats.JSON.Value, X64instr.Operand2> operandParser) {
+    internal TripleOperandParser(FSharpFunc<DataFormats.JSON.Value, X64instr.X> operandParser) {
       this.OperandParser = operandParser;
       
     }
     
-    public override X64instr.Iargs_S_S_D<X64instr.Operand2, X64instr.Operand2, X64instr.Operand2> Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.Iargs_S_S_D<X64instr.X, X64instr.X, X64instr.X> Invoke(DataFormats.JSON.Value x) {
       // Operands are read by key, not position, so the order of "S1", "S2" and "D" in the JSON
       // does not matter; a missing key fails in the indexer. They are evaluated S1, S2, then D, so
       // an error in S1 is reported first.
-      return new X64instr.Iargs_S_S_D<X64instr.Operand2, X64instr.Operand2, X64instr.Operand2>(this.OperandParser.Invoke(x["S1"]), this.OperandParser.Invoke(x["S2"]), this.OperandParser.Invoke(x["D"]));
+      return new X64instr.Iargs_S_S_D<X64instr.X, X64instr.X, X64instr.X>(this.OperandParser.Invoke(x["S1"]), this.OperandParser.Invoke(x["S2"]), this.OperandParser.Invoke(x["D"]));
     }
     
   }
   
   [System.Serializable]
-  internal class VpinsrbOperandParser : FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction> {
+  internal class VpinsrbOperandParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sXsXd> {
     public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ExprParser;
     
     internal VpinsrbOperandParser(FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> exprParser) {
@@ -240,17 +240,17 @@ public static partial class AstIO {
       
     }
     
-    public override X64instr.ByteMemXmmInstruction Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_M8sXsXd Invoke(DataFormats.JSON.Value x) {
       // Element 0 is the mnemonic, so the first operand sits at index 1; the literal is read from
       // its "K" field. The dispatcher has already checked the list length before this runs.
       DataFormats.JSON.Value literal = x[1];
-      return X64instr.ByteMemXmmInstruction.NewVpinsrb(new X64instr.Literal2(this.ExprParser.Invoke(literal["K"])));
+      return X64instr.I_M8sXsXd.NewVpinsrb(new X64instr.Lit(this.ExprParser.Invoke(literal["K"])));
     }
     
   }
   
   [System.Serializable]
-  internal class ThrowM8sParseError : FSharpFunc<string, X64instr.ByteMemXmmInstruction> {
+  internal class ThrowM8sParseError : FSharpFunc<string, X64instr.I_M8sXsXd> {
     internal ThrowM8sParseError() {
       
     }
@@ -258,7 +258,7 @@ public static partial class AstIO {
     /// <summary>
     /// Throws the formatted arity message; it never returns a value.
     /// </summary>
-    public override X64instr.ByteMemXmmInstruction Invoke(string message) {
+    public override X64instr.I_M8sXsXd Invoke(string message) {
       throw new System.Exception(message);
       
     }
@@ -266,77 +266,77 @@ public static partial class AstIO {
   }
   
   [System.Serializable]
-  internal class BoundM8sParser : FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction> {
+  internal class BoundM8sParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sXsXd> {
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction> Inner;
+    public FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sXsXd> Inner;
     
-    internal BoundM8sParser(FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction> inner) {
+    internal BoundM8sParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sXsXd> inner) {
       this.Inner = inner;
       
     }
     
-    public override X64instr.ByteMemXmmInstruction Invoke(DataFormats.JSON.Value arg40) {
+    public override X64instr.I_M8sXsXd Invoke(DataFormats.JSON.Value arg40) {
       return this.Inner.Invoke(arg40);
     }
     
   }
   
   [System.Serializable]
-  internal class PartialIntM8sBinder : FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>> {
+  internal class PartialIntM8sBinder : FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sXsXd>> {
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>> Inner;
+    public FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sXsXd>> Inner;
     
-    internal PartialIntM8sBinder(FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>> inner) {
+    internal PartialIntM8sBinder(FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sXsXd>> inner) {
       this.Inner = inner;
       
     }
     
-    public override FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction> Invoke(int arg30) {
-      FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction> next = this.Inner.Invoke(arg30);
+    public override FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sXsXd> Invoke(int arg30) {
+      FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sXsXd> next = this.Inner.Invoke(arg30);
       return new AstIO.BoundM8sParser(next);
     }
     
   }
   
   [System.Serializable]
-  internal class PartialIntPairM8sBinder : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>>> {
+  internal class PartialIntPairM8sBinder : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sXsXd>>> {
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>>> Inner;
+    public FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sXsXd>>> Inner;
     
-    internal PartialIntPairM8sBinder(FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>>> inner) {
+    internal PartialIntPairM8sBinder(FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sXsXd>>> inner) {
       this.Inner = inner;
       
     }
     
-    public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>> Invoke(int arg20) {
-      FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>> next = this.Inner.Invoke(arg20);
+    public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sXsXd>> Invoke(int arg20) {
+      FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sXsXd>> next = this.Inner.Invoke(arg20);
       return new AstIO.PartialIntM8sBinder(next);
     }
     
   }
   
   [System.Serializable]
-  internal class PartialNamedM8sBinder : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>>>> {
+  internal class PartialNamedM8sBinder : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sXsXd>>>> {
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>>>> Inner;
+    public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sXsXd>>>> Inner;
     
-    internal PartialNamedM8sBinder(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>>>> inner) {
+    internal PartialNamedM8sBinder(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sXsXd>>>> inner) {
       this.Inner = inner;
       
     }
     
-    public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>>> Invoke(string arg10) {
-      FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>>> next = this.Inner.Invoke(arg10);
+    public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sXsXd>>> Invoke(string arg10) {
+      FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sXsXd>>> next = this.Inner.Invoke(arg10);
       return new AstIO.PartialIntPairM8sBinder(next);
     }
     
   }
   
   [System.Serializable]
-  internal class M8sDispatcher : FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction> {
-    public Dictionary<string, System.Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>>> UnionCases;
+  internal class M8sDispatcher : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sXsXd> {
+    public Dictionary<string, System.Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sXsXd>>> UnionCases;
     
-    internal M8sDispatcher(Dictionary<string, System.Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>>> unionCases) {
+    internal M8sDispatcher(Dictionary<string, System.Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sXsXd>>> unionCases) {
       this.UnionCases = unionCases;
       
     }
@@ -345,7 +345,7 @@ public static partial class AstIO {
     /// Same lookup and arity rules as the three-operand dispatcher, for the byte insert forms; only
     /// the result type and the format prefix differ.
     /// </summary>
-    public override X64instr.ByteMemXmmInstruction Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_M8sXsXd Invoke(DataFormats.JSON.Value x) {
       DataFormats.JSON.Value nameValue;
       if (x.IsString) {
         nameValue = x;
@@ -353,9 +353,9 @@ public static partial class AstIO {
         nameValue = x[0];
       }
       string e = DataFormats.JSON.String_of_Value(nameValue);
-      FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction> s;
+      FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sXsXd> s;
       int arity;
-      System.Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>> t = this.UnionCases[e];
+      System.Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sXsXd>> t = this.UnionCases[e];
       arity = t.Item1;
       s = t.Item2;
       bool isBareName;
@@ -374,35 +374,35 @@ public static partial class AstIO {
       if (arityMatches) {
         return s.Invoke(x);
       }
-      FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>>>> format = PrintfModule.PrintFormatToStringThen<X64instr.ByteMemXmmInstruction, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>>>>>(new AstIO.ThrowM8sParseError(), new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>>>>, Unit, string, X64instr.ByteMemXmmInstruction, System.Tuple<string, int, int, DataFormats.JSON.Value>>("parse error X64instr.I_M8sXsXd.%s: wrong arity: got %d expected %d (%A)"));
+      FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sXsXd>>>> format = PrintfModule.PrintFormatToStringThen<X64instr.I_M8sXsXd, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sXsXd>>>>>(new AstIO.ThrowM8sParseError(), new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sXsXd>>>>, Unit, string, X64instr.I_M8sXsXd, System.Tuple<string, int, int, DataFormats.JSON.Value>>("parse error X64instr.I_M8sXsXd.%s: wrong arity: got %d expected %d (%A)"));
       // Argument order must match the %s %d %d %A placeholders in the format string above.
-      return FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.ByteMemXmmInstruction>(new AstIO.PartialNamedM8sBinder(format), e, x.Length, arity + 1, x);
+      return FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.I_M8sXsXd>(new AstIO.PartialNamedM8sBinder(format), e, x.Length, arity + 1, x);
     }
     
   }
   
   [System.Serializable]
-  internal class MixedOperandParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_D<X64instr.ByteMemory, X64instr.Operand2, X64instr.Operand2>> {
-    public FSharpFunc<DataFormats.JSON.Value, X64instr.Operand2> OperandParser;
+  internal class MixedOperandParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_D<X64instr.M8, X64instr.X, X64instr.X>> {
+    public FSharpFunc<DataFormats.JSON.Value, X64instr.X> OperandParser;
     
-    public FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemory> ByteParser;
+    public FSharpFunc<DataFormats.JSON.Value, X64instr.M8> ByteParser;
     
-    internal MixedOperandParser(FSharpFunc<DataFormats.JSON.Value, X64instr.Operand2> operandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.ByteMemory> byteParser) {
+    internal MixedOperandParser(FSharpFunc<DataFormats.JSON.Value, X64instr.X> operandParser, FSharpFunc<DataFormats.JSON.Value, X64instr.M8> byteParser) {
       this.OperandParser = operandParser;
       this.ByteParser = byteParser;
       
     }
     
-    public override X64instr.Iargs_S_S_D<X64instr.ByteMemory, X64instr.Operand2, X64instr.Operand2> Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.Iargs_S_S_D<X64instr.M8, X64instr.X, X64instr.X> Invoke(DataFormats.JSON.Value x) {
       // The first source is a byte memory operand, read with a different parser from the second
       // source and the destination.
-      return new X64instr.Iargs_S_S_D<X64instr.ByteMemory, X64instr.Operand2, X64instr.Operand2>(this.ByteParser.Invoke(x["S1"]), this.OperandParser.Invoke(x["S2"]), this.OperandParser.Invoke(x["D"]));
+      return new X64instr.Iargs_S_S_D<X64instr.M8, X64instr.X, X64instr.X>(this.ByteParser.Invoke(x["S1"]), this.OperandParser.Invoke(x["S2"]), this.OperandParser.Invoke(x["D"]));
     }
     
   }
   
   [System.Serializable]
-  internal class VpinsrwOperandParser : FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode> {
+  internal class VpinsrwOperandParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16sXsXd> {
     public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ExprParser;
     
     internal VpinsrwOperandParser(FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> exprParser) {
@@ -410,17 +410,17 @@ public static partial class AstIO {
       
     }
     
-    public override X64instr.M16sXsXdOpcode Invoke(DataFormats.JSON.Value x) {
+    public override X64instr.I_M16sXsXd Invoke(DataFormats.JSON.Value x) {
       // As for the byte form: index 1 is the first operand after the mnemonic, and its "K" field
       // holds the literal.
       DataFormats.JSON.Value literal = x[1];
-      return X64instr.M16sXsXdOpcode.NewVpinsrw(new X64instr.Literal2(this.ExprParser.Invoke(literal["K"])));
+      return X64instr.I_M16sXsXd.NewVpinsrw(new X64instr.Lit(this.ExprParser.Invoke(literal["K"])));
     }
     
   }
   
   [System.Serializable]
-  internal class ThrowM16sParseError : FSharpFunc<string, X64instr.M16sXsXdOpcode> {
+  internal class ThrowM16sParseError : FSharpFunc<string, X64instr.I_M16sXsXd> {
     internal ThrowM16sParseError() {
       
     }
@@ -428,7 +428,7 @@ public static partial class AstIO {
     /// <summary>
     /// Throws the formatted arity message; it never returns a value.
     /// </summary>
-    public override X64instr.M16sXsXdOpcode Invoke(string message) {
+    public override X64instr.I_M16sXsXd Invoke(string message) {
       throw new System.Exception(message);
       
     }
@@ -436,80 +436,80 @@ public static partial class AstIO {
   }
   
   [System.Serializable]
-  internal class BoundM16sParser : FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode> {
+  internal class BoundM16sParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16sXsXd> {
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode> Inner;
+    public FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16sXsXd> Inner;
     
-    internal BoundM16sParser(FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode> inner) {
+    internal BoundM16sParser(FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16sXsXd> inner) {
       this.Inner = inner;
       
     }
     
-    public override X64instr.M16sXsXdOpcode Invoke(DataFormats.JSON.Value arg40) {
+    public override X64instr.I_M16sXsXd Invoke(DataFormats.JSON.Value arg40) {
       return this.Inner.Invoke(arg40);
     }
     
   }
   
   [System.Serializable]
-  internal class PartialIntM16sBinder : FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode>> {
+  internal class PartialIntM16sBinder : FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16sXsXd>> {
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode>> Inner;
+    public FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16sXsXd>> Inner;
     
-    internal PartialIntM16sBinder(FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode>> inner) {
+    internal PartialIntM16sBinder(FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16sXsXd>> inner) {
       this.Inner = inner;
       
     }
     
-    public override FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode> Invoke(int arg30) {
-      FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode> next = this.Inner.Invoke(arg30);
+    public override FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16sXsXd> Invoke(int arg30) {
+      FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16sXsXd> next = this.Inner.Invoke(arg30);
       return new AstIO.BoundM16sParser(next);
     }
     
   }
   
   [System.Serializable]
-  internal class PartialIntPairM16sBinder : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode>>> {
+  internal class PartialIntPairM16sBinder : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16sXsXd>>> {
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode>>> Inner;
+    public FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16sXsXd>>> Inner;
     
-    internal PartialIntPairM16sBinder(FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode>>> inner) {
+    internal PartialIntPairM16sBinder(FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16sXsXd>>> inner) {
       this.Inner = inner;
       
     }
     
-    public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode>> Invoke(int arg20) {
-      FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode>> next = this.Inner.Invoke(arg20);
+    public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16sXsXd>> Invoke(int arg20) {
+      FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16sXsXd>> next = this.Inner.Invoke(arg20);
       return new AstIO.PartialIntM16sBinder(next);
     }
     
   }
   
   [System.Serializable]
-  internal class PartialNamedM16sBinder : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode>>>> {
+  internal class PartialNamedM16sBinder : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16sXsXd>>>> {
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode>>>> Inner;
+    public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16sXsXd>>>> Inner;
     
-    internal PartialNamedM16sBinder(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode>>>> inner) {
+    internal PartialNamedM16sBinder(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16sXsXd>>>> inner) {
       this.Inner = inner;
       
     }
     
-    public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode>>> Invoke(string arg10) {
-      FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode>>> next = this.Inner.Invoke(arg10);
+    public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16sXsXd>>> Invoke(string arg10) {
+      FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16sXsXd>>> next = this.Inner.Invoke(arg10);
       return new AstIO.PartialIntPairM16sBinder(next);
     }
     
   }
   
   [System.Serializable]
-  internal partial class M16sDispatcher : FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode> {
+  internal partial class M16sDispatcher : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16sXsXd> {
     /// <summary>
     /// Same mnemonic table shape as the other dispatchers, for the word insert forms.
     /// </summary>
-    public Dictionary<string, System.Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode>>> UnionCases;
+    public Dictionary<string, System.Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16sXsXd>>> UnionCases;
     
-    internal M16sDispatcher(Dictionary<string, System.Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.M16sXsXdOpcode>>> unionCases) {
+    internal M16sDispatcher(Dictionary<string, System.Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16sXsXd>>> unionCases) {
       this.UnionCases = unionCases;
       
     }

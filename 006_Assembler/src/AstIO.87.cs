@@ -4,13 +4,13 @@ using System.Diagnostics;
 using Microsoft.FSharp.Core;
 using Value = DataFormats.JSON.Value;
 using Iexpr = X64instr.Iexpr;
-using Literal2 = X64instr.Literal2;
-using Mem16 = X64instr.Mem16;
-using MemOperand32 = X64instr.MemOperand32;
-using Operand2 = X64instr.Operand2;
-using M16sXsXdOpcode = X64instr.M16sXsXdOpcode;
-using ScalarSingleOp = X64instr.ScalarSingleOp;
-using DoubleScalarInstr2 = X64instr.DoubleScalarInstr2;
+using Literal2 = X64instr.Lit;
+using Mem16 = X64instr.M16;
+using MemOperand32 = X64instr.M32;
+using Operand2 = X64instr.X;
+using M16sXsXdOpcode = X64instr.I_M16sXsXd;
+using ScalarSingleOp = X64instr.I_M32sXsXd;
+using DoubleScalarInstr2 = X64instr.I_M64sXsXd;
 
 public static partial class AstIO {
   internal partial class M16sDispatcher : FSharpFunc<Value, M16sXsXdOpcode> {

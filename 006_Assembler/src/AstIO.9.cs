@@ -5,7 +5,7 @@ public static partial class AstIO {
     /// becomes a two-element array of the name and an object with one key, "K". No register operand
     /// is written, so the value carries only the instruction name and, where present, its constant.
     /// </summary>
-    internal static DataFormats.JSON.Value InstructionToJson(X64instr.X64Instruction instruction) {
+    internal static DataFormats.JSON.Value InstructionToJson(X64instr.I_XsXd instruction) {
         // Each case number must equal the Tag of the instruction case whose name it writes. The
         // casts below depend on that pairing: if the numbering shifts, a cast fails with
         // InvalidCastException, and a case without an immediate quietly writes another
@@ -84,7 +84,7 @@ public static partial class AstIO {
   case 15: {
       // This cast is valid only because tag 15 belongs to Pshufd. Every case below that casts
       // depends on the same tag-to-type pairing.
-      var instr = (X64instr.X64Instruction.Pshufd)instruction;
+      var instr = (X64instr.I_XsXd.Pshufd)instruction;
 
     // Only the K field of Item is read here. The constant goes through EncodeExpr instead of being
     // written as a number, so the JSON form of K is whatever EncodeExpr produces for that
@@ -101,7 +101,7 @@ public static partial class AstIO {
       // The legacy forms Movddup through Pabsw come after the V-prefixed block, so the numbering
       // does not follow the names. A new case inserted anywhere requires every later tag here to
       // be renumbered to match.
-      var instr = (X64instr.X64Instruction.Pshufhw)instruction;
+      var instr = (X64instr.I_XsXd.Pshufhw)instruction;
 
     var literal = instr.Item;
 
@@ -111,7 +111,7 @@ public static partial class AstIO {
 }
 
   case 17: {
-      var instr = (X64instr.X64Instruction.Pshuflw)instruction;
+      var instr = (X64instr.I_XsXd.Pshuflw)instruction;
 
     var literal = instr.Item;
 
@@ -146,7 +146,7 @@ public static partial class AstIO {
   // Tags 102 through 120 all write bare strings. Only the four rotate cases that follow carry a
   // constant in this last group.
   case 23: {
-      var instr = (X64instr.X64Instruction.Aeskeygenassist)instruction;
+      var instr = (X64instr.I_XsXd.Aeskeygenassist)instruction;
 
     var literal = instr.Item;
 
@@ -242,7 +242,7 @@ public static partial class AstIO {
   // This case has the same array shape as Pshufd. Only the name and the cast type differ from the
   // other cases with immediates, so both must be changed together when copying one.
   case 45: {
-      var instr = (X64instr.X64Instruction.Vpermilpd)instruction;
+      var instr = (X64instr.I_XsXd.Vpermilpd)instruction;
 
     var literal = instr.Item;
 
@@ -252,7 +252,7 @@ public static partial class AstIO {
 }
 
   case 46: {
-      var instr = (X64instr.X64Instruction.Vpermilps)instruction;
+      var instr = (X64instr.I_XsXd.Vpermilps)instruction;
 
     var literal = instr.Item;
 
@@ -314,7 +314,7 @@ public static partial class AstIO {
 }
 
   case 60: {
-      var instr = (X64instr.X64Instruction.Vpshufd)instruction;
+      var instr = (X64instr.I_XsXd.Vpshufd)instruction;
 
     var literal = instr.Item;
 
@@ -324,7 +324,7 @@ public static partial class AstIO {
 }
 
   case 61: {
-      var instr = (X64instr.X64Instruction.Vpshufhw)instruction;
+      var instr = (X64instr.I_XsXd.Vpshufhw)instruction;
 
     var literal = instr.Item;
 
@@ -334,7 +334,7 @@ public static partial class AstIO {
 }
 
   case 62: {
-      var instr = (X64instr.X64Instruction.Vpshuflw)instruction;
+      var instr = (X64instr.I_XsXd.Vpshuflw)instruction;
 
     var literal = instr.Item;
 
@@ -346,7 +346,7 @@ public static partial class AstIO {
   // Tags 63 through 72 all carry a constant. Each writes it under the same key "K" as the shuffle
   // cases, so the key does not say which kind of instruction it belongs to; the name does.
   case 63: {
-      var instr = (X64instr.X64Instruction.Vpslld)instruction;
+      var instr = (X64instr.I_XsXd.Vpslld)instruction;
 
     var literal = instr.Item;
 
@@ -356,7 +356,7 @@ public static partial class AstIO {
 }
 
   case 64: {
-      var instr = (X64instr.X64Instruction.Vpslldq)instruction;
+      var instr = (X64instr.I_XsXd.Vpslldq)instruction;
 
     var literal = instr.Item;
 
@@ -366,7 +366,7 @@ public static partial class AstIO {
 }
 
   case 65: {
-      var instr = (X64instr.X64Instruction.Vpsllq)instruction;
+      var instr = (X64instr.I_XsXd.Vpsllq)instruction;
 
     var literal = instr.Item;
 
@@ -376,7 +376,7 @@ public static partial class AstIO {
 }
 
   case 66: {
-      var instr = (X64instr.X64Instruction.Vpsllw)instruction;
+      var instr = (X64instr.I_XsXd.Vpsllw)instruction;
 
     var literal = instr.Item;
 
@@ -386,7 +386,7 @@ public static partial class AstIO {
 }
 
   case 67: {
-      var instr = (X64instr.X64Instruction.Vpsrad)instruction;
+      var instr = (X64instr.I_XsXd.Vpsrad)instruction;
 
     var literal = instr.Item;
 
@@ -396,7 +396,7 @@ public static partial class AstIO {
 }
 
   case 68: {
-      var instr = (X64instr.X64Instruction.Vpsraw)instruction;
+      var instr = (X64instr.I_XsXd.Vpsraw)instruction;
 
     var literal = instr.Item;
 
@@ -406,7 +406,7 @@ public static partial class AstIO {
 }
 
   case 69: {
-      var instr = (X64instr.X64Instruction.Vpsrld)instruction;
+      var instr = (X64instr.I_XsXd.Vpsrld)instruction;
 
     var literal = instr.Item;
 
@@ -416,7 +416,7 @@ public static partial class AstIO {
 }
 
   case 70: {
-      var instr = (X64instr.X64Instruction.Vpsrldq)instruction;
+      var instr = (X64instr.I_XsXd.Vpsrldq)instruction;
 
     var literal = instr.Item;
 
@@ -426,7 +426,7 @@ public static partial class AstIO {
 }
 
   case 71: {
-      var instr = (X64instr.X64Instruction.Vpsrlq)instruction;
+      var instr = (X64instr.I_XsXd.Vpsrlq)instruction;
 
     var literal = instr.Item;
 
@@ -436,7 +436,7 @@ public static partial class AstIO {
 }
 
   case 72: {
-      var instr = (X64instr.X64Instruction.Vpsrlw)instruction;
+      var instr = (X64instr.I_XsXd.Vpsrlw)instruction;
 
     var literal = instr.Item;
 
@@ -452,7 +452,7 @@ public static partial class AstIO {
 }
 
   case 74: {
-      var instr = (X64instr.X64Instruction.Vroundpd)instruction;
+      var instr = (X64instr.I_XsXd.Vroundpd)instruction;
 
     var literal = instr.Item;
 
@@ -462,7 +462,7 @@ public static partial class AstIO {
 }
 
   case 75: {
-      var instr = (X64instr.X64Instruction.Vroundps)instruction;
+      var instr = (X64instr.I_XsXd.Vroundps)instruction;
 
     var literal = instr.Item;
 
@@ -490,7 +490,7 @@ public static partial class AstIO {
   // This case is the V-prefixed counterpart of tag 23 and has the same array shape under its own
   // name.
   case 80: {
-      var instr = (X64instr.X64Instruction.Vaeskeygenassist)instruction;
+      var instr = (X64instr.I_XsXd.Vaeskeygenassist)instruction;
 
     var literal = instr.Item;
 
@@ -566,7 +566,7 @@ public static partial class AstIO {
   // Roundpd and Roundps are the only legacy cases after tag 23 that carry a constant. The other
   // legacy names from tag 81 to tag 101 are bare strings.
   case 97: {
-      var instr = (X64instr.X64Instruction.Roundpd)instruction;
+      var instr = (X64instr.I_XsXd.Roundpd)instruction;
 
     var literal = instr.Item;
 
@@ -576,7 +576,7 @@ public static partial class AstIO {
 }
 
   case 98: {
-      var instr = (X64instr.X64Instruction.Roundps)instruction;
+      var instr = (X64instr.I_XsXd.Roundps)instruction;
 
     var literal = instr.Item;
 
@@ -677,7 +677,7 @@ public static partial class AstIO {
   // matching case, because an unlisted tag falls to the default branch at tag 0 rather than
   // failing.
   case 121: {
-      var instr = (X64instr.X64Instruction.Vprotb)instruction;
+      var instr = (X64instr.I_XsXd.Vprotb)instruction;
 
     var literal = instr.Item;
 
@@ -687,7 +687,7 @@ public static partial class AstIO {
 }
 
   case 122: {
-      var instr = (X64instr.X64Instruction.Vprotd)instruction;
+      var instr = (X64instr.I_XsXd.Vprotd)instruction;
 
     var literal = instr.Item;
 
@@ -697,7 +697,7 @@ public static partial class AstIO {
 }
 
   case 123: {
-      var instr = (X64instr.X64Instruction.Vprotq)instruction;
+      var instr = (X64instr.I_XsXd.Vprotq)instruction;
 
     var literal = instr.Item;
 
@@ -707,7 +707,7 @@ public static partial class AstIO {
 }
 
   case 124: {
-      var instr = (X64instr.X64Instruction.Vprotw)instruction;
+      var instr = (X64instr.I_XsXd.Vprotw)instruction;
 
     var literal = instr.Item;
 

@@ -2,200 +2,200 @@ using System;
 using Microsoft.FSharp.Core;
 
 public static partial class AstIO {
-    internal partial class LiteralConverterHolder : FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128> {
-        public override X64instr.Opcode128 Invoke(DataFormats.JSON.Value x) {
+    internal partial class LiteralConverterHolder : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd> {
+        public override X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value x) {
             // Reads the argument object from index 1 of the entry array. This relies on the arity
             // check having already confirmed that the array has that element.
             DataFormats.JSON.Value args = x[1];
             // The immediate under key "K" is wrapped in Literal2 and carried by the Vshufpd case.
-            return X64instr.Opcode128.NewVshufpd(new X64instr.Literal2(this.ImmediateConverter.Invoke(args["K"])));
+            return X64instr.I_M128sXsXd.NewVshufpd(new X64instr.Lit(this.ImmediateConverter.Invoke(args["K"])));
         }
     }
 
     [Serializable]
-    internal class VshufpsDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128> {
+    internal class VshufpsDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd> {
         public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ImmediateConverterPs;
 
         internal VshufpsDecoder(FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ImmediateConverterPs) {
             this.ImmediateConverterPs = ImmediateConverterPs;
         }
 
-        public override X64instr.Opcode128 Invoke(DataFormats.JSON.Value x) {
+        public override X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value x) {
             // Reads the argument object from index 1, the same layout that Vshufpd uses.
             DataFormats.JSON.Value args = x[1];
             // Vshufps reads the immediate under key "K" through its own converter field, not
             // through the one used by Vshufpd.
-            return X64instr.Opcode128.NewVshufps(new X64instr.Literal2(this.ImmediateConverterPs.Invoke(args["K"])));
+            return X64instr.I_M128sXsXd.NewVshufps(new X64instr.Lit(this.ImmediateConverterPs.Invoke(args["K"])));
         }
     }
 
     [Serializable]
-    internal class VsubpdDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128> {
+    internal class VsubpdDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd> {
         internal VsubpdDecoder() { }
 
         /// <summary>
         /// Zero-argument cases ignore x. They are reached either from a bare string or from a
         /// one-element array.
         /// </summary>
-        public override X64instr.Opcode128 Invoke(DataFormats.JSON.Value x) {
-            return X64instr.Opcode128.Vsubpd;
+        public override X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value x) {
+            return X64instr.I_M128sXsXd.Vsubpd;
         }
     }
 
     [Serializable]
-    internal class VsubpsDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128> {
+    internal class VsubpsDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd> {
         internal VsubpsDecoder() { }
 
-        public override X64instr.Opcode128 Invoke(DataFormats.JSON.Value x) {
-            return X64instr.Opcode128.Vsubps;
+        public override X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value x) {
+            return X64instr.I_M128sXsXd.Vsubps;
         }
     }
 
     [Serializable]
-    internal class VunpckhpdDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128> {
+    internal class VunpckhpdDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd> {
         internal VunpckhpdDecoder() { }
 
-        public override X64instr.Opcode128 Invoke(DataFormats.JSON.Value x) {
-            return X64instr.Opcode128.Vunpckhpd;
+        public override X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value x) {
+            return X64instr.I_M128sXsXd.Vunpckhpd;
         }
     }
 
     [Serializable]
-    internal class VunpckhpsDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128> {
+    internal class VunpckhpsDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd> {
         internal VunpckhpsDecoder() { }
 
-        public override X64instr.Opcode128 Invoke(DataFormats.JSON.Value x) {
-            return X64instr.Opcode128.Vunpckhps;
+        public override X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value x) {
+            return X64instr.I_M128sXsXd.Vunpckhps;
         }
     }
 
     [Serializable]
-    internal class VunpcklpdDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128> {
+    internal class VunpcklpdDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd> {
         internal VunpcklpdDecoder() { }
 
-        public override X64instr.Opcode128 Invoke(DataFormats.JSON.Value x) {
-            return X64instr.Opcode128.Vunpcklpd;
+        public override X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value x) {
+            return X64instr.I_M128sXsXd.Vunpcklpd;
         }
     }
 
     [Serializable]
-    internal class VunpcklpsDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128> {
+    internal class VunpcklpsDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd> {
         internal VunpcklpsDecoder() { }
 
-        public override X64instr.Opcode128 Invoke(DataFormats.JSON.Value x) {
-            return X64instr.Opcode128.Vunpcklps;
+        public override X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value x) {
+            return X64instr.I_M128sXsXd.Vunpcklps;
         }
     }
 
     [Serializable]
-    internal class VxorpdDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128> {
+    internal class VxorpdDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd> {
         internal VxorpdDecoder() { }
 
-        public override X64instr.Opcode128 Invoke(DataFormats.JSON.Value x) {
-            return X64instr.Opcode128.Vxorpd;
+        public override X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value x) {
+            return X64instr.I_M128sXsXd.Vxorpd;
         }
     }
 
     [Serializable]
-    internal class VxorpsDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128> {
+    internal class VxorpsDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd> {
         internal VxorpsDecoder() { }
 
-        public override X64instr.Opcode128 Invoke(DataFormats.JSON.Value x) {
-            return X64instr.Opcode128.Vxorps;
+        public override X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value x) {
+            return X64instr.I_M128sXsXd.Vxorps;
         }
     }
 
     [Serializable]
-    internal class VpslldDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128> {
+    internal class VpslldDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd> {
         internal VpslldDecoder() { }
 
-        public override X64instr.Opcode128 Invoke(DataFormats.JSON.Value x) {
-            return X64instr.Opcode128.Vpslld;
+        public override X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value x) {
+            return X64instr.I_M128sXsXd.Vpslld;
         }
     }
 
     [Serializable]
-    internal class VpsllqDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128> {
+    internal class VpsllqDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd> {
         internal VpsllqDecoder() { }
 
-        public override X64instr.Opcode128 Invoke(DataFormats.JSON.Value x) {
-            return X64instr.Opcode128.Vpsllq;
+        public override X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value x) {
+            return X64instr.I_M128sXsXd.Vpsllq;
         }
     }
 
     [Serializable]
-    internal class VpsllwDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128> {
+    internal class VpsllwDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd> {
         internal VpsllwDecoder() { }
 
-        public override X64instr.Opcode128 Invoke(DataFormats.JSON.Value x) {
-            return X64instr.Opcode128.Vpsllw;
+        public override X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value x) {
+            return X64instr.I_M128sXsXd.Vpsllw;
         }
     }
 
     [Serializable]
-    internal class VpsradDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128> {
+    internal class VpsradDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd> {
         internal VpsradDecoder() { }
 
-        public override X64instr.Opcode128 Invoke(DataFormats.JSON.Value x) {
-            return X64instr.Opcode128.Vpsrad;
+        public override X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value x) {
+            return X64instr.I_M128sXsXd.Vpsrad;
         }
     }
 
     [Serializable]
-    internal class VpsrawDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128> {
+    internal class VpsrawDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd> {
         internal VpsrawDecoder() { }
 
-        public override X64instr.Opcode128 Invoke(DataFormats.JSON.Value x) {
-            return X64instr.Opcode128.Vpsraw;
+        public override X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value x) {
+            return X64instr.I_M128sXsXd.Vpsraw;
         }
     }
 
     [Serializable]
-    internal class VpsrldDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128> {
+    internal class VpsrldDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd> {
         internal VpsrldDecoder() { }
 
-        public override X64instr.Opcode128 Invoke(DataFormats.JSON.Value x) {
-            return X64instr.Opcode128.Vpsrld;
+        public override X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value x) {
+            return X64instr.I_M128sXsXd.Vpsrld;
         }
     }
 
     [Serializable]
-    internal class VpsrlqDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128> {
+    internal class VpsrlqDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd> {
         internal VpsrlqDecoder() { }
 
-        public override X64instr.Opcode128 Invoke(DataFormats.JSON.Value x) {
-            return X64instr.Opcode128.Vpsrlq;
+        public override X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value x) {
+            return X64instr.I_M128sXsXd.Vpsrlq;
         }
     }
 
     [Serializable]
-    internal class VpsrlwDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128> {
+    internal class VpsrlwDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd> {
         internal VpsrlwDecoder() { }
 
-        public override X64instr.Opcode128 Invoke(DataFormats.JSON.Value x) {
-            return X64instr.Opcode128.Vpsrlw;
+        public override X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value x) {
+            return X64instr.I_M128sXsXd.Vpsrlw;
         }
     }
 
     [Serializable]
-    internal class ParseFailure : FSharpFunc<string, X64instr.Opcode128> {
+    internal class ParseFailure : FSharpFunc<string, X64instr.I_M128sXsXd> {
         internal ParseFailure() { }
 
         /// <summary>
         /// Raises a plain Exception carrying the formatted message. It is declared to return
         /// Opcode128 only so that it fits as the printf continuation.
         /// </summary>
-        public override X64instr.Opcode128 Invoke(string message) {
+        public override X64instr.I_M128sXsXd Invoke(string message) {
             throw new Exception(message);
         }
     }
 
     [Serializable]
-    internal class CapturedParserHolder : FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128> {
+    internal class CapturedParserHolder : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd> {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128> CapturedParser;
+        public FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd> CapturedParser;
 
-        internal CapturedParserHolder(FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128> CapturedParser) {
+        internal CapturedParserHolder(FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd> CapturedParser) {
             this.CapturedParser = CapturedParser;
         }
 
@@ -203,35 +203,35 @@ public static partial class AstIO {
         /// Supplying the JSON value completes the format string, and the ParseFailure continuation
         /// then throws instead of returning.
         /// </summary>
-        public override X64instr.Opcode128 Invoke(DataFormats.JSON.Value value) {
+        public override X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value value) {
             return this.CapturedParser.Invoke(value);
         }
     }
 
     [Serializable]
-    internal class SecondArgPartial : FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128>> {
+    internal class SecondArgPartial : FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd>> {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128>> CapturedPartialOne;
+        public FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd>> CapturedPartialOne;
 
-        internal SecondArgPartial(FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128>> CapturedPartialOne) {
+        internal SecondArgPartial(FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd>> CapturedPartialOne) {
             this.CapturedPartialOne = CapturedPartialOne;
         }
 
         /// <summary>
         /// The int taken here is the third format argument, which is the expected count, arity + 1.
         /// </summary>
-        public override FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128> Invoke(int expectedArity) {
-            FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128> next = this.CapturedPartialOne.Invoke(expectedArity);
+        public override FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd> Invoke(int expectedArity) {
+            FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd> next = this.CapturedPartialOne.Invoke(expectedArity);
             return new AstIO.CapturedParserHolder(next);
         }
     }
 
     [Serializable]
-    internal class FirstArgPartial : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128>>> {
+    internal class FirstArgPartial : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd>>> {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128>>> CapturedPartialTwo;
+        public FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd>>> CapturedPartialTwo;
 
-        internal FirstArgPartial(FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128>>> CapturedPartialTwo) {
+        internal FirstArgPartial(FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd>>> CapturedPartialTwo) {
             this.CapturedPartialTwo = CapturedPartialTwo;
         }
 
@@ -239,18 +239,18 @@ public static partial class AstIO {
         /// The int taken here is the second format argument, which is the actual element count
         /// passed by the caller.
         /// </summary>
-        public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128>> Invoke(int actualArity) {
-            FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128>> next = this.CapturedPartialTwo.Invoke(actualArity);
+        public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd>> Invoke(int actualArity) {
+            FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd>> next = this.CapturedPartialTwo.Invoke(actualArity);
             return new AstIO.SecondArgPartial(next);
         }
     }
 
     [Serializable]
-    internal class ArityPartial : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128>>>> {
+    internal class ArityPartial : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd>>>> {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128>>>> CapturedArityPartial;
+        public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd>>>> CapturedArityPartial;
 
-        internal ArityPartial(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128>>>> CapturedArityPartial) {
+        internal ArityPartial(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd>>>> CapturedArityPartial) {
             this.CapturedArityPartial = CapturedArityPartial;
         }
 
@@ -259,17 +259,17 @@ public static partial class AstIO {
         /// to the next wrapper: the name here, then the actual count, then the expected count, then
         /// the JSON value.
         /// </summary>
-        public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128>>> Invoke(string caseName) {
-            FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128>>> next = this.CapturedArityPartial.Invoke(caseName);
+        public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd>>> Invoke(string caseName) {
+            FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd>>> next = this.CapturedArityPartial.Invoke(caseName);
             return new AstIO.FirstArgPartial(next);
         }
     }
 
     [Serializable]
-    internal class M128sXsXdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128> {
-        public System.Collections.Generic.Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128>>> CaseTable;
+    internal class M128sXsXdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd> {
+        public System.Collections.Generic.Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd>>> CaseTable;
 
-        internal M128sXsXdParser(System.Collections.Generic.Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128>>> CaseTable) {
+        internal M128sXsXdParser(System.Collections.Generic.Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd>>> CaseTable) {
             this.CaseTable = CaseTable;
         }
 
@@ -279,7 +279,7 @@ public static partial class AstIO {
         /// are its arguments. The case table maps each name to its argument count and the parser
         /// that builds that case.
         /// </summary>
-        public override X64instr.Opcode128 Invoke(DataFormats.JSON.Value x) {
+        public override X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value x) {
             DataFormats.JSON.Value nameValue;
             // A bare string is its own name, while an array keeps the name at index 0, so both
             // shapes go through the same table lookup.
@@ -287,9 +287,9 @@ public static partial class AstIO {
             string caseName = DataFormats.JSON.String_of_Value(nameValue);
             // The Dictionary indexer throws KeyNotFoundException for a name that is not in the
             // table. An unknown case therefore fails here, before any operand count is checked.
-            Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128>> tuple = this.CaseTable[caseName];
+            Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd>> tuple = this.CaseTable[caseName];
             int arity = tuple.Item1;
-            FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128> parser = tuple.Item2;
+            FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd> parser = tuple.Item2;
             bool isBareName;
             // A bare string is accepted only for a case that takes no arguments. A bare string
             // naming a case that takes arguments falls through to the Length check below, which
@@ -308,22 +308,22 @@ public static partial class AstIO {
             // Builds a curried formatter whose continuation is ParseFailure. Supplying the last of
             // the four format arguments throws, so this method never returns normally on an
             // operand-count mismatch.
-            FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128>>>> format = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<X64instr.Opcode128, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128>>>>>(new AstIO.ParseFailure(), new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Opcode128>>>>, Microsoft.FSharp.Core.Unit, string, X64instr.Opcode128>("parse error X64instr.I_M128sXsXd.%s: wrong arity: got %d expected %d (%A)"));
+            FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd>>>> format = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<X64instr.I_M128sXsXd, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd>>>>>(new AstIO.ParseFailure(), new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd>>>>, Microsoft.FSharp.Core.Unit, string, X64instr.I_M128sXsXd>("parse error X64instr.I_M128sXsXd.%s: wrong arity: got %d expected %d (%A)"));
             // The arguments fill the format in order: case name, actual Length, expected Length
             // (arity + 1), and the raw JSON for %A. The "got" and "expected" figures both count
             // the name element, so a one-argument case given three elements reports "got 3
             // expected 2".
-            return FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.Opcode128>(new AstIO.ArityPartial(format), caseName, x.Length, arity + 1, x);
+            return FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.I_M128sXsXd>(new AstIO.ArityPartial(format), caseName, x.Length, arity + 1, x);
         }
     }
 
     [Serializable]
-    internal class ThreeOperandArgsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_D<X64instr.Mem128Operand, X64instr.Operand2, X64instr.Operand2>> {
-        public FSharpFunc<DataFormats.JSON.Value, X64instr.Operand2> RegisterParser;
+    internal class ThreeOperandArgsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_D<X64instr.M128, X64instr.X, X64instr.X>> {
+        public FSharpFunc<DataFormats.JSON.Value, X64instr.X> RegisterParser;
 
-        public FSharpFunc<DataFormats.JSON.Value, X64instr.Mem128Operand> Vector128Parser;
+        public FSharpFunc<DataFormats.JSON.Value, X64instr.M128> Vector128Parser;
 
-        internal ThreeOperandArgsParser(FSharpFunc<DataFormats.JSON.Value, X64instr.Operand2> RegisterParser, FSharpFunc<DataFormats.JSON.Value, X64instr.Mem128Operand> Vector128Parser) {
+        internal ThreeOperandArgsParser(FSharpFunc<DataFormats.JSON.Value, X64instr.X> RegisterParser, FSharpFunc<DataFormats.JSON.Value, X64instr.M128> Vector128Parser) {
             this.RegisterParser = RegisterParser;
             this.Vector128Parser = Vector128Parser;
         }
@@ -333,8 +333,8 @@ public static partial class AstIO {
         /// vector source, "S2" is the register source, and "D" is the destination register. S2 and
         /// D share one register parser.
         /// </summary>
-        public override X64instr.Iargs_S_S_D<X64instr.Mem128Operand, X64instr.Operand2, X64instr.Operand2> Invoke(DataFormats.JSON.Value x) {
-            return new X64instr.Iargs_S_S_D<X64instr.Mem128Operand, X64instr.Operand2, X64instr.Operand2>(this.Vector128Parser.Invoke(x["S1"]), this.RegisterParser.Invoke(x["S2"]), this.RegisterParser.Invoke(x["D"]));
+        public override X64instr.Iargs_S_S_D<X64instr.M128, X64instr.X, X64instr.X> Invoke(DataFormats.JSON.Value x) {
+            return new X64instr.Iargs_S_S_D<X64instr.M128, X64instr.X, X64instr.X>(this.Vector128Parser.Invoke(x["S1"]), this.RegisterParser.Invoke(x["S2"]), this.RegisterParser.Invoke(x["D"]));
         }
     }
 

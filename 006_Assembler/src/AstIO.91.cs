@@ -3,8 +3,13 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using Microsoft.FSharp.Core;
 using DataFormats;
-using X64instr;
+using static X64instr;
 using Value = DataFormats.JSON.Value;
+using FourOperandFormat = X64instr.I_XsXsXsXd;
+using Instruction32 = X64instr.I_M32sXsXsXd;
+using Literal2 = X64instr.Lit;
+using Mem128Operand = X64instr.M128;
+using Operand2 = X64instr.X;
 
 public static partial class AstIO
 {

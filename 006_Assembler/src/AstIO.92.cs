@@ -10,11 +10,11 @@ public static partial class AstIO
     /// expected-count and value stages.
     /// </summary>
     [Serializable]
-    internal class IntPartial32 : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction32>>>
+    internal class IntPartial32 : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sXsXsXd>>>
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction32>>> Inner;
-        internal IntPartial32(FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction32>>> inner)
+        public FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sXsXsXd>>> Inner;
+        internal IntPartial32(FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sXsXsXd>>> inner)
         {
             this.Inner = inner;
         }
@@ -22,9 +22,9 @@ public static partial class AstIO
         /// The result still waits for the expected count and the JSON value, so nothing is
         /// formatted or thrown yet.
         /// </summary>
-        public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction32>> Invoke(int got)
+        public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sXsXsXd>> Invoke(int got)
         {
-            FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction32>> applied = Inner.Invoke(got);
+            FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sXsXsXd>> applied = Inner.Invoke(got);
             return new AstIO.M32IntCurryStage(applied);
         }
     }
@@ -33,25 +33,25 @@ public static partial class AstIO
     /// stage that takes the "got" count.
     /// </summary>
     [Serializable]
-    internal class StringPartial32 : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction32>>>>
+    internal class StringPartial32 : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sXsXsXd>>>>
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction32>>>> Inner;
-        internal StringPartial32(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction32>>>> inner)
+        public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sXsXsXd>>>> Inner;
+        internal StringPartial32(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sXsXsXd>>>> inner)
         {
             this.Inner = inner;
         }
-        public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction32>>> Invoke(string caseName)
+        public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sXsXsXd>>> Invoke(string caseName)
         {
-            FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction32>>> applied = Inner.Invoke(caseName);
+            FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sXsXsXd>>> applied = Inner.Invoke(caseName);
             return new AstIO.IntPartial32(applied);
         }
     }
     [Serializable]
-    internal class Parser32 : FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction32>
+    internal class Parser32 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sXsXsXd>
     {
-        public Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction32>>> CaseTable;
-        internal Parser32(Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction32>>> caseTable)
+        public Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sXsXsXd>>> CaseTable;
+        internal Parser32(Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sXsXsXd>>> caseTable)
         {
             this.CaseTable = caseTable;
         }
@@ -60,7 +60,7 @@ public static partial class AstIO
         /// [name, args...], and the table entry supplies the declared argument count and the
         /// builder for that case.
         /// </summary>
-        public override X64instr.Instruction32 Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M32sXsXsXd Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value caseNameValue;
             if (x.IsString)
@@ -76,9 +76,9 @@ public static partial class AstIO
             string caseName = DataFormats.JSON.String_of_Value(caseNameValue);
             // The dictionary indexer throws KeyNotFoundException for an unknown case name, before
             // any arity check runs, so an unknown name never produces the "wrong arity" message.
-            Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction32>> entry = CaseTable[caseName];
+            Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sXsXsXd>> entry = CaseTable[caseName];
             int numargs = entry.Item1;
-            FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction32> ctor = entry.Item2;
+            FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sXsXsXd> ctor = entry.Item2;
             bool isNullaryString;
             if (x.IsString)
             {
@@ -114,10 +114,10 @@ public static partial class AstIO
                 // The format's four holes (%s, %d, %d, %A) fix the curried chain as case name,
                 // got, expected, JSON value; changing the text changes the types every
                 // partial-application class below must match.
-                FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction32>>>> formatError = PrintfModule.PrintFormatToStringThen<X64instr.Instruction32, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction32>>>>>(new M32ArityErrorThrower(), new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction32>>>>, Unit, string, X64instr.Instruction32, Tuple<string, int, int, DataFormats.JSON.Value>>("parse error X64instr.I_M32sXsXsXd.%s: wrong arity: got %d expected %d (%A)"));
+                FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sXsXsXd>>>> formatError = PrintfModule.PrintFormatToStringThen<X64instr.I_M32sXsXsXd, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sXsXsXd>>>>>(new M32ArityErrorThrower(), new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sXsXsXd>>>>, Unit, string, X64instr.I_M32sXsXsXd, Tuple<string, int, int, DataFormats.JSON.Value>>("parse error X64instr.I_M32sXsXsXd.%s: wrong arity: got %d expected %d (%A)"));
                 // The message reports "got" as the whole array length, so a case with two declared
                 // arguments that arrives as ["Name", a] reads "got 2 expected 3".
-                return FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.Instruction32>(new StringPartial32(formatError), caseName, x.Length, numargs + 1, x);
+                return FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.I_M32sXsXsXd>(new StringPartial32(formatError), caseName, x.Length, numargs + 1, x);
             }
         }
     }
@@ -126,24 +126,24 @@ public static partial class AstIO
     /// and D are parsed with the register reader.
     /// </summary>
     [Serializable]
-    internal class Operands32Parser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_S_D<X64instr.MemOperand32, X64instr.Operand2, X64instr.Operand2, X64instr.Operand2>>
+    internal class Operands32Parser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_S_D<X64instr.M32, X64instr.X, X64instr.X, X64instr.X>>
     {
-        public FSharpFunc<DataFormats.JSON.Value, X64instr.Operand2> ToRegister;
-        public FSharpFunc<DataFormats.JSON.Value, X64instr.MemOperand32> ToOperand32;
-        internal Operands32Parser2(FSharpFunc<DataFormats.JSON.Value, X64instr.Operand2> toRegister, FSharpFunc<DataFormats.JSON.Value, X64instr.MemOperand32> toOperand32)
+        public FSharpFunc<DataFormats.JSON.Value, X64instr.X> ToRegister;
+        public FSharpFunc<DataFormats.JSON.Value, X64instr.M32> ToOperand32;
+        internal Operands32Parser2(FSharpFunc<DataFormats.JSON.Value, X64instr.X> toRegister, FSharpFunc<DataFormats.JSON.Value, X64instr.M32> toOperand32)
         {
             this.ToRegister = toRegister;
             this.ToOperand32 = toOperand32;
         }
-        public override X64instr.Iargs_S_S_S_D<X64instr.MemOperand32, X64instr.Operand2, X64instr.Operand2, X64instr.Operand2> Invoke(DataFormats.JSON.Value x)
+        public override X64instr.Iargs_S_S_S_D<X64instr.M32, X64instr.X, X64instr.X, X64instr.X> Invoke(DataFormats.JSON.Value x)
         {
             // A missing key among S1, S2, S3 or D fails in the JSON indexer; the operands are read
             // in that order, so the first missing one is the one reported.
-            X64instr.MemOperand32 source1 = ToOperand32.Invoke(x["S1"]);
-            X64instr.Operand2 source2 = ToRegister.Invoke(x["S2"]);
-            X64instr.Operand2 source3 = ToRegister.Invoke(x["S3"]);
-            X64instr.Operand2 destination = ToRegister.Invoke(x["D"]);
-            return new X64instr.Iargs_S_S_S_D<X64instr.MemOperand32, X64instr.Operand2, X64instr.Operand2, X64instr.Operand2>(source1, source2, source3, destination);
+            X64instr.M32 source1 = ToOperand32.Invoke(x["S1"]);
+            X64instr.X source2 = ToRegister.Invoke(x["S2"]);
+            X64instr.X source3 = ToRegister.Invoke(x["S3"]);
+            X64instr.X destination = ToRegister.Invoke(x["D"]);
+            return new X64instr.Iargs_S_S_S_D<X64instr.M32, X64instr.X, X64instr.X, X64instr.X>(source1, source2, source3, destination);
         }
     }
     /// <summary>
@@ -151,47 +151,47 @@ public static partial class AstIO
     /// return a fixed case.
     /// </summary>
     [Serializable]
-    internal class VfmaddsdReturner : FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction64>
+    internal class VfmaddsdReturner : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXsXsXd>
     {
         internal VfmaddsdReturner()
         {
         }
-        public override X64instr.Instruction64 Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M64sXsXsXd Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Instruction64.Vfmaddsd;
+            return X64instr.I_M64sXsXsXd.Vfmaddsd;
         }
     }
     [Serializable]
-    internal class VfmsubsdReturner : FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction64>
+    internal class VfmsubsdReturner : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXsXsXd>
     {
         internal VfmsubsdReturner()
         {
         }
-        public override X64instr.Instruction64 Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M64sXsXsXd Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Instruction64.Vfmsubsd;
+            return X64instr.I_M64sXsXsXd.Vfmsubsd;
         }
     }
     [Serializable]
-    internal class VfnmaddsdReturner : FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction64>
+    internal class VfnmaddsdReturner : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXsXsXd>
     {
         internal VfnmaddsdReturner()
         {
         }
-        public override X64instr.Instruction64 Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M64sXsXsXd Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Instruction64.Vfnmaddsd;
+            return X64instr.I_M64sXsXsXd.Vfnmaddsd;
         }
     }
     [Serializable]
-    internal class VfnmsubsdReturner : FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction64>
+    internal class VfnmsubsdReturner : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXsXsXd>
     {
         internal VfnmsubsdReturner()
         {
         }
-        public override X64instr.Instruction64 Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M64sXsXsXd Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Instruction64.Vfnmsubsd;
+            return X64instr.I_M64sXsXsXd.Vfnmsubsd;
         }
     }
     /// <summary>
@@ -199,26 +199,26 @@ public static partial class AstIO
     /// this never returns a value.
     /// </summary>
     [Serializable]
-    internal class ErrorThrower642 : FSharpFunc<string, X64instr.Instruction64>
+    internal class ErrorThrower642 : FSharpFunc<string, X64instr.I_M64sXsXsXd>
     {
         internal ErrorThrower642()
         {
         }
-        public override X64instr.Instruction64 Invoke(string message)
+        public override X64instr.I_M64sXsXsXd Invoke(string message)
         {
             throw new Exception(message);
         }
     }
     [Serializable]
-    internal class Apply64Closure : FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction64>
+    internal class Apply64Closure : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXsXsXd>
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction64> Inner;
-        internal Apply64Closure(FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction64> inner)
+        public FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXsXsXd> Inner;
+        internal Apply64Closure(FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXsXsXd> inner)
         {
             this.Inner = inner;
         }
-        public override X64instr.Instruction64 Invoke(DataFormats.JSON.Value json)
+        public override X64instr.I_M64sXsXsXd Invoke(DataFormats.JSON.Value json)
         {
             return Inner.Invoke(json);
         }
@@ -227,17 +227,17 @@ public static partial class AstIO
     /// Stage that takes the expected count and leaves only the JSON value to apply.
     /// </summary>
     [Serializable]
-    internal class IntPartial64 : FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction64>>
+    internal class IntPartial64 : FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXsXsXd>>
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction64>> Inner;
-        internal IntPartial64(FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction64>> inner)
+        public FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXsXsXd>> Inner;
+        internal IntPartial64(FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXsXsXd>> inner)
         {
             this.Inner = inner;
         }
-        public override FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction64> Invoke(int expected)
+        public override FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXsXsXd> Invoke(int expected)
         {
-            FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction64> applied = Inner.Invoke(expected);
+            FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXsXsXd> applied = Inner.Invoke(expected);
             return new AstIO.Apply64Closure(applied);
         }
     }
@@ -245,17 +245,17 @@ public static partial class AstIO
     /// Stage that takes the "got" count in the 64-bit arity error chain.
     /// </summary>
     [Serializable]
-    internal class IntPartial64Pair : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction64>>>
+    internal class IntPartial64Pair : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXsXsXd>>>
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction64>>> Inner;
-        internal IntPartial64Pair(FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction64>>> inner)
+        public FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXsXsXd>>> Inner;
+        internal IntPartial64Pair(FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXsXsXd>>> inner)
         {
             this.Inner = inner;
         }
-        public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction64>> Invoke(int got)
+        public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXsXsXd>> Invoke(int got)
         {
-            FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction64>> applied = Inner.Invoke(got);
+            FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXsXsXd>> applied = Inner.Invoke(got);
             return new AstIO.IntPartial64(applied);
         }
     }
@@ -264,25 +264,25 @@ public static partial class AstIO
     /// hole.
     /// </summary>
     [Serializable]
-    internal class StringPartial64 : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction64>>>>
+    internal class StringPartial64 : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXsXsXd>>>>
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction64>>>> Inner;
-        internal StringPartial64(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction64>>>> inner)
+        public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXsXsXd>>>> Inner;
+        internal StringPartial64(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXsXsXd>>>> inner)
         {
             this.Inner = inner;
         }
-        public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction64>>> Invoke(string caseName)
+        public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXsXsXd>>> Invoke(string caseName)
         {
-            FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction64>>> applied = Inner.Invoke(caseName);
+            FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXsXsXd>>> applied = Inner.Invoke(caseName);
             return new AstIO.IntPartial64Pair(applied);
         }
     }
     [Serializable]
-    internal class Parser64 : FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction64>
+    internal class Parser64 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXsXsXd>
     {
-        public Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction64>>> CaseTable;
-        internal Parser64(Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction64>>> caseTable)
+        public Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXsXsXd>>> CaseTable;
+        internal Parser64(Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXsXsXd>>> caseTable)
         {
             this.CaseTable = caseTable;
         }
@@ -290,7 +290,7 @@ public static partial class AstIO
         /// Parses one 64-bit-memory case, using the same string-or-array shape and arity rule as
         /// the 32-bit parser.
         /// </summary>
-        public override X64instr.Instruction64 Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M64sXsXsXd Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value caseNameValue;
             if (x.IsString)
@@ -304,9 +304,9 @@ public static partial class AstIO
             string caseName = DataFormats.JSON.String_of_Value(caseNameValue);
             // An unknown case name throws from the dictionary lookup itself, not through the arity
             // error path.
-            Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction64>> entry = CaseTable[caseName];
+            Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXsXsXd>> entry = CaseTable[caseName];
             int numargs = entry.Item1;
-            FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction64> ctor = entry.Item2;
+            FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXsXsXd> ctor = entry.Item2;
             bool isNullaryString;
             if (x.IsString)
             {
@@ -337,10 +337,10 @@ public static partial class AstIO
             {
                 // Same message layout as the 32-bit parser, with only the type prefix changed; the
                 // holes still have to stay string, int, int, value in that order.
-                FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction64>>>> formatError = PrintfModule.PrintFormatToStringThen<X64instr.Instruction64, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction64>>>>>(new ErrorThrower642(), new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction64>>>>, Unit, string, X64instr.Instruction64, Tuple<string, int, int, DataFormats.JSON.Value>>("parse error X64instr.I_M64sXsXsXd.%s: wrong arity: got %d expected %d (%A)"));
+                FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXsXsXd>>>> formatError = PrintfModule.PrintFormatToStringThen<X64instr.I_M64sXsXsXd, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXsXsXd>>>>>(new ErrorThrower642(), new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXsXsXd>>>>, Unit, string, X64instr.I_M64sXsXsXd, Tuple<string, int, int, DataFormats.JSON.Value>>("parse error X64instr.I_M64sXsXsXd.%s: wrong arity: got %d expected %d (%A)"));
                 // "got" is the raw array length and "expected" is numargs plus one for the name
                 // slot, so both numbers count the name.
-                return FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.Instruction64>(new StringPartial64(formatError), caseName, x.Length, numargs + 1, x);
+                return FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.I_M64sXsXsXd>(new StringPartial64(formatError), caseName, x.Length, numargs + 1, x);
             }
         }
     }
@@ -348,22 +348,22 @@ public static partial class AstIO
     /// Reads S1 as a 64-bit memory operand and S2, S3 and D as registers, in that order.
     /// </summary>
     [Serializable]
-    internal class Operands64Parser : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_S_D<X64instr.Mem64, X64instr.Operand2, X64instr.Operand2, X64instr.Operand2>>
+    internal class Operands64Parser : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_S_D<X64instr.M64, X64instr.X, X64instr.X, X64instr.X>>
     {
-        public FSharpFunc<DataFormats.JSON.Value, X64instr.Operand2> ToRegister;
-        public FSharpFunc<DataFormats.JSON.Value, X64instr.Mem64> ToOperand64;
-        internal Operands64Parser(FSharpFunc<DataFormats.JSON.Value, X64instr.Operand2> toRegister, FSharpFunc<DataFormats.JSON.Value, X64instr.Mem64> toOperand64)
+        public FSharpFunc<DataFormats.JSON.Value, X64instr.X> ToRegister;
+        public FSharpFunc<DataFormats.JSON.Value, X64instr.M64> ToOperand64;
+        internal Operands64Parser(FSharpFunc<DataFormats.JSON.Value, X64instr.X> toRegister, FSharpFunc<DataFormats.JSON.Value, X64instr.M64> toOperand64)
         {
             this.ToRegister = toRegister;
             this.ToOperand64 = toOperand64;
         }
-        public override X64instr.Iargs_S_S_S_D<X64instr.Mem64, X64instr.Operand2, X64instr.Operand2, X64instr.Operand2> Invoke(DataFormats.JSON.Value x)
+        public override X64instr.Iargs_S_S_S_D<X64instr.M64, X64instr.X, X64instr.X, X64instr.X> Invoke(DataFormats.JSON.Value x)
         {
-            X64instr.Mem64 source1 = ToOperand64.Invoke(x["S1"]);
-            X64instr.Operand2 source2 = ToRegister.Invoke(x["S2"]);
-            X64instr.Operand2 source3 = ToRegister.Invoke(x["S3"]);
-            X64instr.Operand2 destination = ToRegister.Invoke(x["D"]);
-            return new X64instr.Iargs_S_S_S_D<X64instr.Mem64, X64instr.Operand2, X64instr.Operand2, X64instr.Operand2>(source1, source2, source3, destination);
+            X64instr.M64 source1 = ToOperand64.Invoke(x["S1"]);
+            X64instr.X source2 = ToRegister.Invoke(x["S2"]);
+            X64instr.X source3 = ToRegister.Invoke(x["S3"]);
+            X64instr.X destination = ToRegister.Invoke(x["D"]);
+            return new X64instr.Iargs_S_S_S_D<X64instr.M64, X64instr.X, X64instr.X, X64instr.X>(source1, source2, source3, destination);
         }
     }
     /// <summary>
@@ -371,135 +371,135 @@ public static partial class AstIO
     /// fixed case.
     /// </summary>
     [Serializable]
-    internal class VfmaddpdReturner : FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction128>
+    internal class VfmaddpdReturner : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXsXd>
     {
         internal VfmaddpdReturner()
         {
         }
-        public override X64instr.Instruction128 Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXsXsXd Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Instruction128.Vfmaddpd;
+            return X64instr.I_M128sXsXsXd.Vfmaddpd;
         }
     }
     [Serializable]
-    internal class VfmaddpsReturner : FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction128>
+    internal class VfmaddpsReturner : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXsXd>
     {
         internal VfmaddpsReturner()
         {
         }
-        public override X64instr.Instruction128 Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXsXsXd Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Instruction128.Vfmaddps;
+            return X64instr.I_M128sXsXsXd.Vfmaddps;
         }
     }
     [Serializable]
-    internal class VfmaddsubpdReturner : FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction128>
+    internal class VfmaddsubpdReturner : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXsXd>
     {
         internal VfmaddsubpdReturner()
         {
         }
-        public override X64instr.Instruction128 Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXsXsXd Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Instruction128.Vfmaddsubpd;
+            return X64instr.I_M128sXsXsXd.Vfmaddsubpd;
         }
     }
     [Serializable]
-    internal class VfmaddsubpsReturner : FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction128>
+    internal class VfmaddsubpsReturner : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXsXd>
     {
         internal VfmaddsubpsReturner()
         {
         }
-        public override X64instr.Instruction128 Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXsXsXd Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Instruction128.Vfmaddsubps;
+            return X64instr.I_M128sXsXsXd.Vfmaddsubps;
         }
     }
     [Serializable]
-    internal class VfmsubaddpdReturner : FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction128>
+    internal class VfmsubaddpdReturner : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXsXd>
     {
         internal VfmsubaddpdReturner()
         {
         }
-        public override X64instr.Instruction128 Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXsXsXd Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Instruction128.Vfmsubaddpd;
+            return X64instr.I_M128sXsXsXd.Vfmsubaddpd;
         }
     }
     [Serializable]
-    internal class VfmsubaddpsReturner : FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction128>
+    internal class VfmsubaddpsReturner : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXsXd>
     {
         internal VfmsubaddpsReturner()
         {
         }
-        public override X64instr.Instruction128 Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXsXsXd Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Instruction128.Vfmsubaddps;
+            return X64instr.I_M128sXsXsXd.Vfmsubaddps;
         }
     }
     [Serializable]
-    internal class VfmsubpdReturner : FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction128>
+    internal class VfmsubpdReturner : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXsXd>
     {
         internal VfmsubpdReturner()
         {
         }
-        public override X64instr.Instruction128 Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXsXsXd Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Instruction128.Vfmsubpd;
+            return X64instr.I_M128sXsXsXd.Vfmsubpd;
         }
     }
     [Serializable]
-    internal class VfmsubpsReturner : FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction128>
+    internal class VfmsubpsReturner : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXsXd>
     {
         internal VfmsubpsReturner()
         {
         }
-        public override X64instr.Instruction128 Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXsXsXd Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Instruction128.Vfmsubps;
+            return X64instr.I_M128sXsXsXd.Vfmsubps;
         }
     }
     [Serializable]
-    internal class VfnmaddpdReturner : FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction128>
+    internal class VfnmaddpdReturner : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXsXd>
     {
         internal VfnmaddpdReturner()
         {
         }
-        public override X64instr.Instruction128 Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXsXsXd Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Instruction128.Vfnmaddpd;
+            return X64instr.I_M128sXsXsXd.Vfnmaddpd;
         }
     }
     [Serializable]
-    internal class VfnmaddpsReturner : FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction128>
+    internal class VfnmaddpsReturner : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXsXd>
     {
         internal VfnmaddpsReturner()
         {
         }
-        public override X64instr.Instruction128 Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXsXsXd Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Instruction128.Vfnmaddps;
+            return X64instr.I_M128sXsXsXd.Vfnmaddps;
         }
     }
     [Serializable]
-    internal class VfnmsubpdReturner : FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction128>
+    internal class VfnmsubpdReturner : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXsXd>
     {
         internal VfnmsubpdReturner()
         {
         }
-        public override X64instr.Instruction128 Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXsXsXd Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Instruction128.Vfnmsubpd;
+            return X64instr.I_M128sXsXsXd.Vfnmsubpd;
         }
     }
     [Serializable]
-    internal class VfnmsubpsReturner : FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction128>
+    internal class VfnmsubpsReturner : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXsXd>
     {
         internal VfnmsubpsReturner()
         {
         }
-        public override X64instr.Instruction128 Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXsXsXd Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Instruction128.Vfnmsubps;
+            return X64instr.I_M128sXsXsXd.Vfnmsubps;
         }
     }
     /// <summary>
@@ -507,25 +507,25 @@ public static partial class AstIO
     /// "K".
     /// </summary>
     [Serializable]
-    internal class Vpermil2pdBuilder : FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction128>
+    internal class Vpermil2pdBuilder : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXsXd>
     {
         public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ToExpr;
         internal Vpermil2pdBuilder(FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> toExpr)
         {
             this.ToExpr = toExpr;
         }
-        public override X64instr.Instruction128 Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXsXsXd Invoke(DataFormats.JSON.Value x)
         {
             // Slot 0 holds the case name, so the argument object is at slot 1; the parser's arity
             // check has already ensured the slot exists when this case is declared with one
             // argument.
             DataFormats.JSON.Value argument = x[1];
             X64instr.Iexpr key = ToExpr.Invoke(argument["K"]);
-            return X64instr.Instruction128.NewVpermil2pd(new X64instr.Literal2(key));
+            return X64instr.I_M128sXsXsXd.NewVpermil2pd(new X64instr.Lit(key));
         }
     }
     [Serializable]
-    internal class Vpermil2psBuilder : FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction128>
+    internal class Vpermil2psBuilder : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXsXd>
     {
         public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ToExpr;
         internal Vpermil2psBuilder(FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> toExpr)
@@ -536,22 +536,22 @@ public static partial class AstIO
         /// Same layout as the pd builder: the argument object sits at slot 1 and carries its key
         /// under "K".
         /// </summary>
-        public override X64instr.Instruction128 Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXsXsXd Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value argument = x[1];
             X64instr.Iexpr key = ToExpr.Invoke(argument["K"]);
-            return X64instr.Instruction128.NewVpermil2ps(new X64instr.Literal2(key));
+            return X64instr.I_M128sXsXsXd.NewVpermil2ps(new X64instr.Lit(key));
         }
     }
     [Serializable]
-    internal class VpermReturner : FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction128>
+    internal class VpermReturner : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXsXd>
     {
         internal VpermReturner()
         {
         }
-        public override X64instr.Instruction128 Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_M128sXsXsXd Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.Instruction128.Vpperm;
+            return X64instr.I_M128sXsXsXd.Vpperm;
         }
     }
     /// <summary>
@@ -559,12 +559,12 @@ public static partial class AstIO
     /// returns.
     /// </summary>
     [Serializable]
-    internal class ErrorThrower128 : FSharpFunc<string, X64instr.Instruction128>
+    internal class ErrorThrower128 : FSharpFunc<string, X64instr.I_M128sXsXsXd>
     {
         internal ErrorThrower128()
         {
         }
-        public override X64instr.Instruction128 Invoke(string message)
+        public override X64instr.I_M128sXsXsXd Invoke(string message)
         {
             throw new Exception(message);
         }
@@ -574,46 +574,46 @@ public static partial class AstIO
     /// throw.
     /// </summary>
     [Serializable]
-    internal class Apply128Closure : FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction128>
+    internal class Apply128Closure : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXsXd>
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction128> Inner;
-        internal Apply128Closure(FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction128> inner)
+        public FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXsXd> Inner;
+        internal Apply128Closure(FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXsXd> inner)
         {
             this.Inner = inner;
         }
-        public override X64instr.Instruction128 Invoke(DataFormats.JSON.Value json)
+        public override X64instr.I_M128sXsXsXd Invoke(DataFormats.JSON.Value json)
         {
             return Inner.Invoke(json);
         }
     }
     [Serializable]
-    internal class IntPartial128 : FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction128>>
+    internal class IntPartial128 : FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXsXd>>
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction128>> Inner;
-        internal IntPartial128(FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction128>> inner)
+        public FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXsXd>> Inner;
+        internal IntPartial128(FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXsXd>> inner)
         {
             this.Inner = inner;
         }
-        public override FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction128> Invoke(int expected)
+        public override FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXsXd> Invoke(int expected)
         {
-            FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction128> applied = Inner.Invoke(expected);
+            FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXsXd> applied = Inner.Invoke(expected);
             return new AstIO.Apply128Closure(applied);
         }
     }
     [Serializable]
-    internal class IntPartial128Pair : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction128>>>
+    internal class IntPartial128Pair : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXsXd>>>
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction128>>> Inner;
-        internal IntPartial128Pair(FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction128>>> inner)
+        public FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXsXd>>> Inner;
+        internal IntPartial128Pair(FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXsXd>>> inner)
         {
             this.Inner = inner;
         }
-        public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction128>> Invoke(int got)
+        public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXsXd>> Invoke(int got)
         {
-            FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction128>> applied = Inner.Invoke(got);
+            FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXsXd>> applied = Inner.Invoke(got);
             return new AstIO.IntPartial128(applied);
         }
     }

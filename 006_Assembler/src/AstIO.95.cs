@@ -4,8 +4,15 @@ using System.Diagnostics;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 using DataFormats;
-using X64instr;
+using static X64instr;
 using Value = DataFormats.JSON.Value;
+using DestOperand = X64instr.Y;
+using IOp128Instr = X64instr.I_M128sYd;
+using IOp256Instr = X64instr.I_M256sYd;
+using Literal2 = X64instr.Lit;
+using Mem128Operand = X64instr.M128;
+using Operand = X64instr.M;
+using Operand256 = X64instr.M256;
 
 public static partial class AstIO
 {

@@ -1,8 +1,15 @@
 using System;
 using System.Collections.Generic;
 using Microsoft.FSharp.Core;
-using X64instr;
+using static X64instr;
 using Value = DataFormats.JSON.Value;
+using AvxXmmOpcode = X64instr.I_YsYsYd;
+using DestOperand = X64instr.Y;
+using Instr128d = X64instr.I_YsM128d;
+using Instr256d = X64instr.I_YsM256d;
+using Literal2 = X64instr.Lit;
+using Mem128Operand = X64instr.M128;
+using Operand256 = X64instr.M256;
 
 public static partial class AstIO
 {

@@ -4,79 +4,79 @@ using Microsoft.FSharp.Core;
 
 static public partial class AstIO
 {
-  internal partial class EmptyParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal partial class EmptyParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
     /// <summary>
     /// Ignores its input and always yields Vaddpd.
     /// </summary>
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
       // The JSON value is not inspected, so any operand content is accepted unchecked.
-      return X64instr.AvxXmmOpcode.Vaddpd;
+      return X64instr.I_YsYsYd.Vaddpd;
     }
   }
   [Serializable]
-  internal class VaddpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class VaddpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
     /// <summary>
     /// Operand-less form: the input is not read, and the only validation is the dispatcher's arity
     /// check.
     /// </summary>
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.AvxXmmOpcode.Vaddps;
+      return X64instr.I_YsYsYd.Vaddps;
     }
   }
   [Serializable]
-  internal class VaddsubpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class VaddsubpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.AvxXmmOpcode.Vaddsubpd;
+      return X64instr.I_YsYsYd.Vaddsubpd;
     }
   }
   [Serializable]
-  internal class VaddsubpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class VaddsubpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.AvxXmmOpcode.Vaddsubps;
+      return X64instr.I_YsYsYd.Vaddsubps;
     }
   }
   [Serializable]
-  internal class VandnpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class VandnpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.AvxXmmOpcode.Vandnpd;
+      return X64instr.I_YsYsYd.Vandnpd;
     }
   }
   [Serializable]
-  internal class VandnpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class VandnpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.AvxXmmOpcode.Vandnps;
+      return X64instr.I_YsYsYd.Vandnps;
     }
   }
   [Serializable]
-  internal class VandpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class VandpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.AvxXmmOpcode.Vandpd;
+      return X64instr.I_YsYsYd.Vandpd;
     }
   }
   [Serializable]
-  internal class VandpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class VandpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.AvxXmmOpcode.Vandps;
+      return X64instr.I_YsYsYd.Vandps;
     }
   }
   [Serializable]
-  internal class VblendpdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class VblendpdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
     /// <summary>
     /// The immediate parser is supplied by the caller and shared across invocations.
@@ -86,321 +86,321 @@ static public partial class AstIO
     {
       this.ImmediateParser = ImmediateParser;
     }
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
       // Element 1 must be an object holding the immediate under key "K". Any further array
       // elements are not read here.
       DataFormats.JSON.Value operands = x[1];
       // The immediate is kept as an expression wrapped in Literal2 rather than as a number, so its
       // value is not range-checked at this point.
-      return X64instr.AvxXmmOpcode.NewVblendpd(new X64instr.Literal2(ImmediateParser.Invoke(operands["K"])));
+      return X64instr.I_YsYsYd.NewVblendpd(new X64instr.Lit(ImmediateParser.Invoke(operands["K"])));
     }
   }
   [Serializable]
-  internal class VblendpsParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class VblendpsParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
     public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ImmediateParser;
     internal VblendpsParser2(FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ImmediateParser)
     {
       this.ImmediateParser = ImmediateParser;
     }
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
       // Same layout as the other immediate forms: the operand object sits at index 1 and the
       // immediate under "K".
       DataFormats.JSON.Value operands = x[1];
-      return X64instr.AvxXmmOpcode.NewVblendps(new X64instr.Literal2(ImmediateParser.Invoke(operands["K"])));
+      return X64instr.I_YsYsYd.NewVblendps(new X64instr.Lit(ImmediateParser.Invoke(operands["K"])));
     }
   }
   [Serializable]
-  internal class VcmppdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class VcmppdParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
     public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ImmediateParser;
     internal VcmppdParser2(FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ImmediateParser)
     {
       this.ImmediateParser = ImmediateParser;
     }
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
       // The comparison predicate arrives as an immediate expression under "K" and is stored
       // unevaluated.
       DataFormats.JSON.Value operands = x[1];
-      return X64instr.AvxXmmOpcode.NewVcmppd(new X64instr.Literal2(ImmediateParser.Invoke(operands["K"])));
+      return X64instr.I_YsYsYd.NewVcmppd(new X64instr.Lit(ImmediateParser.Invoke(operands["K"])));
     }
   }
   [Serializable]
-  internal class VcmppsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class VcmppsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
     public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ImmediateParser;
     internal VcmppsParser(FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ImmediateParser)
     {
       this.ImmediateParser = ImmediateParser;
     }
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
       // Same layout as the pd form: the predicate sits under "K" in element 1.
       DataFormats.JSON.Value operands = x[1];
-      return X64instr.AvxXmmOpcode.NewVcmpps(new X64instr.Literal2(ImmediateParser.Invoke(operands["K"])));
+      return X64instr.I_YsYsYd.NewVcmpps(new X64instr.Lit(ImmediateParser.Invoke(operands["K"])));
     }
   }
   [Serializable]
-  internal class VdivpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class VdivpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.AvxXmmOpcode.Vdivpd;
+      return X64instr.I_YsYsYd.Vdivpd;
     }
   }
   [Serializable]
-  internal class VdivpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class VdivpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.AvxXmmOpcode.Vdivps;
+      return X64instr.I_YsYsYd.Vdivps;
     }
   }
   [Serializable]
-  internal class VdppdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class VdppdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
     public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ImmediateParser;
     internal VdppdParser(FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ImmediateParser)
     {
       this.ImmediateParser = ImmediateParser;
     }
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
       // The immediate mask is read from "K" and wrapped without evaluation.
       DataFormats.JSON.Value operands = x[1];
-      return X64instr.AvxXmmOpcode.NewVdppd(new X64instr.Literal2(ImmediateParser.Invoke(operands["K"])));
+      return X64instr.I_YsYsYd.NewVdppd(new X64instr.Lit(ImmediateParser.Invoke(operands["K"])));
     }
   }
   [Serializable]
-  internal class VdppsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class VdppsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
     public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ImmediateParser;
     internal VdppsParser(FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ImmediateParser)
     {
       this.ImmediateParser = ImmediateParser;
     }
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
       // Same "K" layout as the pd form.
       DataFormats.JSON.Value operands = x[1];
-      return X64instr.AvxXmmOpcode.NewVdpps(new X64instr.Literal2(ImmediateParser.Invoke(operands["K"])));
+      return X64instr.I_YsYsYd.NewVdpps(new X64instr.Lit(ImmediateParser.Invoke(operands["K"])));
     }
   }
   [Serializable]
-  internal class VhaddpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class VhaddpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.AvxXmmOpcode.Vhaddpd;
+      return X64instr.I_YsYsYd.Vhaddpd;
     }
   }
   [Serializable]
-  internal class VhaddpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class VhaddpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.AvxXmmOpcode.Vhaddps;
+      return X64instr.I_YsYsYd.Vhaddps;
     }
   }
   [Serializable]
-  internal class VhsubpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class VhsubpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.AvxXmmOpcode.Vhsubpd;
+      return X64instr.I_YsYsYd.Vhsubpd;
     }
   }
   [Serializable]
-  internal class VhsubpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class VhsubpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.AvxXmmOpcode.Vhsubps;
+      return X64instr.I_YsYsYd.Vhsubps;
     }
   }
   [Serializable]
-  internal class VmaxpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class VmaxpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.AvxXmmOpcode.Vmaxpd;
+      return X64instr.I_YsYsYd.Vmaxpd;
     }
   }
   [Serializable]
-  internal class VmaxpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class VmaxpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.AvxXmmOpcode.Vmaxps;
+      return X64instr.I_YsYsYd.Vmaxps;
     }
   }
   [Serializable]
-  internal class VminpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class VminpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.AvxXmmOpcode.Vminpd;
+      return X64instr.I_YsYsYd.Vminpd;
     }
   }
   [Serializable]
-  internal class VminpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class VminpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.AvxXmmOpcode.Vminps;
+      return X64instr.I_YsYsYd.Vminps;
     }
   }
   [Serializable]
-  internal class VmulpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class VmulpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.AvxXmmOpcode.Vmulpd;
+      return X64instr.I_YsYsYd.Vmulpd;
     }
   }
   [Serializable]
-  internal class VmulpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class VmulpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.AvxXmmOpcode.Vmulps;
+      return X64instr.I_YsYsYd.Vmulps;
     }
   }
   [Serializable]
-  internal class VorpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class VorpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.AvxXmmOpcode.Vorpd;
+      return X64instr.I_YsYsYd.Vorpd;
     }
   }
   [Serializable]
-  internal class VorpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class VorpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.AvxXmmOpcode.Vorps;
+      return X64instr.I_YsYsYd.Vorps;
     }
   }
   [Serializable]
-  internal class VshufpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class VshufpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
     public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ImmediateParser;
     internal VshufpdParser(FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ImmediateParser)
     {
       this.ImmediateParser = ImmediateParser;
     }
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
       // The shuffle selector is read from "K" in element 1.
       DataFormats.JSON.Value operands = x[1];
-      return X64instr.AvxXmmOpcode.NewVshufpd(new X64instr.Literal2(ImmediateParser.Invoke(operands["K"])));
+      return X64instr.I_YsYsYd.NewVshufpd(new X64instr.Lit(ImmediateParser.Invoke(operands["K"])));
     }
   }
   [Serializable]
-  internal class VshufpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class VshufpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
     public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ImmediateParser;
     internal VshufpsParser(FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ImmediateParser)
     {
       this.ImmediateParser = ImmediateParser;
     }
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
       // Same "K" layout as the pd form.
       DataFormats.JSON.Value operands = x[1];
-      return X64instr.AvxXmmOpcode.NewVshufps(new X64instr.Literal2(ImmediateParser.Invoke(operands["K"])));
+      return X64instr.I_YsYsYd.NewVshufps(new X64instr.Lit(ImmediateParser.Invoke(operands["K"])));
     }
   }
   [Serializable]
-  internal class VsubpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class VsubpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.AvxXmmOpcode.Vsubpd;
+      return X64instr.I_YsYsYd.Vsubpd;
     }
   }
   [Serializable]
-  internal class VsubpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class VsubpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.AvxXmmOpcode.Vsubps;
+      return X64instr.I_YsYsYd.Vsubps;
     }
   }
   [Serializable]
-  internal class VunpckhpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class VunpckhpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.AvxXmmOpcode.Vunpckhpd;
+      return X64instr.I_YsYsYd.Vunpckhpd;
     }
   }
   [Serializable]
-  internal class VunpckhpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class VunpckhpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.AvxXmmOpcode.Vunpckhps;
+      return X64instr.I_YsYsYd.Vunpckhps;
     }
   }
   [Serializable]
-  internal class VunpcklpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class VunpcklpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.AvxXmmOpcode.Vunpcklpd;
+      return X64instr.I_YsYsYd.Vunpcklpd;
     }
   }
   [Serializable]
-  internal class VunpcklpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class VunpcklpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.AvxXmmOpcode.Vunpcklps;
+      return X64instr.I_YsYsYd.Vunpcklps;
     }
   }
   [Serializable]
-  internal class VxorpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class VxorpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.AvxXmmOpcode.Vxorpd;
+      return X64instr.I_YsYsYd.Vxorpd;
     }
   }
   [Serializable]
-  internal class VxorpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class VxorpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.AvxXmmOpcode.Vxorps;
+      return X64instr.I_YsYsYd.Vxorps;
     }
   }
   [Serializable]
-  internal class ParseErrorThrower13 : FSharpFunc<string, X64instr.AvxXmmOpcode>
+  internal class ParseErrorThrower13 : FSharpFunc<string, X64instr.I_YsYsYd>
   {
     /// <summary>
     /// Continuation for the formatted arity error. It always throws, so the opcode return type is
     /// never produced.
     /// </summary>
-    public override X64instr.AvxXmmOpcode Invoke(string message)
+    public override X64instr.I_YsYsYd Invoke(string message)
     {
       throw new Exception(message);
     }
   }
   [Serializable]
-  internal class ArgForwarder2 : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class ArgForwarder2 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode> Inner;
+    public FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd> Inner;
     /// <summary>
     /// Holds the last stage of the curried formatter, which is applied to the offending JSON value.
     /// </summary>
-    internal ArgForwarder2(FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode> Inner) { this.Inner = Inner; }
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value value)
+    internal ArgForwarder2(FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd> Inner) { this.Inner = Inner; }
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value value)
     {
       // Passes the value straight through. This stage exists only so each curried step has its own
       // wrapper object.
@@ -408,56 +408,56 @@ static public partial class AstIO
     }
   }
   [Serializable]
-  internal class SecondArgCurry : FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>>
+  internal class SecondArgCurry : FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>>
   {
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>> Inner;
-    internal SecondArgCurry(FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>> Inner) { this.Inner = Inner; }
+    public FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>> Inner;
+    internal SecondArgCurry(FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>> Inner) { this.Inner = Inner; }
     /// <summary>
     /// Applies the expected count, arity + 1, and wraps the remaining one-argument stage.
     /// </summary>
-    public override FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode> Invoke(int expected)
+    public override FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd> Invoke(int expected)
     {
-      FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode> next = this.Inner.Invoke(expected);
+      FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd> next = this.Inner.Invoke(expected);
       return new ArgForwarder2(next);
     }
   }
   [Serializable]
-  internal class ThirdArgCurry : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>>>
+  internal class ThirdArgCurry : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>>>
   {
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>>> Inner;
-    internal ThirdArgCurry(FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>>> Inner) { this.Inner = Inner; }
+    public FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>>> Inner;
+    internal ThirdArgCurry(FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>>> Inner) { this.Inner = Inner; }
     /// <summary>
     /// Applies the actual element count and wraps the next stage, which takes the expected count.
     /// </summary>
-    public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>> Invoke(int got)
+    public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>> Invoke(int got)
     {
-      FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>> next = this.Inner.Invoke(got);
+      FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>> next = this.Inner.Invoke(got);
       return new SecondArgCurry(next);
     }
   }
   [Serializable]
-  internal class MnemonicCurry : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>>>>
+  internal class MnemonicCurry : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>>>>
   {
     [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>>>> Inner;
-    internal MnemonicCurry(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>>>> Inner) { this.Inner = Inner; }
+    public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>>>> Inner;
+    internal MnemonicCurry(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>>>> Inner) { this.Inner = Inner; }
     /// <summary>
     /// First stage of the formatter chain, applied to the mnemonic. Stages are applied in the order
     /// mnemonic, got, expected, value.
     /// </summary>
-    public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>>> Invoke(string mnemonic)
+    public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>>> Invoke(string mnemonic)
     {
-      FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>>> next = this.Inner.Invoke(mnemonic);
+      FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>>> next = this.Inner.Invoke(mnemonic);
       return new ThirdArgCurry(next);
     }
   }
   [Serializable]
-  internal class MnemonicDispatcher : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>
+  internal class MnemonicDispatcher : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
-    public Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>>> CaseTable;
-    internal MnemonicDispatcher(Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>>> CaseTable)
+    public Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>>> CaseTable;
+    internal MnemonicDispatcher(Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>>> CaseTable)
     {
       this.CaseTable = CaseTable;
     }
@@ -466,7 +466,7 @@ static public partial class AstIO
     /// instruction. The other is an array whose element 0 is the name and whose remaining elements
     /// are operands. The arity stored with each table entry counts operands only, not the name.
     /// </summary>
-    public override X64instr.AvxXmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
       DataFormats.JSON.Value nameValue;
       if (x.IsString)
@@ -483,9 +483,9 @@ static public partial class AstIO
       // An unknown mnemonic throws KeyNotFoundException from the dictionary indexer, not the
       // formatted parse error below. The table keys must match the JSON spelling exactly, since
       // the default string comparer is case-sensitive.
-      Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>> entry = this.CaseTable[mnemonic];
+      Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>> entry = this.CaseTable[mnemonic];
       int arity = entry.Item1;
-      FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode> parser = entry.Item2;
+      FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd> parser = entry.Item2;
       bool isNullaryString;
       // A bare string passes only when its table entry has arity 0. A bare string naming an
       // instruction that takes operands falls through to the length comparison below.
@@ -519,18 +519,18 @@ static public partial class AstIO
       // and the offending value. Its continuation throws, so an arity mismatch never produces an
       // opcode. The placeholder order in the format string must stay in step with the argument
       // order on the next line.
-      FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>>>> formatter = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<X64instr.AvxXmmOpcode, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>>>>>((FSharpFunc<string, X64instr.AvxXmmOpcode>)new ParseErrorThrower13(), (Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>>>>, Unit, string, X64instr.AvxXmmOpcode>)new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>>>>, Unit, string, X64instr.AvxXmmOpcode, Tuple<string, int, int, DataFormats.JSON.Value>>("parse error X64instr.AvxXmmOpcode.%s: wrong arity: got %d expected %d (%A)"));
+      FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>>>> formatter = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<X64instr.I_YsYsYd, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>>>>>((FSharpFunc<string, X64instr.I_YsYsYd>)new ParseErrorThrower13(), (Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>>>>, Unit, string, X64instr.I_YsYsYd>)new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>>>>, Unit, string, X64instr.I_YsYsYd, Tuple<string, int, int, DataFormats.JSON.Value>>("parse error X64instr.AvxXmmOpcode.%s: wrong arity: got %d expected %d (%A)"));
       // Reports "got" as the actual length and "expected" as arity + 1, both counting the name
       // element. For example, an arity-1 entry given a 3-element array yields "got 3 expected 2".
       // The return statement only satisfies the signature, because the call always throws.
-      return FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.AvxXmmOpcode>((FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.AvxXmmOpcode>>>>)new MnemonicCurry(formatter), mnemonic, x.Length, arity + 1, x);
+      return FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.I_YsYsYd>((FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>>>>)new MnemonicCurry(formatter), mnemonic, x.Length, arity + 1, x);
     }
   }
   [Serializable]
-  internal class ThreeOperandParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_D<X64instr.DestOperand, X64instr.DestOperand, X64instr.DestOperand>>
+  internal class ThreeOperandParser2 : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_D<X64instr.Y, X64instr.Y, X64instr.Y>>
   {
-    public FSharpFunc<DataFormats.JSON.Value, X64instr.DestOperand> OperandParser;
-    internal ThreeOperandParser2(FSharpFunc<DataFormats.JSON.Value, X64instr.DestOperand> OperandParser)
+    public FSharpFunc<DataFormats.JSON.Value, X64instr.Y> OperandParser;
+    internal ThreeOperandParser2(FSharpFunc<DataFormats.JSON.Value, X64instr.Y> OperandParser)
     {
       this.OperandParser = OperandParser;
     }
@@ -538,125 +538,125 @@ static public partial class AstIO
     /// Operands are parsed in argument order S1, S2, D, so when several are malformed, the S1
     /// failure is the one raised. Each key must be present in the operand object.
     /// </summary>
-    public override X64instr.Iargs_S_S_D<X64instr.DestOperand, X64instr.DestOperand, X64instr.DestOperand> Invoke(DataFormats.JSON.Value x)
+    public override X64instr.Iargs_S_S_D<X64instr.Y, X64instr.Y, X64instr.Y> Invoke(DataFormats.JSON.Value x)
     {
-      return new X64instr.Iargs_S_S_D<X64instr.DestOperand, X64instr.DestOperand, X64instr.DestOperand>(OperandParser.Invoke(x["S1"]), OperandParser.Invoke(x["S2"]), OperandParser.Invoke(x["D"]));
+      return new X64instr.Iargs_S_S_D<X64instr.Y, X64instr.Y, X64instr.Y>(OperandParser.Invoke(x["S1"]), OperandParser.Invoke(x["S2"]), OperandParser.Invoke(x["D"]));
     }
   }
   [Serializable]
-  internal class YmmVperm2f128Parser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxYmmOpcode>
+  internal class YmmVperm2f128Parser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M256sYsYd>
   {
     public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ImmediateParser;
     internal YmmVperm2f128Parser(FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ImmediateParser)
     {
       this.ImmediateParser = ImmediateParser;
     }
-    public override X64instr.AvxYmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_M256sYsYd Invoke(DataFormats.JSON.Value x)
     {
       // The lane-select immediate comes from "K" in element 1 and is wrapped in Literal2 like the
       // XMM forms.
       DataFormats.JSON.Value operands = x[1];
-      return X64instr.AvxYmmOpcode.NewVperm2f128(new X64instr.Literal2(ImmediateParser.Invoke(operands["K"])));
+      return X64instr.I_M256sYsYd.NewVperm2f128(new X64instr.Lit(ImmediateParser.Invoke(operands["K"])));
     }
   }
   [Serializable]
-  internal class YmmVpermilpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxYmmOpcode>
+  internal class YmmVpermilpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M256sYsYd>
   {
-    public override X64instr.AvxYmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_M256sYsYd Invoke(DataFormats.JSON.Value x)
     {
       // Takes no immediate, so the input value is ignored.
-      return X64instr.AvxYmmOpcode.Vpermilpd;
+      return X64instr.I_M256sYsYd.Vpermilpd;
     }
   }
   [Serializable]
-  internal class YmmVpermilpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxYmmOpcode>
+  internal class YmmVpermilpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M256sYsYd>
   {
-    public override X64instr.AvxYmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_M256sYsYd Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.AvxYmmOpcode.Vpermilps;
+      return X64instr.I_M256sYsYd.Vpermilps;
     }
   }
   [Serializable]
-  internal class YmmVaddpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxYmmOpcode>
+  internal class YmmVaddpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M256sYsYd>
   {
-    public override X64instr.AvxYmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_M256sYsYd Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.AvxYmmOpcode.Vaddpd;
+      return X64instr.I_M256sYsYd.Vaddpd;
     }
   }
   [Serializable]
-  internal class YmmVaddpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxYmmOpcode>
+  internal class YmmVaddpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M256sYsYd>
   {
-    public override X64instr.AvxYmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_M256sYsYd Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.AvxYmmOpcode.Vaddps;
+      return X64instr.I_M256sYsYd.Vaddps;
     }
   }
   [Serializable]
-  internal class YmmVaddsubpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxYmmOpcode>
+  internal class YmmVaddsubpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M256sYsYd>
   {
-    public override X64instr.AvxYmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_M256sYsYd Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.AvxYmmOpcode.Vaddsubpd;
+      return X64instr.I_M256sYsYd.Vaddsubpd;
     }
   }
   [Serializable]
-  internal class YmmVaddsubpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxYmmOpcode>
+  internal class YmmVaddsubpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M256sYsYd>
   {
-    public override X64instr.AvxYmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_M256sYsYd Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.AvxYmmOpcode.Vaddsubps;
+      return X64instr.I_M256sYsYd.Vaddsubps;
     }
   }
   [Serializable]
-  internal class YmmVandnpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxYmmOpcode>
+  internal class YmmVandnpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M256sYsYd>
   {
-    public override X64instr.AvxYmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_M256sYsYd Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.AvxYmmOpcode.Vandnpd;
+      return X64instr.I_M256sYsYd.Vandnpd;
     }
   }
   [Serializable]
-  internal class YmmVandnpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxYmmOpcode>
+  internal class YmmVandnpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M256sYsYd>
   {
-    public override X64instr.AvxYmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_M256sYsYd Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.AvxYmmOpcode.Vandnps;
+      return X64instr.I_M256sYsYd.Vandnps;
     }
   }
   [Serializable]
-  internal class YmmVandpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxYmmOpcode>
+  internal class YmmVandpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M256sYsYd>
   {
-    public override X64instr.AvxYmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_M256sYsYd Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.AvxYmmOpcode.Vandpd;
+      return X64instr.I_M256sYsYd.Vandpd;
     }
   }
   [Serializable]
-  internal class YmmVandpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxYmmOpcode>
+  internal class YmmVandpsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M256sYsYd>
   {
-    public override X64instr.AvxYmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_M256sYsYd Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.AvxYmmOpcode.Vandps;
+      return X64instr.I_M256sYsYd.Vandps;
     }
   }
   [Serializable]
-  internal class YmmVblendpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxYmmOpcode>
+  internal class YmmVblendpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M256sYsYd>
   {
     public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ImmediateParser;
     internal YmmVblendpdParser(FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ImmediateParser)
     {
       this.ImmediateParser = ImmediateParser;
     }
-    public override X64instr.AvxYmmOpcode Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_M256sYsYd Invoke(DataFormats.JSON.Value x)
     {
       // Same "K" layout as the XMM blend parsers.
       DataFormats.JSON.Value operands = x[1];
-      return X64instr.AvxYmmOpcode.NewVblendpd(new X64instr.Literal2(ImmediateParser.Invoke(operands["K"])));
+      return X64instr.I_M256sYsYd.NewVblendpd(new X64instr.Lit(ImmediateParser.Invoke(operands["K"])));
     }
   }
   [Serializable]
-  internal partial class VblendpsBuilder : FSharpFunc<DataFormats.JSON.Value, X64instr.AvxYmmOpcode>
+  internal partial class VblendpsBuilder : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M256sYsYd>
   {
     /// <summary>
     /// Named ExprParser rather than ImmediateParser, unlike the sibling parsers.

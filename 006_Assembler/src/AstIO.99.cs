@@ -5,13 +5,13 @@ using Microsoft.FSharp.Core;
 public static partial class AstIO
 {
   [Serializable]
-  internal partial class XArityCheckedParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.InsertF128Instr>
+  internal partial class XArityCheckedParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsYsYd>
   {
     /// <summary>
     /// Takes either a bare JSON string (a variant with no operands) or a JSON array whose element 0
     /// is the variant name and whose remaining elements are the operands.
     /// </summary>
-    public override X64instr.InsertF128Instr Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_XsYsYd Invoke(DataFormats.JSON.Value x)
     {
       DataFormats.JSON.Value tag;
       if (x.IsString)
@@ -25,13 +25,13 @@ public static partial class AstIO
 
       string caseName;
       caseName = DataFormats.JSON.String_of_Value(tag);
-      System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.InsertF128Instr>> entry;
+      System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsYsYd>> entry;
       // An unknown variant name fails here with the dictionary's KeyNotFoundException, before any
       // arity check. The descriptive arity message covers only names that are in the table.
       entry = this.M345_UCdict[caseName];
       int arity;
       arity = entry.Item1;
-      Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.InsertF128Instr> caseParser;
+      Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsYsYd> caseParser;
       caseParser = entry.Item2;
       // A bare string is accepted without a length check only when the table says the variant
       // takes no operands. A string naming a variant that does take operands falls through to the
@@ -69,21 +69,21 @@ public static partial class AstIO
 
       // Everything below builds and raises the arity error. The thrower closure turns the finished
       // message into an exception, so this method never returns normally past this point.
-      Microsoft.FSharp.Core.FSharpFunc<string, X64instr.InsertF128Instr> clo;
+      Microsoft.FSharp.Core.FSharpFunc<string, X64instr.I_XsYsYd> clo;
       clo = new AstIO.XmmParseErrorThrower();
-      PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.InsertF128Instr>>>>, Unit, string, X64instr.InsertF128Instr, Tuple<string, int, int, DataFormats.JSON.Value>> printfFormat;
+      PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsYsYd>>>>, Unit, string, X64instr.I_XsYsYd, Tuple<string, int, int, DataFormats.JSON.Value>> printfFormat;
       // The four placeholders are filled in order: the variant name, the actual length, the
       // expected length (arity + 1) and the raw JSON value. The numbers in the message therefore
       // include the name element. For example, "got 3 expected 2" means one operand too many for
       // an arity-1 variant.
-      printfFormat = new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.InsertF128Instr>>>>, Unit, string, X64instr.InsertF128Instr, Tuple<string, int, int, DataFormats.JSON.Value>>("parse error X64instr.I_XsYsYd.%s: wrong arity: got %d expected %d (%A)");
-      FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.InsertF128Instr>>>> formatter;
-      formatter = PrintfModule.PrintFormatToStringThen<X64instr.InsertF128Instr, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.InsertF128Instr>>>>>(clo, printfFormat);
-      FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.InsertF128Instr>>>> clo2;
+      printfFormat = new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsYsYd>>>>, Unit, string, X64instr.I_XsYsYd, Tuple<string, int, int, DataFormats.JSON.Value>>("parse error X64instr.I_XsYsYd.%s: wrong arity: got %d expected %d (%A)");
+      FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsYsYd>>>> formatter;
+      formatter = PrintfModule.PrintFormatToStringThen<X64instr.I_XsYsYd, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsYsYd>>>>>(clo, printfFormat);
+      FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsYsYd>>>> clo2;
       clo2 = new AstIO.XFirstArgApplier(formatter);
       // The argument order must match the format string: name, then actual length, then expected
       // length, then the value. Swapping the two ints would report them reversed in the message.
-      return FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.InsertF128Instr>(clo2, caseName, x.Length, arity + 1, x);
+      return FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.I_XsYsYd>(clo2, caseName, x.Length, arity + 1, x);
     }
   }
 
@@ -93,18 +93,18 @@ public static partial class AstIO
   /// reader.
   /// </summary>
   [Serializable]
-  internal class SSDArgsReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_D<X64instr.Operand2, X64instr.Operand2, X64instr.DestOperand>>
+  internal class SSDArgsReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_S_D<X64instr.X, X64instr.X, X64instr.Y>>
   {
-    public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Operand2> XOperandReader;
-    public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.DestOperand> YOperandReader;
+    public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.X> XOperandReader;
+    public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Y> YOperandReader;
 
-    internal SSDArgsReader(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Operand2> XOperandReader, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.DestOperand> YOperandReader)
+    internal SSDArgsReader(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.X> XOperandReader, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Y> YOperandReader)
     {
       this.XOperandReader = XOperandReader;
       this.YOperandReader = YOperandReader;
     }
 
-    public override X64instr.Iargs_S_S_D<X64instr.Operand2, X64instr.Operand2, X64instr.DestOperand> Invoke(DataFormats.JSON.Value x)
+    public override X64instr.Iargs_S_S_D<X64instr.X, X64instr.X, X64instr.Y> Invoke(DataFormats.JSON.Value x)
     {
       DataFormats.JSON.Value source1;
       // Each key is read with the JSON indexer. A missing key fails in that indexer rather than
@@ -116,7 +116,7 @@ public static partial class AstIO
       destination = x["D"];
       // The constructor argument order is source 1, source 2, destination, matching the generic
       // parameters of Iargs_S_S_D.
-      return new X64instr.Iargs_S_S_D<X64instr.Operand2, X64instr.Operand2, X64instr.DestOperand>(this.XOperandReader.Invoke(source1), this.XOperandReader.Invoke(source2), this.YOperandReader.Invoke(destination));
+      return new X64instr.Iargs_S_S_D<X64instr.X, X64instr.X, X64instr.Y>(this.XOperandReader.Invoke(source1), this.XOperandReader.Invoke(source2), this.YOperandReader.Invoke(destination));
     }
   }
 
@@ -125,7 +125,7 @@ public static partial class AstIO
   /// object carries the immediate under "K".
   /// </summary>
   [Serializable]
-  internal class Vextractf128Reader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractF128Instr>
+  internal class Vextractf128Reader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd>
   {
     public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ExprReader;
 
@@ -134,7 +134,7 @@ public static partial class AstIO
       this.ExprReader = ExprReader;
     }
 
-    public override X64instr.ExtractF128Instr Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsXd Invoke(DataFormats.JSON.Value x)
     {
       DataFormats.JSON.Value operands;
       // Index 1 is the operands object. The dispatcher has already checked that the array length
@@ -144,7 +144,7 @@ public static partial class AstIO
       immediate = operands["K"];
       // The immediate is parsed as an expression and wrapped as a Literal2 before the variant is
       // built.
-      return X64instr.ExtractF128Instr.NewVextractf128(new X64instr.Literal2(this.ExprReader.Invoke(immediate)));
+      return X64instr.I_YsXd.NewVextractf128(new X64instr.Lit(this.ExprReader.Invoke(immediate)));
     }
   }
 
@@ -153,13 +153,13 @@ public static partial class AstIO
   /// Its return type exists only to satisfy the printf continuation, since it never returns.
   /// </summary>
   [Serializable]
-  internal class ParseErrorThrower15 : Microsoft.FSharp.Core.FSharpFunc<string, X64instr.ExtractF128Instr>
+  internal class ParseErrorThrower15 : Microsoft.FSharp.Core.FSharpFunc<string, X64instr.I_YsXd>
   {
     internal ParseErrorThrower15()
     {
     }
 
-    public override X64instr.ExtractF128Instr Invoke(string message)
+    public override X64instr.I_YsXd Invoke(string message)
     {
       throw new Exception(message);
     }
@@ -170,17 +170,17 @@ public static partial class AstIO
   /// chain of string, int, int and value that feeds the error message.
   /// </summary>
   [Serializable]
-  internal class ValueFuncWrapper : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractF128Instr>
+  internal class ValueFuncWrapper : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd>
   {
     [DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractF128Instr> InnerFunc;
+    public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd> InnerFunc;
 
-    internal ValueFuncWrapper(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractF128Instr> InnerFunc)
+    internal ValueFuncWrapper(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd> InnerFunc)
     {
       this.InnerFunc = InnerFunc;
     }
 
-    public override X64instr.ExtractF128Instr Invoke(DataFormats.JSON.Value value)
+    public override X64instr.I_YsXd Invoke(DataFormats.JSON.Value value)
     {
       return this.InnerFunc.Invoke(value);
     }
@@ -191,12 +191,12 @@ public static partial class AstIO
   /// shape.
   /// </summary>
   [Serializable]
-  internal class IntValueFuncWrapper : Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractF128Instr>>
+  internal class IntValueFuncWrapper : Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd>>
   {
     [DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractF128Instr>> InnerFunc;
+    public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd>> InnerFunc;
 
-    internal IntValueFuncWrapper(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractF128Instr>> InnerFunc)
+    internal IntValueFuncWrapper(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd>> InnerFunc)
     {
       this.InnerFunc = InnerFunc;
     }
@@ -204,9 +204,9 @@ public static partial class AstIO
     /// <summary>
     /// This receives the second int in the chain, which is the expected length (arity + 1).
     /// </summary>
-    public override Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractF128Instr> Invoke(int expectedArity)
+    public override Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd> Invoke(int expectedArity)
     {
-      Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractF128Instr> clo;
+      Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd> clo;
       clo = new AstIO.ValueFuncWrapper(this.InnerFunc.Invoke(expectedArity));
       return clo;
     }
@@ -216,12 +216,12 @@ public static partial class AstIO
   /// Applies the first int argument of the curried error formatter.
   /// </summary>
   [Serializable]
-  internal class IntIntValueFuncWrapper : Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractF128Instr>>>
+  internal class IntIntValueFuncWrapper : Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd>>>
   {
     [DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractF128Instr>>> InnerFunc;
+    public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd>>> InnerFunc;
 
-    internal IntIntValueFuncWrapper(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractF128Instr>>> InnerFunc)
+    internal IntIntValueFuncWrapper(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd>>> InnerFunc)
     {
       this.InnerFunc = InnerFunc;
     }
@@ -229,9 +229,9 @@ public static partial class AstIO
     /// <summary>
     /// This receives the first int in the chain, which is the actual array length.
     /// </summary>
-    public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractF128Instr>> Invoke(int actualArity)
+    public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd>> Invoke(int actualArity)
     {
-      Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractF128Instr>> clo;
+      Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd>> clo;
       clo = new AstIO.IntValueFuncWrapper(this.InnerFunc.Invoke(actualArity));
       return clo;
     }
@@ -242,19 +242,19 @@ public static partial class AstIO
   /// int, value chain.
   /// </summary>
   [Serializable]
-  internal class StringIntIntValueFuncWrapper : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractF128Instr>>>>
+  internal class StringIntIntValueFuncWrapper : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd>>>>
   {
     [DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractF128Instr>>>> InnerFunc;
+    public Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd>>>> InnerFunc;
 
-    internal StringIntIntValueFuncWrapper(Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractF128Instr>>>> InnerFunc)
+    internal StringIntIntValueFuncWrapper(Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd>>>> InnerFunc)
     {
       this.InnerFunc = InnerFunc;
     }
 
-    public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractF128Instr>>> Invoke(string caseName)
+    public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd>>> Invoke(string caseName)
     {
-      Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractF128Instr>>> clo;
+      Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd>>> clo;
       clo = new AstIO.IntIntValueFuncWrapper(this.InnerFunc.Invoke(caseName));
       return clo;
     }
@@ -265,20 +265,20 @@ public static partial class AstIO
   /// check as the XsYsYd parser, using the CaseTable supplied at construction.
   /// </summary>
   [Serializable]
-  internal class YsXdInstrParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractF128Instr>
+  internal class YsXdInstrParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd>
   {
     /// <summary>
     /// Maps each variant name to a pair of its operand count (excluding the name element) and its
     /// case parser. Every name the input may contain must have an entry, or the lookup throws.
     /// </summary>
-    public System.Collections.Generic.Dictionary<string, System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractF128Instr>>> CaseTable;
+    public System.Collections.Generic.Dictionary<string, System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd>>> CaseTable;
 
-    internal YsXdInstrParser(System.Collections.Generic.Dictionary<string, System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractF128Instr>>> CaseTable)
+    internal YsXdInstrParser(System.Collections.Generic.Dictionary<string, System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd>>> CaseTable)
     {
       this.CaseTable = CaseTable;
     }
 
-    public override X64instr.ExtractF128Instr Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsXd Invoke(DataFormats.JSON.Value x)
     {
       DataFormats.JSON.Value tag;
       if (x.IsString)
@@ -291,11 +291,11 @@ public static partial class AstIO
 
       string caseName;
       caseName = DataFormats.JSON.String_of_Value(tag);
-      System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractF128Instr>> entry;
+      System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd>> entry;
       entry = this.CaseTable[caseName];
       int arity;
       arity = entry.Item1;
-      Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractF128Instr> caseParser;
+      Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd> caseParser;
       caseParser = entry.Item2;
       bool isNullary;
       if (x.IsString)
@@ -323,15 +323,15 @@ public static partial class AstIO
         return caseParser.Invoke(x);
       }
 
-      Microsoft.FSharp.Core.FSharpFunc<string, X64instr.ExtractF128Instr> clo;
+      Microsoft.FSharp.Core.FSharpFunc<string, X64instr.I_YsXd> clo;
       clo = new AstIO.ParseErrorThrower15();
-      PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractF128Instr>>>>, Unit, string, X64instr.ExtractF128Instr, Tuple<string, int, int, DataFormats.JSON.Value>> printfFormat;
-      printfFormat = new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractF128Instr>>>>, Unit, string, X64instr.ExtractF128Instr, Tuple<string, int, int, DataFormats.JSON.Value>>("parse error X64instr.I_YsXd.%s: wrong arity: got %d expected %d (%A)");
-      Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractF128Instr>>>> clo2;
-      clo2 = new AstIO.StringIntIntValueFuncWrapper(PrintfModule.PrintFormatToStringThen<X64instr.ExtractF128Instr, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.ExtractF128Instr>>>>>(clo, printfFormat));
+      PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd>>>>, Unit, string, X64instr.I_YsXd, Tuple<string, int, int, DataFormats.JSON.Value>> printfFormat;
+      printfFormat = new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd>>>>, Unit, string, X64instr.I_YsXd, Tuple<string, int, int, DataFormats.JSON.Value>>("parse error X64instr.I_YsXd.%s: wrong arity: got %d expected %d (%A)");
+      Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd>>>> clo2;
+      clo2 = new AstIO.StringIntIntValueFuncWrapper(PrintfModule.PrintFormatToStringThen<X64instr.I_YsXd, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd>>>>>(clo, printfFormat));
       // The arguments are name, actual length, expected length and value, in the order of the
       // format string placeholders.
-      return FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.ExtractF128Instr>(clo2, caseName, x.Length, arity + 1, x);
+      return FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.I_YsXd>(clo2, caseName, x.Length, arity + 1, x);
     }
   }
 
@@ -341,25 +341,25 @@ public static partial class AstIO
   /// parameters.
   /// </summary>
   [Serializable]
-  internal class SDArgsReaderYX : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.DestOperand, X64instr.Operand2>>
+  internal class SDArgsReaderYX : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.Y, X64instr.X>>
   {
-    public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Operand2> XOperandReader;
-    public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.DestOperand> YOperandReader;
+    public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.X> XOperandReader;
+    public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Y> YOperandReader;
 
-    internal SDArgsReaderYX(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Operand2> XOperandReader, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.DestOperand> YOperandReader)
+    internal SDArgsReaderYX(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.X> XOperandReader, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Y> YOperandReader)
     {
       this.XOperandReader = XOperandReader;
       this.YOperandReader = YOperandReader;
     }
 
-    public override X64instr.Iargs_S_D<X64instr.DestOperand, X64instr.Operand2> Invoke(DataFormats.JSON.Value x)
+    public override X64instr.Iargs_S_D<X64instr.Y, X64instr.X> Invoke(DataFormats.JSON.Value x)
     {
       DataFormats.JSON.Value source;
       source = x["S"];
       DataFormats.JSON.Value destination;
       destination = x["D"];
       // The first constructor argument comes from "S" and the second from "D".
-      return new X64instr.Iargs_S_D<X64instr.DestOperand, X64instr.Operand2>(this.YOperandReader.Invoke(source), this.XOperandReader.Invoke(destination));
+      return new X64instr.Iargs_S_D<X64instr.Y, X64instr.X>(this.YOperandReader.Invoke(source), this.XOperandReader.Invoke(destination));
     }
   }
 
@@ -368,15 +368,15 @@ public static partial class AstIO
   /// value, so a bare string or a one-element array both yield the same result.
   /// </summary>
   [Serializable]
-  internal class VmovmskpslReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.YsR32dInstr>
+  internal class VmovmskpslReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d>
   {
     internal VmovmskpslReader()
     {
     }
 
-    public override X64instr.YsR32dInstr Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsR32d Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.YsR32dInstr.Vmovmskpsl;
+      return X64instr.I_YsR32d.Vmovmskpsl;
     }
   }
 
@@ -384,15 +384,15 @@ public static partial class AstIO
   /// Also a no-operand case parser: the input is ignored and the fixed variant is returned.
   /// </summary>
   [Serializable]
-  internal class VmovmskpdlReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.YsR32dInstr>
+  internal class VmovmskpdlReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d>
   {
     internal VmovmskpdlReader()
     {
     }
 
-    public override X64instr.YsR32dInstr Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsR32d Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.YsR32dInstr.Vmovmskpdl;
+      return X64instr.I_YsR32d.Vmovmskpdl;
     }
   }
 
@@ -400,13 +400,13 @@ public static partial class AstIO
   /// Error sink for YsR32dInstrParser. It always throws with the formatted arity message.
   /// </summary>
   [Serializable]
-  internal class R32dParseErrorThrower : Microsoft.FSharp.Core.FSharpFunc<string, X64instr.YsR32dInstr>
+  internal class R32dParseErrorThrower : Microsoft.FSharp.Core.FSharpFunc<string, X64instr.I_YsR32d>
   {
     internal R32dParseErrorThrower()
     {
     }
 
-    public override X64instr.YsR32dInstr Invoke(string message)
+    public override X64instr.I_YsR32d Invoke(string message)
     {
       throw new Exception(message);
     }
@@ -416,17 +416,17 @@ public static partial class AstIO
   /// Last link of the curried error chain for YsR32dInstr. It passes the value through unchanged.
   /// </summary>
   [Serializable]
-  internal class R32dValueFuncWrapper : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.YsR32dInstr>
+  internal class R32dValueFuncWrapper : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d>
   {
     [DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.YsR32dInstr> InnerFunc;
+    public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d> InnerFunc;
 
-    internal R32dValueFuncWrapper(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.YsR32dInstr> InnerFunc)
+    internal R32dValueFuncWrapper(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d> InnerFunc)
     {
       this.InnerFunc = InnerFunc;
     }
 
-    public override X64instr.YsR32dInstr Invoke(DataFormats.JSON.Value value)
+    public override X64instr.I_YsR32d Invoke(DataFormats.JSON.Value value)
     {
       return this.InnerFunc.Invoke(value);
     }
@@ -436,19 +436,19 @@ public static partial class AstIO
   /// Applies the expected-length int in the YsR32dInstr error chain.
   /// </summary>
   [Serializable]
-  internal class R32dIntValueFuncWrapper : Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.YsR32dInstr>>
+  internal class R32dIntValueFuncWrapper : Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d>>
   {
     [DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.YsR32dInstr>> InnerFunc;
+    public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d>> InnerFunc;
 
-    internal R32dIntValueFuncWrapper(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.YsR32dInstr>> InnerFunc)
+    internal R32dIntValueFuncWrapper(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d>> InnerFunc)
     {
       this.InnerFunc = InnerFunc;
     }
 
-    public override Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.YsR32dInstr> Invoke(int expectedArity)
+    public override Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d> Invoke(int expectedArity)
     {
-      Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.YsR32dInstr> clo;
+      Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d> clo;
       clo = new AstIO.R32dValueFuncWrapper(this.InnerFunc.Invoke(expectedArity));
       return clo;
     }
@@ -458,19 +458,19 @@ public static partial class AstIO
   /// Applies the actual-length int in the YsR32dInstr error chain.
   /// </summary>
   [Serializable]
-  internal class R32dIntIntValueFuncWrapper : Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.YsR32dInstr>>>
+  internal class R32dIntIntValueFuncWrapper : Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d>>>
   {
     [DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.YsR32dInstr>>> InnerFunc;
+    public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d>>> InnerFunc;
 
-    internal R32dIntIntValueFuncWrapper(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.YsR32dInstr>>> InnerFunc)
+    internal R32dIntIntValueFuncWrapper(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d>>> InnerFunc)
     {
       this.InnerFunc = InnerFunc;
     }
 
-    public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.YsR32dInstr>> Invoke(int actualArity)
+    public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d>> Invoke(int actualArity)
     {
-      Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.YsR32dInstr>> clo;
+      Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d>> clo;
       clo = new AstIO.R32dIntValueFuncWrapper(this.InnerFunc.Invoke(actualArity));
       return clo;
     }
@@ -480,19 +480,19 @@ public static partial class AstIO
   /// Applies the variant name in the YsR32dInstr error chain.
   /// </summary>
   [Serializable]
-  internal class R32dStringIntIntWrapper : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.YsR32dInstr>>>>
+  internal class R32dStringIntIntWrapper : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d>>>>
   {
     [DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.YsR32dInstr>>>> InnerFunc;
+    public Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d>>>> InnerFunc;
 
-    internal R32dStringIntIntWrapper(Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.YsR32dInstr>>>> InnerFunc)
+    internal R32dStringIntIntWrapper(Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d>>>> InnerFunc)
     {
       this.InnerFunc = InnerFunc;
     }
 
-    public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.YsR32dInstr>>> Invoke(string caseName)
+    public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d>>> Invoke(string caseName)
     {
-      Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.YsR32dInstr>>> clo;
+      Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d>>> clo;
       clo = new AstIO.R32dIntIntValueFuncWrapper(this.InnerFunc.Invoke(caseName));
       return clo;
     }
@@ -503,16 +503,16 @@ public static partial class AstIO
   /// string is allowed only for arity 0, and otherwise the length must be arity + 1.
   /// </summary>
   [Serializable]
-  internal class YsR32dInstrParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.YsR32dInstr>
+  internal class YsR32dInstrParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d>
   {
-    public System.Collections.Generic.Dictionary<string, System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.YsR32dInstr>>> CaseTable;
+    public System.Collections.Generic.Dictionary<string, System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d>>> CaseTable;
 
-    internal YsR32dInstrParser(System.Collections.Generic.Dictionary<string, System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.YsR32dInstr>>> CaseTable)
+    internal YsR32dInstrParser(System.Collections.Generic.Dictionary<string, System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d>>> CaseTable)
     {
       this.CaseTable = CaseTable;
     }
 
-    public override X64instr.YsR32dInstr Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsR32d Invoke(DataFormats.JSON.Value x)
     {
       DataFormats.JSON.Value tag;
       if (x.IsString)
@@ -525,12 +525,12 @@ public static partial class AstIO
 
       string caseName;
       caseName = DataFormats.JSON.String_of_Value(tag);
-      System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.YsR32dInstr>> entry;
+      System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d>> entry;
       // An unknown name throws KeyNotFoundException here and never reaches the formatted message.
       entry = this.CaseTable[caseName];
       int arity;
       arity = entry.Item1;
-      Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.YsR32dInstr> caseParser;
+      Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d> caseParser;
       caseParser = entry.Item2;
       bool isNullary;
       if (x.IsString)
@@ -557,14 +557,14 @@ public static partial class AstIO
         return caseParser.Invoke(x);
       }
 
-      Microsoft.FSharp.Core.FSharpFunc<string, X64instr.YsR32dInstr> clo;
+      Microsoft.FSharp.Core.FSharpFunc<string, X64instr.I_YsR32d> clo;
       clo = new AstIO.R32dParseErrorThrower();
-      PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.YsR32dInstr>>>>, Unit, string, X64instr.YsR32dInstr, Tuple<string, int, int, DataFormats.JSON.Value>> printfFormat;
-      printfFormat = new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.YsR32dInstr>>>>, Unit, string, X64instr.YsR32dInstr, Tuple<string, int, int, DataFormats.JSON.Value>>("parse error X64instr.I_YsR32d.%s: wrong arity: got %d expected %d (%A)");
-      Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.YsR32dInstr>>>> clo2;
-      clo2 = new AstIO.R32dStringIntIntWrapper(PrintfModule.PrintFormatToStringThen<X64instr.YsR32dInstr, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.YsR32dInstr>>>>>(clo, printfFormat));
+      PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d>>>>, Unit, string, X64instr.I_YsR32d, Tuple<string, int, int, DataFormats.JSON.Value>> printfFormat;
+      printfFormat = new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d>>>>, Unit, string, X64instr.I_YsR32d, Tuple<string, int, int, DataFormats.JSON.Value>>("parse error X64instr.I_YsR32d.%s: wrong arity: got %d expected %d (%A)");
+      Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d>>>> clo2;
+      clo2 = new AstIO.R32dStringIntIntWrapper(PrintfModule.PrintFormatToStringThen<X64instr.I_YsR32d, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d>>>>>(clo, printfFormat));
       // The values passed are name, actual length, expected length (arity + 1) and the raw value.
-      return FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.YsR32dInstr>(clo2, caseName, x.Length, arity + 1, x);
+      return FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.I_YsR32d>(clo2, caseName, x.Length, arity + 1, x);
     }
   }
 
@@ -573,24 +573,24 @@ public static partial class AstIO
   /// Iargs_S_D generic parameters.
   /// </summary>
   [Serializable]
-  internal class SDArgsReaderYR32 : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.DestOperand, X64instr.Reg32>>
+  internal class SDArgsReaderYR32 : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_S_D<X64instr.Y, X64instr.R32>>
   {
-    public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Reg32> R32OperandReader;
-    public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.DestOperand> YOperandReader;
+    public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R32> R32OperandReader;
+    public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Y> YOperandReader;
 
-    internal SDArgsReaderYR32(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Reg32> R32OperandReader, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.DestOperand> YOperandReader)
+    internal SDArgsReaderYR32(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R32> R32OperandReader, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Y> YOperandReader)
     {
       this.R32OperandReader = R32OperandReader;
       this.YOperandReader = YOperandReader;
     }
 
-    public override X64instr.Iargs_S_D<X64instr.DestOperand, X64instr.Reg32> Invoke(DataFormats.JSON.Value x)
+    public override X64instr.Iargs_S_D<X64instr.Y, X64instr.R32> Invoke(DataFormats.JSON.Value x)
     {
       DataFormats.JSON.Value source;
       source = x["S"];
       DataFormats.JSON.Value destination;
       destination = x["D"];
-      return new X64instr.Iargs_S_D<X64instr.DestOperand, X64instr.Reg32>(this.YOperandReader.Invoke(source), this.R32OperandReader.Invoke(destination));
+      return new X64instr.Iargs_S_D<X64instr.Y, X64instr.R32>(this.YOperandReader.Invoke(source), this.R32OperandReader.Invoke(destination));
     }
   }
 
@@ -599,15 +599,15 @@ public static partial class AstIO
   /// value.
   /// </summary>
   [Serializable]
-  internal class VmovmskpdqReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction>
+  internal class VmovmskpdqReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR64d>
   {
     internal VmovmskpdqReader()
     {
     }
 
-    public override X64instr.Instruction Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsR64d Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.Instruction.Vmovmskpdq;
+      return X64instr.I_YsR64d.Vmovmskpdq;
     }
   }
 
@@ -616,15 +616,15 @@ public static partial class AstIO
   /// value.
   /// </summary>
   [Serializable]
-  internal class VmovmskpsqReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction>
+  internal class VmovmskpsqReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR64d>
   {
     internal VmovmskpsqReader()
     {
     }
 
-    public override X64instr.Instruction Invoke(DataFormats.JSON.Value x)
+    public override X64instr.I_YsR64d Invoke(DataFormats.JSON.Value x)
     {
-      return X64instr.Instruction.Vmovmskpsq;
+      return X64instr.I_YsR64d.Vmovmskpsq;
     }
   }
 
@@ -632,13 +632,13 @@ public static partial class AstIO
   /// Error sink for the Instruction-typed chain. It always throws.
   /// </summary>
   [Serializable]
-  internal class R64dParseErrorThrower : Microsoft.FSharp.Core.FSharpFunc<string, X64instr.Instruction>
+  internal class R64dParseErrorThrower : Microsoft.FSharp.Core.FSharpFunc<string, X64instr.I_YsR64d>
   {
     internal R64dParseErrorThrower()
     {
     }
 
-    public override X64instr.Instruction Invoke(string message)
+    public override X64instr.I_YsR64d Invoke(string message)
     {
       throw new Exception(message);
     }
@@ -648,17 +648,17 @@ public static partial class AstIO
   /// Pass-through link of the Instruction-typed error chain.
   /// </summary>
   [Serializable]
-  internal class R64dValueFuncWrapper : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction>
+  internal class R64dValueFuncWrapper : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR64d>
   {
     [DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction> InnerFunc;
+    public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR64d> InnerFunc;
 
-    internal R64dValueFuncWrapper(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction> InnerFunc)
+    internal R64dValueFuncWrapper(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR64d> InnerFunc)
     {
       this.InnerFunc = InnerFunc;
     }
 
-    public override X64instr.Instruction Invoke(DataFormats.JSON.Value value)
+    public override X64instr.I_YsR64d Invoke(DataFormats.JSON.Value value)
     {
       return this.InnerFunc.Invoke(value);
     }
@@ -668,19 +668,19 @@ public static partial class AstIO
   /// Applies the expected-length int in the Instruction-typed error chain.
   /// </summary>
   [Serializable]
-  internal class R64dIntValueFuncWrapper : Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction>>
+  internal class R64dIntValueFuncWrapper : Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR64d>>
   {
     [DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction>> InnerFunc;
+    public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR64d>> InnerFunc;
 
-    internal R64dIntValueFuncWrapper(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction>> InnerFunc)
+    internal R64dIntValueFuncWrapper(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR64d>> InnerFunc)
     {
       this.InnerFunc = InnerFunc;
     }
 
-    public override Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction> Invoke(int expectedArity)
+    public override Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR64d> Invoke(int expectedArity)
     {
-      Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction> clo;
+      Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR64d> clo;
       clo = new AstIO.R64dValueFuncWrapper(this.InnerFunc.Invoke(expectedArity));
       return clo;
     }
@@ -690,19 +690,19 @@ public static partial class AstIO
   /// Applies the actual-length int in the Instruction-typed error chain.
   /// </summary>
   [Serializable]
-  internal class R64dIntIntValueFuncWrapper : Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction>>>
+  internal class R64dIntIntValueFuncWrapper : Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR64d>>>
   {
     [DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction>>> InnerFunc;
+    public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR64d>>> InnerFunc;
 
-    internal R64dIntIntValueFuncWrapper(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction>>> InnerFunc)
+    internal R64dIntIntValueFuncWrapper(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR64d>>> InnerFunc)
     {
       this.InnerFunc = InnerFunc;
     }
 
-    public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction>> Invoke(int actualArity)
+    public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR64d>> Invoke(int actualArity)
     {
-      Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Instruction>> clo;
+      Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR64d>> clo;
       clo = new AstIO.R64dIntValueFuncWrapper(this.InnerFunc.Invoke(actualArity));
       return clo;
     }

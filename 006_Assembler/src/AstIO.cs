@@ -3,7 +3,7 @@ using System.Linq;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
 using DataFormats;
-using SyntaxTree;
+using static Ast;
 using I = X64instr;
 
 public static partial class AstIO {
@@ -115,29 +115,29 @@ public static partial class AstIO {
    /// displacement expression. The effective-address forms hold four elements: [tag, displacement,
    /// base option, scaled-index option].
    /// </summary>
-   internal static JSON.Value EncodeMemoryOperand(I.Operand o) {
-      if (o is I.Operand.AbsoluteOperand) {
-         var n = (I.Operand.AbsoluteOperand)o;
+   internal static JSON.Value EncodeMemoryOperand(I.M o) {
+      if (o is I.M.K) {
+         var n = (I.M.K)o;
          // The tag "K" differs from the case name AbsoluteOperand, so the written tag is not
          // derived from the case name.
          return JSON.Value.Array(new JSON.Value[] { JSON.Value.String("K"), EncodeExpr(n.Item) });
       } else {
-         if (o is I.Operand.EipRelativeOperand) {
-            var n = (I.Operand.EipRelativeOperand)o;
+         if (o is I.M.K32eip) {
+            var n = (I.M.K32eip)o;
             // "K32eip" and "K64rip" separate the 32-bit and 64-bit instruction-pointer-relative
             // forms, which otherwise carry the same expression payload.
             return JSON.Value.Array(new JSON.Value[] { JSON.Value.String("K32eip"), EncodeExpr(n.Item) });
          } else {
-            if (o is I.Operand.RipRelativeOperand) {
-               var n = (I.Operand.RipRelativeOperand)o;
+            if (o is I.M.K64rip) {
+               var n = (I.M.K64rip)o;
                return JSON.Value.Array(new JSON.Value[] { JSON.Value.String("K64rip"), EncodeExpr(n.Item) });
             } else {
-               if (o is I.Operand.Effective32Address) {
-                  var n = (I.Operand.Effective32Address)o;
+               if (o is I.M.EA32) {
+                  var n = (I.M.EA32)o;
                   return JSON.Value.Array(new JSON.Value[] { JSON.Value.String("EA32"), EncodeExpr(n.Item1), EncodeBaseR32Option(n.Item2), EncodeScaledIndexR32Option(n.Item3) });
                } else {
-                  if (o is I.Operand.Effective64Address) {
-                     var n = (I.Operand.Effective64Address)o;
+                  if (o is I.M.EA64) {
+                     var n = (I.M.EA64)o;
                      return JSON.Value.Array(new JSON.Value[] { JSON.Value.String("EA64"), EncodeExpr(n.Item1), EncodeBaseR64Option(n.Item2), EncodeScaledIndexR64Option(n.Item3) });
                   } else {
                      // Operand cases other than the five above are not handled and raise
@@ -167,8 +167,8 @@ public static partial class AstIO {
             // their meaning.
             return JSON.Value.Array(new JSON.Value[] { JSON.Value.String("Binary"), EncodeBinaryOp(n.Item1), EncodeExpr(n.Item2), EncodeExpr(n.Item3) });
          } else {
-            if (o is I.Iexpr.IdExpr) {
-               var n = (I.Iexpr.IdExpr)o;
+            if (o is I.Iexpr.Id) {
+               var n = (I.Iexpr.Id)o;
                // The tag is "Id", not the case name IdExpr.
                return JSON.Value.Array(new JSON.Value[] { JSON.Value.String("Id"), EncodeIdentifier(n.Item) });
             } else {
@@ -278,7 +278,7 @@ public static partial class AstIO {
    /// An F# option becomes a JSON array. None gives [] and Some x gives [encoded x], so a missing
    /// base or index is still written, as an empty array, and never as JSON null.
    /// </summary>
-   internal static JSON.Value EncodeBaseR32Option(FSharpOption<I.EAbase<I.Reg32>> o) {
+   internal static JSON.Value EncodeBaseR32Option(FSharpOption<I.EAbase<I.R32>> o) {
       return JSON.Value.Array(Array.ConvertAll(OptionModule.ToArray(o), EncodeBaseR32));
    }
 
@@ -286,7 +286,7 @@ public static partial class AstIO {
    /// This works the same way as the base option. The scaled index is encoded by
    /// EncodeScaledIndexR32 only when it is present.
    /// </summary>
-   internal static JSON.Value EncodeScaledIndexR32Option(FSharpOption<I.EAscaledIndex<I.Reg32>> o) {
+   internal static JSON.Value EncodeScaledIndexR32Option(FSharpOption<I.EAscaledIndex<I.R32>> o) {
       return JSON.Value.Array(Array.ConvertAll(OptionModule.ToArray(o), EncodeScaledIndexR32));
    }
 
@@ -294,11 +294,11 @@ public static partial class AstIO {
    /// This is the 64-bit counterpart of EncodeBaseR32Option, using the same empty-or-one-element
    /// array rule.
    /// </summary>
-   internal static JSON.Value EncodeBaseR64Option(FSharpOption<I.EAbase<I.Reg64>> o) {
+   internal static JSON.Value EncodeBaseR64Option(FSharpOption<I.EAbase<I.R64>> o) {
       return JSON.Value.Array(Array.ConvertAll(OptionModule.ToArray(o), EncodeBaseR64));
    }
 
-   internal static JSON.Value EncodeScaledIndexR64Option(FSharpOption<I.EAscaledIndex<I.Reg64>> o) {
+   internal static JSON.Value EncodeScaledIndexR64Option(FSharpOption<I.EAscaledIndex<I.R64>> o) {
       return JSON.Value.Array(Array.ConvertAll(OptionModule.ToArray(o), EncodeScaledIndexR64));
    }
 

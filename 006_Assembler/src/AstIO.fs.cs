@@ -3,13 +3,13 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using Value = DataFormats.JSON.Value;
-using YmmInstr = X64instr.YmmInstr;
+using YmmInstr = X64instr.I_YsYd;
 using I_M32sYd = X64instr.I_M32sYd;
 using I_M64sYd = X64instr.I_M64sYd;
-using IOp128Instr = X64instr.IOp128Instr;
-using DestOperand = X64instr.DestOperand;
-using MemOperand32 = X64instr.MemOperand32;
-using Mem64 = X64instr.Mem64;
+using IOp128Instr = X64instr.I_M128sYd;
+using DestOperand = X64instr.Y;
+using MemOperand32 = X64instr.M32;
+using Mem64 = X64instr.M64;
 
 public static partial class AstIO
 {

@@ -11,7 +11,7 @@ public static partial class AstIO
         /// Both parsers are stored as given, with no null check. A null parser fails only when
         /// Invoke first runs, not when the converter is built.
         /// </summary>
-        internal M16sR64dInstrParser(FSharpFunc<Value, X64instr.I_M16sR64d> mem16ToReg64Form, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Mem16, X64instr.Reg64>> argsParser)
+        internal M16sR64dInstrParser(FSharpFunc<Value, X64instr.I_M16sR64d> mem16ToReg64Form, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.M16, X64instr.R64>> argsParser)
         {
             this.Mem16ToReg64Form = mem16ToReg64Form;
             this.ArgsParser = argsParser;
@@ -42,14 +42,14 @@ public static partial class AstIO
         /// The form parser decodes element 1 of the record into the instruction form. Its output
         /// type decides which Instr case can be built.
         /// </summary>
-        public FSharpFunc<Value, X64instr.Mem32Reg32Op> Mem32ToReg32Form;
+        public FSharpFunc<Value, X64instr.I_M32sR32d> Mem32ToReg32Form;
         /// <summary>
         /// The operand parser decodes element 2 of the record. Its type arguments fix the width and
         /// role of each operand.
         /// </summary>
-        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.MemOperand32, X64instr.Reg32>> Mem32ToReg32Operands;
+        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.M32, X64instr.R32>> Mem32ToReg32Operands;
 
-        internal Mem32ToReg32Decoder(FSharpFunc<Value, X64instr.Mem32Reg32Op> mem32ToReg32Form, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.MemOperand32, X64instr.Reg32>> mem32ToReg32Operands)
+        internal Mem32ToReg32Decoder(FSharpFunc<Value, X64instr.I_M32sR32d> mem32ToReg32Form, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.M32, X64instr.R32>> mem32ToReg32Operands)
         {
             this.Mem32ToReg32Form = mem32ToReg32Form;
             this.Mem32ToReg32Operands = mem32ToReg32Operands;
@@ -67,10 +67,10 @@ public static partial class AstIO
     [Serializable]
     internal class Mem32ToReg64Decoder : FSharpFunc<Value, Instr>
     {
-        public FSharpFunc<Value, X64instr.M32SourceR64DestInstr> Mem32ToReg64Form;
-        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.MemOperand32, X64instr.Reg64>> Mem32ToReg64Operands;
+        public FSharpFunc<Value, X64instr.I_M32sR64d> Mem32ToReg64Form;
+        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.M32, X64instr.R64>> Mem32ToReg64Operands;
 
-        internal Mem32ToReg64Decoder(FSharpFunc<Value, X64instr.M32SourceR64DestInstr> mem32ToReg64Form, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.MemOperand32, X64instr.Reg64>> mem32ToReg64Operands)
+        internal Mem32ToReg64Decoder(FSharpFunc<Value, X64instr.I_M32sR64d> mem32ToReg64Form, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.M32, X64instr.R64>> mem32ToReg64Operands)
         {
             this.Mem32ToReg64Form = mem32ToReg64Form;
             this.Mem32ToReg64Operands = mem32ToReg64Operands;
@@ -87,10 +87,10 @@ public static partial class AstIO
     [Serializable]
     internal class Mem64ToReg64Decoder : FSharpFunc<Value, Instr>
     {
-        public FSharpFunc<Value, X64instr.M64SourceR64DestInstr> Mem64ToReg64Form;
-        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Mem64, X64instr.Reg64>> Mem64ToReg64Operands;
+        public FSharpFunc<Value, X64instr.I_M64sR64d> Mem64ToReg64Form;
+        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.M64, X64instr.R64>> Mem64ToReg64Operands;
 
-        internal Mem64ToReg64Decoder(FSharpFunc<Value, X64instr.M64SourceR64DestInstr> mem64ToReg64Form, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Mem64, X64instr.Reg64>> mem64ToReg64Operands)
+        internal Mem64ToReg64Decoder(FSharpFunc<Value, X64instr.I_M64sR64d> mem64ToReg64Form, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.M64, X64instr.R64>> mem64ToReg64Operands)
         {
             this.Mem64ToReg64Form = mem64ToReg64Form;
             this.Mem64ToReg64Operands = mem64ToReg64Operands;
@@ -106,15 +106,15 @@ public static partial class AstIO
     [Serializable]
     internal class Reg8AndMem8Decoder : FSharpFunc<Value, Instr>
     {
-        public FSharpFunc<Value, X64instr.OpcodeR8M8> Reg8AndMem8Form;
+        public FSharpFunc<Value, X64instr.I_R8sM8s> Reg8AndMem8Form;
         /// <summary>
         /// The operands are two sources and no destination, with the register first and memory
         /// second. Swapping the two parsers would not compile, because the type arguments fix the
         /// order.
         /// </summary>
-        public FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.Reg8, X64instr.ByteMemory>> Reg8AndMem8Operands;
+        public FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.R8, X64instr.M8>> Reg8AndMem8Operands;
 
-        internal Reg8AndMem8Decoder(FSharpFunc<Value, X64instr.OpcodeR8M8> reg8AndMem8Form, FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.Reg8, X64instr.ByteMemory>> reg8AndMem8Operands)
+        internal Reg8AndMem8Decoder(FSharpFunc<Value, X64instr.I_R8sM8s> reg8AndMem8Form, FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.R8, X64instr.M8>> reg8AndMem8Operands)
         {
             this.Reg8AndMem8Form = reg8AndMem8Form;
             this.Reg8AndMem8Operands = reg8AndMem8Operands;
@@ -131,10 +131,10 @@ public static partial class AstIO
     [Serializable]
     internal class Reg16AndMem16Decoder : FSharpFunc<Value, Instr>
     {
-        public FSharpFunc<Value, X64instr.OpcodeR16M16> Reg16AndMem16Form;
-        public FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.Reg16, X64instr.Mem16>> Reg16AndMem16Operands;
+        public FSharpFunc<Value, X64instr.I_R16sM16s> Reg16AndMem16Form;
+        public FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.R16, X64instr.M16>> Reg16AndMem16Operands;
 
-        internal Reg16AndMem16Decoder(FSharpFunc<Value, X64instr.OpcodeR16M16> reg16AndMem16Form, FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.Reg16, X64instr.Mem16>> reg16AndMem16Operands)
+        internal Reg16AndMem16Decoder(FSharpFunc<Value, X64instr.I_R16sM16s> reg16AndMem16Form, FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.R16, X64instr.M16>> reg16AndMem16Operands)
         {
             this.Reg16AndMem16Form = reg16AndMem16Form;
             this.Reg16AndMem16Operands = reg16AndMem16Operands;
@@ -149,10 +149,10 @@ public static partial class AstIO
     [Serializable]
     internal class Reg32AndMem32Decoder : FSharpFunc<Value, Instr>
     {
-        public FSharpFunc<Value, X64instr.OpcodeR32M32> Reg32AndMem32Form;
-        public FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.Reg32, X64instr.MemOperand32>> Reg32AndMem32Operands;
+        public FSharpFunc<Value, X64instr.I_R32sM32s> Reg32AndMem32Form;
+        public FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.R32, X64instr.M32>> Reg32AndMem32Operands;
 
-        internal Reg32AndMem32Decoder(FSharpFunc<Value, X64instr.OpcodeR32M32> reg32AndMem32Form, FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.Reg32, X64instr.MemOperand32>> reg32AndMem32Operands)
+        internal Reg32AndMem32Decoder(FSharpFunc<Value, X64instr.I_R32sM32s> reg32AndMem32Form, FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.R32, X64instr.M32>> reg32AndMem32Operands)
         {
             this.Reg32AndMem32Form = reg32AndMem32Form;
             this.Reg32AndMem32Operands = reg32AndMem32Operands;
@@ -167,10 +167,10 @@ public static partial class AstIO
     [Serializable]
     internal class Reg64AndMem64Decoder : FSharpFunc<Value, Instr>
     {
-        public FSharpFunc<Value, X64instr.InstrReg64Mem64> Reg64AndMem64Form;
-        public FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.Reg64, X64instr.Mem64>> Reg64AndMem64Operands;
+        public FSharpFunc<Value, X64instr.I_R64sM64s> Reg64AndMem64Form;
+        public FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.R64, X64instr.M64>> Reg64AndMem64Operands;
 
-        internal Reg64AndMem64Decoder(FSharpFunc<Value, X64instr.InstrReg64Mem64> reg64AndMem64Form, FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.Reg64, X64instr.Mem64>> reg64AndMem64Operands)
+        internal Reg64AndMem64Decoder(FSharpFunc<Value, X64instr.I_R64sM64s> reg64AndMem64Form, FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.R64, X64instr.M64>> reg64AndMem64Operands)
         {
             this.Reg64AndMem64Form = reg64AndMem64Form;
             this.Reg64AndMem64Operands = reg64AndMem64Operands;
@@ -187,14 +187,14 @@ public static partial class AstIO
     [Serializable]
     internal class Mem8AndReg8Decoder : FSharpFunc<Value, Instr>
     {
-        public FSharpFunc<Value, X64instr.InstrMem8Reg8> Mem8AndReg8Form;
+        public FSharpFunc<Value, X64instr.I_M8sR8s> Mem8AndReg8Form;
         /// <summary>
         /// This is the mirror of the Reg8AndMem8 converter. Memory is the first source and the
         /// register is the second, and the Instr case differs to match.
         /// </summary>
-        public FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.ByteMemory, X64instr.Reg8>> Mem8AndReg8Operands;
+        public FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.M8, X64instr.R8>> Mem8AndReg8Operands;
 
-        internal Mem8AndReg8Decoder(FSharpFunc<Value, X64instr.InstrMem8Reg8> mem8AndReg8Form, FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.ByteMemory, X64instr.Reg8>> mem8AndReg8Operands)
+        internal Mem8AndReg8Decoder(FSharpFunc<Value, X64instr.I_M8sR8s> mem8AndReg8Form, FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.M8, X64instr.R8>> mem8AndReg8Operands)
         {
             this.Mem8AndReg8Form = mem8AndReg8Form;
             this.Mem8AndReg8Operands = mem8AndReg8Operands;
@@ -211,10 +211,10 @@ public static partial class AstIO
     [Serializable]
     internal class Mem16AndReg16Decoder : FSharpFunc<Value, Instr>
     {
-        public FSharpFunc<Value, X64instr.InstrMem16Reg16> Mem16AndReg16Form;
-        public FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.Mem16, X64instr.Reg16>> Mem16AndReg16Operands;
+        public FSharpFunc<Value, X64instr.I_M16sR16s> Mem16AndReg16Form;
+        public FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.M16, X64instr.R16>> Mem16AndReg16Operands;
 
-        internal Mem16AndReg16Decoder(FSharpFunc<Value, X64instr.InstrMem16Reg16> mem16AndReg16Form, FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.Mem16, X64instr.Reg16>> mem16AndReg16Operands)
+        internal Mem16AndReg16Decoder(FSharpFunc<Value, X64instr.I_M16sR16s> mem16AndReg16Form, FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.M16, X64instr.R16>> mem16AndReg16Operands)
         {
             this.Mem16AndReg16Form = mem16AndReg16Form;
             this.Mem16AndReg16Operands = mem16AndReg16Operands;
@@ -229,10 +229,10 @@ public static partial class AstIO
     [Serializable]
     internal class Mem32AndReg32Decoder : FSharpFunc<Value, Instr>
     {
-        public FSharpFunc<Value, X64instr.InstrMem32Reg32> Mem32AndReg32Form;
-        public FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.MemOperand32, X64instr.Reg32>> Mem32AndReg32Operands;
+        public FSharpFunc<Value, X64instr.I_M32sR32s> Mem32AndReg32Form;
+        public FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.M32, X64instr.R32>> Mem32AndReg32Operands;
 
-        internal Mem32AndReg32Decoder(FSharpFunc<Value, X64instr.InstrMem32Reg32> mem32AndReg32Form, FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.MemOperand32, X64instr.Reg32>> mem32AndReg32Operands)
+        internal Mem32AndReg32Decoder(FSharpFunc<Value, X64instr.I_M32sR32s> mem32AndReg32Form, FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.M32, X64instr.R32>> mem32AndReg32Operands)
         {
             this.Mem32AndReg32Form = mem32AndReg32Form;
             this.Mem32AndReg32Operands = mem32AndReg32Operands;
@@ -248,9 +248,9 @@ public static partial class AstIO
     internal class Mem64AndReg64Decoder : FSharpFunc<Value, Instr>
     {
         public FSharpFunc<Value, X64instr.I_M64sR64s> Mem64AndReg64Form;
-        public FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.Mem64, X64instr.Reg64>> Mem64AndReg64Operands;
+        public FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.M64, X64instr.R64>> Mem64AndReg64Operands;
 
-        internal Mem64AndReg64Decoder(FSharpFunc<Value, X64instr.I_M64sR64s> mem64AndReg64Form, FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.Mem64, X64instr.Reg64>> mem64AndReg64Operands)
+        internal Mem64AndReg64Decoder(FSharpFunc<Value, X64instr.I_M64sR64s> mem64AndReg64Form, FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.M64, X64instr.R64>> mem64AndReg64Operands)
         {
             this.Mem64AndReg64Form = mem64AndReg64Form;
             this.Mem64AndReg64Operands = mem64AndReg64Operands;
@@ -266,15 +266,15 @@ public static partial class AstIO
     [Serializable]
     internal class Reg8XmmPairDecoder : FSharpFunc<Value, Instr>
     {
-        public FSharpFunc<Value, X64instr.Reg8VectorInsertOp> Reg8XmmPairForm;
+        public FSharpFunc<Value, X64instr.I_R8sXsXd> Reg8XmmPairForm;
         /// <summary>
         /// There are three operands: two sources and one destination. The register is always the
         /// first source, and the same operand type fills both the second source and the destination
         /// slot.
         /// </summary>
-        public FSharpFunc<Value, X64instr.Iargs_S_S_D<X64instr.Reg8, X64instr.Operand2, X64instr.Operand2>> Reg8XmmPairOperands;
+        public FSharpFunc<Value, X64instr.Iargs_S_S_D<X64instr.R8, X64instr.X, X64instr.X>> Reg8XmmPairOperands;
 
-        internal Reg8XmmPairDecoder(FSharpFunc<Value, X64instr.Reg8VectorInsertOp> reg8XmmPairForm, FSharpFunc<Value, X64instr.Iargs_S_S_D<X64instr.Reg8, X64instr.Operand2, X64instr.Operand2>> reg8XmmPairOperands)
+        internal Reg8XmmPairDecoder(FSharpFunc<Value, X64instr.I_R8sXsXd> reg8XmmPairForm, FSharpFunc<Value, X64instr.Iargs_S_S_D<X64instr.R8, X64instr.X, X64instr.X>> reg8XmmPairOperands)
         {
             this.Reg8XmmPairForm = reg8XmmPairForm;
             this.Reg8XmmPairOperands = reg8XmmPairOperands;
@@ -291,10 +291,10 @@ public static partial class AstIO
     [Serializable]
     internal class Reg16XmmPairDecoder : FSharpFunc<Value, Instr>
     {
-        public FSharpFunc<Value, X64instr.Reg16VectorInsertOp> Reg16XmmPairForm;
-        public FSharpFunc<Value, X64instr.Iargs_S_S_D<X64instr.Reg16, X64instr.Operand2, X64instr.Operand2>> Reg16XmmPairOperands;
+        public FSharpFunc<Value, X64instr.I_R16sXsXd> Reg16XmmPairForm;
+        public FSharpFunc<Value, X64instr.Iargs_S_S_D<X64instr.R16, X64instr.X, X64instr.X>> Reg16XmmPairOperands;
 
-        internal Reg16XmmPairDecoder(FSharpFunc<Value, X64instr.Reg16VectorInsertOp> reg16XmmPairForm, FSharpFunc<Value, X64instr.Iargs_S_S_D<X64instr.Reg16, X64instr.Operand2, X64instr.Operand2>> reg16XmmPairOperands)
+        internal Reg16XmmPairDecoder(FSharpFunc<Value, X64instr.I_R16sXsXd> reg16XmmPairForm, FSharpFunc<Value, X64instr.Iargs_S_S_D<X64instr.R16, X64instr.X, X64instr.X>> reg16XmmPairOperands)
         {
             this.Reg16XmmPairForm = reg16XmmPairForm;
             this.Reg16XmmPairOperands = reg16XmmPairOperands;
@@ -309,10 +309,10 @@ public static partial class AstIO
     [Serializable]
     internal class Reg32XmmPairDecoder : FSharpFunc<Value, Instr>
     {
-        public FSharpFunc<Value, X64instr.Reg32VectorInsertOp> Reg32XmmPairForm;
-        public FSharpFunc<Value, X64instr.Iargs_S_S_D<X64instr.Reg32, X64instr.Operand2, X64instr.Operand2>> Reg32XmmPairOperands;
+        public FSharpFunc<Value, X64instr.I_R32sXsXd> Reg32XmmPairForm;
+        public FSharpFunc<Value, X64instr.Iargs_S_S_D<X64instr.R32, X64instr.X, X64instr.X>> Reg32XmmPairOperands;
 
-        internal Reg32XmmPairDecoder(FSharpFunc<Value, X64instr.Reg32VectorInsertOp> reg32XmmPairForm, FSharpFunc<Value, X64instr.Iargs_S_S_D<X64instr.Reg32, X64instr.Operand2, X64instr.Operand2>> reg32XmmPairOperands)
+        internal Reg32XmmPairDecoder(FSharpFunc<Value, X64instr.I_R32sXsXd> reg32XmmPairForm, FSharpFunc<Value, X64instr.Iargs_S_S_D<X64instr.R32, X64instr.X, X64instr.X>> reg32XmmPairOperands)
         {
             this.Reg32XmmPairForm = reg32XmmPairForm;
             this.Reg32XmmPairOperands = reg32XmmPairOperands;
@@ -327,10 +327,10 @@ public static partial class AstIO
     [Serializable]
     internal class Reg64XmmPairDecoder : FSharpFunc<Value, Instr>
     {
-        public FSharpFunc<Value, X64instr.R64XmmInstr> Reg64XmmPairForm;
-        public FSharpFunc<Value, X64instr.Iargs_S_S_D<X64instr.Reg64, X64instr.Operand2, X64instr.Operand2>> Reg64XmmPairOperands;
+        public FSharpFunc<Value, X64instr.I_R64sXsXd> Reg64XmmPairForm;
+        public FSharpFunc<Value, X64instr.Iargs_S_S_D<X64instr.R64, X64instr.X, X64instr.X>> Reg64XmmPairOperands;
 
-        internal Reg64XmmPairDecoder(FSharpFunc<Value, X64instr.R64XmmInstr> reg64XmmPairForm, FSharpFunc<Value, X64instr.Iargs_S_S_D<X64instr.Reg64, X64instr.Operand2, X64instr.Operand2>> reg64XmmPairOperands)
+        internal Reg64XmmPairDecoder(FSharpFunc<Value, X64instr.I_R64sXsXd> reg64XmmPairForm, FSharpFunc<Value, X64instr.Iargs_S_S_D<X64instr.R64, X64instr.X, X64instr.X>> reg64XmmPairOperands)
         {
             this.Reg64XmmPairForm = reg64XmmPairForm;
             this.Reg64XmmPairOperands = reg64XmmPairOperands;
@@ -347,14 +347,14 @@ public static partial class AstIO
     [Serializable]
     internal class Reg8AndXmmDecoder : FSharpFunc<Value, Instr>
     {
-        public FSharpFunc<Value, X64instr.PinsrbInstr> Reg8AndXmmForm;
+        public FSharpFunc<Value, X64instr.I_R8sXds> Reg8AndXmmForm;
         /// <summary>
         /// Unlike the pair converters, this one has a single register source and one operand that
         /// is both destination and source. That operand is read as well as written.
         /// </summary>
-        public FSharpFunc<Value, X64instr.Iargs_S_DS<X64instr.Reg8, X64instr.Operand2>> Reg8AndXmmOperands;
+        public FSharpFunc<Value, X64instr.Iargs_S_DS<X64instr.R8, X64instr.X>> Reg8AndXmmOperands;
 
-        internal Reg8AndXmmDecoder(FSharpFunc<Value, X64instr.PinsrbInstr> reg8AndXmmForm, FSharpFunc<Value, X64instr.Iargs_S_DS<X64instr.Reg8, X64instr.Operand2>> reg8AndXmmOperands)
+        internal Reg8AndXmmDecoder(FSharpFunc<Value, X64instr.I_R8sXds> reg8AndXmmForm, FSharpFunc<Value, X64instr.Iargs_S_DS<X64instr.R8, X64instr.X>> reg8AndXmmOperands)
         {
             this.Reg8AndXmmForm = reg8AndXmmForm;
             this.Reg8AndXmmOperands = reg8AndXmmOperands;
@@ -371,10 +371,10 @@ public static partial class AstIO
     [Serializable]
     internal class Reg16AndXmmDecoder : FSharpFunc<Value, Instr>
     {
-        public FSharpFunc<Value, X64instr.PinsrwInstr> Reg16AndXmmForm;
-        public FSharpFunc<Value, X64instr.Iargs_S_DS<X64instr.Reg16, X64instr.Operand2>> Reg16AndXmmOperands;
+        public FSharpFunc<Value, X64instr.I_R16sXds> Reg16AndXmmForm;
+        public FSharpFunc<Value, X64instr.Iargs_S_DS<X64instr.R16, X64instr.X>> Reg16AndXmmOperands;
 
-        internal Reg16AndXmmDecoder(FSharpFunc<Value, X64instr.PinsrwInstr> reg16AndXmmForm, FSharpFunc<Value, X64instr.Iargs_S_DS<X64instr.Reg16, X64instr.Operand2>> reg16AndXmmOperands)
+        internal Reg16AndXmmDecoder(FSharpFunc<Value, X64instr.I_R16sXds> reg16AndXmmForm, FSharpFunc<Value, X64instr.Iargs_S_DS<X64instr.R16, X64instr.X>> reg16AndXmmOperands)
         {
             this.Reg16AndXmmForm = reg16AndXmmForm;
             this.Reg16AndXmmOperands = reg16AndXmmOperands;
@@ -389,10 +389,10 @@ public static partial class AstIO
     [Serializable]
     internal class Reg32AndXmmDecoder : FSharpFunc<Value, Instr>
     {
-        public FSharpFunc<Value, X64instr.PinsrdInstr> Reg32AndXmmForm;
-        public FSharpFunc<Value, X64instr.Iargs_S_DS<X64instr.Reg32, X64instr.Operand2>> Reg32AndXmmOperands;
+        public FSharpFunc<Value, X64instr.I_R32sXds> Reg32AndXmmForm;
+        public FSharpFunc<Value, X64instr.Iargs_S_DS<X64instr.R32, X64instr.X>> Reg32AndXmmOperands;
 
-        internal Reg32AndXmmDecoder(FSharpFunc<Value, X64instr.PinsrdInstr> reg32AndXmmForm, FSharpFunc<Value, X64instr.Iargs_S_DS<X64instr.Reg32, X64instr.Operand2>> reg32AndXmmOperands)
+        internal Reg32AndXmmDecoder(FSharpFunc<Value, X64instr.I_R32sXds> reg32AndXmmForm, FSharpFunc<Value, X64instr.Iargs_S_DS<X64instr.R32, X64instr.X>> reg32AndXmmOperands)
         {
             this.Reg32AndXmmForm = reg32AndXmmForm;
             this.Reg32AndXmmOperands = reg32AndXmmOperands;
@@ -407,10 +407,10 @@ public static partial class AstIO
     [Serializable]
     internal class Reg64AndXmmDecoder : FSharpFunc<Value, Instr>
     {
-        public FSharpFunc<Value, X64instr.R64XmmDstInstr> Reg64AndXmmForm;
-        public FSharpFunc<Value, X64instr.Iargs_S_DS<X64instr.Reg64, X64instr.Operand2>> Reg64AndXmmOperands;
+        public FSharpFunc<Value, X64instr.I_R64sXds> Reg64AndXmmForm;
+        public FSharpFunc<Value, X64instr.Iargs_S_DS<X64instr.R64, X64instr.X>> Reg64AndXmmOperands;
 
-        internal Reg64AndXmmDecoder(FSharpFunc<Value, X64instr.R64XmmDstInstr> reg64AndXmmForm, FSharpFunc<Value, X64instr.Iargs_S_DS<X64instr.Reg64, X64instr.Operand2>> reg64AndXmmOperands)
+        internal Reg64AndXmmDecoder(FSharpFunc<Value, X64instr.I_R64sXds> reg64AndXmmForm, FSharpFunc<Value, X64instr.Iargs_S_DS<X64instr.R64, X64instr.X>> reg64AndXmmOperands)
         {
             this.Reg64AndXmmForm = reg64AndXmmForm;
             this.Reg64AndXmmOperands = reg64AndXmmOperands;
@@ -426,14 +426,14 @@ public static partial class AstIO
     [Serializable]
     internal class XmmToReg32Decoder : FSharpFunc<Value, Instr>
     {
-        public FSharpFunc<Value, X64instr.XmmToR32Instr> XmmToReg32Form;
+        public FSharpFunc<Value, X64instr.I_XsR32d> XmmToReg32Form;
         /// <summary>
         /// The vector operand is the source and the 32-bit register is the destination. This is the
         /// reverse of Reg32ToXmmDecoder.
         /// </summary>
-        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Operand2, X64instr.Reg32>> XmmToReg32Operands;
+        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.X, X64instr.R32>> XmmToReg32Operands;
 
-        internal XmmToReg32Decoder(FSharpFunc<Value, X64instr.XmmToR32Instr> xmmToReg32Form, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Operand2, X64instr.Reg32>> xmmToReg32Operands)
+        internal XmmToReg32Decoder(FSharpFunc<Value, X64instr.I_XsR32d> xmmToReg32Form, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.X, X64instr.R32>> xmmToReg32Operands)
         {
             this.XmmToReg32Form = xmmToReg32Form;
             this.XmmToReg32Operands = xmmToReg32Operands;
@@ -448,10 +448,10 @@ public static partial class AstIO
     [Serializable]
     internal class XmmToReg64Decoder : FSharpFunc<Value, Instr>
     {
-        public FSharpFunc<Value, X64instr.XmmToR64Instr> XmmToReg64Form;
-        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Operand2, X64instr.Reg64>> XmmToReg64Operands;
+        public FSharpFunc<Value, X64instr.I_XsR64d> XmmToReg64Form;
+        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.X, X64instr.R64>> XmmToReg64Operands;
 
-        internal XmmToReg64Decoder(FSharpFunc<Value, X64instr.XmmToR64Instr> xmmToReg64Form, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Operand2, X64instr.Reg64>> xmmToReg64Operands)
+        internal XmmToReg64Decoder(FSharpFunc<Value, X64instr.I_XsR64d> xmmToReg64Form, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.X, X64instr.R64>> xmmToReg64Operands)
         {
             this.XmmToReg64Form = xmmToReg64Form;
             this.XmmToReg64Operands = xmmToReg64Operands;
@@ -472,9 +472,9 @@ public static partial class AstIO
         /// The register is the source and the vector operand is the destination only, not
         /// destination-source as in Reg32AndXmmDecoder.
         /// </summary>
-        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Reg32, X64instr.Operand2>> Reg32ToXmmOperands;
+        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.R32, X64instr.X>> Reg32ToXmmOperands;
 
-        internal Reg32ToXmmDecoder(FSharpFunc<Value, X64instr.I_R32sXd> reg32ToXmmForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Reg32, X64instr.Operand2>> reg32ToXmmOperands)
+        internal Reg32ToXmmDecoder(FSharpFunc<Value, X64instr.I_R32sXd> reg32ToXmmForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.R32, X64instr.X>> reg32ToXmmOperands)
         {
             this.Reg32ToXmmForm = reg32ToXmmForm;
             this.Reg32ToXmmOperands = reg32ToXmmOperands;
@@ -489,10 +489,10 @@ public static partial class AstIO
     [Serializable]
     internal class Reg64ToXmmDecoder : FSharpFunc<Value, Instr>
     {
-        public FSharpFunc<Value, X64instr.R64ToXmmMoveInstr> Reg64ToXmmForm;
-        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Reg64, X64instr.Operand2>> Reg64ToXmmOperands;
+        public FSharpFunc<Value, X64instr.I_R64sXd> Reg64ToXmmForm;
+        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.R64, X64instr.X>> Reg64ToXmmOperands;
 
-        internal Reg64ToXmmDecoder(FSharpFunc<Value, X64instr.R64ToXmmMoveInstr> reg64ToXmmForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Reg64, X64instr.Operand2>> reg64ToXmmOperands)
+        internal Reg64ToXmmDecoder(FSharpFunc<Value, X64instr.I_R64sXd> reg64ToXmmForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.R64, X64instr.X>> reg64ToXmmOperands)
         {
             this.Reg64ToXmmForm = reg64ToXmmForm;
             this.Reg64ToXmmOperands = reg64ToXmmOperands;
@@ -508,10 +508,10 @@ public static partial class AstIO
     [Serializable]
     internal class Mem16ToXmmDecoder : FSharpFunc<Value, Instr>
     {
-        public FSharpFunc<Value, X64instr.M16ToXmmInstr> Mem16ToXmmForm;
-        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Mem16, X64instr.Operand2>> Mem16ToXmmOperands;
+        public FSharpFunc<Value, X64instr.I_M16sXd> Mem16ToXmmForm;
+        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.M16, X64instr.X>> Mem16ToXmmOperands;
 
-        internal Mem16ToXmmDecoder(FSharpFunc<Value, X64instr.M16ToXmmInstr> mem16ToXmmForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Mem16, X64instr.Operand2>> mem16ToXmmOperands)
+        internal Mem16ToXmmDecoder(FSharpFunc<Value, X64instr.I_M16sXd> mem16ToXmmForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.M16, X64instr.X>> mem16ToXmmOperands)
         {
             this.Mem16ToXmmForm = mem16ToXmmForm;
             this.Mem16ToXmmOperands = mem16ToXmmOperands;
@@ -527,10 +527,10 @@ public static partial class AstIO
     [Serializable]
     internal class Mem32ToXmmDecoder : FSharpFunc<Value, Instr>
     {
-        public FSharpFunc<Value, X64instr.M32ToXmmInstr> Mem32ToXmmForm;
-        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.MemOperand32, X64instr.Operand2>> Mem32ToXmmOperands;
+        public FSharpFunc<Value, X64instr.I_M32sXd> Mem32ToXmmForm;
+        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.M32, X64instr.X>> Mem32ToXmmOperands;
 
-        internal Mem32ToXmmDecoder(FSharpFunc<Value, X64instr.M32ToXmmInstr> mem32ToXmmForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.MemOperand32, X64instr.Operand2>> mem32ToXmmOperands)
+        internal Mem32ToXmmDecoder(FSharpFunc<Value, X64instr.I_M32sXd> mem32ToXmmForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.M32, X64instr.X>> mem32ToXmmOperands)
         {
             this.Mem32ToXmmForm = mem32ToXmmForm;
             this.Mem32ToXmmOperands = mem32ToXmmOperands;
@@ -546,10 +546,10 @@ public static partial class AstIO
     [Serializable]
     internal class Mem64ToXmmDecoder : FSharpFunc<Value, Instr>
     {
-        public FSharpFunc<Value, X64instr.M64ToXmmInstr> Mem64ToXmmForm;
-        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Mem64, X64instr.Operand2>> Mem64ToXmmOperands;
+        public FSharpFunc<Value, X64instr.I_M64sXd> Mem64ToXmmForm;
+        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.M64, X64instr.X>> Mem64ToXmmOperands;
 
-        internal Mem64ToXmmDecoder(FSharpFunc<Value, X64instr.M64ToXmmInstr> mem64ToXmmForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Mem64, X64instr.Operand2>> mem64ToXmmOperands)
+        internal Mem64ToXmmDecoder(FSharpFunc<Value, X64instr.I_M64sXd> mem64ToXmmForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.M64, X64instr.X>> mem64ToXmmOperands)
         {
             this.Mem64ToXmmForm = mem64ToXmmForm;
             this.Mem64ToXmmOperands = mem64ToXmmOperands;
@@ -565,14 +565,14 @@ public static partial class AstIO
     [Serializable]
     internal class Mem128ToXmmDecoder : FSharpFunc<Value, Instr>
     {
-        public FSharpFunc<Value, X64instr.Sse128Instr> Mem128ToXmmForm;
+        public FSharpFunc<Value, X64instr.I_M128sXd> Mem128ToXmmForm;
         /// <summary>
         /// The memory source has its own 128-bit operand type, kept separate from Mem16,
         /// MemOperand32 and Mem64. Each width therefore needs its own operand parser.
         /// </summary>
-        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Mem128Operand, X64instr.Operand2>> Mem128ToXmmOperands;
+        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.M128, X64instr.X>> Mem128ToXmmOperands;
 
-        internal Mem128ToXmmDecoder(FSharpFunc<Value, X64instr.Sse128Instr> mem128ToXmmForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Mem128Operand, X64instr.Operand2>> mem128ToXmmOperands)
+        internal Mem128ToXmmDecoder(FSharpFunc<Value, X64instr.I_M128sXd> mem128ToXmmForm, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.M128, X64instr.X>> mem128ToXmmOperands)
         {
             this.Mem128ToXmmForm = mem128ToXmmForm;
             this.Mem128ToXmmOperands = mem128ToXmmOperands;
@@ -588,14 +588,14 @@ public static partial class AstIO
     [Serializable]
     internal class XmmToMem8Decoder : FSharpFunc<Value, Instr>
     {
-        public FSharpFunc<Value, X64instr.ExtractInstruction> XmmToMem8Form;
+        public FSharpFunc<Value, X64instr.I_XsM8d> XmmToMem8Form;
         /// <summary>
         /// The memory operand is the destination here. The built instruction writes to memory
         /// rather than reading from it.
         /// </summary>
-        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Operand2, X64instr.ByteMemory>> XmmToMem8Operands;
+        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.X, X64instr.M8>> XmmToMem8Operands;
 
-        internal XmmToMem8Decoder(FSharpFunc<Value, X64instr.ExtractInstruction> xmmToMem8Form, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Operand2, X64instr.ByteMemory>> xmmToMem8Operands)
+        internal XmmToMem8Decoder(FSharpFunc<Value, X64instr.I_XsM8d> xmmToMem8Form, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.X, X64instr.M8>> xmmToMem8Operands)
         {
             this.XmmToMem8Form = xmmToMem8Form;
             this.XmmToMem8Operands = xmmToMem8Operands;
@@ -612,10 +612,10 @@ public static partial class AstIO
     [Serializable]
     internal class XmmToMem16Decoder : FSharpFunc<Value, Instr>
     {
-        public FSharpFunc<Value, X64instr.XmmToM16Instr> XmmToMem16Form;
-        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Operand2, X64instr.Mem16>> XmmToMem16Operands;
+        public FSharpFunc<Value, X64instr.I_XsM16d> XmmToMem16Form;
+        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.X, X64instr.M16>> XmmToMem16Operands;
 
-        internal XmmToMem16Decoder(FSharpFunc<Value, X64instr.XmmToM16Instr> xmmToMem16Form, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Operand2, X64instr.Mem16>> xmmToMem16Operands)
+        internal XmmToMem16Decoder(FSharpFunc<Value, X64instr.I_XsM16d> xmmToMem16Form, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.X, X64instr.M16>> xmmToMem16Operands)
         {
             this.XmmToMem16Form = xmmToMem16Form;
             this.XmmToMem16Operands = xmmToMem16Operands;
@@ -631,10 +631,10 @@ public static partial class AstIO
     [Serializable]
     internal class XmmToMem32Decoder : FSharpFunc<Value, Instr>
     {
-        public FSharpFunc<Value, X64instr.XmmToM32Instr> XmmToMem32Form;
-        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Operand2, X64instr.MemOperand32>> XmmToMem32Operands;
+        public FSharpFunc<Value, X64instr.I_XsM32d> XmmToMem32Form;
+        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.X, X64instr.M32>> XmmToMem32Operands;
 
-        internal XmmToMem32Decoder(FSharpFunc<Value, X64instr.XmmToM32Instr> xmmToMem32Form, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Operand2, X64instr.MemOperand32>> xmmToMem32Operands)
+        internal XmmToMem32Decoder(FSharpFunc<Value, X64instr.I_XsM32d> xmmToMem32Form, FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.X, X64instr.M32>> xmmToMem32Operands)
         {
             this.XmmToMem32Form = xmmToMem32Form;
             this.XmmToMem32Operands = xmmToMem32Operands;
@@ -654,11 +654,11 @@ public static partial class AstIO
         /// As in the other converters, this field holds the form parser for element 1 of the
         /// record.
         /// </summary>
-        public FSharpFunc<Value, X64instr.XmmToM64Instr> XmmToMem64Form;
+        public FSharpFunc<Value, X64instr.I_XsM64d> XmmToMem64Form;
         /// <summary>
         /// This field holds the operand parser for element 2, with the vector operand as source and
         /// 64-bit memory as destination.
         /// </summary>
-        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Operand2, X64instr.Mem64>> XmmToMem64Operands;
+        public FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.X, X64instr.M64>> XmmToMem64Operands;
     }
 }

@@ -2,8 +2,16 @@ using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using Microsoft.FSharp.Core;
-using X64instr;
+using static X64instr;
 using static DataFormats.JSON;
+using DwordOpcode = X64instr.I_R32sM32ds;
+using Instruction16 = X64instr.I_R8sR16sM16ds;
+using Literal2 = X64instr.Lit;
+using Mem64 = X64instr.M64;
+using MemOperand32 = X64instr.M32;
+using Reg32 = X64instr.R32;
+using Reg64 = X64instr.R64;
+using Reg64MemRmwOp = X64instr.I_R64sM64ds;
 
 public static partial class AstIO
 {

@@ -1,10 +1,10 @@
 using System;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Text.Lexing;
-using ELine=SyntaxTree.ELine;
-using ILine=SyntaxTree.ILine;
-using Item=SyntaxTree.Item;
-using Xs=Microsoft.FSharp.Collections.FSharpList<SyntaxTree.Item>;
+using ELine=Ast.ELine;
+using ILine=Ast.ILine;
+using Item=Ast.Item;
+using Xs=Microsoft.FSharp.Collections.FSharpList<Ast.Item>;
 
 [CompilationMapping(SourceConstructFlags.Module)]
 public static class MoreAstIO { 

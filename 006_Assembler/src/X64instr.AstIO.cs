@@ -3,14 +3,14 @@ using static DataFormats.JSON;
 
 public static partial class AstIO
 {
-    internal partial class ArityTable128 : FSharpFunc<Value, X64instr.XmmToM128Instr>
+    internal partial class ArityTable128 : FSharpFunc<Value, X64instr.I_XsM128d>
     {
         /// <summary>
         /// Reads one case of XmmToM128Instr. Input is either a bare JSON string naming a case with
         /// no arguments, or an array whose element 0 is the case name and whose remaining elements
         /// are that case's arguments.
         /// </summary>
-        public override X64instr.XmmToM128Instr Invoke(Value x)
+        public override X64instr.I_XsM128d Invoke(Value x)
         {
             // A bare string is its own name. Otherwise the name is element 0 of the array.
             var v = x.IsString ? x : x[0x0] as Value;
@@ -25,7 +25,7 @@ public static partial class AstIO
             // reports arity + 1, so "got" and "expected" both count the name slot.
             return (x.IsString && (arity == 0x0) || (x.Length == arity + 0x1))
                 ? f.Invoke(x)
-                : FSharpFunc<string, int>.InvokeFast(new StringArgApplier128(PrintfModule.PrintFormatToStringThen<X64instr.XmmToM128Instr, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.XmmToM128Instr>>>>>(new ParseErrorRaiser128(), new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.XmmToM128Instr>>>>, Microsoft.FSharp.Core.Unit, string, X64instr.XmmToM128Instr, System.Tuple<string, int, int, Value>>("parse error X64instr.I_XsM128d.%s: wrong arity: got %d expected %d (%A)"))), s, x.Length, arity + 1, x);
+                : FSharpFunc<string, int>.InvokeFast(new StringArgApplier128(PrintfModule.PrintFormatToStringThen<X64instr.I_XsM128d, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM128d>>>>>(new ParseErrorRaiser128(), new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM128d>>>>, Microsoft.FSharp.Core.Unit, string, X64instr.I_XsM128d, System.Tuple<string, int, int, Value>>("parse error X64instr.I_XsM128d.%s: wrong arity: got %d expected %d (%A)"))), s, x.Length, arity + 1, x);
         }
     }
 
@@ -34,20 +34,20 @@ public static partial class AstIO
     /// "S" and the 128-bit memory operand from field "D".
     /// </summary>
     [System.Serializable]
-    internal class SourceDestDecoder : FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.Operand2, X64instr.Mem128Operand>>
+    internal class SourceDestDecoder : FSharpFunc<Value, X64instr.Iargs_S_D<X64instr.X, X64instr.M128>>
     {
-        public FSharpFunc<Value, X64instr.Operand2> XParser;
-        public FSharpFunc<Value, X64instr.Mem128Operand> M128Parser;
-        internal SourceDestDecoder(FSharpFunc<Value, X64instr.Operand2> XParser, FSharpFunc<Value, X64instr.Mem128Operand> M128Parser)
+        public FSharpFunc<Value, X64instr.X> XParser;
+        public FSharpFunc<Value, X64instr.M128> M128Parser;
+        internal SourceDestDecoder(FSharpFunc<Value, X64instr.X> XParser, FSharpFunc<Value, X64instr.M128> M128Parser)
         {
             this.XParser = XParser;
             this.M128Parser = M128Parser;
         }
-        public override X64instr.Iargs_S_D<X64instr.Operand2, X64instr.Mem128Operand> Invoke(Value x)
+        public override X64instr.Iargs_S_D<X64instr.X, X64instr.M128> Invoke(Value x)
         {
             // C# evaluates arguments left to right, so "S" is parsed before "D". If both fields
             // are bad, the error from "S" surfaces first.
-            return new X64instr.Iargs_S_D<X64instr.Operand2, X64instr.Mem128Operand>(this.XParser.Invoke(x["S"]), this.M128Parser.Invoke(x["D"]));
+            return new X64instr.Iargs_S_D<X64instr.X, X64instr.M128>(this.XParser.Invoke(x["S"]), this.M128Parser.Invoke(x["D"]));
         }
     }
 
@@ -56,38 +56,38 @@ public static partial class AstIO
     /// the arity, so a zero-argument case needs nothing from x.
     /// </summary>
     [System.Serializable]
-    internal class ComissLiteral : FSharpFunc<Value, X64instr.M32ToXmmInstr2>
+    internal class ComissLiteral : FSharpFunc<Value, X64instr.I_M32sXs>
     {
-        public override X64instr.M32ToXmmInstr2 Invoke(Value x)
+        public override X64instr.I_M32sXs Invoke(Value x)
         {
-            return X64instr.M32ToXmmInstr2.Comiss;
+            return X64instr.I_M32sXs.Comiss;
         }
     }
 
     [System.Serializable]
-    internal class UcomissLiteral : FSharpFunc<Value, X64instr.M32ToXmmInstr2>
+    internal class UcomissLiteral : FSharpFunc<Value, X64instr.I_M32sXs>
     {
-        public override X64instr.M32ToXmmInstr2 Invoke(Value x)
+        public override X64instr.I_M32sXs Invoke(Value x)
         {
-            return X64instr.M32ToXmmInstr2.Ucomiss;
+            return X64instr.I_M32sXs.Ucomiss;
         }
     }
 
     [System.Serializable]
-    internal class VcomissLiteral : FSharpFunc<Value, X64instr.M32ToXmmInstr2>
+    internal class VcomissLiteral : FSharpFunc<Value, X64instr.I_M32sXs>
     {
-        public override X64instr.M32ToXmmInstr2 Invoke(Value x)
+        public override X64instr.I_M32sXs Invoke(Value x)
         {
-            return X64instr.M32ToXmmInstr2.Vcomiss;
+            return X64instr.I_M32sXs.Vcomiss;
         }
     }
 
     [System.Serializable]
-    internal class VucomissLiteral : FSharpFunc<Value, X64instr.M32ToXmmInstr2>
+    internal class VucomissLiteral : FSharpFunc<Value, X64instr.I_M32sXs>
     {
-        public override X64instr.M32ToXmmInstr2 Invoke(Value x)
+        public override X64instr.I_M32sXs Invoke(Value x)
         {
-            return X64instr.M32ToXmmInstr2.Vucomiss;
+            return X64instr.I_M32sXs.Vucomiss;
         }
     }
 
@@ -96,9 +96,9 @@ public static partial class AstIO
     /// only lets the printf chain type-check as an M32ToXmmInstr2 result.
     /// </summary>
     [System.Serializable]
-    internal class ErrorThrower8 : FSharpFunc<string, X64instr.M32ToXmmInstr2>
+    internal class ErrorThrower8 : FSharpFunc<string, X64instr.I_M32sXs>
     {
-        public override X64instr.M32ToXmmInstr2 Invoke(string message)
+        public override X64instr.I_M32sXs Invoke(string message)
         {
             throw new System.Exception(message);
         }
@@ -111,73 +111,73 @@ public static partial class AstIO
     /// M32sXsDecoder.
     /// </summary>
     [System.Serializable]
-    internal class SingleArgWrapper : FSharpFunc<Value, X64instr.M32ToXmmInstr2>
+    internal class SingleArgWrapper : FSharpFunc<Value, X64instr.I_M32sXs>
     {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public FSharpFunc<Value, X64instr.M32ToXmmInstr2> Inner;
-        internal SingleArgWrapper(FSharpFunc<Value, X64instr.M32ToXmmInstr2> Inner)
+        public FSharpFunc<Value, X64instr.I_M32sXs> Inner;
+        internal SingleArgWrapper(FSharpFunc<Value, X64instr.I_M32sXs> Inner)
         {
             this.Inner = Inner;
         }
-        public override X64instr.M32ToXmmInstr2 Invoke(Value value)
+        public override X64instr.I_M32sXs Invoke(Value value)
         {
             return this.Inner.Invoke(value);
         }
     }
 
     [System.Serializable]
-    internal class IntArgWrapper : FSharpFunc<int, FSharpFunc<Value, X64instr.M32ToXmmInstr2>>
+    internal class IntArgWrapper : FSharpFunc<int, FSharpFunc<Value, X64instr.I_M32sXs>>
     {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public FSharpFunc<int, FSharpFunc<Value, X64instr.M32ToXmmInstr2>> Inner;
-        internal IntArgWrapper(FSharpFunc<int, FSharpFunc<Value, X64instr.M32ToXmmInstr2>> Inner)
+        public FSharpFunc<int, FSharpFunc<Value, X64instr.I_M32sXs>> Inner;
+        internal IntArgWrapper(FSharpFunc<int, FSharpFunc<Value, X64instr.I_M32sXs>> Inner)
         {
             this.Inner = Inner;
         }
         /// <summary>
         /// Receives the second %d, which is the expected count.
         /// </summary>
-        public override FSharpFunc<Value, X64instr.M32ToXmmInstr2> Invoke(int expected)
+        public override FSharpFunc<Value, X64instr.I_M32sXs> Invoke(int expected)
         {
-            FSharpFunc<Value, X64instr.M32ToXmmInstr2> inner = this.Inner.Invoke(expected);
+            FSharpFunc<Value, X64instr.I_M32sXs> inner = this.Inner.Invoke(expected);
             return new SingleArgWrapper(inner);
         }
     }
 
     [System.Serializable]
-    internal class IntPairWrapper : FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M32ToXmmInstr2>>>
+    internal class IntPairWrapper : FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M32sXs>>>
     {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M32ToXmmInstr2>>> Inner;
-        internal IntPairWrapper(FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M32ToXmmInstr2>>> Inner)
+        public FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M32sXs>>> Inner;
+        internal IntPairWrapper(FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M32sXs>>> Inner)
         {
             this.Inner = Inner;
         }
         /// <summary>
         /// Receives the first %d, which is the actual x.Length.
         /// </summary>
-        public override FSharpFunc<int, FSharpFunc<Value, X64instr.M32ToXmmInstr2>> Invoke(int actual)
+        public override FSharpFunc<int, FSharpFunc<Value, X64instr.I_M32sXs>> Invoke(int actual)
         {
-            FSharpFunc<int, FSharpFunc<Value, X64instr.M32ToXmmInstr2>> inner = this.Inner.Invoke(actual);
+            FSharpFunc<int, FSharpFunc<Value, X64instr.I_M32sXs>> inner = this.Inner.Invoke(actual);
             return new IntArgWrapper(inner);
         }
     }
 
     [System.Serializable]
-    internal class StringArgWrapper : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M32ToXmmInstr2>>>>
+    internal class StringArgWrapper : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M32sXs>>>>
     {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M32ToXmmInstr2>>>> Inner;
-        internal StringArgWrapper(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M32ToXmmInstr2>>>> Inner)
+        public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M32sXs>>>> Inner;
+        internal StringArgWrapper(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M32sXs>>>> Inner)
         {
             this.Inner = Inner;
         }
         /// <summary>
         /// Receives the %s case name. This is the first argument applied by InvokeFast.
         /// </summary>
-        public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M32ToXmmInstr2>>> Invoke(string name)
+        public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M32sXs>>> Invoke(string name)
         {
-            FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M32ToXmmInstr2>>> inner = this.Inner.Invoke(name);
+            FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M32sXs>>> inner = this.Inner.Invoke(name);
             return new IntPairWrapper(inner);
         }
     }
@@ -188,14 +188,14 @@ public static partial class AstIO
     /// the name, is passed to that function.
     /// </summary>
     [System.Serializable]
-    internal class M32sXsDecoder : FSharpFunc<Value, X64instr.M32ToXmmInstr2>
+    internal class M32sXsDecoder : FSharpFunc<Value, X64instr.I_M32sXs>
     {
-        public System.Collections.Generic.Dictionary<string, System.Tuple<int, FSharpFunc<Value, X64instr.M32ToXmmInstr2>>> CaseTable;
-        internal M32sXsDecoder(System.Collections.Generic.Dictionary<string, System.Tuple<int, FSharpFunc<Value, X64instr.M32ToXmmInstr2>>> CaseTable)
+        public System.Collections.Generic.Dictionary<string, System.Tuple<int, FSharpFunc<Value, X64instr.I_M32sXs>>> CaseTable;
+        internal M32sXsDecoder(System.Collections.Generic.Dictionary<string, System.Tuple<int, FSharpFunc<Value, X64instr.I_M32sXs>>> CaseTable)
         {
             this.CaseTable = CaseTable;
         }
-        public override X64instr.M32ToXmmInstr2 Invoke(Value x)
+        public override X64instr.I_M32sXs Invoke(Value x)
         {
             // Same name lookup as the 128-bit reader. An unknown name throws from the dictionary
             // indexer, not as a parse error.
@@ -209,7 +209,7 @@ public static partial class AstIO
             // through ErrorThrower8.
             return (x.IsString && (arity == 0x0) || (x.Length == arity + 0x1))
                 ? f.Invoke(x)
-                : FSharpFunc<string, int>.InvokeFast(new StringArgWrapper(PrintfModule.PrintFormatToStringThen<X64instr.M32ToXmmInstr2, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M32ToXmmInstr2>>>>>(new ErrorThrower8(), new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M32ToXmmInstr2>>>>, Microsoft.FSharp.Core.Unit, string, X64instr.M32ToXmmInstr2, System.Tuple<string, int, int, Value>>("parse error X64instr.I_M32sXs.%s: wrong arity: got %d expected %d (%A)"))), s, x.Length, arity + 1, x);
+                : FSharpFunc<string, int>.InvokeFast(new StringArgWrapper(PrintfModule.PrintFormatToStringThen<X64instr.I_M32sXs, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M32sXs>>>>>(new ErrorThrower8(), new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M32sXs>>>>, Microsoft.FSharp.Core.Unit, string, X64instr.I_M32sXs, System.Tuple<string, int, int, Value>>("parse error X64instr.I_M32sXs.%s: wrong arity: got %d expected %d (%A)"))), s, x.Length, arity + 1, x);
         }
     }
 
@@ -218,56 +218,56 @@ public static partial class AstIO
     /// register is "S2", which is the reverse of the order of the constructor's parameters.
     /// </summary>
     [System.Serializable]
-    internal class M32XDecoder : FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.MemOperand32, X64instr.Operand2>>
+    internal class M32XDecoder : FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.M32, X64instr.X>>
     {
-        public FSharpFunc<Value, X64instr.Operand2> XParser;
-        public FSharpFunc<Value, X64instr.MemOperand32> M32Parser;
-        internal M32XDecoder(FSharpFunc<Value, X64instr.Operand2> XParser, FSharpFunc<Value, X64instr.MemOperand32> M32Parser)
+        public FSharpFunc<Value, X64instr.X> XParser;
+        public FSharpFunc<Value, X64instr.M32> M32Parser;
+        internal M32XDecoder(FSharpFunc<Value, X64instr.X> XParser, FSharpFunc<Value, X64instr.M32> M32Parser)
         {
             this.XParser = XParser;
             this.M32Parser = M32Parser;
         }
-        public override X64instr.Iargs_S_S<X64instr.MemOperand32, X64instr.Operand2> Invoke(Value x)
+        public override X64instr.Iargs_S_S<X64instr.M32, X64instr.X> Invoke(Value x)
         {
             // The memory operand is parsed before the register, so a bad "S1" is reported ahead of
             // a bad "S2".
-            return new X64instr.Iargs_S_S<X64instr.MemOperand32, X64instr.Operand2>(this.M32Parser.Invoke(x["S1"]), this.XParser.Invoke(x["S2"]));
+            return new X64instr.Iargs_S_S<X64instr.M32, X64instr.X>(this.M32Parser.Invoke(x["S1"]), this.XParser.Invoke(x["S2"]));
         }
     }
 
     [System.Serializable]
-    internal class ComisdLiteral : FSharpFunc<Value, X64instr.M64ToXmmInstr2>
+    internal class ComisdLiteral : FSharpFunc<Value, X64instr.I_M64sXs>
     {
-        public override X64instr.M64ToXmmInstr2 Invoke(Value x)
+        public override X64instr.I_M64sXs Invoke(Value x)
         {
-            return X64instr.M64ToXmmInstr2.Comisd;
+            return X64instr.I_M64sXs.Comisd;
         }
     }
 
     [System.Serializable]
-    internal class UcomisdLiteral : FSharpFunc<Value, X64instr.M64ToXmmInstr2>
+    internal class UcomisdLiteral : FSharpFunc<Value, X64instr.I_M64sXs>
     {
-        public override X64instr.M64ToXmmInstr2 Invoke(Value x)
+        public override X64instr.I_M64sXs Invoke(Value x)
         {
-            return X64instr.M64ToXmmInstr2.Ucomisd;
+            return X64instr.I_M64sXs.Ucomisd;
         }
     }
 
     [System.Serializable]
-    internal class VcomisdLiteral : FSharpFunc<Value, X64instr.M64ToXmmInstr2>
+    internal class VcomisdLiteral : FSharpFunc<Value, X64instr.I_M64sXs>
     {
-        public override X64instr.M64ToXmmInstr2 Invoke(Value x)
+        public override X64instr.I_M64sXs Invoke(Value x)
         {
-            return X64instr.M64ToXmmInstr2.Vcomisd;
+            return X64instr.I_M64sXs.Vcomisd;
         }
     }
 
     [System.Serializable]
-    internal class VucomisdLiteral : FSharpFunc<Value, X64instr.M64ToXmmInstr2>
+    internal class VucomisdLiteral : FSharpFunc<Value, X64instr.I_M64sXs>
     {
-        public override X64instr.M64ToXmmInstr2 Invoke(Value x)
+        public override X64instr.I_M64sXs Invoke(Value x)
         {
-            return X64instr.M64ToXmmInstr2.Vucomisd;
+            return X64instr.I_M64sXs.Vucomisd;
         }
     }
 
@@ -275,9 +275,9 @@ public static partial class AstIO
     /// Throwing continuation for M64ToXmmInstr2 arity errors. It never returns.
     /// </summary>
     [System.Serializable]
-    internal class ErrorThrower22 : FSharpFunc<string, X64instr.M64ToXmmInstr2>
+    internal class ErrorThrower22 : FSharpFunc<string, X64instr.I_M64sXs>
     {
-        public override X64instr.M64ToXmmInstr2 Invoke(string message)
+        public override X64instr.I_M64sXs Invoke(string message)
         {
             throw new System.Exception(message);
         }
@@ -288,64 +288,64 @@ public static partial class AstIO
     /// type differs, and they must follow the same string, int, int, Value order.
     /// </summary>
     [System.Serializable]
-    internal class SingleArgWrapper2 : FSharpFunc<Value, X64instr.M64ToXmmInstr2>
+    internal class SingleArgWrapper2 : FSharpFunc<Value, X64instr.I_M64sXs>
     {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public FSharpFunc<Value, X64instr.M64ToXmmInstr2> Inner;
-        internal SingleArgWrapper2(FSharpFunc<Value, X64instr.M64ToXmmInstr2> Inner)
+        public FSharpFunc<Value, X64instr.I_M64sXs> Inner;
+        internal SingleArgWrapper2(FSharpFunc<Value, X64instr.I_M64sXs> Inner)
         {
             this.Inner = Inner;
         }
-        public override X64instr.M64ToXmmInstr2 Invoke(Value value)
+        public override X64instr.I_M64sXs Invoke(Value value)
         {
             return this.Inner.Invoke(value);
         }
     }
 
     [System.Serializable]
-    internal class IntArgWrapper2 : FSharpFunc<int, FSharpFunc<Value, X64instr.M64ToXmmInstr2>>
+    internal class IntArgWrapper2 : FSharpFunc<int, FSharpFunc<Value, X64instr.I_M64sXs>>
     {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public FSharpFunc<int, FSharpFunc<Value, X64instr.M64ToXmmInstr2>> Inner;
-        internal IntArgWrapper2(FSharpFunc<int, FSharpFunc<Value, X64instr.M64ToXmmInstr2>> Inner)
+        public FSharpFunc<int, FSharpFunc<Value, X64instr.I_M64sXs>> Inner;
+        internal IntArgWrapper2(FSharpFunc<int, FSharpFunc<Value, X64instr.I_M64sXs>> Inner)
         {
             this.Inner = Inner;
         }
-        public override FSharpFunc<Value, X64instr.M64ToXmmInstr2> Invoke(int expected)
+        public override FSharpFunc<Value, X64instr.I_M64sXs> Invoke(int expected)
         {
-            FSharpFunc<Value, X64instr.M64ToXmmInstr2> inner = this.Inner.Invoke(expected);
+            FSharpFunc<Value, X64instr.I_M64sXs> inner = this.Inner.Invoke(expected);
             return new SingleArgWrapper2(inner);
         }
     }
 
     [System.Serializable]
-    internal class IntPairWrapper2 : FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M64ToXmmInstr2>>>
+    internal class IntPairWrapper2 : FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M64sXs>>>
     {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M64ToXmmInstr2>>> Inner;
-        internal IntPairWrapper2(FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M64ToXmmInstr2>>> Inner)
+        public FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M64sXs>>> Inner;
+        internal IntPairWrapper2(FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M64sXs>>> Inner)
         {
             this.Inner = Inner;
         }
-        public override FSharpFunc<int, FSharpFunc<Value, X64instr.M64ToXmmInstr2>> Invoke(int actual)
+        public override FSharpFunc<int, FSharpFunc<Value, X64instr.I_M64sXs>> Invoke(int actual)
         {
-            FSharpFunc<int, FSharpFunc<Value, X64instr.M64ToXmmInstr2>> inner = this.Inner.Invoke(actual);
+            FSharpFunc<int, FSharpFunc<Value, X64instr.I_M64sXs>> inner = this.Inner.Invoke(actual);
             return new IntArgWrapper2(inner);
         }
     }
 
     [System.Serializable]
-    internal class StringArgWrapper2 : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M64ToXmmInstr2>>>>
+    internal class StringArgWrapper2 : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M64sXs>>>>
     {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M64ToXmmInstr2>>>> Inner;
-        internal StringArgWrapper2(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M64ToXmmInstr2>>>> Inner)
+        public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M64sXs>>>> Inner;
+        internal StringArgWrapper2(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M64sXs>>>> Inner)
         {
             this.Inner = Inner;
         }
-        public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M64ToXmmInstr2>>> Invoke(string name)
+        public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M64sXs>>> Invoke(string name)
         {
-            FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M64ToXmmInstr2>>> inner = this.Inner.Invoke(name);
+            FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M64sXs>>> inner = this.Inner.Invoke(name);
             return new IntPairWrapper2(inner);
         }
     }
@@ -355,14 +355,14 @@ public static partial class AstIO
     /// its error message names the I_M64sXs family.
     /// </summary>
     [System.Serializable]
-    internal class M64sXsDecoder : FSharpFunc<Value, X64instr.M64ToXmmInstr2>
+    internal class M64sXsDecoder : FSharpFunc<Value, X64instr.I_M64sXs>
     {
-        public System.Collections.Generic.Dictionary<string, System.Tuple<int, FSharpFunc<Value, X64instr.M64ToXmmInstr2>>> CaseTable;
-        internal M64sXsDecoder(System.Collections.Generic.Dictionary<string, System.Tuple<int, FSharpFunc<Value, X64instr.M64ToXmmInstr2>>> CaseTable)
+        public System.Collections.Generic.Dictionary<string, System.Tuple<int, FSharpFunc<Value, X64instr.I_M64sXs>>> CaseTable;
+        internal M64sXsDecoder(System.Collections.Generic.Dictionary<string, System.Tuple<int, FSharpFunc<Value, X64instr.I_M64sXs>>> CaseTable)
         {
             this.CaseTable = CaseTable;
         }
-        public override X64instr.M64ToXmmInstr2 Invoke(Value x)
+        public override X64instr.I_M64sXs Invoke(Value x)
         {
             var v = x.IsString ? x : x[0x0] as Value;
             var s = String_of_Value(v);
@@ -373,7 +373,7 @@ public static partial class AstIO
             // arg].
             return (x.IsString && (arity == 0x0) || (x.Length == arity + 0x1))
                 ? f.Invoke(x)
-                : FSharpFunc<string, int>.InvokeFast(new StringArgWrapper2(PrintfModule.PrintFormatToStringThen<X64instr.M64ToXmmInstr2, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M64ToXmmInstr2>>>>>(new ErrorThrower22(), new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.M64ToXmmInstr2>>>>, Microsoft.FSharp.Core.Unit, string, X64instr.M64ToXmmInstr2, System.Tuple<string, int, int, Value>>("parse error X64instr.I_M64sXs.%s: wrong arity: got %d expected %d (%A)"))), s, x.Length, arity + 1, x);
+                : FSharpFunc<string, int>.InvokeFast(new StringArgWrapper2(PrintfModule.PrintFormatToStringThen<X64instr.I_M64sXs, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M64sXs>>>>>(new ErrorThrower22(), new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M64sXs>>>>, Microsoft.FSharp.Core.Unit, string, X64instr.I_M64sXs, System.Tuple<string, int, int, Value>>("parse error X64instr.I_M64sXs.%s: wrong arity: got %d expected %d (%A)"))), s, x.Length, arity + 1, x);
         }
     }
 
@@ -382,18 +382,18 @@ public static partial class AstIO
     /// first.
     /// </summary>
     [System.Serializable]
-    internal class M64XDecoder : FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.Mem64, X64instr.Operand2>>
+    internal class M64XDecoder : FSharpFunc<Value, X64instr.Iargs_S_S<X64instr.M64, X64instr.X>>
     {
-        public FSharpFunc<Value, X64instr.Operand2> XParser;
-        public FSharpFunc<Value, X64instr.Mem64> M64Parser;
-        internal M64XDecoder(FSharpFunc<Value, X64instr.Operand2> XParser, FSharpFunc<Value, X64instr.Mem64> M64Parser)
+        public FSharpFunc<Value, X64instr.X> XParser;
+        public FSharpFunc<Value, X64instr.M64> M64Parser;
+        internal M64XDecoder(FSharpFunc<Value, X64instr.X> XParser, FSharpFunc<Value, X64instr.M64> M64Parser)
         {
             this.XParser = XParser;
             this.M64Parser = M64Parser;
         }
-        public override X64instr.Iargs_S_S<X64instr.Mem64, X64instr.Operand2> Invoke(Value x)
+        public override X64instr.Iargs_S_S<X64instr.M64, X64instr.X> Invoke(Value x)
         {
-            return new X64instr.Iargs_S_S<X64instr.Mem64, X64instr.Operand2>(this.M64Parser.Invoke(x["S1"]), this.XParser.Invoke(x["S2"]));
+            return new X64instr.Iargs_S_S<X64instr.M64, X64instr.X>(this.M64Parser.Invoke(x["S1"]), this.XParser.Invoke(x["S2"]));
         }
     }
 
@@ -402,101 +402,101 @@ public static partial class AstIO
     /// input and returns the fixed case.
     /// </summary>
     [System.Serializable]
-    internal class PcmpestriLiteral : FSharpFunc<Value, X64instr.M128ToXmmInstr>
+    internal class PcmpestriLiteral : FSharpFunc<Value, X64instr.I_M128sXs>
     {
-        public override X64instr.M128ToXmmInstr Invoke(Value x)
+        public override X64instr.I_M128sXs Invoke(Value x)
         {
-            return X64instr.M128ToXmmInstr.Pcmpestri;
+            return X64instr.I_M128sXs.Pcmpestri;
         }
     }
 
     [System.Serializable]
-    internal class PcmpestrmLiteral : FSharpFunc<Value, X64instr.M128ToXmmInstr>
+    internal class PcmpestrmLiteral : FSharpFunc<Value, X64instr.I_M128sXs>
     {
-        public override X64instr.M128ToXmmInstr Invoke(Value x)
+        public override X64instr.I_M128sXs Invoke(Value x)
         {
-            return X64instr.M128ToXmmInstr.Pcmpestrm;
+            return X64instr.I_M128sXs.Pcmpestrm;
         }
     }
 
     [System.Serializable]
-    internal class PcmpistriLiteral : FSharpFunc<Value, X64instr.M128ToXmmInstr>
+    internal class PcmpistriLiteral : FSharpFunc<Value, X64instr.I_M128sXs>
     {
-        public override X64instr.M128ToXmmInstr Invoke(Value x)
+        public override X64instr.I_M128sXs Invoke(Value x)
         {
-            return X64instr.M128ToXmmInstr.Pcmpistri;
+            return X64instr.I_M128sXs.Pcmpistri;
         }
     }
 
     [System.Serializable]
-    internal class PcmpistrmLiteral : FSharpFunc<Value, X64instr.M128ToXmmInstr>
+    internal class PcmpistrmLiteral : FSharpFunc<Value, X64instr.I_M128sXs>
     {
-        public override X64instr.M128ToXmmInstr Invoke(Value x)
+        public override X64instr.I_M128sXs Invoke(Value x)
         {
-            return X64instr.M128ToXmmInstr.Pcmpistrm;
+            return X64instr.I_M128sXs.Pcmpistrm;
         }
     }
 
     [System.Serializable]
-    internal class VpcmpestriLiteral : FSharpFunc<Value, X64instr.M128ToXmmInstr>
+    internal class VpcmpestriLiteral : FSharpFunc<Value, X64instr.I_M128sXs>
     {
-        public override X64instr.M128ToXmmInstr Invoke(Value x)
+        public override X64instr.I_M128sXs Invoke(Value x)
         {
-            return X64instr.M128ToXmmInstr.Vpcmpestri;
+            return X64instr.I_M128sXs.Vpcmpestri;
         }
     }
 
     [System.Serializable]
-    internal class VpcmpestrmLiteral : FSharpFunc<Value, X64instr.M128ToXmmInstr>
+    internal class VpcmpestrmLiteral : FSharpFunc<Value, X64instr.I_M128sXs>
     {
-        public override X64instr.M128ToXmmInstr Invoke(Value x)
+        public override X64instr.I_M128sXs Invoke(Value x)
         {
-            return X64instr.M128ToXmmInstr.Vpcmpestrm;
+            return X64instr.I_M128sXs.Vpcmpestrm;
         }
     }
 
     [System.Serializable]
-    internal class VpcmpistriLiteral : FSharpFunc<Value, X64instr.M128ToXmmInstr>
+    internal class VpcmpistriLiteral : FSharpFunc<Value, X64instr.I_M128sXs>
     {
-        public override X64instr.M128ToXmmInstr Invoke(Value x)
+        public override X64instr.I_M128sXs Invoke(Value x)
         {
-            return X64instr.M128ToXmmInstr.Vpcmpistri;
+            return X64instr.I_M128sXs.Vpcmpistri;
         }
     }
 
     [System.Serializable]
-    internal class VpcmpistrmLiteral : FSharpFunc<Value, X64instr.M128ToXmmInstr>
+    internal class VpcmpistrmLiteral : FSharpFunc<Value, X64instr.I_M128sXs>
     {
-        public override X64instr.M128ToXmmInstr Invoke(Value x)
+        public override X64instr.I_M128sXs Invoke(Value x)
         {
-            return X64instr.M128ToXmmInstr.Vpcmpistrm;
+            return X64instr.I_M128sXs.Vpcmpistrm;
         }
     }
 
     [System.Serializable]
-    internal class PtestLiteral : FSharpFunc<Value, X64instr.M128ToXmmInstr>
+    internal class PtestLiteral : FSharpFunc<Value, X64instr.I_M128sXs>
     {
-        public override X64instr.M128ToXmmInstr Invoke(Value x)
+        public override X64instr.I_M128sXs Invoke(Value x)
         {
-            return X64instr.M128ToXmmInstr.Ptest;
+            return X64instr.I_M128sXs.Ptest;
         }
     }
 
     [System.Serializable]
-    internal class VptestLiteral : FSharpFunc<Value, X64instr.M128ToXmmInstr>
+    internal class VptestLiteral : FSharpFunc<Value, X64instr.I_M128sXs>
     {
-        public override X64instr.M128ToXmmInstr Invoke(Value x)
+        public override X64instr.I_M128sXs Invoke(Value x)
         {
-            return X64instr.M128ToXmmInstr.Vptest;
+            return X64instr.I_M128sXs.Vptest;
         }
     }
 
     [System.Serializable]
-    internal class VtestpdLiteral : FSharpFunc<Value, X64instr.M128ToXmmInstr>
+    internal class VtestpdLiteral : FSharpFunc<Value, X64instr.I_M128sXs>
     {
-        public override X64instr.M128ToXmmInstr Invoke(Value x)
+        public override X64instr.I_M128sXs Invoke(Value x)
         {
-            return X64instr.M128ToXmmInstr.Vtestpd;
+            return X64instr.I_M128sXs.Vtestpd;
         }
     }
 }

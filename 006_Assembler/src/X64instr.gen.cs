@@ -8,7 +8,7 @@ public static partial class AstIO
   /// array, ["Name", {"K": operand}]. Cases without one become just the name string, so a reader
   /// must accept both shapes.
   /// </summary>
-  internal static DataFormats.JSON.Value Mem32ToJson(X64instr.Instr32Ds instruction)
+  internal static DataFormats.JSON.Value Mem32ToJson(X64instr.I_M32ds instruction)
   {
     // Tag is the case index of the F# union, in declaration order. If the union's cases are
     // reordered or inserted, every number below must move with them, or a value is cast to the
@@ -20,7 +20,7 @@ public static partial class AstIO
       // new union case needs its own label here.
       default:
         {
-          var _Adcl = ((X64instr.Instr32Ds.Adcl)instruction);
+          var _Adcl = ((X64instr.I_M32ds.Adcl)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Adcl"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -28,7 +28,7 @@ public static partial class AstIO
         }
       case 1:
         {
-          var _Addl = ((X64instr.Instr32Ds.Addl)instruction);
+          var _Addl = ((X64instr.I_M32ds.Addl)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Addl"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -36,7 +36,7 @@ public static partial class AstIO
         }
       case 2:
         {
-          var _Andl = ((X64instr.Instr32Ds.Andl)instruction);
+          var _Andl = ((X64instr.I_M32ds.Andl)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Andl"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -44,7 +44,7 @@ public static partial class AstIO
         }
       case 3:
         {
-          var _Btcl = ((X64instr.Instr32Ds.Btcl)instruction);
+          var _Btcl = ((X64instr.I_M32ds.Btcl)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Btcl"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -52,7 +52,7 @@ public static partial class AstIO
         }
       case 4:
         {
-          var _Btrl = ((X64instr.Instr32Ds.Btrl)instruction);
+          var _Btrl = ((X64instr.I_M32ds.Btrl)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Btrl"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -60,7 +60,7 @@ public static partial class AstIO
         }
       case 5:
         {
-          var _Btsl = ((X64instr.Instr32Ds.Btsl)instruction);
+          var _Btsl = ((X64instr.I_M32ds.Btsl)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Btsl"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -78,7 +78,7 @@ public static partial class AstIO
         return DataFormats.JSON.Value.String("Notl");
       case 10:
         {
-          var _Orl = ((X64instr.Instr32Ds.Orl)instruction);
+          var _Orl = ((X64instr.I_M32ds.Orl)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Orl"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -86,7 +86,7 @@ public static partial class AstIO
         }
       case 11:
         {
-          var _Rcll = ((X64instr.Instr32Ds.Rcll)instruction);
+          var _Rcll = ((X64instr.I_M32ds.Rcll)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Rcll"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -94,7 +94,7 @@ public static partial class AstIO
         }
       case 12:
         {
-          var _Rcrl = ((X64instr.Instr32Ds.Rcrl)instruction);
+          var _Rcrl = ((X64instr.I_M32ds.Rcrl)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Rcrl"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -102,7 +102,7 @@ public static partial class AstIO
         }
       case 13:
         {
-          var _Roll = ((X64instr.Instr32Ds.Roll)instruction);
+          var _Roll = ((X64instr.I_M32ds.Roll)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Roll"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -110,7 +110,7 @@ public static partial class AstIO
         }
       case 14:
         {
-          var _Rorl = ((X64instr.Instr32Ds.Rorl)instruction);
+          var _Rorl = ((X64instr.I_M32ds.Rorl)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Rorl"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -118,7 +118,7 @@ public static partial class AstIO
         }
       case 15:
         {
-          var _Sarl = ((X64instr.Instr32Ds.Sarl)instruction);
+          var _Sarl = ((X64instr.I_M32ds.Sarl)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Sarl"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -126,7 +126,7 @@ public static partial class AstIO
         }
       case 16:
         {
-          var _Sbbl = ((X64instr.Instr32Ds.Sbbl)instruction);
+          var _Sbbl = ((X64instr.I_M32ds.Sbbl)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Sbbl"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -134,7 +134,7 @@ public static partial class AstIO
         }
       case 17:
         {
-          var _Shll = ((X64instr.Instr32Ds.Shll)instruction);
+          var _Shll = ((X64instr.I_M32ds.Shll)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Shll"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -142,7 +142,7 @@ public static partial class AstIO
         }
       case 18:
         {
-          var _Shrl = ((X64instr.Instr32Ds.Shrl)instruction);
+          var _Shrl = ((X64instr.I_M32ds.Shrl)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Shrl"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -150,7 +150,7 @@ public static partial class AstIO
         }
       case 19:
         {
-          var _Subl = ((X64instr.Instr32Ds.Subl)instruction);
+          var _Subl = ((X64instr.I_M32ds.Subl)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Subl"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -158,7 +158,7 @@ public static partial class AstIO
         }
       case 20:
         {
-          var _Xorl = ((X64instr.Instr32Ds.Xorl)instruction);
+          var _Xorl = ((X64instr.I_M32ds.Xorl)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Xorl"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -172,7 +172,7 @@ public static partial class AstIO
   /// differs from the 32-bit one because Cmpxchg8b sits at 6, which shifts every later case by one.
   /// For example, Orl is 10 there but Orq is 11 here.
   /// </summary>
-  internal static DataFormats.JSON.Value Mem64ToJson(X64instr.Instr64Ds instruction)
+  internal static DataFormats.JSON.Value Mem64ToJson(X64instr.I_M64ds instruction)
   {
     switch (instruction.Tag)
     {
@@ -181,7 +181,7 @@ public static partial class AstIO
       // them.
       default:
         {
-          var _Adcq = ((X64instr.Instr64Ds.Adcq)instruction);
+          var _Adcq = ((X64instr.I_M64ds.Adcq)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Adcq"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -189,7 +189,7 @@ public static partial class AstIO
         }
       case 1:
         {
-          var _Addq = ((X64instr.Instr64Ds.Addq)instruction);
+          var _Addq = ((X64instr.I_M64ds.Addq)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Addq"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -197,7 +197,7 @@ public static partial class AstIO
         }
       case 2:
         {
-          var _Andq = ((X64instr.Instr64Ds.Andq)instruction);
+          var _Andq = ((X64instr.I_M64ds.Andq)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Andq"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -205,7 +205,7 @@ public static partial class AstIO
         }
       case 3:
         {
-          var _Btcq = ((X64instr.Instr64Ds.Btcq)instruction);
+          var _Btcq = ((X64instr.I_M64ds.Btcq)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Btcq"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -213,7 +213,7 @@ public static partial class AstIO
         }
       case 4:
         {
-          var _Btrq = ((X64instr.Instr64Ds.Btrq)instruction);
+          var _Btrq = ((X64instr.I_M64ds.Btrq)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Btrq"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -221,7 +221,7 @@ public static partial class AstIO
         }
       case 5:
         {
-          var _Btsq = ((X64instr.Instr64Ds.Btsq)instruction);
+          var _Btsq = ((X64instr.I_M64ds.Btsq)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Btsq"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -240,7 +240,7 @@ public static partial class AstIO
         return DataFormats.JSON.Value.String("Notq");
       case 11:
         {
-          var _Orq = ((X64instr.Instr64Ds.Orq)instruction);
+          var _Orq = ((X64instr.I_M64ds.Orq)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Orq"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -248,7 +248,7 @@ public static partial class AstIO
         }
       case 12:
         {
-          var _Rclq = ((X64instr.Instr64Ds.Rclq)instruction);
+          var _Rclq = ((X64instr.I_M64ds.Rclq)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Rclq"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -256,7 +256,7 @@ public static partial class AstIO
         }
       case 13:
         {
-          var _Rcrq = ((X64instr.Instr64Ds.Rcrq)instruction);
+          var _Rcrq = ((X64instr.I_M64ds.Rcrq)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Rcrq"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -264,7 +264,7 @@ public static partial class AstIO
         }
       case 14:
         {
-          var _Rolq = ((X64instr.Instr64Ds.Rolq)instruction);
+          var _Rolq = ((X64instr.I_M64ds.Rolq)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Rolq"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -272,7 +272,7 @@ public static partial class AstIO
         }
       case 15:
         {
-          var _Rorq = ((X64instr.Instr64Ds.Rorq)instruction);
+          var _Rorq = ((X64instr.I_M64ds.Rorq)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Rorq"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -280,7 +280,7 @@ public static partial class AstIO
         }
       case 16:
         {
-          var _Sarq = ((X64instr.Instr64Ds.Sarq)instruction);
+          var _Sarq = ((X64instr.I_M64ds.Sarq)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Sarq"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -288,7 +288,7 @@ public static partial class AstIO
         }
       case 17:
         {
-          var _Sbbq = ((X64instr.Instr64Ds.Sbbq)instruction);
+          var _Sbbq = ((X64instr.I_M64ds.Sbbq)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Sbbq"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -296,7 +296,7 @@ public static partial class AstIO
         }
       case 18:
         {
-          var _Shlq = ((X64instr.Instr64Ds.Shlq)instruction);
+          var _Shlq = ((X64instr.I_M64ds.Shlq)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Shlq"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -304,7 +304,7 @@ public static partial class AstIO
         }
       case 19:
         {
-          var _Shrq = ((X64instr.Instr64Ds.Shrq)instruction);
+          var _Shrq = ((X64instr.I_M64ds.Shrq)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Shrq"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -312,7 +312,7 @@ public static partial class AstIO
         }
       case 20:
         {
-          var _Subq = ((X64instr.Instr64Ds.Subq)instruction);
+          var _Subq = ((X64instr.I_M64ds.Subq)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Subq"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -320,7 +320,7 @@ public static partial class AstIO
         }
       case 21:
         {
-          var _Xorq = ((X64instr.Instr64Ds.Xorq)instruction);
+          var _Xorq = ((X64instr.I_M64ds.Xorq)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Xorq"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -333,7 +333,7 @@ public static partial class AstIO
   /// Encodes 8-bit register-destination instructions. Only Movb carries an operand; every Set* case
   /// is a bare mnemonic string.
   /// </summary>
-  internal static DataFormats.JSON.Value Reg8ToJson(X64instr.R8dInstruction instruction)
+  internal static DataFormats.JSON.Value Reg8ToJson(X64instr.I_R8d instruction)
   {
     switch (instruction.Tag)
     {
@@ -341,7 +341,7 @@ public static partial class AstIO
       // Unlisted tags fall into the Movb path and are cast to Movb.
       default:
         {
-          var _Movb = ((X64instr.R8dInstruction.Movb)instruction);
+          var _Movb = ((X64instr.I_R8d.Movb)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Movb"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -388,7 +388,7 @@ public static partial class AstIO
   /// <summary>
   /// This union has two cases, so an Is* test stands in for a switch on Tag.
   /// </summary>
-  internal static DataFormats.JSON.Value Reg16ToJson(X64instr.Reg16Instruction instruction)
+  internal static DataFormats.JSON.Value Reg16ToJson(X64instr.I_R16d instruction)
   {
     if (instruction.IsPopw)
     {
@@ -396,7 +396,7 @@ public static partial class AstIO
     }
     else
     {
-      var _Movw = ((X64instr.Reg16Instruction.Movw)instruction);
+      var _Movw = ((X64instr.I_R16d.Movw)instruction);
       return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
         DataFormats.JSON.Value.String("Movw"),
         DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -408,11 +408,11 @@ public static partial class AstIO
   /// Two-case union handled like Reg16ToJson, but the test is on Movl, so everything else is
   /// treated as Leal.
   /// </summary>
-  internal static DataFormats.JSON.Value Reg32ToJson(X64instr.Reg32Instruction instruction)
+  internal static DataFormats.JSON.Value Reg32ToJson(X64instr.I_R32d instruction)
   {
     if (instruction.IsMovl)
     {
-      var _Movl = ((X64instr.Reg32Instruction.Movl)instruction);
+      var _Movl = ((X64instr.I_R32d.Movl)instruction);
       return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
         DataFormats.JSON.Value.String("Movl"),
         DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -420,7 +420,7 @@ public static partial class AstIO
     }
     else
     {
-      var _Leal = ((X64instr.Reg32Instruction.Leal)instruction);
+      var _Leal = ((X64instr.I_R32d.Leal)instruction);
       // Lea output differs from the other operand cases. The second element is the encoded memory
       // operand itself, not an object with a "K" key, so readers must not look for "K" on Leal or
       // Leaq.
@@ -434,7 +434,7 @@ public static partial class AstIO
   /// Encodes 64-bit register-destination instructions. Leaq uses the memory-operand shape, Movq and
   /// Movabsq use the {"K": ...} shape, and Popq is a bare string.
   /// </summary>
-  internal static DataFormats.JSON.Value Reg64ToJson(X64instr.Reg64Instruction instruction)
+  internal static DataFormats.JSON.Value Reg64ToJson(X64instr.I_R64d instruction)
   {
     switch (instruction.Tag)
     {
@@ -442,14 +442,14 @@ public static partial class AstIO
       // Unlisted tags take the Leaq path and its cast.
       default:
         {
-          var _Leaq = ((X64instr.Reg64Instruction.Leaq)instruction);
+          var _Leaq = ((X64instr.I_R64d.Leaq)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Leaq"),
             EncodeMemoryOperand(_Leaq.Item) });
         }
       case 1:
         {
-          var _Movq = ((X64instr.Reg64Instruction.Movq)instruction);
+          var _Movq = ((X64instr.I_R64d.Movq)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Movq"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -459,7 +459,7 @@ public static partial class AstIO
       // a round trip even though both emit a "K" operand.
       case 2:
         {
-          var _Movabsq = ((X64instr.Reg64Instruction.Movabsq)instruction);
+          var _Movabsq = ((X64instr.I_R64d.Movabsq)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Movabsq"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -475,7 +475,7 @@ public static partial class AstIO
   /// Encodes 8-bit store instructions with the same two shapes as Mem32ToJson. Decb, Incb, Negb and
   /// Notb are bare strings; all other cases carry "K".
   /// </summary>
-  internal static DataFormats.JSON.Value Reg8StoreToJson(X64instr.Reg8StoreInstruction instruction)
+  internal static DataFormats.JSON.Value Reg8StoreToJson(X64instr.I_R8ds instruction)
   {
     switch (instruction.Tag)
     {
@@ -483,7 +483,7 @@ public static partial class AstIO
       // Unlisted tags take the Adcb path, so the Adcb cast decides what happens to them.
       default:
         {
-          var _Adcb = ((X64instr.Reg8StoreInstruction.Adcb)instruction);
+          var _Adcb = ((X64instr.I_R8ds.Adcb)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Adcb"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -491,7 +491,7 @@ public static partial class AstIO
         }
       case 1:
         {
-          var _Addb = ((X64instr.Reg8StoreInstruction.Addb)instruction);
+          var _Addb = ((X64instr.I_R8ds.Addb)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Addb"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -499,7 +499,7 @@ public static partial class AstIO
         }
       case 2:
         {
-          var _Andb = ((X64instr.Reg8StoreInstruction.Andb)instruction);
+          var _Andb = ((X64instr.I_R8ds.Andb)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Andb"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -517,7 +517,7 @@ public static partial class AstIO
         return DataFormats.JSON.Value.String("Notb");
       case 7:
         {
-          var _Orb = ((X64instr.Reg8StoreInstruction.Orb)instruction);
+          var _Orb = ((X64instr.I_R8ds.Orb)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Orb"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -525,7 +525,7 @@ public static partial class AstIO
         }
       case 8:
         {
-          var _Rclb = ((X64instr.Reg8StoreInstruction.Rclb)instruction);
+          var _Rclb = ((X64instr.I_R8ds.Rclb)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Rclb"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -533,7 +533,7 @@ public static partial class AstIO
         }
       case 9:
         {
-          var _Rcrb = ((X64instr.Reg8StoreInstruction.Rcrb)instruction);
+          var _Rcrb = ((X64instr.I_R8ds.Rcrb)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Rcrb"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -541,7 +541,7 @@ public static partial class AstIO
         }
       case 10:
         {
-          var _Rolb = ((X64instr.Reg8StoreInstruction.Rolb)instruction);
+          var _Rolb = ((X64instr.I_R8ds.Rolb)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Rolb"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -549,7 +549,7 @@ public static partial class AstIO
         }
       case 11:
         {
-          var _Rorb = ((X64instr.Reg8StoreInstruction.Rorb)instruction);
+          var _Rorb = ((X64instr.I_R8ds.Rorb)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Rorb"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -557,7 +557,7 @@ public static partial class AstIO
         }
       case 12:
         {
-          var _Sarb = ((X64instr.Reg8StoreInstruction.Sarb)instruction);
+          var _Sarb = ((X64instr.I_R8ds.Sarb)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Sarb"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -565,7 +565,7 @@ public static partial class AstIO
         }
       case 13:
         {
-          var _Sbbb = ((X64instr.Reg8StoreInstruction.Sbbb)instruction);
+          var _Sbbb = ((X64instr.I_R8ds.Sbbb)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Sbbb"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -573,7 +573,7 @@ public static partial class AstIO
         }
       case 14:
         {
-          var _Shlb = ((X64instr.Reg8StoreInstruction.Shlb)instruction);
+          var _Shlb = ((X64instr.I_R8ds.Shlb)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Shlb"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -581,7 +581,7 @@ public static partial class AstIO
         }
       case 15:
         {
-          var _Shrb = ((X64instr.Reg8StoreInstruction.Shrb)instruction);
+          var _Shrb = ((X64instr.I_R8ds.Shrb)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Shrb"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -589,7 +589,7 @@ public static partial class AstIO
         }
       case 16:
         {
-          var _Subb = ((X64instr.Reg8StoreInstruction.Subb)instruction);
+          var _Subb = ((X64instr.I_R8ds.Subb)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Subb"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {
@@ -597,7 +597,7 @@ public static partial class AstIO
         }
       case 17:
         {
-          var _Xorb = ((X64instr.Reg8StoreInstruction.Xorb)instruction);
+          var _Xorb = ((X64instr.I_R8ds.Xorb)instruction);
           return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
             DataFormats.JSON.Value.String("Xorb"),
             DataFormats.JSON.Value.Assoc(new System.Tuple<string, DataFormats.JSON.Value>[] {

@@ -1,4 +1,4 @@
-using X64instr;
+using static X64instr;
 using System;
 using System.Collections.Generic;
 using Microsoft.FSharp.Core;
@@ -10,13 +10,13 @@ using Microsoft.FSharp.Linq.RuntimeHelpers;
 
 
 public static partial class AstIO {
-internal partial class Instr16Dispatcher : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.M16InsertInstr> {
+internal partial class Instr16Dispatcher : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M16sXds> {
 /// <summary>
 /// Decodes one tagged JSON value into an M16InsertInstr. The value is either a bare tag string or
 /// an array headed by the tag. The arity stored in the case table is checked before the case's
 /// parser runs, so parsers may index their operands without bounds checks.
 /// </summary>
-public override X64instr.M16InsertInstr Invoke(DataFormats.JSON.Value x){
+public override X64instr.I_M16sXds Invoke(DataFormats.JSON.Value x){
 DataFormats.JSON.Value tagValue;
 if (x.IsString) {
 tagValue = x;
@@ -56,171 +56,171 @@ else {
 // the finished text. The four holes take, in order, the case name, the element count received, the
 // count expected, and the whole JSON value printed with %A. Changing the holes means changing the
 // nested function type and the argument list on the next line to match.
-var formatter = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<X64instr.M16InsertInstr,Microsoft.FSharp.Core.FSharpFunc<System.String,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.M16InsertInstr>>>>>(new AstIO.WordInsertErrorThrower(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<System.String,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.M16InsertInstr>>>>,Microsoft.FSharp.Core.Unit,System.String,X64instr.M16InsertInstr,System.Tuple<System.String,System.Int32,System.Int32,DataFormats.JSON.Value>>("parse error X64instr.I_M16sXds.%s: wrong arity: got %d expected %d (%A)"));
+var formatter = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<X64instr.I_M16sXds,Microsoft.FSharp.Core.FSharpFunc<System.String,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M16sXds>>>>>(new AstIO.WordInsertErrorThrower(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<System.String,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M16sXds>>>>,Microsoft.FSharp.Core.Unit,System.String,X64instr.I_M16sXds,System.Tuple<System.String,System.Int32,System.Int32,DataFormats.JSON.Value>>("parse error X64instr.I_M16sXds.%s: wrong arity: got %d expected %d (%A)"));
 // InvokeFast supplies all four format arguments at once; the wrapper passes them through one by
 // one. The call ends by throwing, so this return never yields a value. For example, a tag of arity
 // 1 sent as a three-element array reports "got 3 expected 2".
-return Microsoft.FSharp.Core.FSharpFunc<System.String,System.Int32>.InvokeFast<System.Int32,DataFormats.JSON.Value,X64instr.M16InsertInstr>(new AstIO.WordInsertNamedArgBinder(formatter),caseName,x.Length,(arity + 1),x);
+return Microsoft.FSharp.Core.FSharpFunc<System.String,System.Int32>.InvokeFast<System.Int32,DataFormats.JSON.Value,X64instr.I_M16sXds>(new AstIO.WordInsertNamedArgBinder(formatter),caseName,x.Length,(arity + 1),x);
 }
 }
 }
 [System.Serializable]
-internal class Args16Parser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.Iargs_S_DS<X64instr.Mem16,X64instr.Operand2>> {
-public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.Operand2> DsParser;
-public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.Mem16> SParser;
-internal Args16Parser(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.Operand2> DsParser,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.Mem16> SParser) {
+internal class Args16Parser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.Iargs_S_DS<X64instr.M16,X64instr.X>> {
+public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.X> DsParser;
+public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.M16> SParser;
+internal Args16Parser(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.X> DsParser,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.M16> SParser) {
 this.DsParser = DsParser;
 this.SParser = SParser;
 }
-public override X64instr.Iargs_S_DS<X64instr.Mem16,X64instr.Operand2> Invoke(DataFormats.JSON.Value x){
+public override X64instr.Iargs_S_DS<X64instr.M16,X64instr.X> Invoke(DataFormats.JSON.Value x){
 // The operand object must carry both "S" and "DS". C# evaluates arguments left to right, so S is
 // parsed first, and a failure there means DS is never parsed.
-return new X64instr.Iargs_S_DS<X64instr.Mem16,X64instr.Operand2>(this.SParser.Invoke(x["S"]),this.DsParser.Invoke(x["DS"]));
+return new X64instr.Iargs_S_DS<X64instr.M16,X64instr.X>(this.SParser.Invoke(x["S"]),this.DsParser.Invoke(x["DS"]));
 }
 }
 [System.Serializable]
-internal class Cvtsi2sdlParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.SingleScalarInstr> {
+internal class Cvtsi2sdlParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M32sXds> {
 internal Cvtsi2sdlParser() {
 }
 /// <summary>
 /// Cases without operands ignore their input; their presence and arity were already checked by the
 /// dispatcher.
 /// </summary>
-public override X64instr.SingleScalarInstr Invoke(DataFormats.JSON.Value x){
-return X64instr.SingleScalarInstr.Cvtsi2sdl;
+public override X64instr.I_M32sXds Invoke(DataFormats.JSON.Value x){
+return X64instr.I_M32sXds.Cvtsi2sdl;
 }
 }
 [System.Serializable]
-internal class Cvtss2sdParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.SingleScalarInstr> {
+internal class Cvtss2sdParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M32sXds> {
 internal Cvtss2sdParser() {
 }
-public override X64instr.SingleScalarInstr Invoke(DataFormats.JSON.Value x){
-return X64instr.SingleScalarInstr.Cvtss2sd;
+public override X64instr.I_M32sXds Invoke(DataFormats.JSON.Value x){
+return X64instr.I_M32sXds.Cvtss2sd;
 }
 }
 [System.Serializable]
-internal class Cvtsi2sslParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.SingleScalarInstr> {
+internal class Cvtsi2sslParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M32sXds> {
 internal Cvtsi2sslParser() {
 }
-public override X64instr.SingleScalarInstr Invoke(DataFormats.JSON.Value x){
-return X64instr.SingleScalarInstr.Cvtsi2ssl;
+public override X64instr.I_M32sXds Invoke(DataFormats.JSON.Value x){
+return X64instr.I_M32sXds.Cvtsi2ssl;
 }
 }
 [System.Serializable]
-internal class AddssParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.SingleScalarInstr> {
+internal class AddssParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M32sXds> {
 internal AddssParser() {
 }
-public override X64instr.SingleScalarInstr Invoke(DataFormats.JSON.Value x){
-return X64instr.SingleScalarInstr.Addss;
+public override X64instr.I_M32sXds Invoke(DataFormats.JSON.Value x){
+return X64instr.I_M32sXds.Addss;
 }
 }
 [System.Serializable]
-internal class CmpssParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.SingleScalarInstr> {
+internal class CmpssParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M32sXds> {
 public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ExprParser;
 internal CmpssParser(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ExprParser) {
 this.ExprParser = ExprParser;
 }
-public override X64instr.SingleScalarInstr Invoke(DataFormats.JSON.Value x){
+public override X64instr.I_M32sXds Invoke(DataFormats.JSON.Value x){
 // Reading x[1] assumes the dispatcher has already checked the array length against arity 1. The
 // operand object keeps its immediate under "K", which is wrapped as a Literal2.
 var e = x[1];
-return X64instr.SingleScalarInstr.NewCmpss(new X64instr.Literal2(this.ExprParser.Invoke(e["K"])));
+return X64instr.I_M32sXds.NewCmpss(new X64instr.Lit(this.ExprParser.Invoke(e["K"])));
 }
 }
 [System.Serializable]
-internal class DivssParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.SingleScalarInstr> {
+internal class DivssParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M32sXds> {
 internal DivssParser() {
 }
-public override X64instr.SingleScalarInstr Invoke(DataFormats.JSON.Value x){
-return X64instr.SingleScalarInstr.Divss;
+public override X64instr.I_M32sXds Invoke(DataFormats.JSON.Value x){
+return X64instr.I_M32sXds.Divss;
 }
 }
 [System.Serializable]
-internal class InsertpsParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.SingleScalarInstr> {
+internal class InsertpsParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M32sXds> {
 public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ExprParser;
 internal InsertpsParser(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ExprParser) {
 this.ExprParser = ExprParser;
 }
-public override X64instr.SingleScalarInstr Invoke(DataFormats.JSON.Value x){
+public override X64instr.I_M32sXds Invoke(DataFormats.JSON.Value x){
 var e = x[1];
-return X64instr.SingleScalarInstr.NewInsertps(new X64instr.Literal2(this.ExprParser.Invoke(e["K"])));
+return X64instr.I_M32sXds.NewInsertps(new X64instr.Lit(this.ExprParser.Invoke(e["K"])));
 }
 }
 [System.Serializable]
-internal class MaxssParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.SingleScalarInstr> {
+internal class MaxssParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M32sXds> {
 internal MaxssParser() {
 }
-public override X64instr.SingleScalarInstr Invoke(DataFormats.JSON.Value x){
-return X64instr.SingleScalarInstr.Maxss;
+public override X64instr.I_M32sXds Invoke(DataFormats.JSON.Value x){
+return X64instr.I_M32sXds.Maxss;
 }
 }
 [System.Serializable]
-internal class MinssParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.SingleScalarInstr> {
+internal class MinssParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M32sXds> {
 internal MinssParser() {
 }
-public override X64instr.SingleScalarInstr Invoke(DataFormats.JSON.Value x){
-return X64instr.SingleScalarInstr.Minss;
+public override X64instr.I_M32sXds Invoke(DataFormats.JSON.Value x){
+return X64instr.I_M32sXds.Minss;
 }
 }
 [System.Serializable]
-internal class MulssParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.SingleScalarInstr> {
+internal class MulssParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M32sXds> {
 internal MulssParser() {
 }
-public override X64instr.SingleScalarInstr Invoke(DataFormats.JSON.Value x){
-return X64instr.SingleScalarInstr.Mulss;
+public override X64instr.I_M32sXds Invoke(DataFormats.JSON.Value x){
+return X64instr.I_M32sXds.Mulss;
 }
 }
 [System.Serializable]
-internal class RoundssParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.SingleScalarInstr> {
+internal class RoundssParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M32sXds> {
 public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ExprParser;
 internal RoundssParser(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ExprParser) {
 this.ExprParser = ExprParser;
 }
-public override X64instr.SingleScalarInstr Invoke(DataFormats.JSON.Value x){
+public override X64instr.I_M32sXds Invoke(DataFormats.JSON.Value x){
 var e = x[1];
-return X64instr.SingleScalarInstr.NewRoundss(new X64instr.Literal2(this.ExprParser.Invoke(e["K"])));
+return X64instr.I_M32sXds.NewRoundss(new X64instr.Lit(this.ExprParser.Invoke(e["K"])));
 }
 }
 [System.Serializable]
-internal class RsqrtssParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.SingleScalarInstr> {
+internal class RsqrtssParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M32sXds> {
 internal RsqrtssParser() {
 }
-public override X64instr.SingleScalarInstr Invoke(DataFormats.JSON.Value x){
-return X64instr.SingleScalarInstr.Rsqrtss;
+public override X64instr.I_M32sXds Invoke(DataFormats.JSON.Value x){
+return X64instr.I_M32sXds.Rsqrtss;
 }
 }
 [System.Serializable]
-internal class SqrtssParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.SingleScalarInstr> {
+internal class SqrtssParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M32sXds> {
 internal SqrtssParser() {
 }
-public override X64instr.SingleScalarInstr Invoke(DataFormats.JSON.Value x){
-return X64instr.SingleScalarInstr.Sqrtss;
+public override X64instr.I_M32sXds Invoke(DataFormats.JSON.Value x){
+return X64instr.I_M32sXds.Sqrtss;
 }
 }
 [System.Serializable]
-internal class SubssParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.SingleScalarInstr> {
+internal class SubssParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M32sXds> {
 internal SubssParser() {
 }
-public override X64instr.SingleScalarInstr Invoke(DataFormats.JSON.Value x){
-return X64instr.SingleScalarInstr.Subss;
+public override X64instr.I_M32sXds Invoke(DataFormats.JSON.Value x){
+return X64instr.I_M32sXds.Subss;
 }
 }
 [System.Serializable]
-internal class PinsrdParser2 : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.SingleScalarInstr> {
+internal class PinsrdParser2 : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M32sXds> {
 public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ExprParser;
 internal PinsrdParser2(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ExprParser) {
 this.ExprParser = ExprParser;
 }
-public override X64instr.SingleScalarInstr Invoke(DataFormats.JSON.Value x){
+public override X64instr.I_M32sXds Invoke(DataFormats.JSON.Value x){
 var e = x[1];
-return X64instr.SingleScalarInstr.NewPinsrd(new X64instr.Literal2(this.ExprParser.Invoke(e["K"])));
+return X64instr.I_M32sXds.NewPinsrd(new X64instr.Lit(this.ExprParser.Invoke(e["K"])));
 }
 }
 [System.Serializable]
-internal class Error32Thrower : Microsoft.FSharp.Core.FSharpFunc<System.String,X64instr.SingleScalarInstr> {
+internal class Error32Thrower : Microsoft.FSharp.Core.FSharpFunc<System.String,X64instr.I_M32sXds> {
 internal Error32Thrower() {
 }
-public override X64instr.SingleScalarInstr Invoke(System.String message){
+public override X64instr.I_M32sXds Invoke(System.String message){
 // The declared return type only satisfies the printf continuation signature; this method always
 // throws System.Exception carrying the formatted message.
 throw new System.Exception(message);
@@ -231,13 +231,13 @@ throw new System.Exception(message);
 /// throws.
 /// </summary>
 [System.Serializable]
-internal class Arg32Forwarder : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.SingleScalarInstr> {
+internal class Arg32Forwarder : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M32sXds> {
 [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.SingleScalarInstr> InnerFunc;
-internal Arg32Forwarder(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.SingleScalarInstr> InnerFunc) {
+public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M32sXds> InnerFunc;
+internal Arg32Forwarder(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M32sXds> InnerFunc) {
 this.InnerFunc = InnerFunc;
 }
-public override X64instr.SingleScalarInstr Invoke(DataFormats.JSON.Value value){
+public override X64instr.I_M32sXds Invoke(DataFormats.JSON.Value value){
 return this.InnerFunc.Invoke(value);
 }
 }
@@ -246,13 +246,13 @@ return this.InnerFunc.Invoke(value);
 /// takes the expected count and wraps what is left in a forwarder.
 /// </summary>
 [System.Serializable]
-internal class Arity32Partial1 : Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.SingleScalarInstr>> {
+internal class Arity32Partial1 : Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M32sXds>> {
 [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-public Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.SingleScalarInstr>> InnerFunc;
-internal Arity32Partial1(Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.SingleScalarInstr>> InnerFunc) {
+public Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M32sXds>> InnerFunc;
+internal Arity32Partial1(Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M32sXds>> InnerFunc) {
 this.InnerFunc = InnerFunc;
 }
-public override Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.SingleScalarInstr> Invoke(int expected){
+public override Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M32sXds> Invoke(int expected){
 var partial = this.InnerFunc.Invoke(expected);
 return new AstIO.Arg32Forwarder(partial);
 }
@@ -261,13 +261,13 @@ return new AstIO.Arg32Forwarder(partial);
 /// Takes the received element count, then hands the remaining function to Arity32Partial1.
 /// </summary>
 [System.Serializable]
-internal class Arity32Partial2 : Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.SingleScalarInstr>>> {
+internal class Arity32Partial2 : Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M32sXds>>> {
 [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-public Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.SingleScalarInstr>>> InnerFunc;
-internal Arity32Partial2(Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.SingleScalarInstr>>> InnerFunc) {
+public Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M32sXds>>> InnerFunc;
+internal Arity32Partial2(Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M32sXds>>> InnerFunc) {
 this.InnerFunc = InnerFunc;
 }
-public override Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.SingleScalarInstr>> Invoke(int actual){
+public override Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M32sXds>> Invoke(int actual){
 var partial = this.InnerFunc.Invoke(actual);
 return new AstIO.Arity32Partial1(partial);
 }
@@ -276,28 +276,28 @@ return new AstIO.Arity32Partial1(partial);
 /// First link of the chain: applies the case name, then wraps the rest in Arity32Partial2.
 /// </summary>
 [System.Serializable]
-internal class Arity32Partial3 : Microsoft.FSharp.Core.FSharpFunc<System.String,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.SingleScalarInstr>>>> {
+internal class Arity32Partial3 : Microsoft.FSharp.Core.FSharpFunc<System.String,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M32sXds>>>> {
 [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-public Microsoft.FSharp.Core.FSharpFunc<System.String,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.SingleScalarInstr>>>> InnerFunc;
-internal Arity32Partial3(Microsoft.FSharp.Core.FSharpFunc<System.String,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.SingleScalarInstr>>>> InnerFunc) {
+public Microsoft.FSharp.Core.FSharpFunc<System.String,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M32sXds>>>> InnerFunc;
+internal Arity32Partial3(Microsoft.FSharp.Core.FSharpFunc<System.String,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M32sXds>>>> InnerFunc) {
 this.InnerFunc = InnerFunc;
 }
-public override Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.SingleScalarInstr>>> Invoke(string caseName){
+public override Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M32sXds>>> Invoke(string caseName){
 var partial = this.InnerFunc.Invoke(caseName);
 return new AstIO.Arity32Partial2(partial);
 }
 }
 [System.Serializable]
-internal class Instr32Dispatcher : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.SingleScalarInstr> {
-public System.Collections.Generic.Dictionary<string,System.Tuple<int,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.SingleScalarInstr>>> CaseTable;
-internal Instr32Dispatcher(System.Collections.Generic.Dictionary<string,System.Tuple<int,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.SingleScalarInstr>>> CaseTable) {
+internal class Instr32Dispatcher : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M32sXds> {
+public System.Collections.Generic.Dictionary<string,System.Tuple<int,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M32sXds>>> CaseTable;
+internal Instr32Dispatcher(System.Collections.Generic.Dictionary<string,System.Tuple<int,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M32sXds>>> CaseTable) {
 this.CaseTable = CaseTable;
 }
 /// <summary>
 /// Same decoding as Instr16Dispatcher.Invoke, for SingleScalarInstr, using CaseTable. Each entry
 /// pairs an operand count with the parser for that case.
 /// </summary>
-public override X64instr.SingleScalarInstr Invoke(DataFormats.JSON.Value x){
+public override X64instr.I_M32sXds Invoke(DataFormats.JSON.Value x){
 DataFormats.JSON.Value tagValue;
 if (x.IsString) {
 tagValue = x;
@@ -330,192 +330,192 @@ return parser.Invoke(x);
 else {
 // The format's holes are the case name, the received length, the expected length and the JSON
 // value, in that order. Error32Thrower turns the finished string into an exception.
-var formatter = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<X64instr.SingleScalarInstr,Microsoft.FSharp.Core.FSharpFunc<System.String,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.SingleScalarInstr>>>>>(new AstIO.Error32Thrower(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<System.String,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.SingleScalarInstr>>>>,Microsoft.FSharp.Core.Unit,System.String,X64instr.SingleScalarInstr,System.Tuple<System.String,System.Int32,System.Int32,DataFormats.JSON.Value>>("parse error X64instr.I_M32sXds.%s: wrong arity: got %d expected %d (%A)"));
+var formatter = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<X64instr.I_M32sXds,Microsoft.FSharp.Core.FSharpFunc<System.String,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M32sXds>>>>>(new AstIO.Error32Thrower(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<System.String,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M32sXds>>>>,Microsoft.FSharp.Core.Unit,System.String,X64instr.I_M32sXds,System.Tuple<System.String,System.Int32,System.Int32,DataFormats.JSON.Value>>("parse error X64instr.I_M32sXds.%s: wrong arity: got %d expected %d (%A)"));
 // The arguments are applied in the order the format's holes appear, through the Arity32Partial3,
 // Partial2, Partial1 and Arg32Forwarder chain. Evaluation ends in a throw, so nothing is actually
 // returned.
-return Microsoft.FSharp.Core.FSharpFunc<System.String,System.Int32>.InvokeFast<System.Int32,DataFormats.JSON.Value,X64instr.SingleScalarInstr>(new AstIO.Arity32Partial3(formatter),caseName,x.Length,(arity + 1),x);
+return Microsoft.FSharp.Core.FSharpFunc<System.String,System.Int32>.InvokeFast<System.Int32,DataFormats.JSON.Value,X64instr.I_M32sXds>(new AstIO.Arity32Partial3(formatter),caseName,x.Length,(arity + 1),x);
 }
 }
 }
 [System.Serializable]
-internal class Args32Parser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.Iargs_S_DS<X64instr.MemOperand32,X64instr.Operand2>> {
-public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.Operand2> DsParser;
-public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.MemOperand32> SParser;
-internal Args32Parser(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.Operand2> DsParser,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.MemOperand32> SParser) {
+internal class Args32Parser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.Iargs_S_DS<X64instr.M32,X64instr.X>> {
+public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.X> DsParser;
+public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.M32> SParser;
+internal Args32Parser(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.X> DsParser,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.M32> SParser) {
 this.DsParser = DsParser;
 this.SParser = SParser;
 }
-public override X64instr.Iargs_S_DS<X64instr.MemOperand32,X64instr.Operand2> Invoke(DataFormats.JSON.Value x){
+public override X64instr.Iargs_S_DS<X64instr.M32,X64instr.X> Invoke(DataFormats.JSON.Value x){
 // Expects keys "S" and "DS". Source parsing runs before destination parsing, and an exception from
 // either aborts construction.
-return new X64instr.Iargs_S_DS<X64instr.MemOperand32,X64instr.Operand2>(this.SParser.Invoke(x["S"]),this.DsParser.Invoke(x["DS"]));
+return new X64instr.Iargs_S_DS<X64instr.M32,X64instr.X>(this.SParser.Invoke(x["S"]),this.DsParser.Invoke(x["DS"]));
 }
 }
 [System.Serializable]
-internal class Cvtsd2ssParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr> {
+internal class Cvtsd2ssParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXds> {
 internal Cvtsd2ssParser() {
 }
-public override X64instr.DoubleScalarInstr Invoke(DataFormats.JSON.Value x){
-return X64instr.DoubleScalarInstr.Cvtsd2ss;
+public override X64instr.I_M64sXds Invoke(DataFormats.JSON.Value x){
+return X64instr.I_M64sXds.Cvtsd2ss;
 }
 }
 [System.Serializable]
-internal class Cvtsi2sdqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr> {
+internal class Cvtsi2sdqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXds> {
 internal Cvtsi2sdqParser() {
 }
-public override X64instr.DoubleScalarInstr Invoke(DataFormats.JSON.Value x){
-return X64instr.DoubleScalarInstr.Cvtsi2sdq;
+public override X64instr.I_M64sXds Invoke(DataFormats.JSON.Value x){
+return X64instr.I_M64sXds.Cvtsi2sdq;
 }
 }
 [System.Serializable]
-internal class Cvtsi2ssqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr> {
+internal class Cvtsi2ssqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXds> {
 internal Cvtsi2ssqParser() {
 }
-public override X64instr.DoubleScalarInstr Invoke(DataFormats.JSON.Value x){
-return X64instr.DoubleScalarInstr.Cvtsi2ssq;
+public override X64instr.I_M64sXds Invoke(DataFormats.JSON.Value x){
+return X64instr.I_M64sXds.Cvtsi2ssq;
 }
 }
 [System.Serializable]
-internal class AddsdParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr> {
+internal class AddsdParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXds> {
 internal AddsdParser() {
 }
-public override X64instr.DoubleScalarInstr Invoke(DataFormats.JSON.Value x){
-return X64instr.DoubleScalarInstr.Addsd;
+public override X64instr.I_M64sXds Invoke(DataFormats.JSON.Value x){
+return X64instr.I_M64sXds.Addsd;
 }
 }
 [System.Serializable]
-internal class CmpsdParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr> {
+internal class CmpsdParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXds> {
 public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ExprParser;
 internal CmpsdParser(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ExprParser) {
 this.ExprParser = ExprParser;
 }
-public override X64instr.DoubleScalarInstr Invoke(DataFormats.JSON.Value x){
+public override X64instr.I_M64sXds Invoke(DataFormats.JSON.Value x){
 // The comparison predicate arrives as the "K" expression inside element 1 and is kept unevaluated
 // as a Literal2.
 var e = x[1];
-return X64instr.DoubleScalarInstr.NewCmpsd(new X64instr.Literal2(this.ExprParser.Invoke(e["K"])));
+return X64instr.I_M64sXds.NewCmpsd(new X64instr.Lit(this.ExprParser.Invoke(e["K"])));
 }
 }
 [System.Serializable]
-internal class DivsdParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr> {
+internal class DivsdParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXds> {
 internal DivsdParser() {
 }
-public override X64instr.DoubleScalarInstr Invoke(DataFormats.JSON.Value x){
-return X64instr.DoubleScalarInstr.Divsd;
+public override X64instr.I_M64sXds Invoke(DataFormats.JSON.Value x){
+return X64instr.I_M64sXds.Divsd;
 }
 }
 [System.Serializable]
-internal class MaxsdParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr> {
+internal class MaxsdParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXds> {
 internal MaxsdParser() {
 }
-public override X64instr.DoubleScalarInstr Invoke(DataFormats.JSON.Value x){
-return X64instr.DoubleScalarInstr.Maxsd;
+public override X64instr.I_M64sXds Invoke(DataFormats.JSON.Value x){
+return X64instr.I_M64sXds.Maxsd;
 }
 }
 [System.Serializable]
-internal class MinsdParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr> {
+internal class MinsdParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXds> {
 internal MinsdParser() {
 }
-public override X64instr.DoubleScalarInstr Invoke(DataFormats.JSON.Value x){
-return X64instr.DoubleScalarInstr.Minsd;
+public override X64instr.I_M64sXds Invoke(DataFormats.JSON.Value x){
+return X64instr.I_M64sXds.Minsd;
 }
 }
 [System.Serializable]
-internal class MovhpdParser2 : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr> {
+internal class MovhpdParser2 : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXds> {
 internal MovhpdParser2() {
 }
-public override X64instr.DoubleScalarInstr Invoke(DataFormats.JSON.Value x){
-return X64instr.DoubleScalarInstr.Movhpd;
+public override X64instr.I_M64sXds Invoke(DataFormats.JSON.Value x){
+return X64instr.I_M64sXds.Movhpd;
 }
 }
 [System.Serializable]
-internal class MovhpsParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr> {
+internal class MovhpsParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXds> {
 internal MovhpsParser() {
 }
-public override X64instr.DoubleScalarInstr Invoke(DataFormats.JSON.Value x){
-return X64instr.DoubleScalarInstr.Movhps;
+public override X64instr.I_M64sXds Invoke(DataFormats.JSON.Value x){
+return X64instr.I_M64sXds.Movhps;
 }
 }
 [System.Serializable]
-internal class MovlpdParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr> {
+internal class MovlpdParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXds> {
 internal MovlpdParser() {
 }
-public override X64instr.DoubleScalarInstr Invoke(DataFormats.JSON.Value x){
-return X64instr.DoubleScalarInstr.Movlpd;
+public override X64instr.I_M64sXds Invoke(DataFormats.JSON.Value x){
+return X64instr.I_M64sXds.Movlpd;
 }
 }
 [System.Serializable]
-internal class MovlpsParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr> {
+internal class MovlpsParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXds> {
 internal MovlpsParser() {
 }
-public override X64instr.DoubleScalarInstr Invoke(DataFormats.JSON.Value x){
-return X64instr.DoubleScalarInstr.Movlps;
+public override X64instr.I_M64sXds Invoke(DataFormats.JSON.Value x){
+return X64instr.I_M64sXds.Movlps;
 }
 }
 [System.Serializable]
-internal class MulsdParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr> {
+internal class MulsdParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXds> {
 internal MulsdParser() {
 }
-public override X64instr.DoubleScalarInstr Invoke(DataFormats.JSON.Value x){
-return X64instr.DoubleScalarInstr.Mulsd;
+public override X64instr.I_M64sXds Invoke(DataFormats.JSON.Value x){
+return X64instr.I_M64sXds.Mulsd;
 }
 }
 [System.Serializable]
-internal class RoundsdParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr> {
+internal class RoundsdParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXds> {
 public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ExprParser;
 internal RoundsdParser(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ExprParser) {
 this.ExprParser = ExprParser;
 }
-public override X64instr.DoubleScalarInstr Invoke(DataFormats.JSON.Value x){
+public override X64instr.I_M64sXds Invoke(DataFormats.JSON.Value x){
 // The rounding-control immediate comes from "K" in element 1, kept as an expression rather than a
 // number.
 var e = x[1];
-return X64instr.DoubleScalarInstr.NewRoundsd(new X64instr.Literal2(this.ExprParser.Invoke(e["K"])));
+return X64instr.I_M64sXds.NewRoundsd(new X64instr.Lit(this.ExprParser.Invoke(e["K"])));
 }
 }
 [System.Serializable]
-internal class SqrtsdParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr> {
+internal class SqrtsdParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXds> {
 internal SqrtsdParser() {
 }
-public override X64instr.DoubleScalarInstr Invoke(DataFormats.JSON.Value x){
-return X64instr.DoubleScalarInstr.Sqrtsd;
+public override X64instr.I_M64sXds Invoke(DataFormats.JSON.Value x){
+return X64instr.I_M64sXds.Sqrtsd;
 }
 }
 [System.Serializable]
-internal class SubsdParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr> {
+internal class SubsdParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXds> {
 internal SubsdParser() {
 }
-public override X64instr.DoubleScalarInstr Invoke(DataFormats.JSON.Value x){
-return X64instr.DoubleScalarInstr.Subsd;
+public override X64instr.I_M64sXds Invoke(DataFormats.JSON.Value x){
+return X64instr.I_M64sXds.Subsd;
 }
 }
 [System.Serializable]
-internal class PinsrqParser2 : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr> {
+internal class PinsrqParser2 : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXds> {
 public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ExprParser;
 internal PinsrqParser2(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ExprParser) {
 this.ExprParser = ExprParser;
 }
-public override X64instr.DoubleScalarInstr Invoke(DataFormats.JSON.Value x){
+public override X64instr.I_M64sXds Invoke(DataFormats.JSON.Value x){
 // Like the other immediate forms, this relies on the prior arity check for x[1] to exist, and
 // reads the immediate from "K".
 var e = x[1];
-return X64instr.DoubleScalarInstr.NewPinsrq(new X64instr.Literal2(this.ExprParser.Invoke(e["K"])));
+return X64instr.I_M64sXds.NewPinsrq(new X64instr.Lit(this.ExprParser.Invoke(e["K"])));
 }
 }
 [System.Serializable]
-internal class Cvtpi2psParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr> {
+internal class Cvtpi2psParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXds> {
 internal Cvtpi2psParser() {
 }
-public override X64instr.DoubleScalarInstr Invoke(DataFormats.JSON.Value x){
-return X64instr.DoubleScalarInstr.Cvtpi2ps;
+public override X64instr.I_M64sXds Invoke(DataFormats.JSON.Value x){
+return X64instr.I_M64sXds.Cvtpi2ps;
 }
 }
 [System.Serializable]
-internal class Error64Thrower : Microsoft.FSharp.Core.FSharpFunc<System.String,X64instr.DoubleScalarInstr> {
+internal class Error64Thrower : Microsoft.FSharp.Core.FSharpFunc<System.String,X64instr.I_M64sXds> {
 internal Error64Thrower() {
 }
-public override X64instr.DoubleScalarInstr Invoke(System.String message){
+public override X64instr.I_M64sXds Invoke(System.String message){
 // Always throws. The DoubleScalarInstr return type exists only so it can serve as the printf
 // continuation.
 throw new System.Exception(message);
@@ -525,13 +525,13 @@ throw new System.Exception(message);
 /// Passes the final JSON argument to the formatter, which throws.
 /// </summary>
 [System.Serializable]
-internal class Arg64Forwarder : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr> {
+internal class Arg64Forwarder : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXds> {
 [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr> InnerFunc;
-internal Arg64Forwarder(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr> InnerFunc) {
+public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXds> InnerFunc;
+internal Arg64Forwarder(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXds> InnerFunc) {
 this.InnerFunc = InnerFunc;
 }
-public override X64instr.DoubleScalarInstr Invoke(DataFormats.JSON.Value value){
+public override X64instr.I_M64sXds Invoke(DataFormats.JSON.Value value){
 return this.InnerFunc.Invoke(value);
 }
 }
@@ -540,20 +540,20 @@ return this.InnerFunc.Invoke(value);
 /// the JSON value.
 /// </summary>
 [System.Serializable]
-internal class Arity64Partial1 : Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr>> {
+internal class Arity64Partial1 : Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXds>> {
 [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-public Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr>> InnerFunc;
-internal Arity64Partial1(Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr>> InnerFunc) {
+public Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXds>> InnerFunc;
+internal Arity64Partial1(Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXds>> InnerFunc) {
 this.InnerFunc = InnerFunc;
 }
-public override Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr> Invoke(int expected){
+public override Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXds> Invoke(int expected){
 var partial = this.InnerFunc.Invoke(expected);
 return new AstIO.Arg64Forwarder(partial);
 }
 }
 [System.Serializable]
-internal partial class Arity64Partial2 : Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr>>> {
+internal partial class Arity64Partial2 : Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXds>>> {
 [System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
-public Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.DoubleScalarInstr>>> InnerFunc;
+public Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<System.Int32,Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXds>>> InnerFunc;
 }
 }

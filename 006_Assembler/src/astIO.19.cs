@@ -5,9 +5,16 @@ using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Control;
 using Microsoft.FSharp.Reflection;
 using static DataFormats.JSON;
-using X64instr;
-using SyntaxTree;
+using static X64instr;
+using static Ast;
 using System.Numerics;
+using Identifier = X64instr.Id;
+using Mem64 = X64instr.M64;
+using NM64Operand = X64instr.NM64;
+using NR64Operand = X64instr.NR64;
+using Operand = X64instr.M;
+using Reg32 = X64instr.R32;
+using Reg64 = X64instr.R64;
 
 public static partial class AstIO
 {

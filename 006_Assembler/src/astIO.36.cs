@@ -173,11 +173,11 @@ public static partial class AstIO
         }
     }
     [System.Serializable]
-    internal class DsArgsParser2 : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS<X64instr.Reg32>>
+    internal class DsArgsParser2 : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_DS<X64instr.R32>>
     {
-        public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Reg32> DsParser;
+        public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R32> DsParser;
 
-        internal DsArgsParser2(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Reg32> dsParser)
+        internal DsArgsParser2(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R32> dsParser)
         {
             this.DsParser = dsParser;
         }
@@ -185,9 +185,9 @@ public static partial class AstIO
         /// This reads the "DS" field of an object operand. A missing field fails inside the JSON
         /// indexer, before DsParser runs.
         /// </summary>
-        public override X64instr.Iargs_DS<X64instr.Reg32> Invoke(DataFormats.JSON.Value x)
+        public override X64instr.Iargs_DS<X64instr.R32> Invoke(DataFormats.JSON.Value x)
         {
-            return new X64instr.Iargs_DS<X64instr.Reg32>(this.DsParser.Invoke(x["DS"]));
+            return new X64instr.Iargs_DS<X64instr.R32>(this.DsParser.Invoke(x["DS"]));
         }
     }
     /// <summary>
@@ -196,7 +196,7 @@ public static partial class AstIO
     /// object carrying a "K" field.
     /// </summary>
     [System.Serializable]
-    internal class AdcqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>
+    internal class AdcqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>
     {
         public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> KParser;
 
@@ -204,16 +204,16 @@ public static partial class AstIO
         {
             this.KParser = kParser;
         }
-        public override X64instr.R64DsInstr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_R64ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value operand = x[1];
             // The "K" field is parsed as an Iexpr and then wrapped in Literal2, so the operand is
             // always stored as a literal and never as a register.
-            return X64instr.R64DsInstr.NewAdcq(new X64instr.Literal2(this.KParser.Invoke(operand["K"])));
+            return X64instr.I_R64ds.NewAdcq(new X64instr.Lit(this.KParser.Invoke(operand["K"])));
         }
     }
     [System.Serializable]
-    internal class AddqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>
+    internal class AddqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>
     {
         public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> KParser;
 
@@ -221,14 +221,14 @@ public static partial class AstIO
         {
             this.KParser = kParser;
         }
-        public override X64instr.R64DsInstr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_R64ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value operand = x[1];
-            return X64instr.R64DsInstr.NewAddq(new X64instr.Literal2(this.KParser.Invoke(operand["K"])));
+            return X64instr.I_R64ds.NewAddq(new X64instr.Lit(this.KParser.Invoke(operand["K"])));
         }
     }
     [System.Serializable]
-    internal class AndqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>
+    internal class AndqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>
     {
         public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> KParser;
 
@@ -236,10 +236,10 @@ public static partial class AstIO
         {
             this.KParser = kParser;
         }
-        public override X64instr.R64DsInstr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_R64ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value operand = x[1];
-            return X64instr.R64DsInstr.NewAndq(new X64instr.Literal2(this.KParser.Invoke(operand["K"])));
+            return X64instr.I_R64ds.NewAndq(new X64instr.Lit(this.KParser.Invoke(operand["K"])));
         }
     }
     /// <summary>
@@ -247,18 +247,18 @@ public static partial class AstIO
     /// the tag alone, or an array of length 1, produces it.
     /// </summary>
     [System.Serializable]
-    internal class BswapqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>
+    internal class BswapqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>
     {
         internal BswapqParser()
         {
         }
-        public override X64instr.R64DsInstr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_R64ds Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.R64DsInstr.Bswapq;
+            return X64instr.I_R64ds.Bswapq;
         }
     }
     [System.Serializable]
-    internal class BtcqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>
+    internal class BtcqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>
     {
         public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> KParser;
 
@@ -266,14 +266,14 @@ public static partial class AstIO
         {
             this.KParser = kParser;
         }
-        public override X64instr.R64DsInstr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_R64ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value operand = x[1];
-            return X64instr.R64DsInstr.NewBtcq(new X64instr.Literal2(this.KParser.Invoke(operand["K"])));
+            return X64instr.I_R64ds.NewBtcq(new X64instr.Lit(this.KParser.Invoke(operand["K"])));
         }
     }
     [System.Serializable]
-    internal class BtrqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>
+    internal class BtrqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>
     {
         public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> KParser;
 
@@ -281,14 +281,14 @@ public static partial class AstIO
         {
             this.KParser = kParser;
         }
-        public override X64instr.R64DsInstr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_R64ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value operand = x[1];
-            return X64instr.R64DsInstr.NewBtrq(new X64instr.Literal2(this.KParser.Invoke(operand["K"])));
+            return X64instr.I_R64ds.NewBtrq(new X64instr.Lit(this.KParser.Invoke(operand["K"])));
         }
     }
     [System.Serializable]
-    internal class BtsqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>
+    internal class BtsqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>
     {
         public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> KParser;
 
@@ -296,28 +296,28 @@ public static partial class AstIO
         {
             this.KParser = kParser;
         }
-        public override X64instr.R64DsInstr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_R64ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value operand = x[1];
-            return X64instr.R64DsInstr.NewBtsq(new X64instr.Literal2(this.KParser.Invoke(operand["K"])));
+            return X64instr.I_R64ds.NewBtsq(new X64instr.Lit(this.KParser.Invoke(operand["K"])));
         }
     }
     /// <summary>
     /// This is a zero-operand case. The input value is not read.
     /// </summary>
     [System.Serializable]
-    internal class DecqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>
+    internal class DecqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>
     {
         internal DecqParser()
         {
         }
-        public override X64instr.R64DsInstr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_R64ds Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.R64DsInstr.Decq;
+            return X64instr.I_R64ds.Decq;
         }
     }
     [System.Serializable]
-    internal class ImulqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>
+    internal class ImulqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>
     {
         public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> KParser;
 
@@ -325,56 +325,56 @@ public static partial class AstIO
         {
             this.KParser = kParser;
         }
-        public override X64instr.R64DsInstr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_R64ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value operand = x[1];
-            return X64instr.R64DsInstr.NewImulq(new X64instr.Literal2(this.KParser.Invoke(operand["K"])));
+            return X64instr.I_R64ds.NewImulq(new X64instr.Lit(this.KParser.Invoke(operand["K"])));
         }
     }
     /// <summary>
     /// This is a zero-operand case. The input value is not read.
     /// </summary>
     [System.Serializable]
-    internal class IncqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>
+    internal class IncqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>
     {
         internal IncqParser()
         {
         }
-        public override X64instr.R64DsInstr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_R64ds Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.R64DsInstr.Incq;
+            return X64instr.I_R64ds.Incq;
         }
     }
     /// <summary>
     /// This is a zero-operand case. The input value is not read.
     /// </summary>
     [System.Serializable]
-    internal class NegqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>
+    internal class NegqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>
     {
         internal NegqParser()
         {
         }
-        public override X64instr.R64DsInstr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_R64ds Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.R64DsInstr.Negq;
+            return X64instr.I_R64ds.Negq;
         }
     }
     /// <summary>
     /// This is a zero-operand case. The input value is not read.
     /// </summary>
     [System.Serializable]
-    internal class NotqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>
+    internal class NotqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>
     {
         internal NotqParser()
         {
         }
-        public override X64instr.R64DsInstr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_R64ds Invoke(DataFormats.JSON.Value x)
         {
-            return X64instr.R64DsInstr.Notq;
+            return X64instr.I_R64ds.Notq;
         }
     }
     [System.Serializable]
-    internal class OrqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>
+    internal class OrqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>
     {
         public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> KParser;
 
@@ -382,14 +382,14 @@ public static partial class AstIO
         {
             this.KParser = kParser;
         }
-        public override X64instr.R64DsInstr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_R64ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value operand = x[1];
-            return X64instr.R64DsInstr.NewOrq(new X64instr.Literal2(this.KParser.Invoke(operand["K"])));
+            return X64instr.I_R64ds.NewOrq(new X64instr.Lit(this.KParser.Invoke(operand["K"])));
         }
     }
     [System.Serializable]
-    internal class RclqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>
+    internal class RclqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>
     {
         public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> KParser;
 
@@ -397,14 +397,14 @@ public static partial class AstIO
         {
             this.KParser = kParser;
         }
-        public override X64instr.R64DsInstr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_R64ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value operand = x[1];
-            return X64instr.R64DsInstr.NewRclq(new X64instr.Literal2(this.KParser.Invoke(operand["K"])));
+            return X64instr.I_R64ds.NewRclq(new X64instr.Lit(this.KParser.Invoke(operand["K"])));
         }
     }
     [System.Serializable]
-    internal class RcrqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>
+    internal class RcrqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>
     {
         public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> KParser;
 
@@ -412,14 +412,14 @@ public static partial class AstIO
         {
             this.KParser = kParser;
         }
-        public override X64instr.R64DsInstr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_R64ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value operand = x[1];
-            return X64instr.R64DsInstr.NewRcrq(new X64instr.Literal2(this.KParser.Invoke(operand["K"])));
+            return X64instr.I_R64ds.NewRcrq(new X64instr.Lit(this.KParser.Invoke(operand["K"])));
         }
     }
     [System.Serializable]
-    internal class RolqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>
+    internal class RolqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>
     {
         public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> KParser;
 
@@ -427,14 +427,14 @@ public static partial class AstIO
         {
             this.KParser = kParser;
         }
-        public override X64instr.R64DsInstr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_R64ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value operand = x[1];
-            return X64instr.R64DsInstr.NewRolq(new X64instr.Literal2(this.KParser.Invoke(operand["K"])));
+            return X64instr.I_R64ds.NewRolq(new X64instr.Lit(this.KParser.Invoke(operand["K"])));
         }
     }
     [System.Serializable]
-    internal class RorqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>
+    internal class RorqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>
     {
         public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> KParser;
 
@@ -442,14 +442,14 @@ public static partial class AstIO
         {
             this.KParser = kParser;
         }
-        public override X64instr.R64DsInstr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_R64ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value operand = x[1];
-            return X64instr.R64DsInstr.NewRorq(new X64instr.Literal2(this.KParser.Invoke(operand["K"])));
+            return X64instr.I_R64ds.NewRorq(new X64instr.Lit(this.KParser.Invoke(operand["K"])));
         }
     }
     [System.Serializable]
-    internal class SarqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>
+    internal class SarqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>
     {
         public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> KParser;
 
@@ -457,14 +457,14 @@ public static partial class AstIO
         {
             this.KParser = kParser;
         }
-        public override X64instr.R64DsInstr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_R64ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value operand = x[1];
-            return X64instr.R64DsInstr.NewSarq(new X64instr.Literal2(this.KParser.Invoke(operand["K"])));
+            return X64instr.I_R64ds.NewSarq(new X64instr.Lit(this.KParser.Invoke(operand["K"])));
         }
     }
     [System.Serializable]
-    internal class SbbqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>
+    internal class SbbqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>
     {
         public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> KParser;
 
@@ -472,14 +472,14 @@ public static partial class AstIO
         {
             this.KParser = kParser;
         }
-        public override X64instr.R64DsInstr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_R64ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value operand = x[1];
-            return X64instr.R64DsInstr.NewSbbq(new X64instr.Literal2(this.KParser.Invoke(operand["K"])));
+            return X64instr.I_R64ds.NewSbbq(new X64instr.Lit(this.KParser.Invoke(operand["K"])));
         }
     }
     [System.Serializable]
-    internal class ShlqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>
+    internal class ShlqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>
     {
         public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> KParser;
 
@@ -487,14 +487,14 @@ public static partial class AstIO
         {
             this.KParser = kParser;
         }
-        public override X64instr.R64DsInstr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_R64ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value operand = x[1];
-            return X64instr.R64DsInstr.NewShlq(new X64instr.Literal2(this.KParser.Invoke(operand["K"])));
+            return X64instr.I_R64ds.NewShlq(new X64instr.Lit(this.KParser.Invoke(operand["K"])));
         }
     }
     [System.Serializable]
-    internal class ShrqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>
+    internal class ShrqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>
     {
         public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> KParser;
 
@@ -502,14 +502,14 @@ public static partial class AstIO
         {
             this.KParser = kParser;
         }
-        public override X64instr.R64DsInstr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_R64ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value operand = x[1];
-            return X64instr.R64DsInstr.NewShrq(new X64instr.Literal2(this.KParser.Invoke(operand["K"])));
+            return X64instr.I_R64ds.NewShrq(new X64instr.Lit(this.KParser.Invoke(operand["K"])));
         }
     }
     [System.Serializable]
-    internal class SubqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>
+    internal class SubqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>
     {
         public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> KParser;
 
@@ -517,14 +517,14 @@ public static partial class AstIO
         {
             this.KParser = kParser;
         }
-        public override X64instr.R64DsInstr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_R64ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value operand = x[1];
-            return X64instr.R64DsInstr.NewSubq(new X64instr.Literal2(this.KParser.Invoke(operand["K"])));
+            return X64instr.I_R64ds.NewSubq(new X64instr.Lit(this.KParser.Invoke(operand["K"])));
         }
     }
     [System.Serializable]
-    internal class XorqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>
+    internal class XorqParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>
     {
         public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> KParser;
 
@@ -532,10 +532,10 @@ public static partial class AstIO
         {
             this.KParser = kParser;
         }
-        public override X64instr.R64DsInstr Invoke(DataFormats.JSON.Value x)
+        public override X64instr.I_R64ds Invoke(DataFormats.JSON.Value x)
         {
             DataFormats.JSON.Value operand = x[1];
-            return X64instr.R64DsInstr.NewXorq(new X64instr.Literal2(this.KParser.Invoke(operand["K"])));
+            return X64instr.I_R64ds.NewXorq(new X64instr.Lit(this.KParser.Invoke(operand["K"])));
         }
     }
     /// <summary>
@@ -543,12 +543,12 @@ public static partial class AstIO
     /// arity error message.
     /// </summary>
     [System.Serializable]
-    internal class ThrowingR64Parser : Microsoft.FSharp.Core.FSharpFunc<string, X64instr.R64DsInstr>
+    internal class ThrowingR64Parser : Microsoft.FSharp.Core.FSharpFunc<string, X64instr.I_R64ds>
     {
         internal ThrowingR64Parser()
         {
         }
-        public override X64instr.R64DsInstr Invoke(string message)
+        public override X64instr.I_R64ds Invoke(string message)
         {
             throw new System.Exception(message);
         }
@@ -558,85 +558,85 @@ public static partial class AstIO
     /// argument order: name, then actual length, then expected length, then the value.
     /// </summary>
     [System.Serializable]
-    internal class R64ValueInvoker : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>
+    internal class R64ValueInvoker : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>
     {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr> Inner;
+        public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds> Inner;
 
-        internal R64ValueInvoker(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr> inner)
+        internal R64ValueInvoker(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds> inner)
         {
             this.Inner = inner;
         }
-        public override X64instr.R64DsInstr Invoke(DataFormats.JSON.Value value)
+        public override X64instr.I_R64ds Invoke(DataFormats.JSON.Value value)
         {
             return this.Inner.Invoke(value);
         }
     }
     [System.Serializable]
-    internal class R64IntValueInvoker : Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>>
+    internal class R64IntValueInvoker : Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>>
     {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>> Inner;
+        public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>> Inner;
 
-        internal R64IntValueInvoker(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>> inner)
+        internal R64IntValueInvoker(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>> inner)
         {
             this.Inner = inner;
         }
         /// <summary>
         /// Despite the parameter name, this receives the second int in the chain.
         /// </summary>
-        public override Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr> Invoke(int expected)
+        public override Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds> Invoke(int expected)
         {
-            Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr> tupledArg = this.Inner.Invoke(expected);
+            Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds> tupledArg = this.Inner.Invoke(expected);
             return new AstIO.R64ValueInvoker(tupledArg);
         }
     }
     [System.Serializable]
-    internal class R64IntIntValueInvoker : Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>>>
+    internal class R64IntIntValueInvoker : Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>>>
     {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>>> Inner;
+        public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>>> Inner;
 
-        internal R64IntIntValueInvoker(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>>> inner)
+        internal R64IntIntValueInvoker(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>>> inner)
         {
             this.Inner = inner;
         }
         /// <summary>
         /// Despite the parameter name, this receives the first int in the chain.
         /// </summary>
-        public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>> Invoke(int actual)
+        public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>> Invoke(int actual)
         {
-            Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>> tupledArg = this.Inner.Invoke(actual);
+            Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>> tupledArg = this.Inner.Invoke(actual);
             return new AstIO.R64IntValueInvoker(tupledArg);
         }
     }
     [System.Serializable]
-    internal class R64StringIntIntValueInvoker : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>>>>
+    internal class R64StringIntIntValueInvoker : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>>>>
     {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>>>> Inner;
+        public Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>>>> Inner;
 
-        internal R64StringIntIntValueInvoker(Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>>>> inner)
+        internal R64StringIntIntValueInvoker(Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>>>> inner)
         {
             this.Inner = inner;
         }
-        public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>>> Invoke(string name)
+        public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>>> Invoke(string name)
         {
-            Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>>> tupledArg = this.Inner.Invoke(name);
+            Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>>> tupledArg = this.Inner.Invoke(name);
             return new AstIO.R64IntIntValueInvoker(tupledArg);
         }
     }
     [System.Serializable]
-    internal partial class R64JsonInstructionParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>
+    internal partial class R64JsonInstructionParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>
     {
         /// <summary>
         /// This table maps each R64DsInstr case name to its operand count and case parser. The
         /// literal cases should be registered with a count of 1 and the no-operand cases with a
         /// count of 0; otherwise index 1 may be missing when a case parser reads it.
         /// </summary>
-        public System.Collections.Generic.Dictionary<string, System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>>> M70_UCdict;
+        public System.Collections.Generic.Dictionary<string, System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>>> M70_UCdict;
 
-        internal R64JsonInstructionParser(System.Collections.Generic.Dictionary<string, System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64DsInstr>>> M70_UCdict)
+        internal R64JsonInstructionParser(System.Collections.Generic.Dictionary<string, System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64ds>>> M70_UCdict)
         {
             this.M70_UCdict = M70_UCdict;
         }

@@ -6,7 +6,7 @@ using Microsoft.FSharp.Collections;
 
 public static partial class AstIO
 {
-    public static Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Collections.FSharpList<X64instr.Identifier>, Microsoft.FSharp.Core.FSharpFunc<SyntaxTree.Item, Microsoft.FSharp.Collections.FSharpList<X64instr.Identifier>>> Fold_Id_in_Item
+    public static Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Collections.FSharpList<X64instr.Id>, Microsoft.FSharp.Core.FSharpFunc<Ast.Item, Microsoft.FSharp.Collections.FSharpList<X64instr.Id>>> Fold_Id_in_Item
     {
         get
         {
@@ -17,8 +17,8 @@ public static partial class AstIO
     }
 
     // Item
-    internal static FSharpList<X64instr.Identifier> CollectItemIds(FSharpList<X64instr.Identifier> s, SyntaxTree.Item item) {
-        FSharpList<X64instr.Identifier> result;
+    internal static FSharpList<X64instr.Id> CollectItemIds(FSharpList<X64instr.Id> s, Ast.Item item) {
+        FSharpList<X64instr.Id> result;
         // Only memory, NMem, Iexpr and Literal items can carry identifiers. All other tags,
         // including any added later, return s unchanged.
         switch (item.Tag) {
@@ -37,19 +37,19 @@ public static partial class AstIO
             result = s;
             break;
         case 6:
-            SyntaxTree.Item.Mem mem = (SyntaxTree.Item.Mem)item;
+            Ast.Item.Mem mem = (Ast.Item.Mem)item;
             result = AstIO.CollectMemIds(s, mem.Item);
             break;
         case 8:
-            SyntaxTree.Item.NMem nMem = (SyntaxTree.Item.NMem)item;
+            Ast.Item.NMem nMem = (Ast.Item.NMem)item;
             result = AstIO.CollectNMemIds(s, nMem.Item);
             break;
         case 13:
-            SyntaxTree.Item.Iexpr iExpr = (SyntaxTree.Item.Iexpr)item;
+            Ast.Item.Iexpr iExpr = (Ast.Item.Iexpr)item;
             result = AstIO.CollectExprIds(s, iExpr.Item);
             break;
         case 14:
-            SyntaxTree.Item.Literal literal = (SyntaxTree.Item.Literal)item;
+            Ast.Item.Literal literal = (Ast.Item.Literal)item;
             result = AstIO.CollectExprIds(s, literal.Item);
             break;
         }
@@ -57,7 +57,7 @@ public static partial class AstIO
     }
 
     // Iexpr
-    internal static FSharpList<X64instr.Identifier> CollectExprIds(FSharpList<X64instr.Identifier> s, X64instr.Iexpr expr) {
+    internal static FSharpList<X64instr.Id> CollectExprIds(FSharpList<X64instr.Id> s, X64instr.Iexpr expr) {
         // Unary operands and the right side of a binary are walked iteratively by reassigning
         // expr. Only left sides recurse, so a right-leaning chain does not deepen the stack.
         do {
@@ -68,7 +68,7 @@ public static partial class AstIO
                 break;
             case 1:
                 X64instr.Iexpr.Binary binary = (X64instr.Iexpr.Binary)expr;
-                FSharpList<X64instr.Identifier> ps = s;
+                FSharpList<X64instr.Id> ps = s;
                 X64instr.Iexpr item = binary.Item2;
                 var item3 = binary.Item3;
                 // The left side is collected first and the right side then conses onto that
@@ -77,10 +77,10 @@ public static partial class AstIO
                 expr = item3;
                 break;
             case 2:
-                X64instr.Iexpr.IdExpr id = (X64instr.Iexpr.IdExpr)expr;
+                X64instr.Iexpr.Id id = (X64instr.Iexpr.Id)expr;
                 // Each identifier is consed onto the front, so the list ends up in reverse order
                 // of appearance. Duplicates are kept, with one entry per occurrence.
-                return FSharpList<X64instr.Identifier>.Cons(id.Item, s);
+                return FSharpList<X64instr.Id>.Cons(id.Item, s);
             case 3:
             // Tag 3 and any unknown tag hold no identifiers, so the list passes through unchanged.
             default:
@@ -90,28 +90,28 @@ public static partial class AstIO
     }
 
     // M
-    internal static FSharpList<X64instr.Identifier> CollectMemIds(FSharpList<X64instr.Identifier> s, X64instr.Operand operand) {
+    internal static FSharpList<X64instr.Id> CollectMemIds(FSharpList<X64instr.Id> s, X64instr.M operand) {
         switch (operand.Tag) {
         case 0:
         default:
             // The default branch casts to AbsoluteOperand. An operand with an unexpected tag fails
             // here with InvalidCastException instead of being skipped.
-            X64instr.Operand.AbsoluteOperand k = (X64instr.Operand.AbsoluteOperand)operand;
+            X64instr.M.K k = (X64instr.M.K)operand;
             return AstIO.CollectExprIds(s, k.Item);
         case 1:
-            X64instr.Operand.EipRelativeOperand k32eip = (X64instr.Operand.EipRelativeOperand)operand;
+            X64instr.M.K32eip k32eip = (X64instr.M.K32eip)operand;
             return AstIO.CollectExprIds(s, k32eip.Item);
         case 2:
-            X64instr.Operand.RipRelativeOperand k64rip = (X64instr.Operand.RipRelativeOperand)operand;
+            X64instr.M.K64rip k64rip = (X64instr.M.K64rip)operand;
             return AstIO.CollectExprIds(s, k64rip.Item);
         case 3:
-            X64instr.Operand.Effective32Address ea32 = (X64instr.Operand.Effective32Address)operand;
+            X64instr.M.EA32 ea32 = (X64instr.M.EA32)operand;
             // Only the displacement expression (Item1) is searched. Base and index parts are
             // registers and hold no identifiers.
             var item3 = ea32.Item1;
             return AstIO.CollectExprIds(s, item3);
         case 4:
-            X64instr.Operand.Effective64Address ea64 = (X64instr.Operand.Effective64Address)operand;
+            X64instr.M.EA64 ea64 = (X64instr.M.EA64)operand;
             var item6 = ea64.Item1;
             return AstIO.CollectExprIds(s, item6);
         }
@@ -121,9 +121,9 @@ public static partial class AstIO
     /// Builds a new item with m applied to every identifier. Items without identifiers are returned
     /// as the same instance, not copied.
     /// </summary>
-    internal static SyntaxTree.Item MapItemIds(Microsoft.FSharp.Core.FSharpFunc<X64instr.Identifier, X64instr.Identifier> m, SyntaxTree.Item x)
+    internal static Ast.Item MapItemIds(Microsoft.FSharp.Core.FSharpFunc<X64instr.Id, X64instr.Id> m, Ast.Item x)
     {
-        SyntaxTree.Item result;
+        Ast.Item result;
         switch (x.Tag)
         {
         case 0:
@@ -141,32 +141,32 @@ public static partial class AstIO
             result = x;
             break;
         case 6:
-            SyntaxTree.Item.Mem mem = (SyntaxTree.Item.Mem)x;
-            X64instr.Operand item = mem.Item;
+            Ast.Item.Mem mem = (Ast.Item.Mem)x;
+            X64instr.M item = mem.Item;
             // Memory and expression items are always rebuilt, even when m changes nothing.
-            result = SyntaxTree.Item.NewMem(AstIO.MapMemIds(m, item));
+            result = Ast.Item.NewMem(AstIO.MapMemIds(m, item));
             break;
         case 8:
-            SyntaxTree.Item.NMem nMem = (SyntaxTree.Item.NMem)x;
-            X64instr.NM64Operand item2 = nMem.Item;
-            result = SyntaxTree.Item.NewNMem(AstIO.MapNMemIds(m, item2));
+            Ast.Item.NMem nMem = (Ast.Item.NMem)x;
+            X64instr.NM64 item2 = nMem.Item;
+            result = Ast.Item.NewNMem(AstIO.MapNMemIds(m, item2));
             break;
         case 13:
-            SyntaxTree.Item.Iexpr iExpr = (SyntaxTree.Item.Iexpr)x;
+            Ast.Item.Iexpr iExpr = (Ast.Item.Iexpr)x;
             X64instr.Iexpr item3 = iExpr.Item;
-            result = SyntaxTree.Item.NewIexpr(AstIO.MapExprIds(m, item3));
+            result = Ast.Item.NewIexpr(AstIO.MapExprIds(m, item3));
             break;
         case 14:
-            SyntaxTree.Item.Literal literal = (SyntaxTree.Item.Literal)x;
+            Ast.Item.Literal literal = (Ast.Item.Literal)x;
             item3 = literal.Item;
-            result = SyntaxTree.Item.NewLiteral(AstIO.MapExprIds(m, item3));
+            result = Ast.Item.NewLiteral(AstIO.MapExprIds(m, item3));
             break;
         }
         return result;
     }
 
     // Iexpr
-    internal static X64instr.Iexpr MapExprIds(Microsoft.FSharp.Core.FSharpFunc<X64instr.Identifier, X64instr.Identifier> m, X64instr.Iexpr x)
+    internal static X64instr.Iexpr MapExprIds(Microsoft.FSharp.Core.FSharpFunc<X64instr.Id, X64instr.Id> m, X64instr.Iexpr x)
     {
         X64instr.Iexpr result;
         switch (x.Tag)
@@ -187,8 +187,8 @@ public static partial class AstIO
             result = X64instr.Iexpr.NewBinary(binary.Item1, AstIO.MapExprIds(m, item2), AstIO.MapExprIds(m, item));
             break;
         case 2:
-            X64instr.Iexpr.IdExpr id = (X64instr.Iexpr.IdExpr)x;
-            X64instr.Identifier item3 = id.Item;
+            X64instr.Iexpr.Id id = (X64instr.Iexpr.Id)x;
+            X64instr.Id item3 = id.Item;
             // m is invoked once per occurrence, so an identifier that appears twice is mapped
             // twice.
             result = X64instr.Iexpr.NewId(m.Invoke(item3));
@@ -202,43 +202,43 @@ public static partial class AstIO
     }
 
     // M
-    internal static X64instr.Operand MapMemIds(Microsoft.FSharp.Core.FSharpFunc<X64instr.Identifier, X64instr.Identifier> m, X64instr.Operand x)
+    internal static X64instr.M MapMemIds(Microsoft.FSharp.Core.FSharpFunc<X64instr.Id, X64instr.Id> m, X64instr.M x)
     {
-        X64instr.Operand result;
+        X64instr.M result;
         switch (x.Tag)
         {
         // As in CollectMemIds, an unknown tag falls into the AbsoluteOperand cast and throws.
         case 0:
         default:
-            X64instr.Operand.AbsoluteOperand k = (X64instr.Operand.AbsoluteOperand)x;
+            X64instr.M.K k = (X64instr.M.K)x;
             X64instr.Iexpr item = k.Item;
-            result = X64instr.Operand.NewK(AstIO.MapExprIds(m, item));
+            result = X64instr.M.NewK(AstIO.MapExprIds(m, item));
             break;
         case 1:
-            X64instr.Operand.EipRelativeOperand k32eip = (X64instr.Operand.EipRelativeOperand)x;
+            X64instr.M.K32eip k32eip = (X64instr.M.K32eip)x;
             item = k32eip.Item;
-            result = X64instr.Operand.NewK32eip(AstIO.MapExprIds(m, item));
+            result = X64instr.M.NewK32eip(AstIO.MapExprIds(m, item));
             break;
         case 2:
-            X64instr.Operand.RipRelativeOperand k64rip = (X64instr.Operand.RipRelativeOperand)x;
+            X64instr.M.K64rip k64rip = (X64instr.M.K64rip)x;
             item = k64rip.Item;
-            result = X64instr.Operand.NewK64rip(AstIO.MapExprIds(m, item));
+            result = X64instr.M.NewK64rip(AstIO.MapExprIds(m, item));
             break;
         case 3:
-            X64instr.Operand.Effective32Address ea = (X64instr.Operand.Effective32Address)x;
+            X64instr.M.EA32 ea = (X64instr.M.EA32)x;
             var item2 = ea.Item3;
-            Microsoft.FSharp.Core.FSharpOption<X64instr.EAbase<X64instr.Reg32>> item3 = ea.Item2;
+            Microsoft.FSharp.Core.FSharpOption<X64instr.EAbase<X64instr.R32>> item3 = ea.Item2;
             item = ea.Item1;
             // Base (Item2) and index/scale (Item3) are reused as they are. Only the displacement
             // expression is mapped.
-            result = X64instr.Operand.NewEA32(AstIO.MapExprIds(m, item), item3, item2);
+            result = X64instr.M.NewEA32(AstIO.MapExprIds(m, item), item3, item2);
             break;
         case 4:
-            X64instr.Operand.Effective64Address ea2 = (X64instr.Operand.Effective64Address)x;
+            X64instr.M.EA64 ea2 = (X64instr.M.EA64)x;
             var item4 = ea2.Item3;
-            Microsoft.FSharp.Core.FSharpOption<X64instr.EAbase<X64instr.Reg64>> item5 = ea2.Item2;
+            Microsoft.FSharp.Core.FSharpOption<X64instr.EAbase<X64instr.R64>> item5 = ea2.Item2;
             item = ea2.Item1;
-            result = X64instr.Operand.NewEA64(AstIO.MapExprIds(m, item), item5, item4);
+            result = X64instr.M.NewEA64(AstIO.MapExprIds(m, item), item5, item4);
             break;
         }
         return result;
@@ -249,31 +249,31 @@ public static partial class AstIO
     /// arity" exception.
     /// </summary>
     [Serializable]
-    internal class TripleItemParser : FSharpFunc<DataFormats.JSON.Value, Tuple<string, FSharpList<SyntaxTree.Item>, SyntaxTree.ILine[]>> {
-        public FSharpFunc<DataFormats.JSON.Value, FSharpList<SyntaxTree.Item>> ItemsParser;
+    internal class TripleItemParser : FSharpFunc<DataFormats.JSON.Value, Tuple<string, FSharpList<Ast.Item>, Ast.ILine[]>> {
+        public FSharpFunc<DataFormats.JSON.Value, FSharpList<Ast.Item>> ItemsParser;
 
-        public FSharpFunc<DataFormats.JSON.Value, SyntaxTree.ILine[]> LinesParser;
+        public FSharpFunc<DataFormats.JSON.Value, Ast.ILine[]> LinesParser;
 
-        internal TripleItemParser(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Microsoft.FSharp.Collections.FSharpList<SyntaxTree.Item>> itemsParser, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, SyntaxTree.ILine[]> linesParser) {
+        internal TripleItemParser(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Microsoft.FSharp.Collections.FSharpList<Ast.Item>> itemsParser, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.ILine[]> linesParser) {
             this.ItemsParser = itemsParser;
             this.LinesParser = linesParser;
         }
 
-        public override Tuple<string, FSharpList<SyntaxTree.Item>, SyntaxTree.ILine[]> Invoke(DataFormats.JSON.Value x) {
+        public override Tuple<string, FSharpList<Ast.Item>, Ast.ILine[]> Invoke(DataFormats.JSON.Value x) {
             // Only Length is checked. The element kinds are checked by the string conversion and
             // the two inner parsers.
             if (x.Length == 3) {
-                return new Tuple<string, FSharpList<SyntaxTree.Item>, SyntaxTree.ILine[]>(DataFormats.JSON.String0_of_Value(x[0]), ItemsParser.Invoke(x[1]), LinesParser.Invoke(x[2]));
+                return new Tuple<string, FSharpList<Ast.Item>, Ast.ILine[]>(DataFormats.JSON.String0_of_Value(x[0]), ItemsParser.Invoke(x[1]), LinesParser.Invoke(x[2]));
             }
             throw new System.Exception("parse error tuple (string * list<Ast.Item> * Ast.ILine []): wrong arity");
         }
     }
 
     [Serializable]
-    internal class ItemListParser : FSharpFunc<DataFormats.JSON.Value, FSharpList<SyntaxTree.Item>> {
-        public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item> ItemParser;
+    internal class ItemListParser : FSharpFunc<DataFormats.JSON.Value, FSharpList<Ast.Item>> {
+        public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item> ItemParser;
 
-        internal ItemListParser(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item> itemParser) {
+        internal ItemListParser(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item> itemParser) {
             this.ItemParser = itemParser;
         }
 
@@ -281,7 +281,7 @@ public static partial class AstIO
         /// Converts the JSON array element by element with ItemParser, then turns the result into
         /// an F# list in the same order.
         /// </summary>
-        public override Microsoft.FSharp.Collections.FSharpList<SyntaxTree.Item> Invoke(DataFormats.JSON.Value x) {
+        public override Microsoft.FSharp.Collections.FSharpList<Ast.Item> Invoke(DataFormats.JSON.Value x) {
             return Microsoft.FSharp.Collections.ArrayModule.ToList(DataFormats.JSON.MappedArray_of_Value(ItemParser, x));
         }
     }
@@ -291,119 +291,119 @@ public static partial class AstIO
     /// has the right length before calling them.
     /// </summary>
     [Serializable]
-    internal class R8RegItemParser : FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item> {
-        public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Reg8> R8Parser;
+    internal class R8RegItemParser : FSharpFunc<DataFormats.JSON.Value, Ast.Item> {
+        public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R8> R8Parser;
 
-        internal R8RegItemParser(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Reg8> r8Parser) {
+        internal R8RegItemParser(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R8> r8Parser) {
             this.R8Parser = r8Parser;
         }
 
-        public override SyntaxTree.Item Invoke(DataFormats.JSON.Value x) {
-            return SyntaxTree.Item.NewR8reg(R8Parser.Invoke(x[1]));
+        public override Ast.Item Invoke(DataFormats.JSON.Value x) {
+            return Ast.Item.NewR8reg(R8Parser.Invoke(x[1]));
         }
     }
 
     [Serializable]
-    internal class R16RegItemParser : FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item> {
-        public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Reg16> R16Parser;
+    internal class R16RegItemParser : FSharpFunc<DataFormats.JSON.Value, Ast.Item> {
+        public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R16> R16Parser;
 
-        internal R16RegItemParser(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Reg16> r16Parser) {
+        internal R16RegItemParser(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R16> r16Parser) {
             this.R16Parser = r16Parser;
         }
 
-        public override SyntaxTree.Item Invoke(DataFormats.JSON.Value x) {
-            return SyntaxTree.Item.NewR16reg(R16Parser.Invoke(x[1]));
+        public override Ast.Item Invoke(DataFormats.JSON.Value x) {
+            return Ast.Item.NewR16reg(R16Parser.Invoke(x[1]));
         }
     }
 
     [Serializable]
-    internal class R32RegItemParser : FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item> {
-        public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Reg32> R32Parser;
+    internal class R32RegItemParser : FSharpFunc<DataFormats.JSON.Value, Ast.Item> {
+        public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R32> R32Parser;
 
-        internal R32RegItemParser(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Reg32> r32Parser) {
+        internal R32RegItemParser(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R32> r32Parser) {
             this.R32Parser = r32Parser;
         }
 
-        public override SyntaxTree.Item Invoke(DataFormats.JSON.Value x) {
-            return SyntaxTree.Item.NewR32reg(R32Parser.Invoke(x[1]));
+        public override Ast.Item Invoke(DataFormats.JSON.Value x) {
+            return Ast.Item.NewR32reg(R32Parser.Invoke(x[1]));
         }
     }
 
     [Serializable]
-    internal class R64RegItemParser : FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item> {
-        public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Reg64> R64Parser;
+    internal class R64RegItemParser : FSharpFunc<DataFormats.JSON.Value, Ast.Item> {
+        public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64> R64Parser;
 
-        internal R64RegItemParser(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Reg64> r64Parser) {
+        internal R64RegItemParser(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R64> r64Parser) {
             this.R64Parser = r64Parser;
         }
 
-        public override SyntaxTree.Item Invoke(DataFormats.JSON.Value x) {
-            return SyntaxTree.Item.NewR64reg(R64Parser.Invoke(x[1]));
+        public override Ast.Item Invoke(DataFormats.JSON.Value x) {
+            return Ast.Item.NewR64reg(R64Parser.Invoke(x[1]));
         }
     }
 
     [Serializable]
-    internal class XmmRegItemParser : FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item> {
-        public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Operand2> XmmParser;
+    internal class XmmRegItemParser : FSharpFunc<DataFormats.JSON.Value, Ast.Item> {
+        public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.X> XmmParser;
 
-        internal XmmRegItemParser(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Operand2> xmmParser) {
+        internal XmmRegItemParser(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.X> xmmParser) {
             this.XmmParser = xmmParser;
         }
 
-        public override SyntaxTree.Item Invoke(DataFormats.JSON.Value x) {
-            return SyntaxTree.Item.NewXMMreg(XmmParser.Invoke(x[1]));
+        public override Ast.Item Invoke(DataFormats.JSON.Value x) {
+            return Ast.Item.NewXMMreg(XmmParser.Invoke(x[1]));
         }
     }
 
     [Serializable]
-    internal class YmmRegItemParser : FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item> {
-        public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.DestOperand> YmmParser;
+    internal class YmmRegItemParser : FSharpFunc<DataFormats.JSON.Value, Ast.Item> {
+        public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Y> YmmParser;
 
-        internal YmmRegItemParser(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.DestOperand> ymmParser) {
+        internal YmmRegItemParser(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Y> ymmParser) {
             this.YmmParser = ymmParser;
         }
 
-        public override SyntaxTree.Item Invoke(DataFormats.JSON.Value x) {
-            return SyntaxTree.Item.NewYMMreg(YmmParser.Invoke(x[1]));
+        public override Ast.Item Invoke(DataFormats.JSON.Value x) {
+            return Ast.Item.NewYMMreg(YmmParser.Invoke(x[1]));
         }
     }
 
     [Serializable]
-    internal class MemItemParser : FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item> {
-        public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Operand> MemOperandParser;
+    internal class MemItemParser : FSharpFunc<DataFormats.JSON.Value, Ast.Item> {
+        public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.M> MemOperandParser;
 
-        internal MemItemParser(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Operand> memOperandParser) {
+        internal MemItemParser(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.M> memOperandParser) {
             this.MemOperandParser = memOperandParser;
         }
 
-        public override SyntaxTree.Item Invoke(DataFormats.JSON.Value x) {
-            return SyntaxTree.Item.NewMem(MemOperandParser.Invoke(x[1]));
+        public override Ast.Item Invoke(DataFormats.JSON.Value x) {
+            return Ast.Item.NewMem(MemOperandParser.Invoke(x[1]));
         }
     }
 
     [Serializable]
-    internal class NR64RegItemParser : FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item> {
-        public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.NR64Operand> NR64Parser;
+    internal class NR64RegItemParser : FSharpFunc<DataFormats.JSON.Value, Ast.Item> {
+        public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.NR64> NR64Parser;
 
-        internal NR64RegItemParser(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.NR64Operand> nr64Parser) {
+        internal NR64RegItemParser(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.NR64> nr64Parser) {
             this.NR64Parser = nr64Parser;
         }
 
-        public override SyntaxTree.Item Invoke(DataFormats.JSON.Value x) {
-            return SyntaxTree.Item.NewNR64reg(NR64Parser.Invoke(x[1]));
+        public override Ast.Item Invoke(DataFormats.JSON.Value x) {
+            return Ast.Item.NewNR64reg(NR64Parser.Invoke(x[1]));
         }
     }
 
     [Serializable]
-    internal class NMemItemParser : FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item> {
-        public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.NM64Operand> NMem64Parser;
+    internal class NMemItemParser : FSharpFunc<DataFormats.JSON.Value, Ast.Item> {
+        public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.NM64> NMem64Parser;
 
-        internal NMemItemParser(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.NM64Operand> nMem64Parser) {
+        internal NMemItemParser(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.NM64> nMem64Parser) {
             this.NMem64Parser = nMem64Parser;
         }
 
-        public override SyntaxTree.Item Invoke(DataFormats.JSON.Value x) {
-            return SyntaxTree.Item.NewNMem(NMem64Parser.Invoke(x[1]));
+        public override Ast.Item Invoke(DataFormats.JSON.Value x) {
+            return Ast.Item.NewNMem(NMem64Parser.Invoke(x[1]));
         }
     }
 
@@ -412,24 +412,24 @@ public static partial class AstIO
     /// here.
     /// </summary>
     [Serializable]
-    internal class FloatItemParser : FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item> {
+    internal class FloatItemParser : FSharpFunc<DataFormats.JSON.Value, Ast.Item> {
 
         internal FloatItemParser() {
         }
 
-        public override SyntaxTree.Item Invoke(DataFormats.JSON.Value x) {
-            return SyntaxTree.Item.NewFloat(DataFormats.JSON.Double_of_Value(x[1]));
+        public override Ast.Item Invoke(DataFormats.JSON.Value x) {
+            return Ast.Item.NewFloat(DataFormats.JSON.Double_of_Value(x[1]));
         }
     }
 
     [Serializable]
-    internal class StringItemParser : FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item> {
+    internal class StringItemParser : FSharpFunc<DataFormats.JSON.Value, Ast.Item> {
 
         internal StringItemParser() {
         }
 
-        public override SyntaxTree.Item Invoke(DataFormats.JSON.Value x) {
-            return SyntaxTree.Item.NewString(DataFormats.JSON.String0_of_Value(x[1]));
+        public override Ast.Item Invoke(DataFormats.JSON.Value x) {
+            return Ast.Item.NewString(DataFormats.JSON.String0_of_Value(x[1]));
         }
     }
 
@@ -438,50 +438,50 @@ public static partial class AstIO
     /// and from a one-element array.
     /// </summary>
     [Serializable]
-    internal class UnitItemParser : FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item> {
+    internal class UnitItemParser : FSharpFunc<DataFormats.JSON.Value, Ast.Item> {
 
         internal UnitItemParser() {
         }
 
-        public override SyntaxTree.Item Invoke(DataFormats.JSON.Value x) {
-            return SyntaxTree.Item.Unit;
+        public override Ast.Item Invoke(DataFormats.JSON.Value x) {
+            return Ast.Item.Unit;
         }
     }
 
     [Serializable]
-    internal class TypeItemParser : FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item> {
+    internal class TypeItemParser : FSharpFunc<DataFormats.JSON.Value, Ast.Item> {
 
         internal TypeItemParser() {
         }
 
-        public override SyntaxTree.Item Invoke(DataFormats.JSON.Value x) {
-            return SyntaxTree.Item.NewType(DataFormats.JSON.String0_of_Value(x[1]));
+        public override Ast.Item Invoke(DataFormats.JSON.Value x) {
+            return Ast.Item.NewType(DataFormats.JSON.String0_of_Value(x[1]));
         }
     }
 
     [Serializable]
-    internal class IexprItemParser : FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item> {
+    internal class IexprItemParser : FSharpFunc<DataFormats.JSON.Value, Ast.Item> {
         public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> IexprParser;
 
         internal IexprItemParser(FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> iexprParser) {
             this.IexprParser = iexprParser;
         }
 
-        public override SyntaxTree.Item Invoke(DataFormats.JSON.Value x) {
-            return SyntaxTree.Item.NewIexpr(IexprParser.Invoke(x[1]));
+        public override Ast.Item Invoke(DataFormats.JSON.Value x) {
+            return Ast.Item.NewIexpr(IexprParser.Invoke(x[1]));
         }
     }
 
     [Serializable]
-    internal class LiteralItemParser : FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item> {
+    internal class LiteralItemParser : FSharpFunc<DataFormats.JSON.Value, Ast.Item> {
         public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> LiteralExprParser;
 
         internal LiteralItemParser(FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> literalExprParser) {
             this.LiteralExprParser = literalExprParser;
         }
 
-        public override SyntaxTree.Item Invoke(DataFormats.JSON.Value x) {
-            return SyntaxTree.Item.NewLiteral(LiteralExprParser.Invoke(x[1]));
+        public override Ast.Item Invoke(DataFormats.JSON.Value x) {
+            return Ast.Item.NewLiteral(LiteralExprParser.Invoke(x[1]));
         }
     }
 
@@ -490,12 +490,12 @@ public static partial class AstIO
     /// exists only to fit the printf signature.
     /// </summary>
     [Serializable]
-    internal class ParseErrorRaiser : FSharpFunc<string, SyntaxTree.Item> {
+    internal class ParseErrorRaiser : FSharpFunc<string, Ast.Item> {
 
         internal ParseErrorRaiser() {
         }
 
-        public override SyntaxTree.Item Invoke(string message) {
+        public override Ast.Item Invoke(string message) {
             throw new System.Exception(message);
         }
     }
@@ -505,15 +505,15 @@ public static partial class AstIO
     /// parser-typed function.
     /// </summary>
     [Serializable]
-    internal class CurriedItemParser : FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item> {
+    internal class CurriedItemParser : FSharpFunc<DataFormats.JSON.Value, Ast.Item> {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item> InnerParser;
+        public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item> InnerParser;
 
-        internal CurriedItemParser(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item> innerParser) {
+        internal CurriedItemParser(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item> innerParser) {
             this.InnerParser = innerParser;
         }
 
-        public override SyntaxTree.Item Invoke(DataFormats.JSON.Value value) {
+        public override Ast.Item Invoke(DataFormats.JSON.Value value) {
             return this.InnerParser.Invoke(value);
         }
     }
@@ -522,17 +522,17 @@ public static partial class AstIO
     /// The last curried step. It applies the expected arity and wraps the result.
     /// </summary>
     [Serializable]
-    internal class ItemParserFactory1 : FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item>> {
+    internal class ItemParserFactory1 : FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item>> {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item>> InnerFactory;
+        public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item>> InnerFactory;
 
-        internal ItemParserFactory1(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item>> innerFactory) {
+        internal ItemParserFactory1(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item>> innerFactory) {
             this.InnerFactory = innerFactory;
         }
 
-        public override Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item> Invoke(int expectedArity) {
-            Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item> parser;
-            Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item> applied = InnerFactory.Invoke(expectedArity);
+        public override Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item> Invoke(int expectedArity) {
+            Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item> parser;
+            Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item> applied = InnerFactory.Invoke(expectedArity);
 
             parser = applied;
             return new AstIO.CurriedItemParser(parser);
@@ -544,17 +544,17 @@ public static partial class AstIO
     /// ItemParserFactory1.
     /// </summary>
     [Serializable]
-    internal class ItemParserFactory2 : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item>>> {
+    internal class ItemParserFactory2 : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, Ast.Item>>> {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item>>> InnerFactory;
+        public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item>>> InnerFactory;
 
-        internal ItemParserFactory2(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item>>> innerFactory) {
+        internal ItemParserFactory2(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item>>> innerFactory) {
             this.InnerFactory = innerFactory;
         }
 
-        public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item>> Invoke(int actualArity) {
-            Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item>> factory;
-            Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item>> applied = InnerFactory.Invoke(actualArity);
+        public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item>> Invoke(int actualArity) {
+            Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item>> factory;
+            Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item>> applied = InnerFactory.Invoke(actualArity);
 
             factory = applied;
             return new AstIO.ItemParserFactory1(factory);
@@ -566,18 +566,18 @@ public static partial class AstIO
     /// ItemParserFactory1 it feeds the four printf arguments one at a time.
     /// </summary>
     [Serializable]
-    internal class NamedItemParserFactory : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item>>>> {
+    internal class NamedItemParserFactory : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, Ast.Item>>>> {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item>>>> InnerFactory;
+        public Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item>>>> InnerFactory;
 
-        internal NamedItemParserFactory(Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item>>>> innerFactory) {
+        internal NamedItemParserFactory(Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item>>>> innerFactory) {
             this.InnerFactory = innerFactory;
         }
 
-        public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item>>> Invoke(string name)
+        public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item>>> Invoke(string name)
         {
-            Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item>>> factory;
-            Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item>>> applied = InnerFactory.Invoke(name);
+            Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item>>> factory;
+            Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item>>> applied = InnerFactory.Invoke(name);
 
             factory = applied;
             return new AstIO.ItemParserFactory2(factory);
@@ -589,14 +589,14 @@ public static partial class AstIO
     /// and its parser.
     /// </summary>
     [Serializable]
-    internal class TaggedItemParser : FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item> {
-        public System.Collections.Generic.Dictionary<string, System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item>>> CaseTable;
+    internal class TaggedItemParser : FSharpFunc<DataFormats.JSON.Value, Ast.Item> {
+        public System.Collections.Generic.Dictionary<string, System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item>>> CaseTable;
 
-        internal TaggedItemParser(System.Collections.Generic.Dictionary<string, System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item>>> caseTable) {
+        internal TaggedItemParser(System.Collections.Generic.Dictionary<string, System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item>>> caseTable) {
             this.CaseTable = caseTable;
         }
 
-        public override SyntaxTree.Item Invoke(DataFormats.JSON.Value x) {
+        public override Ast.Item Invoke(DataFormats.JSON.Value x) {
             DataFormats.JSON.Value z;
             // A case with no arguments may be written as a bare JSON string. Any other case is an
             // array whose first element is the tag.
@@ -610,9 +610,9 @@ public static partial class AstIO
             string tag = DataFormats.JSON.String_of_Value(z);
             // Throws KeyNotFoundException, not an arity error, when the tag has no entry in
             // CaseTable.
-            System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item>> tuple = CaseTable[tag];
+            System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item>> tuple = CaseTable[tag];
             int item = tuple.Item1;
-            Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item> item2 = tuple.Item2;
+            Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item> item2 = tuple.Item2;
             // Item1 is the number of arguments a case expects. A bare string is accepted only for
             // cases that take no arguments. An array must hold the tag plus exactly that many
             // arguments, so ["Mem", m] needs an Item1 of 1 and a Length of 2.
@@ -623,11 +623,11 @@ public static partial class AstIO
             // The format is curried over tag, actual length, expected length and the value. Once
             // all four are applied, ParseErrorRaiser throws with the finished message, so this
             // path never returns an item.
-            Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item>>>> formatter = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<SyntaxTree.Item, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item>>>>>((Microsoft.FSharp.Core.FSharpFunc<string, SyntaxTree.Item>) new AstIO.ParseErrorRaiser(), (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item>>>>, Microsoft.FSharp.Core.Unit, string, SyntaxTree.Item>) new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item>>>>, Microsoft.FSharp.Core.Unit, string, SyntaxTree.Item, System.Tuple<string, int, int, DataFormats.JSON.Value>>("parse error Ast.Item.%s: wrong arity: got %d expected %d (%A)"));
+            Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item>>>> formatter = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Ast.Item, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item>>>>>((Microsoft.FSharp.Core.FSharpFunc<string, Ast.Item>) new AstIO.ParseErrorRaiser(), (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item>>>>, Microsoft.FSharp.Core.Unit, string, Ast.Item>) new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item>>>>, Microsoft.FSharp.Core.Unit, string, Ast.Item, System.Tuple<string, int, int, DataFormats.JSON.Value>>("parse error Ast.Item.%s: wrong arity: got %d expected %d (%A)"));
             // The reported expected count is Item1 + 1 because x.Length includes the tag slot. For
             // a case expecting one argument that gets ["Mem"], the message reads "got 1 expected
             // 2".
-            return Microsoft.FSharp.Core.FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, SyntaxTree.Item>((Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, SyntaxTree.Item>>>>) new AstIO.NamedItemParserFactory(formatter), tag, x.Length, item + 1, x);
+            return Microsoft.FSharp.Core.FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, Ast.Item>((Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item>>>>) new AstIO.NamedItemParserFactory(formatter), tag, x.Length, item + 1, x);
         }
     }
 
@@ -636,13 +636,13 @@ public static partial class AstIO
     /// here.
     /// </summary>
     [Serializable]
-    internal class R8LoParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Reg8> {
+    internal class R8LoParser : FSharpFunc<DataFormats.JSON.Value, X64instr.R8> {
 
         internal R8LoParser() {
         }
 
-        public override X64instr.Reg8 Invoke(DataFormats.JSON.Value x) {
-            return X64instr.Reg8.NewLo(DataFormats.JSON.Int32_of_Value(x[1]));
+        public override X64instr.R8 Invoke(DataFormats.JSON.Value x) {
+            return X64instr.R8.NewLo(DataFormats.JSON.Int32_of_Value(x[1]));
         }
     }
 
@@ -650,13 +650,13 @@ public static partial class AstIO
     /// Same layout as R8LoParser, but it builds the high-byte form.
     /// </summary>
     [Serializable]
-    internal class R8HiParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Reg8> {
+    internal class R8HiParser : FSharpFunc<DataFormats.JSON.Value, X64instr.R8> {
 
         internal R8HiParser() {
         }
 
-        public override X64instr.Reg8 Invoke(DataFormats.JSON.Value x) {
-            return X64instr.Reg8.NewHi(DataFormats.JSON.Int32_of_Value(x[1]));
+        public override X64instr.R8 Invoke(DataFormats.JSON.Value x) {
+            return X64instr.R8.NewHi(DataFormats.JSON.Int32_of_Value(x[1]));
         }
     }
 
@@ -664,26 +664,26 @@ public static partial class AstIO
     /// The error continuation for Reg8 arity messages. It always throws.
     /// </summary>
     [Serializable]
-    internal class R8ParseErrorRaiser : FSharpFunc<string, X64instr.Reg8> {
+    internal class R8ParseErrorRaiser : FSharpFunc<string, X64instr.R8> {
 
         internal R8ParseErrorRaiser() {
         }
 
-        public override X64instr.Reg8 Invoke(string message) {
+        public override X64instr.R8 Invoke(string message) {
             throw new System.Exception(message);
         }
     }
 
     [Serializable]
-    internal class CurriedR8Parser : FSharpFunc<DataFormats.JSON.Value, X64instr.Reg8> {
+    internal class CurriedR8Parser : FSharpFunc<DataFormats.JSON.Value, X64instr.R8> {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Reg8> InnerR8Parser;
+        public Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R8> InnerR8Parser;
 
-        internal CurriedR8Parser(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Reg8> innerR8Parser) {
+        internal CurriedR8Parser(Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R8> innerR8Parser) {
             this.InnerR8Parser = innerR8Parser;
         }
 
-        public override X64instr.Reg8 Invoke(DataFormats.JSON.Value value) {
+        public override X64instr.R8 Invoke(DataFormats.JSON.Value value) {
             return this.InnerR8Parser.Invoke(value);
         }
     }
@@ -692,17 +692,17 @@ public static partial class AstIO
     /// The curried steps of the Reg8 arity message mirror the Item chain above.
     /// </summary>
     [Serializable]
-    internal class R8ParserFactory1 : FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Reg8>> {
+    internal class R8ParserFactory1 : FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R8>> {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Reg8>> InnerR8Factory;
+        public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R8>> InnerR8Factory;
 
-        internal R8ParserFactory1(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Reg8>> innerR8Factory) {
+        internal R8ParserFactory1(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R8>> innerR8Factory) {
             this.InnerR8Factory = innerR8Factory;
         }
 
-        public override Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Reg8> Invoke(int expectedArity) {
-            Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Reg8> parser;
-            Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Reg8> applied = InnerR8Factory.Invoke(expectedArity);
+        public override Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R8> Invoke(int expectedArity) {
+            Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R8> parser;
+            Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R8> applied = InnerR8Factory.Invoke(expectedArity);
 
             parser = applied;
             return new AstIO.CurriedR8Parser(parser);
@@ -710,17 +710,17 @@ public static partial class AstIO
     }
 
     [Serializable]
-    internal class R8ParserFactory2 : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.Reg8>>> {
+    internal class R8ParserFactory2 : FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.R8>>> {
         [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-        public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Reg8>>> InnerR8Factory;
+        public Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R8>>> InnerR8Factory;
 
-        internal R8ParserFactory2(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Reg8>>> innerR8Factory) {
+        internal R8ParserFactory2(Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R8>>> innerR8Factory) {
             this.InnerR8Factory = innerR8Factory;
         }
 
-        public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Reg8>> Invoke(int actualArity) {
-            Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Reg8>> factory;
-            Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.Reg8>> applied = InnerR8Factory.Invoke(actualArity);
+        public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R8>> Invoke(int actualArity) {
+            Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R8>> factory;
+            Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R8>> applied = InnerR8Factory.Invoke(actualArity);
 
             factory = applied;
             return new AstIO.R8ParserFactory1(factory);

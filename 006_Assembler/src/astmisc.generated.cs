@@ -7,9 +7,9 @@ using str = System.String;
 
 public static partial class AstIO
 {
-    internal partial class OpcodeDispatcher32 : FSharpFunc<Value,X64instr.OpcodeM32R32>
+    internal partial class OpcodeDispatcher32 : FSharpFunc<Value,X64instr.I_M32dsR32ds>
     {
-        public override X64instr.OpcodeM32R32 Invoke(Value x)
+        public override X64instr.I_M32dsR32ds Invoke(Value x)
         {
             // The name is the value itself when it is a string, or the first array element
             // otherwise. This is the only place that decides which shape is expected.
@@ -17,7 +17,7 @@ public static partial class AstIO
             var s = DataFormats.JSON.String_of_Value (z);
             // The Dictionary indexer throws KeyNotFoundException for a name with no entry, so an
             // unknown instruction name fails here, before the arity check.
-            Tuple<int, FSharpFunc<Value, X64instr.OpcodeM32R32>> i = M162_UCdict[s] ;
+            Tuple<int, FSharpFunc<Value, X64instr.I_M32dsR32ds>> i = M162_UCdict[s] ;
             var m = i.Item1; var s2 = i.Item2;
             // && binds tighter than ||, so a bare string passes only when the entry expects no
             // operands, and an array passes when its length equals the operand count plus one. The
@@ -25,27 +25,27 @@ public static partial class AstIO
             // three-element array: name, then two operands.
             if(x.IsString && m==0 || x.Length == m+1) return s2.Invoke (x);
             else
-            return new CurriedWrapper32_1(PrintfModule.PrintFormatToStringThen<X64instr.OpcodeM32R32,FSharpFunc<str,FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,X64instr.OpcodeM32R32>>>>> (new ErrorThrower32(),
-                    (new PrintfFormat<FSharpFunc<str,FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,X64instr.OpcodeM32R32>>>>,Unit,str,X64instr.OpcodeM32R32,Tuple<str,int,int,Value>> ("parse error X64instr.I_M32dsR32ds.%s: wrong arity: got %d expected %d (%A)"))
+            return new CurriedWrapper32_1(PrintfModule.PrintFormatToStringThen<X64instr.I_M32dsR32ds,FSharpFunc<str,FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,X64instr.I_M32dsR32ds>>>>> (new ErrorThrower32(),
+                    (new PrintfFormat<FSharpFunc<str,FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,X64instr.I_M32dsR32ds>>>>,Unit,str,X64instr.I_M32dsR32ds,Tuple<str,int,int,Value>> ("parse error X64instr.I_M32dsR32ds.%s: wrong arity: got %d expected %d (%A)"))
                 )).Invoke (s).Invoke (x.Length).Invoke (m+1).Invoke (x);        
         }
     }
     [Serializable]
-    internal class M32R32ArgsReader : FSharpFunc<Value,X64instr.Iargs_DS_DS<X64instr.MemOperand32,X64instr.Reg32>>
+    internal class M32R32ArgsReader : FSharpFunc<Value,X64instr.Iargs_DS_DS<X64instr.M32,X64instr.R32>>
     {
-        public FSharpFunc<Value,X64instr.Reg32> Reg32Reader;
-        public FSharpFunc<Value,X64instr.MemOperand32> Mem32Reader;
-        public override X64instr.Iargs_DS_DS<X64instr.MemOperand32,X64instr.Reg32> Invoke(Value x)
+        public FSharpFunc<Value,X64instr.R32> Reg32Reader;
+        public FSharpFunc<Value,X64instr.M32> Mem32Reader;
+        public override X64instr.Iargs_DS_DS<X64instr.M32,X64instr.R32> Invoke(Value x)
         {
             // DS1 is decoded as the memory operand and DS2 as the register. Swapping the keys
             // would hand the wrong JSON to each reader.
-            return new X64instr.Iargs_DS_DS<X64instr.MemOperand32,X64instr.Reg32>(Mem32Reader.Invoke (x["DS1"]),Reg32Reader.Invoke (x["DS2"]));
+            return new X64instr.Iargs_DS_DS<X64instr.M32,X64instr.R32>(Mem32Reader.Invoke (x["DS1"]),Reg32Reader.Invoke (x["DS2"]));
         }
         /// <summary>
         /// The parameters are taken register-reader first, the reverse of the order in which Invoke
         /// uses them.
         /// </summary>
-        internal M32R32ArgsReader(FSharpFunc<Value,X64instr.Reg32> Reg32Reader, FSharpFunc<Value,X64instr.MemOperand32> Mem32Reader) : base()
+        internal M32R32ArgsReader(FSharpFunc<Value,X64instr.R32> Reg32Reader, FSharpFunc<Value,X64instr.M32> Mem32Reader) : base()
         {
             this.Reg32Reader = Reg32Reader;
             this.Mem32Reader = Mem32Reader;
@@ -183,20 +183,20 @@ public static partial class AstIO
         }
     }
     [Serializable]
-    internal class M64R64ArgsReader : FSharpFunc<Value,X64instr.Iargs_DS_DS<X64instr.Mem64,X64instr.Reg64>>
+    internal class M64R64ArgsReader : FSharpFunc<Value,X64instr.Iargs_DS_DS<X64instr.M64,X64instr.R64>>
     {
-        public FSharpFunc<Value,X64instr.Reg64> Reg64Reader;
-        public FSharpFunc<Value,X64instr.Mem64> Mem64Reader;
-        public override X64instr.Iargs_DS_DS<X64instr.Mem64,X64instr.Reg64> Invoke(Value x)
+        public FSharpFunc<Value,X64instr.R64> Reg64Reader;
+        public FSharpFunc<Value,X64instr.M64> Mem64Reader;
+        public override X64instr.Iargs_DS_DS<X64instr.M64,X64instr.R64> Invoke(Value x)
         {
             // DS1 always goes to Mem64Reader and DS2 to Reg64Reader, matching the constructor
             // order of Iargs_DS_DS.
-            return new X64instr.Iargs_DS_DS<X64instr.Mem64,X64instr.Reg64>(Mem64Reader.Invoke (x["DS1"]),Reg64Reader.Invoke (x["DS2"]));
+            return new X64instr.Iargs_DS_DS<X64instr.M64,X64instr.R64>(Mem64Reader.Invoke (x["DS1"]),Reg64Reader.Invoke (x["DS2"]));
         }
         /// <summary>
         /// The register reader comes first here, the opposite of the order in Invoke.
         /// </summary>
-        internal M64R64ArgsReader(FSharpFunc<Value,X64instr.Reg64> Reg64Reader, FSharpFunc<Value,X64instr.Mem64> Mem64Reader) : base()
+        internal M64R64ArgsReader(FSharpFunc<Value,X64instr.R64> Reg64Reader, FSharpFunc<Value,X64instr.M64> Mem64Reader) : base()
         {
             this.Reg64Reader = Reg64Reader;
             this.Mem64Reader = Mem64Reader;
@@ -327,94 +327,94 @@ public static partial class AstIO
         }
     }
     [Serializable]
-    internal class R8R16R16ArgsReader : FSharpFunc<Value,X64instr.Iargs_S_S_DS<X64instr.Reg8,X64instr.Reg16,X64instr.Reg16>>
+    internal class R8R16R16ArgsReader : FSharpFunc<Value,X64instr.Iargs_S_S_DS<X64instr.R8,X64instr.R16,X64instr.R16>>
     {
-        public FSharpFunc<Value,X64instr.Reg8> Reg8Reader;
-        public FSharpFunc<Value,X64instr.Reg16> Reg16Reader;
-        public override X64instr.Iargs_S_S_DS<X64instr.Reg8,X64instr.Reg16,X64instr.Reg16> Invoke(Value x)
+        public FSharpFunc<Value,X64instr.R8> Reg8Reader;
+        public FSharpFunc<Value,X64instr.R16> Reg16Reader;
+        public override X64instr.Iargs_S_S_DS<X64instr.R8,X64instr.R16,X64instr.R16> Invoke(Value x)
         {
             // Reg16Reader decodes both S2 and DS, so those two fields must share one encoding. The
             // fields are read in the order S1, S2, DS, and a missing key fails at that field.
-            return new X64instr.Iargs_S_S_DS<X64instr.Reg8,X64instr.Reg16,X64instr.Reg16>(Reg8Reader.Invoke (x["S1"]),Reg16Reader.Invoke (x["S2"]),Reg16Reader.Invoke (x["DS"]));
+            return new X64instr.Iargs_S_S_DS<X64instr.R8,X64instr.R16,X64instr.R16>(Reg8Reader.Invoke (x["S1"]),Reg16Reader.Invoke (x["S2"]),Reg16Reader.Invoke (x["DS"]));
         }
         /// <summary>
         /// Only two readers are taken because both 16-bit slots reuse Reg16Reader.
         /// </summary>
-        internal R8R16R16ArgsReader(FSharpFunc<Value,X64instr.Reg8> Reg8Reader, FSharpFunc<Value,X64instr.Reg16> Reg16Reader) : base()
+        internal R8R16R16ArgsReader(FSharpFunc<Value,X64instr.R8> Reg8Reader, FSharpFunc<Value,X64instr.R16> Reg16Reader) : base()
         {
             this.Reg8Reader = Reg8Reader;
             this.Reg16Reader = Reg16Reader;
         }
     }
     [Serializable]
-    internal class ShldlConstant : FSharpFunc<Value,X64instr.ShiftDoubleR32Instr>
+    internal class ShldlConstant : FSharpFunc<Value,X64instr.I_R8sR32sR32ds>
     {
         /// <summary>
         /// The input is ignored. The result is always Shldl.
         /// </summary>
-        public override X64instr.ShiftDoubleR32Instr Invoke(Value x)
+        public override X64instr.I_R8sR32sR32ds Invoke(Value x)
         {
-            return X64instr.ShiftDoubleR32Instr.Shldl;
+            return X64instr.I_R8sR32sR32ds.Shldl;
         }
     }
     [Serializable]
-    internal class ShrdlConstant : FSharpFunc<Value,X64instr.ShiftDoubleR32Instr>
+    internal class ShrdlConstant : FSharpFunc<Value,X64instr.I_R8sR32sR32ds>
     {
         /// <summary>
         /// The input is ignored. The result is always Shrdl.
         /// </summary>
-        public override X64instr.ShiftDoubleR32Instr Invoke(Value x)
+        public override X64instr.I_R8sR32sR32ds Invoke(Value x)
         {
-            return X64instr.ShiftDoubleR32Instr.Shrdl;
+            return X64instr.I_R8sR32sR32ds.Shrdl;
         }
     }
     [Serializable]
-    internal class ErrorThrower7 : FSharpFunc<str,X64instr.ShiftDoubleR32Instr>
+    internal class ErrorThrower7 : FSharpFunc<str,X64instr.I_R8sR32sR32ds>
     {
-        public override X64instr.ShiftDoubleR32Instr Invoke(str message)
+        public override X64instr.I_R8sR32sR32ds Invoke(str message)
         {
             // Always throws. It is the end of the curried error-formatting chain.
             throw new Exception(message);
         }
     }
     [Serializable]
-    internal class ForwardInvoker4 : FSharpFunc<Value,X64instr.ShiftDoubleR32Instr>
+    internal class ForwardInvoker4 : FSharpFunc<Value,X64instr.I_R8sR32sR32ds>
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public FSharpFunc<Value,X64instr.ShiftDoubleR32Instr> Inner;
-        public override X64instr.ShiftDoubleR32Instr Invoke(Value arg40)
+        public FSharpFunc<Value,X64instr.I_R8sR32sR32ds> Inner;
+        public override X64instr.I_R8sR32sR32ds Invoke(Value arg40)
         {
             return this.Inner.Invoke (arg40);
         }
-        internal ForwardInvoker4(FSharpFunc<Value,X64instr.ShiftDoubleR32Instr> Inner) : base()
+        internal ForwardInvoker4(FSharpFunc<Value,X64instr.I_R8sR32sR32ds> Inner) : base()
         {
             this.Inner = Inner;
         }
     }
     [Serializable]
-    internal class PartialApply13 : FSharpFunc<int,FSharpFunc<Value,X64instr.ShiftDoubleR32Instr>>
+    internal class PartialApply13 : FSharpFunc<int,FSharpFunc<Value,X64instr.I_R8sR32sR32ds>>
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public FSharpFunc<int,FSharpFunc<Value,X64instr.ShiftDoubleR32Instr>> Inner;
-        public override FSharpFunc<Value,X64instr.ShiftDoubleR32Instr> Invoke(int arg30)
+        public FSharpFunc<int,FSharpFunc<Value,X64instr.I_R8sR32sR32ds>> Inner;
+        public override FSharpFunc<Value,X64instr.I_R8sR32sR32ds> Invoke(int arg30)
         {
-            FSharpFunc<Value,X64instr.ShiftDoubleR32Instr> e = this.Inner.Invoke (arg30);
+            FSharpFunc<Value,X64instr.I_R8sR32sR32ds> e = this.Inner.Invoke (arg30);
             return new ForwardInvoker4(e);
         }
-        internal PartialApply13(FSharpFunc<int,FSharpFunc<Value,X64instr.ShiftDoubleR32Instr>> Inner) : base()
+        internal PartialApply13(FSharpFunc<int,FSharpFunc<Value,X64instr.I_R8sR32sR32ds>> Inner) : base()
         {
             this.Inner = Inner;
         }
     }
     [Serializable]
-    internal partial class PartialApply23 : FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,X64instr.ShiftDoubleR32Instr>>>
+    internal partial class PartialApply23 : FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,X64instr.I_R8sR32sR32ds>>>
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        public FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,X64instr.ShiftDoubleR32Instr>>> Inner;
+        public FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,X64instr.I_R8sR32sR32ds>>> Inner;
         /// <summary>
         /// It only stores the next stage of the curried error formatter.
         /// </summary>
-        internal PartialApply23(FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,X64instr.ShiftDoubleR32Instr>>> Inner) : base()
+        internal PartialApply23(FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,X64instr.I_R8sR32sR32ds>>> Inner) : base()
         {
             this.Inner = Inner;
         }

@@ -4,7 +4,7 @@ using Microsoft.FSharp.Collections;
 namespace Assembler {
   internal static class ParserRegistry {
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
-    internal static readonly FSharpFunc<FSharpList<X64instr.Identifier>, FSharpFunc<SyntaxTree.Item, FSharpList<X64instr.Identifier>>> Accumulator;
+    internal static readonly FSharpFunc<FSharpList<X64instr.Id>, FSharpFunc<Ast.Item, FSharpList<X64instr.Id>>> Accumulator;
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     internal static int Counter;
     /// <summary>
