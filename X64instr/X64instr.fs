@@ -777,7 +777,7 @@ and I_M16sR16ds =
   | Xorw
   | Crc32w
 and I_M16sR16s =
-  | CompareWords
+  | Cmpw
   | Testw
 and I_M16sR32d =
   | Movswl
@@ -929,7 +929,7 @@ and I_M32sR32ds =
   | Xorl
   | Crc32l
 and I_M32sR32s =
-  | CompareDwords
+  | Cmpl
   | Testl
 and I_M32sR64d =
   | Movslq
@@ -1214,7 +1214,7 @@ and I_M8sR8ds =
   | Xorb
   | Crc32b
 and I_M8sR8s =
-  | CompareBytes
+  | Cmpb
   | Testb
 and I_M8sXds =
   | Pinsrb of Lit
@@ -1721,9 +1721,9 @@ and I_R8sR8ds =
   | Sarb
   | Sbbb
   | [<AKA "salb">] Shlb
-  | Shr
-  | Sub
-  | Xor
+  | [<AKA "shrb">] Shr
+  | [<AKA "subb">] Sub
+  | [<AKA "xorb">] Xor
 and I_R8sR8s =
   | Cmpb
   | Testb
@@ -2181,7 +2181,7 @@ and I_XsXds =
   | Pcmpgtq
   | Extrq
   | Insertq
-  | Insertq_ of Lit * Lit
+  | [<AKA "insertq">] Insertq_ of Lit * Lit
   | Palignr of Lit
   | Phaddd
   | Phaddsw
