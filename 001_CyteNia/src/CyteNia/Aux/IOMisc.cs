@@ -104,6 +104,14 @@ namespace CyteNia.Aux {
 			return fileName;
 		}
 
+		/// <summary>
+		/// "dir/a.c" gives "dir/a"; a name without extension is returned unchanged.
+		/// </summary>
+		public static string RemoveFileExtension(string filename)
+		{
+			return Path.ChangeExtension(filename, null);
+		}
+
 		public static TextWriter StdErr { get { return stdErr; } }
 
 		public static string NXCCbaseDir { get { return NXCCbase; } }

@@ -60,6 +60,24 @@ namespace CyteNia.Aux
         this.MaxWidth = this.MaxWidth >= this.current_width ? this.MaxWidth : this.current_width;
         this.current_width = 0;
       }
+
+      internal void add_char(char c)
+      {
+        if (c == '\n')
+          this.newline();
+        else
+          ++this.current_width;
+      }
+
+      public int GetWidth()
+      {
+        return this.MaxWidth;
+      }
+
+      public int GetHeight()
+      {
+        return this.LineCount;
+      }
     }
 
     [Serializable]

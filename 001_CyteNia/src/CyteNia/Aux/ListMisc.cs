@@ -178,6 +178,21 @@ namespace CyteNia.Aux
             {
                 this.Operand = operand;
             }
+
+            public override bool Invoke(a y)
+            {
+                return HashCompare.GenericEqualityIntrinsic(this.Operand, y);
+            }
+        }
+
+        /// <summary>
+        /// Splits xs at the first element matching p: the elements before it in order, the element
+        /// and the rest; None if nothing matches.
+        /// </summary>
+        public static FSharpOption<Tuple<FSharpList<a>, a, FSharpList<a>>> select_first<a>(FSharpFunc<a, bool> p, FSharpList<a> xs)
+        {
+            var r = SplitOnPredicate(p, FSharpList<a>.Empty, xs);
+            return r == null ? null : FSharpOption<Tuple<FSharpList<a>, a, FSharpList<a>>>.Some(Tuple.Create(ListModule.Reverse(r.Value.Item1), r.Value.Item2, r.Value.Item3));
         }
     }
 }

@@ -1,6 +1,7 @@
 using System.IO;
 using System.Diagnostics;
 using System.Threading;
+using Microsoft.FSharp.Collections;
 
 namespace CyteNia.Aux
 {
@@ -16,6 +17,32 @@ namespace CyteNia.Aux
 				++n;
 			}
 			return n;
+		}
+
+		/// <summary>
+		/// One attempt to append s and a newline; false when the file is busy, so the caller retries.
+		/// </summary>
+		internal static bool append_line_to_file_1(string s, string filename) {
+			try {
+				File.AppendAllText(filename, s + "\n");
+				return true;
+			} catch (IOException e) when (!(e is DirectoryNotFoundException)) {
+				return false;
+			}
+		}
+
+		/// <summary>
+		/// Runs program (found through PATH) with args and the caller's standard streams, waits and
+		/// returns its exit code. The command line goes to logfile first unless logfile is "".
+		/// </summary>
+		public static int invoke_with_args(string logfile, string program, FSharpList<string> args) {
+			if (logfile != "")
+				append_line_to_file(program + " " + string.Join(" ", args), logfile);
+			var startInfo = new ProcessStartInfo(program, args) { UseShellExecute = false };
+			using (var p = Process.Start(startInfo)) {
+				p.WaitForExit();
+				return p.ExitCode;
+			}
 		}
 
 		public static string GetTempFileNameWithExtension(string extension)
