@@ -2,6 +2,7 @@ using System;
 using System.Globalization;
 using System.IO;
 using System.Text;
+using CyteNia.Aux;
 
 namespace DataFormats
 {
@@ -65,7 +66,13 @@ namespace DataFormats
       }
 
       /// <summary>Whether v written compactly is at most cols wide.</summary>
-      static bool Fits(Value v, int cols) => Text(v, OutputStyle.Compact, OutputOptions.Default).Length <= cols;
+      static bool Fits(Value v, int cols)
+      {
+        var t = new LimitedTextWriter.ExnTextWriter(cols);
+        new Writer(t, OutputStyle.Compact, 0).Write(v, 0, 0);
+        t.newline();
+        return t.GetWidth() <= cols;
+      }
 
       /// <summary>Writes v, which starts at column col of a line indented by indent.</summary>
       internal void Write(Value v, int indent, int col)
