@@ -1,7 +1,7 @@
 using System;
 using Microsoft.FSharp.Core;
 using CyteNia.Aux;
-using CyteNia.JSON;
+using static DataFormats.JSON;
 using StringMisc = CyteNia.Aux.StringMisc;
 
 public static partial class Gen_Champagne_Tree {
@@ -46,7 +46,7 @@ public static partial class Gen_Champagne_Tree {
     internal ParseSizeArg() {
     }
     public override FSharpOption<int> Invoke(string x) {
-      return k(StringMisc.__n526fac0f3d8008de740cbf92("n", x));
+      return k(StringMisc.TryParseNamedValue("n", x));
     }
   }
 
@@ -55,7 +55,7 @@ public static partial class Gen_Champagne_Tree {
     internal ParseOutputArg() {
     }
     public override FSharpOption<string> Invoke(string s) {
-      return StringMisc.__n526fac0f3d8008de740cbf92("out", s);
+      return StringMisc.TryParseNamedValue("out", s);
     }
   }
 
@@ -64,7 +64,7 @@ public static partial class Gen_Champagne_Tree {
     internal ParseRandomFlag() {
     }
     public override FSharpOption<Unit> Invoke(string s) {
-      return StringMisc.__n315d4eb8ffb3ae5aac5139c9("random", s);
+      return StringMisc.TryParseFlag("random", s);
     }
   }
 
@@ -73,7 +73,7 @@ public static partial class Gen_Champagne_Tree {
     internal ParseSharedFlag() {
     }
     public override FSharpOption<Unit> Invoke(string s) {
-      return StringMisc.__n315d4eb8ffb3ae5aac5139c9("shared", s);
+      return StringMisc.TryParseFlag("shared", s);
     }
   }
 

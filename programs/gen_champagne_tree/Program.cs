@@ -1,0 +1,3 @@
+public static class Program {
+  public static void Main() => Bootstrap.Startup.Start();
+}
