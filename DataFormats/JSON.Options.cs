@@ -31,7 +31,7 @@ namespace DataFormats
     {
       /// <summary>--out: the file to write; null writes stdout.</summary>
       public readonly string Out;
-      /// <summary>--width: the line width that Format and PrintJagged fill.</summary>
+      /// <summary>--width: the line width that Format fills (80).</summary>
       public readonly int Width;
 
       OutputOptions(string outFile, int width) { Out = outFile; Width = width; }
@@ -40,7 +40,8 @@ namespace DataFormats
 
       public OutputOptions Set(string[] args) =>
         new OutputOptions(OptionModule.DefaultValue(Out, NamedArg("out", args)),
-                          OptionModule.DefaultValue(Width, OptionModule.Bind(FSharpFunc<string, FSharpOption<int>>.FromConverter(StringMisc.TryParseInt), NamedArg("width", args))));
+                          OptionModule.DefaultValue(Width, OptionModule.Bind(
+                            FSharpFunc<string, FSharpOption<int>>.FromConverter(StringMisc.TryParseInt), NamedArg("width", args))));
     }
   }
 }

@@ -74,7 +74,7 @@ namespace DataFormats
         return t.GetWidth() <= cols;
       }
 
-      /// <summary>Writes v, which starts at column col of a line indented by indent.</summary>
+      /// <summary>Writes v on a line indented by indent, of which col columns hold other text.</summary>
       internal void Write(Value v, int indent, int col)
       {
         switch (v.kind)
@@ -103,7 +103,8 @@ namespace DataFormats
             w.Write(oneLine ? ":" : ": ");
             c += v.pairs[i].Item1.Length + 4;
           }
-          Write(isArray ? v.items[i] : v.pairs[i].Item2, indent + 2, c);
+          // The comma after an element also takes a column of its line.
+          Write(isArray ? v.items[i] : v.pairs[i].Item2, indent + 2, i + 1 < v.Length ? c + 1 : c);
         }
         if (!oneLine && v.Length > 0)
         {

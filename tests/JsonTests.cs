@@ -62,7 +62,7 @@ public class JsonTests
   [InlineData(OutputStyle.Print, 80, "{\n  \"a\": [\n    1,\n    2\n  ],\n  \"b\": [\n    [\n      1\n    ],\n    [\n      2,\n      3\n    ]\n  ]\n}")]
   [InlineData(OutputStyle.Format, 80, Doc)]
   [InlineData(OutputStyle.Format, 18, "{\n  \"a\": [1,2],\n  \"b\": [[1],[2,3]]\n}")]
-  [InlineData(OutputStyle.Format, 17, "{\n  \"a\": [1,2],\n  \"b\": [\n    [1],\n    [2,3]\n  ]\n}")]
+  [InlineData(OutputStyle.Format, 12, "{\n  \"a\": [\n    1,\n    2\n  ],\n  \"b\": [\n    [1],\n    [2,3]\n  ]\n}")]
   [InlineData(OutputStyle.PrintJagged, 80, "{\n  \"a\": [1,2],\n  \"b\": [\n    [1],\n    [2,3]\n  ]\n}")]
   public void EachStyleHasItsLayout(OutputStyle style, int width, string expected)
   {
