@@ -1254,6 +1254,7 @@ and I_R16ds =
   | Xorw of Lit
 and I_R16dsM16ds =
   | Xaddw
+  | Xchgw
 and I_R16dsR16ds =
   | Xaddw
   | Xchgw

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using static DataFormats.JSON;
 
 
-public static class AstIO
+public static partial class AstIO
 {
 
 
@@ -202,7 +202,7 @@ public static class AstIO
 
 	// The input is ignored and never validated. Shape and name checks happen only in
 	// I_M8sR8s_of_JSON.
-	return X64instr.I_M8sR8s.CompareBytes;
+	return X64instr.I_M8sR8s.Cmpb;
 	
     }
 
@@ -233,7 +233,7 @@ public static class AstIO
 		 {
 		     // The JSON name "Cmpb" maps to the member CompareBytes. The names differ, so keep
 		     // this mapping in step with any serializer.
-		     return X64instr.I_M8sR8s.CompareBytes;
+		     return X64instr.I_M8sR8s.Cmpb;
 		 }))}		
 	    ,
 		
@@ -346,7 +346,7 @@ public static class AstIO
     {
 
 	// The input is ignored. Only I_M16sR16s_of_JSON checks the name and length.
-	return X64instr.I_M16sR16s.CompareWords;
+	return X64instr.I_M16sR16s.Cmpw;
 	
     }
 
@@ -374,7 +374,7 @@ public static class AstIO
 		(av =>
 		 {
 		     // The JSON name "Cmpw" maps to the member CompareWords.
-		     return X64instr.I_M16sR16s.CompareWords;
+		     return X64instr.I_M16sR16s.Cmpw;
 		 }))}		
 	    ,
 		
@@ -486,7 +486,7 @@ public static class AstIO
     {
 
 	// The input is ignored. Only I_M32sR32s_of_JSON checks the name and length.
-	return X64instr.I_M32sR32s.CompareDwords;
+	return X64instr.I_M32sR32s.Cmpl;
 	
     }
 
@@ -514,7 +514,7 @@ public static class AstIO
 		(av =>
 		 {
 		     // The JSON name "Cmpl" maps to the member CompareDwords.
-		     return X64instr.I_M32sR32s.CompareDwords;
+		     return X64instr.I_M32sR32s.Cmpl;
 		 }))}		
 	    ,
 		

@@ -38,7 +38,7 @@ public static partial class AstIO
       case 8:
         // The cast is sound only because tag 8 is the ComparePackedDouble case; if the tag
         // numbering drifts, this throws InvalidCastException instead of producing wrong output.
-        X64instr.I_XsXds.ComparePackedDouble cmppd = (X64instr.I_XsXds.ComparePackedDouble) operation;
+        X64instr.I_XsXds.Cmppd cmppd = (X64instr.I_XsXds.Cmppd) operation;
         X64instr.Lit cmppdLiteral = cmppd.Item;
         // Output shape, e.g. ["Cmppd", {"K": <encoded expr>}]. Only the K field of the literal is
         // written, encoded through EncodeExpr, so any other data a Literal2 holds is not part of
@@ -47,19 +47,19 @@ public static partial class AstIO
         {Value.String("Cmppd"), Value.Assoc(new Tuple<string, Value>[]
         {new Tuple<string, Value>("K", AstIO.EncodeExpr(cmppdLiteral.K))})});
       case 9:
-        X64instr.I_XsXds.ComparePackedSingle cmpps = (X64instr.I_XsXds.ComparePackedSingle) operation;
+        X64instr.I_XsXds.Cmpps cmpps = (X64instr.I_XsXds.Cmpps) operation;
         X64instr.Lit cmppsLiteral = cmpps.Item;
         return Value.Array(new Value[]
         {Value.String("Cmpps"), Value.Assoc(new Tuple<string, Value>[]
         {new Tuple<string, Value>("K", AstIO.EncodeExpr(cmppsLiteral.K))})});
       case 10:
-        X64instr.I_XsXds.CompareScalarDouble cmpsd = (X64instr.I_XsXds.CompareScalarDouble) operation;
+        X64instr.I_XsXds.Cmpsd cmpsd = (X64instr.I_XsXds.Cmpsd) operation;
         X64instr.Lit cmpsdLiteral = cmpsd.Item;
         return Value.Array(new Value[]
         {Value.String("Cmpsd"), Value.Assoc(new Tuple<string, Value>[]
         {new Tuple<string, Value>("K", AstIO.EncodeExpr(cmpsdLiteral.K))})});
       case 11:
-        X64instr.I_XsXds.CompareScalarSingle cmpss = (X64instr.I_XsXds.CompareScalarSingle) operation;
+        X64instr.I_XsXds.Cmpss cmpss = (X64instr.I_XsXds.Cmpss) operation;
         X64instr.Lit cmpssLiteral = cmpss.Item;
         return Value.Array(new Value[]
         {Value.String("Cmpss"), Value.Assoc(new Tuple<string, Value>[]
@@ -233,7 +233,7 @@ public static partial class AstIO
       case 95:
         // Tag 95 is ShufflePackedDouble but is written as "Shufpd", while the next case is named
         // Shufps and written the same way; the JSON names are the mnemonics, not the case names.
-        X64instr.I_XsXds.ShufflePackedDouble shufpd = (X64instr.I_XsXds.ShufflePackedDouble) operation;
+        X64instr.I_XsXds.Shufpd shufpd = (X64instr.I_XsXds.Shufpd) operation;
         X64instr.Lit shufpdLiteral = shufpd.Item;
         return Value.Array(new Value[]
         {Value.String("Shufpd"), Value.Assoc(new Tuple<string, Value>[]
@@ -279,7 +279,7 @@ public static partial class AstIO
       case 113:
         // The JSON name is "Pclmulqdq" even though the case is CarrylessMultiply, so a reader must
         // key on the mnemonic string.
-        X64instr.I_XsXds.CarrylessMultiply pclmulqdq = (X64instr.I_XsXds.CarrylessMultiply) operation;
+        X64instr.I_XsXds.Pclmulqdq pclmulqdq = (X64instr.I_XsXds.Pclmulqdq) operation;
         X64instr.Lit pclmulqdqLiteral = pclmulqdq.Item;
         return Value.Array(new Value[]
         {Value.String("Pclmulqdq"), Value.Assoc(new Tuple<string, Value>[]
@@ -309,13 +309,13 @@ public static partial class AstIO
         {Value.String("Blendps"), Value.Assoc(new Tuple<string, Value>[]
         {new Tuple<string, Value>("K", AstIO.EncodeExpr(blendpsLiteral.K))})});
       case 122:
-        X64instr.I_XsXds.DotProductPackedDouble dppd = (X64instr.I_XsXds.DotProductPackedDouble) operation;
+        X64instr.I_XsXds.Dppd dppd = (X64instr.I_XsXds.Dppd) operation;
         X64instr.Lit dppdLiteral = dppd.Item;
         return Value.Array(new Value[]
         {Value.String("Dppd"), Value.Assoc(new Tuple<string, Value>[]
         {new Tuple<string, Value>("K", AstIO.EncodeExpr(dppdLiteral.K))})});
       case 123:
-        X64instr.I_XsXds.DotProductPackedSingle dpps = (X64instr.I_XsXds.DotProductPackedSingle) operation;
+        X64instr.I_XsXds.Dpps dpps = (X64instr.I_XsXds.Dpps) operation;
         X64instr.Lit dppsLiteral = dpps.Item;
         return Value.Array(new Value[]
         {Value.String("Dpps"), Value.Assoc(new Tuple<string, Value>[]
@@ -329,7 +329,7 @@ public static partial class AstIO
       case 125:
         // The case is SumAbsDiffBytes but the JSON name is "Mpsadbw"; the similarly named "Psadbw"
         // at tag 67 has no literal and stays a bare string.
-        X64instr.I_XsXds.SumAbsDiffBytes mpsadbw = (X64instr.I_XsXds.SumAbsDiffBytes) operation;
+        X64instr.I_XsXds.Mpsadbw mpsadbw = (X64instr.I_XsXds.Mpsadbw) operation;
         X64instr.Lit mpsadbwLiteral = mpsadbw.Item;
         return Value.Array(new Value[]
         {Value.String("Mpsadbw"), Value.Assoc(new Tuple<string, Value>[]

@@ -86,5 +86,8 @@ public static partial class AstIO {
     internal ItemIdMapper(FSharpFunc<X64instr.Id, X64instr.Id> transform) {
         this.Transform = transform;
     }
+    public override Ast.Item Invoke(Ast.Item x) {
+      return MapItemIds(Transform, x);
+    }
   }
 }

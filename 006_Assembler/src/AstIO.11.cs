@@ -6,7 +6,7 @@ using Microsoft.FSharp.Core;
 /// by module path, so renaming the class or a method breaks those callers.
 /// </summary>
 [CompilationMapping(SourceConstructFlags.Module)]
-public static class AstIO
+public static partial class AstIO
 {
   /// <summary>
   /// Maps each AVX/XOP three-operand instruction case to its JSON form, using one of exactly two

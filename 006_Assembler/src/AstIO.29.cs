@@ -3,7 +3,7 @@ using System;
 using System.Collections.Generic;
 
 [CompilationMapping(SourceConstructFlags.Module)]
-public static class AstIO
+public static partial class AstIO
 {
     /// <summary>
     /// Parser for a case with no arguments. It ignores its input and always returns the same value,

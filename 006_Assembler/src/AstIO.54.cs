@@ -1,7 +1,6 @@
 using System;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
-using Microsoft.FSharp.Math;
 
 public static partial class AstIO
 {
@@ -556,6 +555,10 @@ public static partial class AstIO
   {
     internal WordSelectorStub()
     {
+    }
+    public override X64instr.I_R16dsM16ds Invoke(DataFormats.JSON.Value x)
+    {
+      return X64instr.I_R16dsM16ds.Xchgw;
     }
 
   }

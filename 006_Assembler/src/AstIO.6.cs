@@ -12,7 +12,7 @@ using static DataFormats.JSON;
 /// EncodeExpr(K)}]. Readers of this JSON must accept both shapes.
 /// </summary>
 [CompilationMapping(SourceConstructFlags.Module)]
-public static class AstIO
+public static partial class AstIO
 {
     internal static Value RegMem16ToJson(X64instr.I_R16sM16ds op)
     {

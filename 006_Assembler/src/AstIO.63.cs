@@ -397,5 +397,11 @@ using Reg8 = X64instr.R8;
     internal partial class Arg2Thunk64 : FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,InstrReg64Mem64>>> {
       [DebuggerBrowsable(DebuggerBrowsableState.Never)]
       public FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,InstrReg64Mem64>>> Inner;
+      internal Arg2Thunk64(FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,InstrReg64Mem64>>> Inner) {
+        this.Inner = Inner;
+      }
+      public override FSharpFunc<int,FSharpFunc<Value,InstrReg64Mem64>> Invoke(int arg20) {
+        return new Arg3Thunk64((this.Inner).Invoke(arg20));
+      }
     }
   }

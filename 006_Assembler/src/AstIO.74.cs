@@ -16,7 +16,7 @@ public static partial class AstIO
             string sub_ctag = DataFormats.JSON.String_of_Value(ctag);
             // An unknown case name throws KeyNotFoundException from the dictionary indexer here,
             // not the formatted parse error, so only arity mismatches get the descriptive message.
-            Tuple<int, FSharpFunc<Value, X64instr.I_XsM8d>> entry = M262_UCdict[sub_ctag];
+            Tuple<int, FSharpFunc<Value, X64instr.I_XsM8d>> entry = UnionCases[sub_ctag];
             int arity = entry.Item1;
             FSharpFunc<Value, X64instr.I_XsM8d> func = entry.Item2;
             // The array form carries the case name plus its arguments, so a case of arity 2 must

@@ -6,7 +6,6 @@ using Value = DataFormats.JSON.Value;
 
 public static partial class AstIO
 {
-    [Serializable]
     internal partial class MovhpsMapper : FSharpFunc<Value, X64instr.I_XsM64d>
     {
         /// <summary>

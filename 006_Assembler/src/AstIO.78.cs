@@ -2,6 +2,8 @@ using System;
 using System.Collections.Generic;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
+using M128SXdsInstruction = X64instr.I_M128sXds;
+using Literal2 = X64instr.Lit;
 
 public static partial class AstIO
 {

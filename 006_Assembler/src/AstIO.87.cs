@@ -29,7 +29,7 @@ public static partial class AstIO {
       string tag = DataFormats.JSON.String_of_Value(value);
       // An unknown tag throws KeyNotFoundException from the dictionary before any arity check, so
       // it never reaches the formatted parse error below.
-      Tuple<int, FSharpFunc<Value, M16sXsXdOpcode>> tuple = this.M302_UCdict[tag];
+      Tuple<int, FSharpFunc<Value, M16sXsXdOpcode>> tuple = this.UnionCases[tag];
       int item = tuple.Item1;
       FSharpFunc<Value, M16sXsXdOpcode> item2 = tuple.Item2;
       // A bare string is accepted only for a tag registered with zero arguments; an array must

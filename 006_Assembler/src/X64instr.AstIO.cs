@@ -17,7 +17,7 @@ public static partial class AstIO
             var s = String_of_Value(v);
             // The indexer throws KeyNotFoundException for a name that is not in the table, before
             // any arity check runs.
-            var tuple = M270_UCdict[s];
+            var tuple = CaseTable[s];
             var arity = tuple.Item1;
             var f = tuple.Item2;
             // The array must hold the name plus exactly arity arguments. For arity 2, x.Length
