@@ -2229,33 +2229,29 @@ and I_XsXsXd =
   | Vaddss
   | Vaddsubpd
   | Vaddsubps
-  | Vaesdec
-  | Vaesdeclast
-  | Vaesenc
-  | Vaesenclast
+  | Vandnpd
+  | Vandnps
+  | Vandpd
+  | Vandps
   | Vblendpd of Lit
   | Vblendps of Lit
   | Vcmppd of Lit
   | Vcmpps of Lit
   | Vcmpsd of Lit
   | Vcmpss of Lit
-  | Vandnpd
-  | Vandnps
-  | Vandpd
-  | Vandps
   | Vcvtsd2ss
   | Vcvtss2sd
-  | Vdppd of Lit
-  | Vdpps of Lit
   | Vdivpd
   | Vdivps
   | Vdivsd
   | Vdivss
-  | Vinsertps of Lit
+  | Vdppd of Lit
+  | Vdpps of Lit
   | Vhaddpd
   | Vhaddps
   | Vhsubpd
   | Vhsubps
+  | Vinsertps of Lit
   | Vmaxpd
   | Vmaxps
   | Vmaxsd
@@ -2264,11 +2260,11 @@ and I_XsXsXd =
   | Vminps
   | Vminsd
   | Vminss
-  | Vmpsadbw of Lit
   | Vmovhlps
   | Vmovlhps
   | Vmovsd
   | Vmovss
+  | Vmpsadbw of Lit
   | Vmulpd
   | Vmulps
   | Vmulsd
@@ -2283,11 +2279,11 @@ and I_XsXsXd =
   | Vpaddd
   | Vpaddq
   | Vpaddsb
-  | Vpalignr of Lit
   | Vpaddsw
   | Vpaddusb
   | Vpaddusw
   | Vpaddw
+  | Vpalignr of Lit
   | Vpand
   | Vpandn
   | Vpavgb
@@ -2330,19 +2326,7 @@ and I_XsXsXd =
   | Vpmullw
   | Vpmuludq
   | Vpor
-  | Vprotb
-  | Vprotd
-  | Vprotq
-  | Vprotw
   | Vpsadbw
-  | Vpshab
-  | Vpshad
-  | Vpshaq
-  | Vpshaw
-  | Vpshlb
-  | Vpshld
-  | Vpshlq
-  | Vpshlw
   | Vpshufb
   | Vpsignb
   | Vpsignd
@@ -2357,11 +2341,7 @@ and I_XsXsXd =
   | Vpsrlw
   | Vpsubb
   | Vpsubd
-  | Vroundsd of Lit
-  | Vroundss of Lit
   | Vpsubq
-  | Vshufpd of Lit
-  | Vshufps of Lit
   | Vpsubsb
   | Vpsubsw
   | Vpsubusb
@@ -2377,16 +2357,11 @@ and I_XsXsXd =
   | Vpunpcklwd
   | Vpxor
   | Vrcpss
+  | Vroundsd of Lit
+  | Vroundss of Lit
   | Vrsqrtss
-  | Vpclmulqdq of Lit
-  | Vpcomb of Lit
-  | Vpcomd of Lit
-  | Vpcomq of Lit
-  | Vpcomub of Lit
-  | Vpcomud of Lit
-  | Vpcomuq of Lit
-  | Vpcomuw of Lit
-  | Vpcomw of Lit
+  | Vshufpd of Lit
+  | Vshufps of Lit
   | Vsqrtsd
   | Vsqrtss
   | Vsubpd
@@ -2399,6 +2374,31 @@ and I_XsXsXd =
   | Vunpcklps
   | Vxorpd
   | Vxorps
+  | Vaesdec
+  | Vaesdeclast
+  | Vaesenc
+  | Vaesenclast
+  | Vpclmulqdq of Lit
+  | Vpcomb of Lit
+  | Vpcomd of Lit
+  | Vpcomq of Lit
+  | Vpcomub of Lit
+  | Vpcomud of Lit
+  | Vpcomuq of Lit
+  | Vpcomuw of Lit
+  | Vpcomw of Lit
+  | Vprotb
+  | Vprotd
+  | Vprotq
+  | Vprotw
+  | Vpshab
+  | Vpshad
+  | Vpshaq
+  | Vpshaw
+  | Vpshlb
+  | Vpshld
+  | Vpshlq
+  | Vpshlw
 and I_XsXsXsXd =
   | Vblendvpd
   | Vblendvps
