@@ -32,6 +32,7 @@ public class AstIOTests {
       I(Instr.NewR16sR16d(I_R16sR16d.NewImulw(new Lit(Int(3))), new Iargs_S_D<R16, R16>(R16.NewW(1), R16.NewW(2)))),
       I(Instr.NewR8sR8d(I_R8sR8d.Movb, new Iargs_S_D<R8, R8>(R8.NewHi(0), R8.NewLo(12)))),
       I(Instr.NewXsXd(I_XsXd.Movaps, new Iargs_S_D<X, X>(X.NewX128(1), X.NewX128(15)))),
+      I(Instr.NewXsXsXd(I_XsXsXd.Vpxor, new Iargs_S_S_D<X, X, X>(X.NewX128(2), X.NewX128(3), X.NewX128(4)))),
       I(Instr.NewYsYsYd(I_YsYsYd.Vaddpd, new Iargs_S_S_D<Y, Y, Y>(Y.NewY256(0), Y.NewY256(1), Y.NewY256(2)))),
       I(Instr.NewC(I_C.Jmp, new Iargs_S<Iexpr>(Iexpr.NewBinary(IbinaryOp.A_SUB, Sym(".L1"), Int(2))))),
       I(Instr.NewI0(I_I0.Retq)),

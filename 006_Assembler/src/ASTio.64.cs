@@ -231,8 +231,6 @@ public static partial class AstIO
 		{"Cmpb", Tuple.Create (2, (Func<Value,X64instr.I_M8sR8s>) 
 		(av =>
 		 {
-		     // The JSON name "Cmpb" maps to the member CompareBytes. The names differ, so keep
-		     // this mapping in step with any serializer.
 		     return X64instr.I_M8sR8s.Cmpb;
 		 }))}		
 	    ,
@@ -373,7 +371,6 @@ public static partial class AstIO
 		{"Cmpw", Tuple.Create (2, (Func<Value,X64instr.I_M16sR16s>) 
 		(av =>
 		 {
-		     // The JSON name "Cmpw" maps to the member CompareWords.
 		     return X64instr.I_M16sR16s.Cmpw;
 		 }))}		
 	    ,
@@ -513,7 +510,6 @@ public static partial class AstIO
 		{"Cmpl", Tuple.Create (2, (Func<Value,X64instr.I_M32sR32s>) 
 		(av =>
 		 {
-		     // The JSON name "Cmpl" maps to the member CompareDwords.
 		     return X64instr.I_M32sR32s.Cmpl;
 		 }))}		
 	    ,

@@ -36,7 +36,7 @@ public static partial class AstIO
       case 7:
         return Value.String("Andps");
       case 8:
-        // The cast is sound only because tag 8 is the ComparePackedDouble case; if the tag
+        // The cast is sound only because tag 8 is the Cmppd case; if the tag
         // numbering drifts, this throws InvalidCastException instead of producing wrong output.
         X64instr.I_XsXds.Cmppd cmppd = (X64instr.I_XsXds.Cmppd) operation;
         X64instr.Lit cmppdLiteral = cmppd.Item;
@@ -231,8 +231,6 @@ public static partial class AstIO
       case 94:
         return Value.String("Rsqrtss");
       case 95:
-        // Tag 95 is ShufflePackedDouble but is written as "Shufpd", while the next case is named
-        // Shufps and written the same way; the JSON names are the mnemonics, not the case names.
         X64instr.I_XsXds.Shufpd shufpd = (X64instr.I_XsXds.Shufpd) operation;
         X64instr.Lit shufpdLiteral = shufpd.Item;
         return Value.Array(new Value[]
@@ -277,8 +275,6 @@ public static partial class AstIO
       case 112:
         return Value.String("Aesenclast");
       case 113:
-        // The JSON name is "Pclmulqdq" even though the case is CarrylessMultiply, so a reader must
-        // key on the mnemonic string.
         X64instr.I_XsXds.Pclmulqdq pclmulqdq = (X64instr.I_XsXds.Pclmulqdq) operation;
         X64instr.Lit pclmulqdqLiteral = pclmulqdq.Item;
         return Value.Array(new Value[]
@@ -327,8 +323,7 @@ public static partial class AstIO
         {Value.String("Insertps"), Value.Assoc(new Tuple<string, Value>[]
         {new Tuple<string, Value>("K", AstIO.EncodeExpr(insertpsLiteral.K))})});
       case 125:
-        // The case is SumAbsDiffBytes but the JSON name is "Mpsadbw"; the similarly named "Psadbw"
-        // at tag 67 has no literal and stays a bare string.
+        // "Psadbw" at tag 67 has no literal and stays a bare string.
         X64instr.I_XsXds.Mpsadbw mpsadbw = (X64instr.I_XsXds.Mpsadbw) operation;
         X64instr.Lit mpsadbwLiteral = mpsadbw.Item;
         return Value.Array(new Value[]

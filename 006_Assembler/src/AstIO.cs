@@ -118,8 +118,7 @@ public static partial class AstIO {
    internal static JSON.Value EncodeMemoryOperand(I.M o) {
       if (o is I.M.K) {
          var n = (I.M.K)o;
-         // The tag "K" differs from the case name AbsoluteOperand, so the written tag is not
-         // derived from the case name.
+         // The tag is the case name, K.
          return JSON.Value.Array(new JSON.Value[] { JSON.Value.String("K"), EncodeExpr(n.Item) });
       } else {
          if (o is I.M.K32eip) {
@@ -169,7 +168,6 @@ public static partial class AstIO {
          } else {
             if (o is I.Iexpr.Id) {
                var n = (I.Iexpr.Id)o;
-               // The tag is "Id", not the case name IdExpr.
                return JSON.Value.Array(new JSON.Value[] { JSON.Value.String("Id"), EncodeIdentifier(n.Item) });
             } else {
                if (o is I.Iexpr.Int) {
@@ -178,7 +176,7 @@ public static partial class AstIO {
                   // kept in this JSON value.
                   return JSON.Value.Array(new JSON.Value[] { JSON.Value.String("Int"), JSON.Value.BigInt(n.Item) });
                } else {
-                  // Expression cases other than Unary, Binary, IdExpr and Int raise
+                  // Expression cases other than Unary, Binary, Id and Int raise
                   // InvalidCastException.
                   throw new InvalidCastException();
                }

@@ -94,7 +94,7 @@ public static partial class AstIO
         switch (operand.Tag) {
         case 0:
         default:
-            // The default branch casts to AbsoluteOperand. An operand with an unexpected tag fails
+            // The default branch casts to K. An operand with an unexpected tag fails
             // here with InvalidCastException instead of being skipped.
             X64instr.M.K k = (X64instr.M.K)operand;
             return AstIO.CollectExprIds(s, k.Item);
@@ -207,7 +207,7 @@ public static partial class AstIO
         X64instr.M result;
         switch (x.Tag)
         {
-        // As in CollectMemIds, an unknown tag falls into the AbsoluteOperand cast and throws.
+        // As in CollectMemIds, an unknown tag falls into the K cast and throws.
         case 0:
         default:
             X64instr.M.K k = (X64instr.M.K)x;
