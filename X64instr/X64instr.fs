@@ -139,12 +139,13 @@ type Iexpr =
     | Id of Id
     | Int of bigint
     override this.ToString() = Iexpr.Show this
-    /// GNU as precedence: 4 = * / % << >>, 3 = | & ^ !, 2 = + - and comparisons, 1 = &&, 0 = ||.
+    /// GNU as precedence: 5 = * / % << >>, 4 = | & ^ !, 3 = + -, 2 = comparisons, 1 = &&, 0 = ||.
     static member private Prec op =
         match op with
-        | A_MUL | A_DIV | A_REM | A_SHL | A_SHR -> 4
-        | B_IOR | B_AND | B_XOR | B_ORNOT -> 3
-        | A_ADD | A_SUB | L_EQ | L_NEQ | L_LT | L_GT | L_LEQ | L_GEQ -> 2
+        | A_MUL | A_DIV | A_REM | A_SHL | A_SHR -> 5
+        | B_IOR | B_AND | B_XOR | B_ORNOT -> 4
+        | A_ADD | A_SUB -> 3
+        | L_EQ | L_NEQ | L_LT | L_GT | L_LEQ | L_GEQ -> 2
         | L_AND -> 1
         | L_OR -> 0
     static member private Symbol op =
