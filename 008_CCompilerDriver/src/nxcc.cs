@@ -74,6 +74,11 @@ public static partial class Nxcc
         return ListModule.Reverse<Tuple<string, FSharpOption<string>>>(bag);
     }
 
+    public static FSharpList<Tuple<string, FSharpOption<string>>> ccopts_of_ccargs(FSharpList<string> ccargs)
+    {
+        return ParseCcOptions(FSharpList<Tuple<string, FSharpOption<string>>>.Empty, ccargs);
+    }
+
     /// <summary>
     /// Inverse of the option pairing: (o, Some v) becomes o then v, and (o, None) becomes o alone.
     /// Order is kept.
@@ -112,6 +117,35 @@ public static partial class Nxcc
     public static bool has_extension(string s, string[] extensions)
     {
         return ArrayModule.Exists<string>(new HasExtensionMatcher(s), extensions);
+    }
+
+    public static bool is_sourceFileName(string s)
+    {
+        return has_extension(s, sourceFileExtensions);
+    }
+
+    /// <summary>
+    /// A C source by its -x language ("c", or "cpp-output" for preprocessed C) or, without one, by
+    /// its extension.
+    /// </summary>
+    public static bool isCsource(string f, FSharpOption<string> langOpt)
+    {
+        if (langOpt != null)
+        {
+            return string.Equals(langOpt.Value, "c") || string.Equals(langOpt.Value, "cpp-output");
+        }
+
+        return ArrayModule.Exists<string>(new FileNameMatcher(f), cFileExtensions);
+    }
+
+    public static bool isSsource(string f, FSharpOption<string> langOpt)
+    {
+        if (langOpt != null)
+        {
+            return string.Equals(langOpt.Value, "assembler") || string.Equals(langOpt.Value, "assembler-with-cpp");
+        }
+
+        return ArrayModule.Exists<string>(new FileNameMatcher(f), sFileExtensions);
     }
 
     /// <summary>
@@ -656,6 +690,37 @@ public static partial class Nxcc
     }
 
     /// <summary>
+    /// Runs "cc modeFlags inputs ccargs -o output"; the inputs go before ccargs so that libraries
+    /// named there follow the objects at the link. A non-zero exit throws, so main falls back.
+    /// </summary>
+    static void InvokeCcWith(string cc, FSharpList<string> ccargs, FSharpList<string> modeFlags, FSharpList<string> inputs, string output)
+    {
+        FSharpList<string> args = ListModule.Concat<string>(new FSharpList<string>[] { modeFlags, inputs, ccargs, FSharpList<string>.Cons("-o", FSharpList<string>.Cons(output, FSharpList<string>.Empty)) });
+
+        AssertEqualTo<int>(0).Invoke(ProcessMisc.invoke_with_args(logfile.contents, cc, args));
+    }
+
+    static void AssembleTo(string cc, FSharpList<string> ccargs, FSharpList<string> inputs, string output)
+    {
+        InvokeCcWith(cc, ccargs, FSharpList<string>.Cons("-c", FSharpList<string>.Empty), inputs, output);
+    }
+
+    /// <summary>
+    /// Writes the lines of the preprocessed inputs, one after the other, to output.
+    /// </summary>
+    static void PostprocessSource(FSharpList<string> inputs, string output)
+    {
+        List<string> lines = new List<string>();
+
+        foreach (string input in inputs)
+        {
+            lines.AddRange(File.ReadAllLines(input));
+        }
+
+        File.WriteAllLines(output, lines);
+    }
+
+    /// <summary>
     /// Asm2asm pipeline: assemble and measure the input, parse it to JSON, optimize, write the
     /// output assembly, then assemble and measure again to log the size change.
     /// </summary>
@@ -1074,6 +1139,15 @@ public static partial class Nxcc
         }
     }
 
+    public static string[] split(TextReader r)
+    {
+        List<string> args = new List<string>();
+
+        SplitArgs(r, args, null);
+
+        return args.ToArray();
+    }
+
     static void ExpandArgList(List<string> all, FSharpList<string> preds, FSharpList<string> args)
     {
         ListModule.Iterate<string>(new ArgCollector(all, preds), args);
@@ -1085,6 +1159,29 @@ public static partial class Nxcc
 
         return new ParamFileReader(preds, a);
     }
+
+    /// <summary>
+    /// Replaces each @file argument by the tokens in that file, recursively.
+    /// </summary>
+    public static FSharpList<string> expandCommandLineArgs(FSharpList<string> args)
+    {
+        List<string> all = new List<string>();
+
+        ExpandArgList(all, FSharpList<string>.Empty, args);
+
+        return SeqModule.ToList<string>(all);
+    }
+
+    /// <summary>
+    /// Modes that produce no object or program (preprocess, assembly output, dependency lists,
+    /// queries) go straight to the compiler: invoke_cc only knows -c and linking.
+    /// </summary>
+    public static bool doBypass(FSharpList<string> args)
+    {
+        return ListModule.Exists<string>(FSharpFunc<string, bool>.FromConverter(a => ListMisc.member_of<string>(a, bypassOptions) || a.StartsWith("-print-") || a.StartsWith("--help")), args);
+    }
+
+    static readonly FSharpList<string> bypassOptions = ListModule.OfArray<string>(new string[] { "-E", "-S", "-M", "-MM", "-fsyntax-only", "-v", "-###", "--version", "-dumpversion", "-dumpmachine", "-dumpspecs" });
 
     /// <summary>
     /// Expects at least three elements: the first is skipped, then the compiler command, the log
@@ -1213,6 +1310,11 @@ public static partial class Nxcc
         {
             this.s = s;
         }
+
+        public override bool Invoke(string extension)
+        {
+            return s.EndsWith(extension, StringComparison.Ordinal);
+        }
     }
 
     [Serializable]
@@ -1223,6 +1325,11 @@ public static partial class Nxcc
         internal FileNameMatcher(string f)
         {
             this.f = f;
+        }
+
+        public override bool Invoke(string extension)
+        {
+            return f.EndsWith(extension, StringComparison.Ordinal);
         }
     }
 
@@ -2513,6 +2620,11 @@ public static partial class Nxcc
     {
         internal EmptyStringPredicate()
         {
+        }
+
+        public override bool Invoke(string s)
+        {
+            return s.Length == 0;
         }
     }
 

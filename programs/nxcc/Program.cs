@@ -1,0 +1,7 @@
+static class Program
+{
+    static void Main()
+    {
+        CCompilerDriver.Launcher.Run();
+    }
+}
