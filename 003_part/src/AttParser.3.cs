@@ -509,7 +509,7 @@ public static partial class AttParser
 		/// sizes apart from the token kind alone, without looking at the register value.
 		/// </summary>
 		[CompilationMapping(SourceConstructFlags.UnionCase, 26)]
-		public static AttParser.token NewR8reg(X64instr.Register8 item)
+		public static AttParser.token NewR8reg(X64instr.R8 item)
 		{
 			return new AttParser.token.R8reg(item);
 		}
@@ -526,7 +526,7 @@ public static partial class AttParser
 		}
 
 		[CompilationMapping(SourceConstructFlags.UnionCase, 25)]
-		public static AttParser.token NewR16reg(X64instr.Register16 item)
+		public static AttParser.token NewR16reg(X64instr.R16 item)
 		{
 			return new AttParser.token.R16reg(item);
 		}
@@ -543,7 +543,7 @@ public static partial class AttParser
 		}
 
 		[CompilationMapping(SourceConstructFlags.UnionCase, 24)]
-		public static AttParser.token NewR32reg(X64instr.Register32 item)
+		public static AttParser.token NewR32reg(X64instr.R32 item)
 		{
 			return new AttParser.token.R32reg(item);
 		}
@@ -560,7 +560,7 @@ public static partial class AttParser
 		}
 
 		[CompilationMapping(SourceConstructFlags.UnionCase, 23)]
-		public static AttParser.token NewR64reg(X64instr.Register64 item)
+		public static AttParser.token NewR64reg(X64instr.R64 item)
 		{
 			return new AttParser.token.R64reg(item);
 		}

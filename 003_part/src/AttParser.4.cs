@@ -181,7 +181,7 @@ public static partial class AttParser
         /// test in IsXMMreg.
         /// </summary>
         [DebuggerNonUserCode, CompilationMapping(SourceConstructFlags.UnionCase, 22)]
-        public static AttParser.token NewXMMreg(X64instr.XmmOperand item)
+        public static AttParser.token NewXMMreg(X64instr.X item)
         {
             return new AttParser.token.XMMreg(item);
         }
@@ -191,7 +191,7 @@ public static partial class AttParser
         /// IsYMMreg.
         /// </summary>
         [DebuggerNonUserCode, CompilationMapping(SourceConstructFlags.UnionCase, 21)]
-        public static AttParser.token NewYMMreg(X64instr.YmmOperand item)
+        public static AttParser.token NewYMMreg(X64instr.Y item)
         {
             return new AttParser.token.YMMreg(item);
         }
@@ -675,19 +675,19 @@ public static partial class AttParser
             /// The register is set once in the constructor and never changed, so the token's hash
             /// stays stable while it sits in a hash-based collection.
             /// </summary>
-            internal readonly X64instr.Register64 item;
+            internal readonly X64instr.R64 item;
 
             /// <summary>
             /// Passing 23 to the base records the case. It must stay equal to the number that
             /// IsR64reg tests.
             /// </summary>
-            internal R64reg(X64instr.Register64 item) : base(23)
+            internal R64reg(X64instr.R64 item) : base(23)
             {
                 this.item = item;
             }
 
             [DebuggerNonUserCode, CompilationMapping(SourceConstructFlags.Field, 23, 0)]
-            public X64instr.Register64 Item
+            public X64instr.R64 Item
             {
                 [DebuggerNonUserCode]
                 get
@@ -701,7 +701,7 @@ public static partial class AttParser
         public partial class R32reg : AttParser.token
         {
             [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-            internal readonly X64instr.Register32 item;
+            internal readonly X64instr.R32 item;
         }
 
         [Serializable, SpecialName, DebuggerTypeProxy(typeof(AttParser.token.XmmRegDebugView)), DebuggerDisplay("{__DebugDisplay(),nq}")]
@@ -711,18 +711,18 @@ public static partial class AttParser
             /// This readonly payload is what separates one XMMreg token from another in equality,
             /// ordering and hashing.
             /// </summary>
-            internal readonly X64instr.XmmOperand item;
+            internal readonly X64instr.X item;
 
             /// <summary>
             /// Tag 22 here ties this class to IsXMMreg and to its place in the sort order.
             /// </summary>
-            internal XMMreg(X64instr.XmmOperand item) : base(22)
+            internal XMMreg(X64instr.X item) : base(22)
             {
                 this.item = item;
             }
 
             [DebuggerNonUserCode, CompilationMapping(SourceConstructFlags.Field, 22, 0)]
-            public X64instr.XmmOperand Item
+            public X64instr.X Item
             {
                 [DebuggerNonUserCode]
                 get
@@ -738,19 +738,19 @@ public static partial class AttParser
             /// <summary>
             /// This readonly payload is what separates one YMMreg token from another.
             /// </summary>
-            internal readonly X64instr.YmmOperand item;
+            internal readonly X64instr.Y item;
 
             /// <summary>
             /// Tag 21 here ties this class to IsYMMreg and places YMM tokens just before XMM tokens
             /// when sorted.
             /// </summary>
-            internal YMMreg(X64instr.YmmOperand item) : base(21)
+            internal YMMreg(X64instr.Y item) : base(21)
             {
                 this.item = item;
             }
 
             [DebuggerNonUserCode, CompilationMapping(SourceConstructFlags.Field, 21, 0)]
-            public X64instr.YmmOperand Item
+            public X64instr.Y Item
             {
                 [DebuggerNonUserCode]
                 get

@@ -17,7 +17,7 @@ public static partial class AttParser
       /// R32RegDebugView, or the case and its field index drift apart.
       /// </summary>
       [DebuggerNonUserCode]
-      internal R32reg(X64instr.Register32 item) :
+      internal R32reg(X64instr.R32 item) :
         base(24)
       {
         this.item = item;
@@ -28,7 +28,7 @@ public static partial class AttParser
       /// </summary>
       [CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 24, 0)]
       [DebuggerNonUserCode]
-      public X64instr.Register32 Item
+      public X64instr.R32 Item
       {
         [DebuggerNonUserCode] get
         {
@@ -44,20 +44,20 @@ public static partial class AttParser
     public class R16reg : AttParser.token
     {
       [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-      internal readonly X64instr.Register16 item;
+      internal readonly X64instr.R16 item;
       /// <summary>
       /// Tag 25 identifies the 16-bit register case. Keep it equal to the mapping on Item and on
       /// R16RegDebugView.
       /// </summary>
       [DebuggerNonUserCode]
-      internal R16reg(X64instr.Register16 item) :
+      internal R16reg(X64instr.R16 item) :
         base(25)
       {
         this.item = item;
       }
       [CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 25, 0)]
       [DebuggerNonUserCode]
-      public X64instr.Register16 Item
+      public X64instr.R16 Item
       {
         [DebuggerNonUserCode] get
         {
@@ -73,20 +73,20 @@ public static partial class AttParser
     public class R8reg : AttParser.token
     {
       [DebuggerBrowsableAttribute(DebuggerBrowsableState.Never)]
-      internal readonly X64instr.Register8 item;
+      internal readonly X64instr.R8 item;
       /// <summary>
       /// Tag 26 identifies the 8-bit register case. The register width is known from the tag and
       /// the field's type, not from any check on the value.
       /// </summary>
       [DebuggerNonUserCode]
-      internal R8reg(X64instr.Register8 item) :
+      internal R8reg(X64instr.R8 item) :
         base(26)
       {
         this.item = item;
       }
       [CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 26, 0)]
       [DebuggerNonUserCode]
-      public X64instr.Register8 Item
+      public X64instr.R8 Item
       {
         [DebuggerNonUserCode] get
         {
@@ -326,7 +326,7 @@ public static partial class AttParser
       /// </summary>
       [CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 21, 0)]
       [DebuggerNonUserCode]
-      public X64instr.YmmOperand Item
+      public X64instr.Y Item
       {
         [DebuggerNonUserCode] get
         {
@@ -350,7 +350,7 @@ public static partial class AttParser
       }
       [CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 22, 0)]
       [DebuggerNonUserCode]
-      public X64instr.XmmOperand Item
+      public X64instr.X Item
       {
         [DebuggerNonUserCode] get
         {
@@ -375,7 +375,7 @@ public static partial class AttParser
       }
       [CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 23, 0)]
       [DebuggerNonUserCode]
-      public X64instr.Register64 Item
+      public X64instr.R64 Item
       {
         [DebuggerNonUserCode] get
         {
@@ -396,7 +396,7 @@ public static partial class AttParser
       }
       [CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 24, 0)]
       [DebuggerNonUserCode]
-      public X64instr.Register32 Item
+      public X64instr.R32 Item
       {
         [DebuggerNonUserCode] get
         {
@@ -417,7 +417,7 @@ public static partial class AttParser
       }
       [CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 25, 0)]
       [DebuggerNonUserCode]
-      public X64instr.Register16 Item
+      public X64instr.R16 Item
       {
         [DebuggerNonUserCode] get
         {
@@ -438,7 +438,7 @@ public static partial class AttParser
       }
       [CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Field, 26, 0)]
       [DebuggerNonUserCode]
-      public X64instr.Register8 Item
+      public X64instr.R8 Item
       {
         [DebuggerNonUserCode] get
         {

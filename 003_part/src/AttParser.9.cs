@@ -14,16 +14,16 @@ public static partial class AttParser
         /// </summary>
         public override object Invoke(IParseState parseState)
         {
-            X64instr.Register32 _2 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Register32>(parseState.GetInput(2));
-            X64instr.Register32 _4 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Register32>(parseState.GetInput(4));
+            X64instr.R32 _2 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R32>(parseState.GetInput(2));
+            X64instr.R32 _4 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R32>(parseState.GetInput(4));
             object r2;
             // A missing displacement is stored as the integer zero, not as an absent option, so
             // every 32-bit address carries a displacement expression.
             X64instr.Iexpr r1 = X64instr.Iexpr.NewInt(NumericLiterals.NumericLiteralI.FromZero<BigInteger>());
-            FSharpOption<X64instr.EAbase<X64instr.Register32>> r3 = FSharpOption<X64instr.EAbase<X64instr.Register32>>.Some(new X64instr.EAbase<X64instr.Register32>(_2));
+            FSharpOption<X64instr.EAbase<X64instr.R32>> r3 = FSharpOption<X64instr.EAbase<X64instr.R32>>.Some(new X64instr.EAbase<X64instr.R32>(_2));
             // With no scale written, the index gets a scale of 1, so this address means the same
             // as the form with an explicit scale of 1.
-            FSharpOption<X64instr.EAscaledIndex<X64instr.Register32>> r4 = FSharpOption<X64instr.EAscaledIndex<X64instr.Register32>>.Some(new X64instr.EAscaledIndex<X64instr.Register32>(_4, 1L));
+            FSharpOption<X64instr.EAscaledIndex<X64instr.R32>> r4 = FSharpOption<X64instr.EAscaledIndex<X64instr.R32>>.Some(new X64instr.EAscaledIndex<X64instr.R32>(_4, 1L));
             r2 = X64instr.M.NewEA32(r1, r3, r4);
             return r2;
         }
@@ -40,18 +40,18 @@ public static partial class AttParser
         /// </summary>
         public override object Invoke(IParseState parseState)
         {
-            X64instr.Register32 _2 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Register32>(parseState.GetInput(2));
-            X64instr.Register32 _4 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Register32>(parseState.GetInput(4));
+            X64instr.R32 _2 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R32>(parseState.GetInput(2));
+            X64instr.R32 _4 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R32>(parseState.GetInput(4));
             // A direct cast; a non-BigInteger value at input 6 would throw InvalidCastException
             // here instead of producing a parse error.
             BigInteger _6 = (BigInteger)parseState.GetInput(6);
             object r2;
             X64instr.Iexpr r1 = X64instr.Iexpr.NewInt(NumericLiterals.NumericLiteralI.FromZero<BigInteger>());
-            FSharpOption<X64instr.EAbase<X64instr.Register32>> r3 = FSharpOption<X64instr.EAbase<X64instr.Register32>>.Some(new X64instr.EAbase<X64instr.Register32>(_2));
+            FSharpOption<X64instr.EAbase<X64instr.R32>> r3 = FSharpOption<X64instr.EAbase<X64instr.R32>>.Some(new X64instr.EAbase<X64instr.R32>(_2));
             // The explicit cast to long throws OverflowException for scales outside the long
             // range. No check here limits the scale to the values the encoding accepts; any long
             // passes through unchanged.
-            FSharpOption<X64instr.EAscaledIndex<X64instr.Register32>> r4 = FSharpOption<X64instr.EAscaledIndex<X64instr.Register32>>.Some(new X64instr.EAscaledIndex<X64instr.Register32>(_4, (long)_6));
+            FSharpOption<X64instr.EAscaledIndex<X64instr.R32>> r4 = FSharpOption<X64instr.EAscaledIndex<X64instr.R32>>.Some(new X64instr.EAscaledIndex<X64instr.R32>(_4, (long)_6));
             r2 = X64instr.M.NewEA32(r1, r3, r4);
             return r2;
         }
@@ -89,11 +89,11 @@ public static partial class AttParser
         public override object Invoke(IParseState parseState)
         {
             X64instr.Iexpr _1 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Iexpr>(parseState.GetInput(1));
-            X64instr.Register32 _4 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Register32>(parseState.GetInput(4));
+            X64instr.R32 _4 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R32>(parseState.GetInput(4));
             BigInteger _6 = (BigInteger)parseState.GetInput(6);
             object r2;
             X64instr.Iexpr r1 = _1.Simplify;
-            FSharpOption<X64instr.EAscaledIndex<X64instr.Register32>> r3 = FSharpOption<X64instr.EAscaledIndex<X64instr.Register32>>.Some(new X64instr.EAscaledIndex<X64instr.Register32>(_4, (long)_6));
+            FSharpOption<X64instr.EAscaledIndex<X64instr.R32>> r3 = FSharpOption<X64instr.EAscaledIndex<X64instr.R32>>.Some(new X64instr.EAscaledIndex<X64instr.R32>(_4, (long)_6));
             r2 = X64instr.M.NewEA32(r1, null, r3);
             return r2;
         }
@@ -129,8 +129,8 @@ public static partial class AttParser
         public override object Invoke(IParseState parseState)
         {
             X64instr.Iexpr _1 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Iexpr>(parseState.GetInput(1));
-            X64instr.Register32 _3 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Register32>(parseState.GetInput(3));
-            object r1 = X64instr.M.NewEA32(_1.Simplify, FSharpOption<X64instr.EAbase<X64instr.Register32>>.Some(new X64instr.EAbase<X64instr.Register32>(_3)), null);
+            X64instr.R32 _3 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R32>(parseState.GetInput(3));
+            object r1 = X64instr.M.NewEA32(_1.Simplify, FSharpOption<X64instr.EAbase<X64instr.R32>>.Some(new X64instr.EAbase<X64instr.R32>(_3)), null);
             return r1;
         }
     }
@@ -147,8 +147,8 @@ public static partial class AttParser
         public override object Invoke(IParseState parseState)
         {
             X64instr.Iexpr _1 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Iexpr>(parseState.GetInput(1));
-            X64instr.Register32 _3 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Register32>(parseState.GetInput(3));
-            object r1 = X64instr.M.NewEA32(_1.Simplify, FSharpOption<X64instr.EAbase<X64instr.Register32>>.Some(new X64instr.EAbase<X64instr.Register32>(_3)), null);
+            X64instr.R32 _3 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R32>(parseState.GetInput(3));
+            object r1 = X64instr.M.NewEA32(_1.Simplify, FSharpOption<X64instr.EAbase<X64instr.R32>>.Some(new X64instr.EAbase<X64instr.R32>(_3)), null);
             return r1;
         }
     }
@@ -165,9 +165,9 @@ public static partial class AttParser
         public override object Invoke(IParseState parseState)
         {
             X64instr.Iexpr _1 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Iexpr>(parseState.GetInput(1));
-            X64instr.Register32 _3 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Register32>(parseState.GetInput(3));
+            X64instr.R32 _3 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R32>(parseState.GetInput(3));
             BigInteger _7 = (BigInteger)parseState.GetInput(7);
-            object r1 = X64instr.M.NewEA32(_1.Simplify, FSharpOption<X64instr.EAbase<X64instr.Register32>>.Some(new X64instr.EAbase<X64instr.Register32>(_3)), null);
+            object r1 = X64instr.M.NewEA32(_1.Simplify, FSharpOption<X64instr.EAbase<X64instr.R32>>.Some(new X64instr.EAbase<X64instr.R32>(_3)), null);
             return r1;
         }
     }
@@ -184,12 +184,12 @@ public static partial class AttParser
         public override object Invoke(IParseState parseState)
         {
             X64instr.Iexpr _1 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Iexpr>(parseState.GetInput(1));
-            X64instr.Register32 _3 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Register32>(parseState.GetInput(3));
-            X64instr.Register32 _5 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Register32>(parseState.GetInput(5));
+            X64instr.R32 _3 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R32>(parseState.GetInput(3));
+            X64instr.R32 _5 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R32>(parseState.GetInput(5));
             object r2;
             X64instr.Iexpr r1 = _1.Simplify;
-            FSharpOption<X64instr.EAbase<X64instr.Register32>> r3 = FSharpOption<X64instr.EAbase<X64instr.Register32>>.Some(new X64instr.EAbase<X64instr.Register32>(_3));
-            FSharpOption<X64instr.EAscaledIndex<X64instr.Register32>> r4 = FSharpOption<X64instr.EAscaledIndex<X64instr.Register32>>.Some(new X64instr.EAscaledIndex<X64instr.Register32>(_5, 1L));
+            FSharpOption<X64instr.EAbase<X64instr.R32>> r3 = FSharpOption<X64instr.EAbase<X64instr.R32>>.Some(new X64instr.EAbase<X64instr.R32>(_3));
+            FSharpOption<X64instr.EAscaledIndex<X64instr.R32>> r4 = FSharpOption<X64instr.EAscaledIndex<X64instr.R32>>.Some(new X64instr.EAscaledIndex<X64instr.R32>(_5, 1L));
             r2 = X64instr.M.NewEA32(r1, r3, r4);
             return r2;
         }
@@ -207,13 +207,13 @@ public static partial class AttParser
         public override object Invoke(IParseState parseState)
         {
             X64instr.Iexpr _1 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Iexpr>(parseState.GetInput(1));
-            X64instr.Register32 _3 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Register32>(parseState.GetInput(3));
-            X64instr.Register32 _5 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Register32>(parseState.GetInput(5));
+            X64instr.R32 _3 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R32>(parseState.GetInput(3));
+            X64instr.R32 _5 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R32>(parseState.GetInput(5));
             BigInteger _7 = (BigInteger)parseState.GetInput(7);
             object r2;
             X64instr.Iexpr r1 = _1.Simplify;
-            FSharpOption<X64instr.EAbase<X64instr.Register32>> r3 = FSharpOption<X64instr.EAbase<X64instr.Register32>>.Some(new X64instr.EAbase<X64instr.Register32>(_3));
-            FSharpOption<X64instr.EAscaledIndex<X64instr.Register32>> r4 = FSharpOption<X64instr.EAscaledIndex<X64instr.Register32>>.Some(new X64instr.EAscaledIndex<X64instr.Register32>(_5, (long)_7));
+            FSharpOption<X64instr.EAbase<X64instr.R32>> r3 = FSharpOption<X64instr.EAbase<X64instr.R32>>.Some(new X64instr.EAbase<X64instr.R32>(_3));
+            FSharpOption<X64instr.EAscaledIndex<X64instr.R32>> r4 = FSharpOption<X64instr.EAscaledIndex<X64instr.R32>>.Some(new X64instr.EAscaledIndex<X64instr.R32>(_5, (long)_7));
             r2 = X64instr.M.NewEA32(r1, r3, r4);
             return r2;
         }
@@ -250,13 +250,13 @@ public static partial class AttParser
         /// </summary>
         public override object Invoke(IParseState parseState)
         {
-            X64instr.Register64 _3 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Register64>(parseState.GetInput(3));
+            X64instr.R64 _3 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R64>(parseState.GetInput(3));
             // The scale at input 5 is cast to long, so it throws if it is not a BigInteger or does
             // not fit in a long.
             BigInteger _5 = (BigInteger)parseState.GetInput(5);
             object r2;
             X64instr.Iexpr r1 = X64instr.Iexpr.NewInt(NumericLiterals.NumericLiteralI.FromZero<BigInteger>());
-            FSharpOption<X64instr.EAscaledIndex<X64instr.Register64>> r3 = FSharpOption<X64instr.EAscaledIndex<X64instr.Register64>>.Some(new X64instr.EAscaledIndex<X64instr.Register64>(_3, (long)_5));
+            FSharpOption<X64instr.EAscaledIndex<X64instr.R64>> r3 = FSharpOption<X64instr.EAscaledIndex<X64instr.R64>>.Some(new X64instr.EAscaledIndex<X64instr.R64>(_3, (long)_5));
             r2 = X64instr.M.NewEA64(r1, null, r3);
             return r2;
         }
@@ -272,10 +272,10 @@ public static partial class AttParser
         /// </summary>
         public override object Invoke(IParseState parseState)
         {
-            X64instr.Register64 _2 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Register64>(parseState.GetInput(2));
+            X64instr.R64 _2 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R64>(parseState.GetInput(2));
             object r2;
             X64instr.Iexpr r1 = X64instr.Iexpr.NewInt(NumericLiterals.NumericLiteralI.FromZero<BigInteger>());
-            FSharpOption<X64instr.EAbase<X64instr.Register64>> r3 = FSharpOption<X64instr.EAbase<X64instr.Register64>>.Some(new X64instr.EAbase<X64instr.Register64>(_2));
+            FSharpOption<X64instr.EAbase<X64instr.R64>> r3 = FSharpOption<X64instr.EAbase<X64instr.R64>>.Some(new X64instr.EAbase<X64instr.R64>(_2));
             r2 = X64instr.M.NewEA64(r1, r3, null);
             return r2;
         }
@@ -291,10 +291,10 @@ public static partial class AttParser
         /// </summary>
         public override object Invoke(IParseState parseState)
         {
-            X64instr.Register64 _2 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Register64>(parseState.GetInput(2));
+            X64instr.R64 _2 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R64>(parseState.GetInput(2));
             object r2;
             X64instr.Iexpr r1 = X64instr.Iexpr.NewInt(NumericLiterals.NumericLiteralI.FromZero<BigInteger>());
-            FSharpOption<X64instr.EAbase<X64instr.Register64>> r3 = FSharpOption<X64instr.EAbase<X64instr.Register64>>.Some(new X64instr.EAbase<X64instr.Register64>(_2));
+            FSharpOption<X64instr.EAbase<X64instr.R64>> r3 = FSharpOption<X64instr.EAbase<X64instr.R64>>.Some(new X64instr.EAbase<X64instr.R64>(_2));
             r2 = X64instr.M.NewEA64(r1, r3, null);
             return r2;
         }
@@ -310,11 +310,11 @@ public static partial class AttParser
         /// </summary>
         public override object Invoke(IParseState parseState)
         {
-            X64instr.Register64 _2 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Register64>(parseState.GetInput(2));
+            X64instr.R64 _2 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R64>(parseState.GetInput(2));
             BigInteger _6 = (BigInteger)parseState.GetInput(6);
             object r2;
             X64instr.Iexpr r1 = X64instr.Iexpr.NewInt(NumericLiterals.NumericLiteralI.FromZero<BigInteger>());
-            FSharpOption<X64instr.EAbase<X64instr.Register64>> r3 = FSharpOption<X64instr.EAbase<X64instr.Register64>>.Some(new X64instr.EAbase<X64instr.Register64>(_2));
+            FSharpOption<X64instr.EAbase<X64instr.R64>> r3 = FSharpOption<X64instr.EAbase<X64instr.R64>>.Some(new X64instr.EAbase<X64instr.R64>(_2));
             r2 = X64instr.M.NewEA64(r1, r3, null);
             return r2;
         }
@@ -331,12 +331,12 @@ public static partial class AttParser
         /// </summary>
         public override object Invoke(IParseState parseState)
         {
-            X64instr.Register64 _2 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Register64>(parseState.GetInput(2));
-            X64instr.Register64 _4 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Register64>(parseState.GetInput(4));
+            X64instr.R64 _2 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R64>(parseState.GetInput(2));
+            X64instr.R64 _4 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R64>(parseState.GetInput(4));
             object r2;
             X64instr.Iexpr r1 = X64instr.Iexpr.NewInt(NumericLiterals.NumericLiteralI.FromZero<BigInteger>());
-            FSharpOption<X64instr.EAbase<X64instr.Register64>> r3 = FSharpOption<X64instr.EAbase<X64instr.Register64>>.Some(new X64instr.EAbase<X64instr.Register64>(_2));
-            FSharpOption<X64instr.EAscaledIndex<X64instr.Register64>> r4 = FSharpOption<X64instr.EAscaledIndex<X64instr.Register64>>.Some(new X64instr.EAscaledIndex<X64instr.Register64>(_4, 1L));
+            FSharpOption<X64instr.EAbase<X64instr.R64>> r3 = FSharpOption<X64instr.EAbase<X64instr.R64>>.Some(new X64instr.EAbase<X64instr.R64>(_2));
+            FSharpOption<X64instr.EAscaledIndex<X64instr.R64>> r4 = FSharpOption<X64instr.EAscaledIndex<X64instr.R64>>.Some(new X64instr.EAscaledIndex<X64instr.R64>(_4, 1L));
             r2 = X64instr.M.NewEA64(r1, r3, r4);
             return r2;
         }
@@ -353,13 +353,13 @@ public static partial class AttParser
         /// </summary>
         public override object Invoke(IParseState parseState)
         {
-            X64instr.Register64 _2 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Register64>(parseState.GetInput(2));
-            X64instr.Register64 _4 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Register64>(parseState.GetInput(4));
+            X64instr.R64 _2 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R64>(parseState.GetInput(2));
+            X64instr.R64 _4 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R64>(parseState.GetInput(4));
             BigInteger _6 = (BigInteger)parseState.GetInput(6);
             object r2;
             X64instr.Iexpr r1 = X64instr.Iexpr.NewInt(NumericLiterals.NumericLiteralI.FromZero<BigInteger>());
-            FSharpOption<X64instr.EAbase<X64instr.Register64>> r3 = FSharpOption<X64instr.EAbase<X64instr.Register64>>.Some(new X64instr.EAbase<X64instr.Register64>(_2));
-            FSharpOption<X64instr.EAscaledIndex<X64instr.Register64>> r4 = FSharpOption<X64instr.EAscaledIndex<X64instr.Register64>>.Some(new X64instr.EAscaledIndex<X64instr.Register64>(_4, (long)_6));
+            FSharpOption<X64instr.EAbase<X64instr.R64>> r3 = FSharpOption<X64instr.EAbase<X64instr.R64>>.Some(new X64instr.EAbase<X64instr.R64>(_2));
+            FSharpOption<X64instr.EAscaledIndex<X64instr.R64>> r4 = FSharpOption<X64instr.EAscaledIndex<X64instr.R64>>.Some(new X64instr.EAscaledIndex<X64instr.R64>(_4, (long)_6));
             r2 = X64instr.M.NewEA64(r1, r3, r4);
             return r2;
         }
@@ -394,11 +394,11 @@ public static partial class AttParser
         public override object Invoke(IParseState parseState)
         {
             X64instr.Iexpr _1 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Iexpr>(parseState.GetInput(1));
-            X64instr.Register64 _4 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Register64>(parseState.GetInput(4));
+            X64instr.R64 _4 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R64>(parseState.GetInput(4));
             BigInteger _6 = (BigInteger)parseState.GetInput(6);
             object r2;
             X64instr.Iexpr r1 = _1.Simplify;
-            FSharpOption<X64instr.EAscaledIndex<X64instr.Register64>> r3 = FSharpOption<X64instr.EAscaledIndex<X64instr.Register64>>.Some(new X64instr.EAscaledIndex<X64instr.Register64>(_4, (long)_6));
+            FSharpOption<X64instr.EAscaledIndex<X64instr.R64>> r3 = FSharpOption<X64instr.EAscaledIndex<X64instr.R64>>.Some(new X64instr.EAscaledIndex<X64instr.R64>(_4, (long)_6));
             r2 = X64instr.M.NewEA64(r1, null, r3);
             return r2;
         }
@@ -433,8 +433,8 @@ public static partial class AttParser
         public override object Invoke(IParseState parseState)
         {
             X64instr.Iexpr _1 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Iexpr>(parseState.GetInput(1));
-            X64instr.Register64 _3 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Register64>(parseState.GetInput(3));
-            object r1 = X64instr.M.NewEA64(_1.Simplify, FSharpOption<X64instr.EAbase<X64instr.Register64>>.Some(new X64instr.EAbase<X64instr.Register64>(_3)), null);
+            X64instr.R64 _3 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R64>(parseState.GetInput(3));
+            object r1 = X64instr.M.NewEA64(_1.Simplify, FSharpOption<X64instr.EAbase<X64instr.R64>>.Some(new X64instr.EAbase<X64instr.R64>(_3)), null);
             return r1;
         }
     }
@@ -450,8 +450,8 @@ public static partial class AttParser
         public override object Invoke(IParseState parseState)
         {
             X64instr.Iexpr _1 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Iexpr>(parseState.GetInput(1));
-            X64instr.Register64 _3 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Register64>(parseState.GetInput(3));
-            object r1 = X64instr.M.NewEA64(_1.Simplify, FSharpOption<X64instr.EAbase<X64instr.Register64>>.Some(new X64instr.EAbase<X64instr.Register64>(_3)), null);
+            X64instr.R64 _3 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R64>(parseState.GetInput(3));
+            object r1 = X64instr.M.NewEA64(_1.Simplify, FSharpOption<X64instr.EAbase<X64instr.R64>>.Some(new X64instr.EAbase<X64instr.R64>(_3)), null);
             return r1;
         }
     }
@@ -467,9 +467,9 @@ public static partial class AttParser
         public override object Invoke(IParseState parseState)
         {
             X64instr.Iexpr _1 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Iexpr>(parseState.GetInput(1));
-            X64instr.Register64 _3 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Register64>(parseState.GetInput(3));
+            X64instr.R64 _3 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R64>(parseState.GetInput(3));
             BigInteger _7 = (BigInteger)parseState.GetInput(7);
-            object r1 = X64instr.M.NewEA64(_1.Simplify, FSharpOption<X64instr.EAbase<X64instr.Register64>>.Some(new X64instr.EAbase<X64instr.Register64>(_3)), null);
+            object r1 = X64instr.M.NewEA64(_1.Simplify, FSharpOption<X64instr.EAbase<X64instr.R64>>.Some(new X64instr.EAbase<X64instr.R64>(_3)), null);
             return r1;
         }
     }
@@ -486,12 +486,12 @@ public static partial class AttParser
         public override object Invoke(IParseState parseState)
         {
             X64instr.Iexpr _1 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Iexpr>(parseState.GetInput(1));
-            X64instr.Register64 _3 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Register64>(parseState.GetInput(3));
-            X64instr.Register64 _5 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Register64>(parseState.GetInput(5));
+            X64instr.R64 _3 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R64>(parseState.GetInput(3));
+            X64instr.R64 _5 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R64>(parseState.GetInput(5));
             object r2;
             X64instr.Iexpr r1 = _1.Simplify;
-            FSharpOption<X64instr.EAbase<X64instr.Register64>> r3 = FSharpOption<X64instr.EAbase<X64instr.Register64>>.Some(new X64instr.EAbase<X64instr.Register64>(_3));
-            FSharpOption<X64instr.EAscaledIndex<X64instr.Register64>> r4 = FSharpOption<X64instr.EAscaledIndex<X64instr.Register64>>.Some(new X64instr.EAscaledIndex<X64instr.Register64>(_5, 1L));
+            FSharpOption<X64instr.EAbase<X64instr.R64>> r3 = FSharpOption<X64instr.EAbase<X64instr.R64>>.Some(new X64instr.EAbase<X64instr.R64>(_3));
+            FSharpOption<X64instr.EAscaledIndex<X64instr.R64>> r4 = FSharpOption<X64instr.EAscaledIndex<X64instr.R64>>.Some(new X64instr.EAscaledIndex<X64instr.R64>(_5, 1L));
             r2 = X64instr.M.NewEA64(r1, r3, r4);
             return r2;
         }
@@ -509,13 +509,13 @@ public static partial class AttParser
         public override object Invoke(IParseState parseState)
         {
             X64instr.Iexpr _1 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Iexpr>(parseState.GetInput(1));
-            X64instr.Register64 _3 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Register64>(parseState.GetInput(3));
-            X64instr.Register64 _5 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Register64>(parseState.GetInput(5));
+            X64instr.R64 _3 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R64>(parseState.GetInput(3));
+            X64instr.R64 _5 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R64>(parseState.GetInput(5));
             BigInteger _7 = (BigInteger)parseState.GetInput(7);
             object r2;
             X64instr.Iexpr r1 = _1.Simplify;
-            FSharpOption<X64instr.EAbase<X64instr.Register64>> r3 = FSharpOption<X64instr.EAbase<X64instr.Register64>>.Some(new X64instr.EAbase<X64instr.Register64>(_3));
-            FSharpOption<X64instr.EAscaledIndex<X64instr.Register64>> r4 = FSharpOption<X64instr.EAscaledIndex<X64instr.Register64>>.Some(new X64instr.EAscaledIndex<X64instr.Register64>(_5, (long)_7));
+            FSharpOption<X64instr.EAbase<X64instr.R64>> r3 = FSharpOption<X64instr.EAbase<X64instr.R64>>.Some(new X64instr.EAbase<X64instr.R64>(_3));
+            FSharpOption<X64instr.EAscaledIndex<X64instr.R64>> r4 = FSharpOption<X64instr.EAscaledIndex<X64instr.R64>>.Some(new X64instr.EAscaledIndex<X64instr.R64>(_5, (long)_7));
             r2 = X64instr.M.NewEA64(r1, r3, r4);
             return r2;
         }

@@ -364,7 +364,7 @@ public static partial class AttParser
     }
     public override object Invoke(IParseState parseState)
     {
-      X64instr.Register8 r8 = LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Register8>(parseState.GetInput(1));
+      X64instr.R8 r8 = LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R8>(parseState.GetInput(1));
       return (object) Ast.Item.NewR8reg(r8);
     }
   }
@@ -376,7 +376,7 @@ public static partial class AttParser
     }
     public override object Invoke(IParseState parseState)
     {
-      X64instr.Register16 r16 = LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Register16>(parseState.GetInput(1));
+      X64instr.R16 r16 = LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R16>(parseState.GetInput(1));
       return (object) Ast.Item.NewR16reg(r16);
     }
   }
@@ -388,7 +388,7 @@ public static partial class AttParser
     }
     public override object Invoke(IParseState parseState)
     {
-      X64instr.Register32 r32 = LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Register32>(parseState.GetInput(1));
+      X64instr.R32 r32 = LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R32>(parseState.GetInput(1));
       return (object) Ast.Item.NewR32reg(r32);
     }
   }
@@ -400,7 +400,7 @@ public static partial class AttParser
     }
     public override object Invoke(IParseState parseState)
     {
-      X64instr.Register64 r64 = LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Register64>(parseState.GetInput(1));
+      X64instr.R64 r64 = LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R64>(parseState.GetInput(1));
       return (object) Ast.Item.NewR64reg(r64);
     }
   }
@@ -412,7 +412,7 @@ public static partial class AttParser
     }
     public override object Invoke(IParseState parseState)
     {
-      X64instr.XmmOperand x = LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.XmmOperand>(parseState.GetInput(1));
+      X64instr.X x = LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.X>(parseState.GetInput(1));
       return (object) Ast.Item.NewXMMreg(x);
     }
   }
@@ -424,7 +424,7 @@ public static partial class AttParser
     }
     public override object Invoke(IParseState parseState)
     {
-      X64instr.YmmOperand y = LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.YmmOperand>(parseState.GetInput(1));
+      X64instr.Y y = LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Y>(parseState.GetInput(1));
       return (object) Ast.Item.NewYMMreg(y);
     }
   }
@@ -520,7 +520,7 @@ public static partial class AttParser
     }
     public override object Invoke(IParseState parseState)
     {
-      X64instr.Register64 r64 = LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Register64>(parseState.GetInput(2));
+      X64instr.R64 r64 = LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R64>(parseState.GetInput(2));
       return (object) Ast.Item.NewNR64reg(new X64instr.NR64(r64));
     }
   }
@@ -569,7 +569,7 @@ public static partial class AttParser
     public override object Invoke(IParseState parseState)
     {
       BigInteger num = (BigInteger) parseState.GetInput(5);
-      return (object) X64instr.M.NewEA32(X64instr.Iexpr.NewInt(NumericLiterals.NumericLiteralI.FromZero<BigInteger>()), (FSharpOption<X64instr.EAbase<X64instr.Register32>>) null, (FSharpOption<X64instr.EAscaledIndex<X64instr.Register32>>) null);
+      return (object) X64instr.M.NewEA32(X64instr.Iexpr.NewInt(NumericLiterals.NumericLiteralI.FromZero<BigInteger>()), (FSharpOption<X64instr.EAbase<X64instr.R32>>) null, (FSharpOption<X64instr.EAscaledIndex<X64instr.R32>>) null);
     }
   }
   [Serializable]
@@ -580,10 +580,10 @@ public static partial class AttParser
     }
     public override object Invoke(IParseState parseState)
     {
-      X64instr.Register32 r32 = LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Register32>(parseState.GetInput(3));
+      X64instr.R32 r32 = LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R32>(parseState.GetInput(3));
       BigInteger num = (BigInteger) parseState.GetInput(5);
-      X64instr.EAscaledIndex<X64instr.Register32> eaScaledIndex = new X64instr.EAscaledIndex<X64instr.Register32>(r32, (long) num);
-      return (object) X64instr.M.NewEA32(X64instr.Iexpr.NewInt(NumericLiterals.NumericLiteralI.FromZero<BigInteger>()), (FSharpOption<X64instr.EAbase<X64instr.Register32>>) null, FSharpOption<X64instr.EAscaledIndex<X64instr.Register32>>.Some(eaScaledIndex));
+      X64instr.EAscaledIndex<X64instr.R32> eaScaledIndex = new X64instr.EAscaledIndex<X64instr.R32>(r32, (long) num);
+      return (object) X64instr.M.NewEA32(X64instr.Iexpr.NewInt(NumericLiterals.NumericLiteralI.FromZero<BigInteger>()), (FSharpOption<X64instr.EAbase<X64instr.R32>>) null, FSharpOption<X64instr.EAscaledIndex<X64instr.R32>>.Some(eaScaledIndex));
     }
   }
   [Serializable]
@@ -594,9 +594,9 @@ public static partial class AttParser
     }
     public override object Invoke(IParseState parseState)
     {
-      X64instr.Register32 r32 = LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Register32>(parseState.GetInput(2));
-      FSharpOption<X64instr.EAbase<X64instr.Register32>> some = FSharpOption<X64instr.EAbase<X64instr.Register32>>.Some(new X64instr.EAbase<X64instr.Register32>(r32));
-      return (object) X64instr.M.NewEA32(X64instr.Iexpr.NewInt(NumericLiterals.NumericLiteralI.FromZero<BigInteger>()), some, (FSharpOption<X64instr.EAscaledIndex<X64instr.Register32>>) null);
+      X64instr.R32 r32 = LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R32>(parseState.GetInput(2));
+      FSharpOption<X64instr.EAbase<X64instr.R32>> some = FSharpOption<X64instr.EAbase<X64instr.R32>>.Some(new X64instr.EAbase<X64instr.R32>(r32));
+      return (object) X64instr.M.NewEA32(X64instr.Iexpr.NewInt(NumericLiterals.NumericLiteralI.FromZero<BigInteger>()), some, (FSharpOption<X64instr.EAscaledIndex<X64instr.R32>>) null);
     }
   }
   [Serializable]
@@ -607,9 +607,9 @@ public static partial class AttParser
     }
     public override object Invoke(IParseState parseState)
     {
-      X64instr.Register32 r32 = LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Register32>(parseState.GetInput(2));
-      FSharpOption<X64instr.EAbase<X64instr.Register32>> some = FSharpOption<X64instr.EAbase<X64instr.Register32>>.Some(new X64instr.EAbase<X64instr.Register32>(r32));
-      return (object) X64instr.M.NewEA32(X64instr.Iexpr.NewInt(NumericLiterals.NumericLiteralI.FromZero<BigInteger>()), some, (FSharpOption<X64instr.EAscaledIndex<X64instr.Register32>>) null);
+      X64instr.R32 r32 = LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R32>(parseState.GetInput(2));
+      FSharpOption<X64instr.EAbase<X64instr.R32>> some = FSharpOption<X64instr.EAbase<X64instr.R32>>.Some(new X64instr.EAbase<X64instr.R32>(r32));
+      return (object) X64instr.M.NewEA32(X64instr.Iexpr.NewInt(NumericLiterals.NumericLiteralI.FromZero<BigInteger>()), some, (FSharpOption<X64instr.EAscaledIndex<X64instr.R32>>) null);
     }
   }
   [Serializable]
@@ -620,10 +620,10 @@ public static partial class AttParser
     }
     public override object Invoke(IParseState parseState)
     {
-      X64instr.Register32 r32 = LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Register32>(parseState.GetInput(2));
+      X64instr.R32 r32 = LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R32>(parseState.GetInput(2));
       BigInteger num = (BigInteger) parseState.GetInput(6);
-      FSharpOption<X64instr.EAbase<X64instr.Register32>> some = FSharpOption<X64instr.EAbase<X64instr.Register32>>.Some(new X64instr.EAbase<X64instr.Register32>(r32));
-      return (object) X64instr.M.NewEA32(X64instr.Iexpr.NewInt(NumericLiterals.NumericLiteralI.FromZero<BigInteger>()), some, (FSharpOption<X64instr.EAscaledIndex<X64instr.Register32>>) null);
+      FSharpOption<X64instr.EAbase<X64instr.R32>> some = FSharpOption<X64instr.EAbase<X64instr.R32>>.Some(new X64instr.EAbase<X64instr.R32>(r32));
+      return (object) X64instr.M.NewEA32(X64instr.Iexpr.NewInt(NumericLiterals.NumericLiteralI.FromZero<BigInteger>()), some, (FSharpOption<X64instr.EAscaledIndex<X64instr.R32>>) null);
     }
   }
   [Serializable]
