@@ -170,6 +170,28 @@ type Iexpr =
         | Binary(op, a, b) ->
             let p = Iexpr.Prec op
             paren p a + Iexpr.Symbol op + paren (p + 1) b
+    /// The expression with its operations on constants folded as GNU as evaluates them
+    /// (a comparison gives -1 or 0, && and || give 1 or 0); symbols and division by 0 stay.
+    member this.Simplify : Iexpr =
+        match this with
+        | Unary(op, x) ->
+            match x.Simplify with
+            | Int n -> Int(match op with A_NEG -> -n | B_NEG -> -n - 1I)
+            | x -> Unary(op, x)
+        | Binary(op, a, b) ->
+            match a.Simplify, b.Simplify with
+            | Int x, Int y when not ((op = A_DIV || op = A_REM) && y.IsZero) ->
+                let cmp c = if c then -1I else 0I
+                let logic c = if c then 1I else 0I
+                Int(match op with
+                    | A_ADD -> x + y | A_SUB -> x - y | A_MUL -> x * y | A_DIV -> x / y | A_REM -> x % y
+                    | A_SHL -> x <<< int y | A_SHR -> x >>> int y | B_IOR -> x ||| y | B_AND -> x &&& y
+                    | B_XOR -> x ^^^ y | B_ORNOT -> x ||| (-y - 1I)
+                    | L_AND -> logic (not x.IsZero && not y.IsZero) | L_OR -> logic (not x.IsZero || not y.IsZero)
+                    | L_EQ -> cmp (x = y) | L_NEQ -> cmp (x <> y) | L_LT -> cmp (x < y) | L_GT -> cmp (x > y)
+                    | L_LEQ -> cmp (x <= y) | L_GEQ -> cmp (x >= y))
+            | a, b -> Binary(op, a, b)
+        | _ -> this
 
 /// An immediate operand ($K in AT&T).
 type Lit =
