@@ -343,69 +343,69 @@ public static class AttLexer
             case 72:
                 // Cases 72 to 87 give X128 registers 0 to 15, and cases 88 to 103 below give Y256
                 // registers 0 to 15.
-                return AttParser.token.NewXMMreg(X64instr.XmmRegister.NewX128(0));
+                return AttParser.token.NewXMMreg(X64instr.X.NewX128(0));
             case 73:
-                return AttParser.token.NewXMMreg(X64instr.XmmRegister.NewX128(1));
+                return AttParser.token.NewXMMreg(X64instr.X.NewX128(1));
             case 74:
-                return AttParser.token.NewXMMreg(X64instr.XmmRegister.NewX128(2));
+                return AttParser.token.NewXMMreg(X64instr.X.NewX128(2));
             case 75:
-                return AttParser.token.NewXMMreg(X64instr.XmmRegister.NewX128(3));
+                return AttParser.token.NewXMMreg(X64instr.X.NewX128(3));
             case 76:
-                return AttParser.token.NewXMMreg(X64instr.XmmRegister.NewX128(4));
+                return AttParser.token.NewXMMreg(X64instr.X.NewX128(4));
             case 77:
-                return AttParser.token.NewXMMreg(X64instr.XmmRegister.NewX128(5));
+                return AttParser.token.NewXMMreg(X64instr.X.NewX128(5));
             case 78:
-                return AttParser.token.NewXMMreg(X64instr.XmmRegister.NewX128(6));
+                return AttParser.token.NewXMMreg(X64instr.X.NewX128(6));
             case 79:
-                return AttParser.token.NewXMMreg(X64instr.XmmRegister.NewX128(7));
+                return AttParser.token.NewXMMreg(X64instr.X.NewX128(7));
             case 80:
-                return AttParser.token.NewXMMreg(X64instr.XmmRegister.NewX128(8));
+                return AttParser.token.NewXMMreg(X64instr.X.NewX128(8));
             case 81:
-                return AttParser.token.NewXMMreg(X64instr.XmmRegister.NewX128(9));
+                return AttParser.token.NewXMMreg(X64instr.X.NewX128(9));
             case 82:
-                return AttParser.token.NewXMMreg(X64instr.XmmRegister.NewX128(10));
+                return AttParser.token.NewXMMreg(X64instr.X.NewX128(10));
             case 83:
-                return AttParser.token.NewXMMreg(X64instr.XmmRegister.NewX128(11));
+                return AttParser.token.NewXMMreg(X64instr.X.NewX128(11));
             case 84:
-                return AttParser.token.NewXMMreg(X64instr.XmmRegister.NewX128(12));
+                return AttParser.token.NewXMMreg(X64instr.X.NewX128(12));
             case 85:
-                return AttParser.token.NewXMMreg(X64instr.XmmRegister.NewX128(13));
+                return AttParser.token.NewXMMreg(X64instr.X.NewX128(13));
             case 86:
-                return AttParser.token.NewXMMreg(X64instr.XmmRegister.NewX128(14));
+                return AttParser.token.NewXMMreg(X64instr.X.NewX128(14));
             case 87:
-                return AttParser.token.NewXMMreg(X64instr.XmmRegister.NewX128(15));
+                return AttParser.token.NewXMMreg(X64instr.X.NewX128(15));
             case 88:
-                return AttParser.token.NewYMMreg(X64instr.YmmRegister.NewY256(0));
+                return AttParser.token.NewYMMreg(X64instr.Y.NewY256(0));
             case 89:
-                return AttParser.token.NewYMMreg(X64instr.YmmRegister.NewY256(1));
+                return AttParser.token.NewYMMreg(X64instr.Y.NewY256(1));
             case 90:
-                return AttParser.token.NewYMMreg(X64instr.YmmRegister.NewY256(2));
+                return AttParser.token.NewYMMreg(X64instr.Y.NewY256(2));
             case 91:
-                return AttParser.token.NewYMMreg(X64instr.YmmRegister.NewY256(3));
+                return AttParser.token.NewYMMreg(X64instr.Y.NewY256(3));
             case 92:
-                return AttParser.token.NewYMMreg(X64instr.YmmRegister.NewY256(4));
+                return AttParser.token.NewYMMreg(X64instr.Y.NewY256(4));
             case 93:
-                return AttParser.token.NewYMMreg(X64instr.YmmRegister.NewY256(5));
+                return AttParser.token.NewYMMreg(X64instr.Y.NewY256(5));
             case 94:
-                return AttParser.token.NewYMMreg(X64instr.YmmRegister.NewY256(6));
+                return AttParser.token.NewYMMreg(X64instr.Y.NewY256(6));
             case 95:
-                return AttParser.token.NewYMMreg(X64instr.YmmRegister.NewY256(7));
+                return AttParser.token.NewYMMreg(X64instr.Y.NewY256(7));
             case 96:
-                return AttParser.token.NewYMMreg(X64instr.YmmRegister.NewY256(8));
+                return AttParser.token.NewYMMreg(X64instr.Y.NewY256(8));
             case 97:
-                return AttParser.token.NewYMMreg(X64instr.YmmRegister.NewY256(9));
+                return AttParser.token.NewYMMreg(X64instr.Y.NewY256(9));
             case 98:
-                return AttParser.token.NewYMMreg(X64instr.YmmRegister.NewY256(10));
+                return AttParser.token.NewYMMreg(X64instr.Y.NewY256(10));
             case 99:
-                return AttParser.token.NewYMMreg(X64instr.YmmRegister.NewY256(11));
+                return AttParser.token.NewYMMreg(X64instr.Y.NewY256(11));
             case 100:
-                return AttParser.token.NewYMMreg(X64instr.YmmRegister.NewY256(12));
+                return AttParser.token.NewYMMreg(X64instr.Y.NewY256(12));
             case 101:
-                return AttParser.token.NewYMMreg(X64instr.YmmRegister.NewY256(13));
+                return AttParser.token.NewYMMreg(X64instr.Y.NewY256(13));
             case 102:
-                return AttParser.token.NewYMMreg(X64instr.YmmRegister.NewY256(14));
+                return AttParser.token.NewYMMreg(X64instr.Y.NewY256(14));
             case 103:
-                return AttParser.token.NewYMMreg(X64instr.YmmRegister.NewY256(15));
+                return AttParser.token.NewYMMreg(X64instr.Y.NewY256(15));
             case 104:
                 return AttParser.token.DOLLAR;
             case 105:
