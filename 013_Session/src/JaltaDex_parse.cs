@@ -12,8 +12,8 @@ using System.Diagnostics;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 using CyteNia.Aux;
-using Ast;
-using AttParser;
+using static Ast;
+using static AttParser;
 
 public static partial class JaltaDex_parse
 {

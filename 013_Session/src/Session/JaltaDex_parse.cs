@@ -10,8 +10,8 @@ using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Math;
 using Microsoft.FSharp.Collections;
 using CyteNia.Aux;
-using Ast;
-using AttParser;
+using static Ast;
+using static AttParser;
 using CyteNia.Aux.LocationTypes;
 
 [CompilationMapping(SourceConstructFlags.Module)]
