@@ -257,551 +257,551 @@ type Iargs_S_S_S_D<'T1, 'T2, 'T3, 'T4> =
 // ---- opcode unions, one per instruction form (generated from the catalogue) -------------------------
 
 type I_C =
-  | [<AKA "call">] Callq
-  | [<AKA "jnbe">] Ja
-  | [<AKA "jb,jnae">] Jc
-  | Jecxz
-  | [<AKA "jnle">] Jg
-  | [<AKA "jnge">] Jl
-  | [<AKA "jmpq">] Jmp
-  | [<AKA "jbe">] Jna
-  | [<AKA "jnb,jae">] Jnc
-  | [<AKA "jle">] Jng
-  | [<AKA "jge">] Jnl
-  | Jno
-  | [<AKA "jpo">] Jnp
-  | Jns
-  | [<AKA "jne">] Jnz
-  | Jo
-  | [<AKA "jpe">] Jp
-  | Jrcxz
-  | Js
-  | [<AKA "je">] Jz
-  | Loopel
-  | Loopeq
-  | Loopl
-  | Loopne
-  | Loopnel
-  | Loopq
+  | [<AKA "call"; Rds "rsp"; Mem; Jthru>] Callq
+  | [<AKA "jnbe"; Fs "CF,ZF"; Jthru>] Ja
+  | [<AKA "jb,jnae"; Fs "CF"; Jthru>] Jc
+  | [<Rs "ecx"; Jthru>] Jecxz
+  | [<AKA "jnle"; Fs "ZF,SF,OF"; Jthru>] Jg
+  | [<AKA "jnge"; Fs "SF,OF"; Jthru>] Jl
+  | [<AKA "jmpq"; Jfollow>] Jmp
+  | [<AKA "jbe"; Fs "CF,ZF"; Jthru>] Jna
+  | [<AKA "jnb,jae"; Fs "CF"; Jthru>] Jnc
+  | [<AKA "jle"; Fs "ZF,SF,OF"; Jthru>] Jng
+  | [<AKA "jge"; Fs "SF,OF"; Jthru>] Jnl
+  | [<Fs "OF"; Jthru>] Jno
+  | [<AKA "jpo"; Fs "PF"; Jthru>] Jnp
+  | [<Fs "SF"; Jthru>] Jns
+  | [<AKA "jne"; Fs "ZF"; Jthru>] Jnz
+  | [<Fs "OF"; Jthru>] Jo
+  | [<AKA "jpe"; Fs "PF"; Jthru>] Jp
+  | [<Rs "rcx"; Jthru>] Jrcxz
+  | [<Fs "SF"; Jthru>] Js
+  | [<AKA "je"; Fs "ZF"; Jthru>] Jz
+  | [<Rds "ecx"; Fs "ZF"; Jthru>] Loopel
+  | [<Rds "rcx"; Fs "ZF"; Jthru>] Loopeq
+  | [<Rds "ecx"; Jthru>] Loopl
+  | [<Rds "rcx"; Fs "ZF"; Jthru>] Loopne
+  | [<Rds "ecx"; Fs "ZF"; Jthru>] Loopnel
+  | [<Rds "rcx"; Jthru>] Loopq
 and I_I0 =
-  | [<AKA "cbtw">] Cbw
-  | Clc
-  | Cld
-  | Cli
-  | [<AKA "cdq">] Cltd
-  | [<AKA "cdqe">] Cltq
-  | Cmc
-  | Cmpsb
-  | Cmpsl
-  | Cmpsq
-  | Cmpsw
-  | Cpuid
-  | [<AKA "cqo">] Cqto
-  | [<AKA "cwd">] Cwtd
-  | [<AKA "cwde">] Cwtl
-  | [<AKA "enter">] Enterq of Lit * Lit
-  | Int of Lit
-  | Int3
-  | Lahf
-  | [<AKA "leave">] Leaveq
-  | Lfence
-  | Lock
-  | Lodsb
-  | Lodsl
-  | Lodsq
-  | Lodsw
-  | Mfence
-  | Movsb
-  | Movsl
-  | Movsq
-  | Movsw
-  | Nop
+  | [<AKA "cbtw"; Rs "al"; Rd "ax">] Cbw
+  | [<Fd "CF">] Clc
+  | [<Fd "DF">] Cld
+  | [<Fd "IF">] Cli
+  | [<AKA "cdq"; Rs "eax"; Rd "edx">] Cltd
+  | [<AKA "cdqe"; Rs "eax"; Rd "rax">] Cltq
+  | [<Fs "CF"; Fd "CF">] Cmc
+  | [<Rds "rsi,rdi"; Fs "DF"; Fd "CF,PF,AF,ZF,SF,OF"; Mem; Rep>] Cmpsb
+  | [<Rds "rsi,rdi"; Fs "DF"; Fd "CF,PF,AF,ZF,SF,OF"; Mem; Rep>] Cmpsl
+  | [<Rds "rsi,rdi"; Fs "DF"; Fd "CF,PF,AF,ZF,SF,OF"; Mem; Rep>] Cmpsq
+  | [<Rds "rsi,rdi"; Fs "DF"; Fd "CF,PF,AF,ZF,SF,OF"; Mem; Rep>] Cmpsw
+  | [<Rds "eax,ecx"; Rd "ebx,edx">] Cpuid
+  | [<AKA "cqo"; Rs "rax"; Rd "rdx">] Cqto
+  | [<AKA "cwd"; Rs "ax"; Rd "dx">] Cwtd
+  | [<AKA "cwde"; Rs "ax"; Rd "eax">] Cwtl
+  | [<AKA "enter"; Rds "rsp,rbp"; Mem>] Enterq of Lit * Lit
+  | [<Exn>] Int of Lit
+  | [<Exn>] Int3
+  | [<Rd "ah"; Fs "CF,PF,AF,ZF,SF,OF">] Lahf
+  | [<AKA "leave"; Rds "rsp,rbp"; Mem>] Leaveq
+  | [<Mem>] Lfence
+  | [<Pfx>] Lock
+  | [<Rds "rsi"; Rd "al"; Fs "DF"; Mem; Rep>] Lodsb
+  | [<Rds "rsi"; Rd "eax"; Fs "DF"; Mem; Rep>] Lodsl
+  | [<Rds "rsi"; Rd "rax"; Fs "DF"; Mem; Rep>] Lodsq
+  | [<Rds "rsi"; Rd "ax"; Fs "DF"; Mem; Rep>] Lodsw
+  | [<Mem>] Mfence
+  | [<Rds "rsi,rdi"; Fs "DF"; Mem; Rep>] Movsb
+  | [<Rds "rsi,rdi"; Fs "DF"; Mem; Rep>] Movsl
+  | [<Rds "rsi,rdi"; Fs "DF"; Mem; Rep>] Movsq
+  | [<Rds "rsi,rdi"; Fs "DF"; Mem; Rep>] Movsw
+  | [<Nop>] Nop
   | Pause
-  | [<AKA "popf">] Popfq
-  | [<AKA "pushf">] Pushfq
-  | [<AKA "push">] Pushq of Lit
-  | Rdpmc
-  | Rdtsc
-  | Rdtscp
-  | Rep
-  | [<AKA "repz">] Repe
-  | [<AKA "repnz">] Repne
-  | [<AKA "retq">] Ret of Lit
-  | [<AKA "ret">] Retq
-  | Sahf
-  | Scasb
-  | Scasl
-  | Scasq
-  | Scasw
-  | Sfence
-  | Stc
-  | Std
-  | Sti
-  | Stosb
-  | Stosl
-  | Stosq
-  | Stosw
-  | Ud2
-  | [<AKA "fwait">] Wait
-  | [<AKA "xlat">] Xlatb
+  | [<AKA "popf"; Rds "rsp"; Fd "CF,PF,AF,ZF,SF,OF,DF"; Mem>] Popfq
+  | [<AKA "pushf"; Rds "rsp"; Fs "CF,PF,AF,ZF,SF,OF,DF"; Mem>] Pushfq
+  | [<AKA "push"; Rds "rsp"; Mem>] Pushq of Lit
+  | [<Rs "ecx"; Rd "eax,edx">] Rdpmc
+  | [<Rd "eax,edx">] Rdtsc
+  | [<Rd "eax,edx,ecx">] Rdtscp
+  | [<Rds "rcx"; Pfx>] Rep
+  | [<AKA "repz"; Rds "rcx"; Fs "ZF"; Pfx>] Repe
+  | [<AKA "repnz"; Rds "rcx"; Fs "ZF"; Pfx>] Repne
+  | [<AKA "retq"; Rds "rsp"; Mem; Ret; Jfollow>] Ret of Lit
+  | [<AKA "ret"; Rds "rsp"; Mem; Ret; Jfollow>] Retq
+  | [<Rs "ah"; Fd "CF,PF,AF,ZF,SF,OF">] Sahf
+  | [<Rs "al"; Rds "rdi"; Fs "DF"; Fd "CF,PF,AF,ZF,SF,OF"; Mem; Rep>] Scasb
+  | [<Rs "eax"; Rds "rdi"; Fs "DF"; Fd "CF,PF,AF,ZF,SF,OF"; Mem; Rep>] Scasl
+  | [<Rs "rax"; Rds "rdi"; Fs "DF"; Fd "CF,PF,AF,ZF,SF,OF"; Mem; Rep>] Scasq
+  | [<Rs "ax"; Rds "rdi"; Fs "DF"; Fd "CF,PF,AF,ZF,SF,OF"; Mem; Rep>] Scasw
+  | [<Mem>] Sfence
+  | [<Fd "CF">] Stc
+  | [<Fd "DF">] Std
+  | [<Fd "IF">] Sti
+  | [<Rs "al"; Rds "rdi"; Fs "DF"; Mem; Rep>] Stosb
+  | [<Rs "eax"; Rds "rdi"; Fs "DF"; Mem; Rep>] Stosl
+  | [<Rs "rax"; Rds "rdi"; Fs "DF"; Mem; Rep>] Stosq
+  | [<Rs "ax"; Rds "rdi"; Fs "DF"; Mem; Rep>] Stosw
+  | [<Exn>] Ud2
+  | [<AKA "fwait"; Exn>] Wait
+  | [<AKA "xlat"; Rs "rbx"; Rds "al"; Mem>] Xlatb
 and I_M128ds =
-  | Cmpxchg16b
+  | [<Rds "rdx,rax"; Rs "rcx,rbx"; Fd "ZF">] Cmpxchg16b
 and I_M128sXd =
-  | Cvtdq2pd
-  | Cvtdq2ps
-  | Cvtpd2dq
-  | Cvtpd2ps
-  | Cvtps2dq
-  | Cvtps2pd
-  | Cvttpd2dq
-  | Cvttps2dq
-  | Movapd
-  | Movaps
-  | Movdqa
-  | Movdqu
-  | Movupd
-  | Movups
-  | Pshufd of Lit
-  | Pshufhw of Lit
-  | Pshuflw of Lit
-  | Rcpps
-  | Rsqrtps
-  | Sqrtpd
-  | Sqrtps
-  | Aesimc
-  | Aeskeygenassist of Lit
-  | Vcvtdq2pd
-  | Vcvtdq2ps
-  | Vcvtpd2dq
-  | Vcvtpd2ps
-  | Vcvtps2dq
-  | Vcvtps2pd
-  | Vcvttpd2dq
-  | Vcvttps2dq
-  | Vlddqu
-  | Vmovapd
-  | Vmovaps
-  | Vmovdqa
-  | Vmovdqu
-  | Vmovupd
-  | Vmovups
-  | Vpabsb
-  | Vpabsd
-  | Vpabsw
-  | Vphminposuw
-  | Vpshufd of Lit
-  | Vpshufhw of Lit
-  | Vpshuflw of Lit
-  | Vrcpps
-  | Vroundpd of Lit
-  | Vroundps of Lit
-  | Vrsqrtps
-  | Vsqrtpd
-  | Vsqrtps
-  | Vaesimc
-  | Vaeskeygenassist of Lit
-  | Lddqu
-  | Phminposuw
-  | Roundpd of Lit
-  | Roundps of Lit
-  | Pabsb
-  | Pabsd
-  | Pabsw
-  | Vfrczpd
-  | Vfrczps
-  | Vfrczsd
-  | Vfrczss
-  | Vphaddbd
-  | Vphaddbq
-  | Vphaddbw
-  | Vphadddq
-  | Vphaddubd
-  | Vphaddubq
-  | Vphaddubw
-  | Vphaddudq
-  | Vphadduwd
-  | Vphadduwq
-  | Vphaddwd
-  | Vphaddwq
-  | Vphsubbw
-  | Vphsubdq
-  | Vphsubwd
-  | Vprotb of Lit
-  | Vprotd of Lit
-  | Vprotq of Lit
-  | Vprotw of Lit
+  | [<Vec>] Cvtdq2pd
+  | [<Vec>] Cvtdq2ps
+  | [<Vec>] Cvtpd2dq
+  | [<Vec>] Cvtpd2ps
+  | [<Vec>] Cvtps2dq
+  | [<Vec>] Cvtps2pd
+  | [<Vec>] Cvttpd2dq
+  | [<Vec>] Cvttps2dq
+  | [<Vec>] Movapd
+  | [<Vec>] Movaps
+  | [<Vec>] Movdqa
+  | [<Vec>] Movdqu
+  | [<Vec>] Movupd
+  | [<Vec>] Movups
+  | [<Vec>] Pshufd of Lit
+  | [<Vec>] Pshufhw of Lit
+  | [<Vec>] Pshuflw of Lit
+  | [<Vec>] Rcpps
+  | [<Vec>] Rsqrtps
+  | [<Vec>] Sqrtpd
+  | [<Vec>] Sqrtps
+  | [<Vec>] Aesimc
+  | [<Vec>] Aeskeygenassist of Lit
+  | [<Vec>] Vcvtdq2pd
+  | [<Vec>] Vcvtdq2ps
+  | [<Vec>] Vcvtpd2dq
+  | [<Vec>] Vcvtpd2ps
+  | [<Vec>] Vcvtps2dq
+  | [<Vec>] Vcvtps2pd
+  | [<Vec>] Vcvttpd2dq
+  | [<Vec>] Vcvttps2dq
+  | [<Vec>] Vlddqu
+  | [<Vec>] Vmovapd
+  | [<Vec>] Vmovaps
+  | [<Vec>] Vmovdqa
+  | [<Vec>] Vmovdqu
+  | [<Vec>] Vmovupd
+  | [<Vec>] Vmovups
+  | [<Vec>] Vpabsb
+  | [<Vec>] Vpabsd
+  | [<Vec>] Vpabsw
+  | [<Vec>] Vphminposuw
+  | [<Vec>] Vpshufd of Lit
+  | [<Vec>] Vpshufhw of Lit
+  | [<Vec>] Vpshuflw of Lit
+  | [<Vec>] Vrcpps
+  | [<Vec>] Vroundpd of Lit
+  | [<Vec>] Vroundps of Lit
+  | [<Vec>] Vrsqrtps
+  | [<Vec>] Vsqrtpd
+  | [<Vec>] Vsqrtps
+  | [<Vec>] Vaesimc
+  | [<Vec>] Vaeskeygenassist of Lit
+  | [<Vec>] Lddqu
+  | [<Vec>] Phminposuw
+  | [<Vec>] Roundpd of Lit
+  | [<Vec>] Roundps of Lit
+  | [<Vec>] Pabsb
+  | [<Vec>] Pabsd
+  | [<Vec>] Pabsw
+  | [<Vec>] Vfrczpd
+  | [<Vec>] Vfrczps
+  | [<Vec>] Vfrczsd
+  | [<Vec>] Vfrczss
+  | [<Vec>] Vphaddbd
+  | [<Vec>] Vphaddbq
+  | [<Vec>] Vphaddbw
+  | [<Vec>] Vphadddq
+  | [<Vec>] Vphaddubd
+  | [<Vec>] Vphaddubq
+  | [<Vec>] Vphaddubw
+  | [<Vec>] Vphaddudq
+  | [<Vec>] Vphadduwd
+  | [<Vec>] Vphadduwq
+  | [<Vec>] Vphaddwd
+  | [<Vec>] Vphaddwq
+  | [<Vec>] Vphsubbw
+  | [<Vec>] Vphsubdq
+  | [<Vec>] Vphsubwd
+  | [<Vec>] Vprotb of Lit
+  | [<Vec>] Vprotd of Lit
+  | [<Vec>] Vprotq of Lit
+  | [<Vec>] Vprotw of Lit
 and I_M128sXds =
-  | Xorps
-  | Addpd
-  | Addps
-  | Addsubpd
-  | Addsubps
-  | Aesdec
-  | Aesdeclast
-  | Aesenc
-  | Aesenclast
-  | Andnpd
-  | Andnps
-  | Andpd
-  | Andps
-  | Blendpd of Lit
-  | Blendps of Lit
-  | Blendvpd
-  | Blendvps
-  | Cmppd of Lit
-  | Cmpps of Lit
-  | Divpd
-  | Divps
-  | Dppd of Lit
-  | Dpps of Lit
-  | Haddpd
-  | Haddps
-  | Hsubpd
-  | Hsubps
-  | Maxpd
-  | Maxps
-  | Minpd
-  | Minps
-  | Mpsadbw of Lit
-  | Mulpd
-  | Mulps
-  | Orpd
-  | Orps
-  | Packssdw
-  | Packsswb
-  | Packusdw
-  | Packuswb
-  | Paddb
-  | Paddd
-  | Paddq
-  | Paddsb
-  | Paddsw
-  | Paddusb
-  | Paddusw
-  | Paddw
-  | Pand
-  | Pandn
-  | Pavgb
-  | Pavgw
-  | Pblendvb
-  | Pblendw of Lit
-  | Pclmulqdq of Lit
-  | Pcmpeqb
-  | Pcmpeqd
-  | Pcmpeqq
-  | Pcmpeqw
-  | Pcmpgtb
-  | Pcmpgtd
-  | Pcmpgtq
-  | Pcmpgtw
-  | Phaddd
-  | Phaddsw
-  | Phaddw
-  | Phsubd
-  | Phsubsw
-  | Phsubw
-  | Pmaddubsw
-  | Pmaddwd
-  | Pmaxsb
-  | Pmaxsd
-  | Pmaxsw
-  | Pmaxub
-  | Pmaxud
-  | Pmaxuw
-  | Pminsb
-  | Pminsd
-  | Pminsw
-  | Pminub
-  | Pminud
-  | Pminuw
-  | Pmuldq
-  | Pmulhrsw
-  | Pmulhuw
-  | Pmulhw
-  | Pmulld
-  | Pmullw
-  | Pmuludq
-  | Por
-  | Psadbw
-  | Pshufb
-  | Psignb
-  | Psignd
-  | Psignw
-  | Pslld
-  | Psllq
-  | Psllw
-  | Psrad
-  | Psraw
-  | Psrld
-  | Psrlq
-  | Psrlw
-  | Psubb
-  | Psubd
-  | Psubq
-  | Psubsb
-  | Psubsw
-  | Psubusb
-  | Psubusw
-  | Psubw
-  | Punpckhbw
-  | Punpckhdq
-  | Punpckhqdq
-  | Punpckhwd
-  | Punpcklbw
-  | Punpckldq
-  | Punpcklqdq
-  | Punpcklwd
-  | Pxor
-  | Shufpd of Lit
-  | Shufps of Lit
-  | Subpd
-  | Subps
-  | Unpckhpd
-  | Unpckhps
-  | Unpcklpd
-  | Unpcklps
-  | Xorpd
+  | [<Vec>] Xorps
+  | [<Vec>] Addpd
+  | [<Vec>] Addps
+  | [<Vec>] Addsubpd
+  | [<Vec>] Addsubps
+  | [<Vec>] Aesdec
+  | [<Vec>] Aesdeclast
+  | [<Vec>] Aesenc
+  | [<Vec>] Aesenclast
+  | [<Vec>] Andnpd
+  | [<Vec>] Andnps
+  | [<Vec>] Andpd
+  | [<Vec>] Andps
+  | [<Vec>] Blendpd of Lit
+  | [<Vec>] Blendps of Lit
+  | [<Xs "xmm0"; Vec>] Blendvpd
+  | [<Xs "xmm0"; Vec>] Blendvps
+  | [<Vec>] Cmppd of Lit
+  | [<Vec>] Cmpps of Lit
+  | [<Vec>] Divpd
+  | [<Vec>] Divps
+  | [<Vec>] Dppd of Lit
+  | [<Vec>] Dpps of Lit
+  | [<Vec>] Haddpd
+  | [<Vec>] Haddps
+  | [<Vec>] Hsubpd
+  | [<Vec>] Hsubps
+  | [<Vec>] Maxpd
+  | [<Vec>] Maxps
+  | [<Vec>] Minpd
+  | [<Vec>] Minps
+  | [<Vec>] Mpsadbw of Lit
+  | [<Vec>] Mulpd
+  | [<Vec>] Mulps
+  | [<Vec>] Orpd
+  | [<Vec>] Orps
+  | [<Vec>] Packssdw
+  | [<Vec>] Packsswb
+  | [<Vec>] Packusdw
+  | [<Vec>] Packuswb
+  | [<Vec>] Paddb
+  | [<Vec>] Paddd
+  | [<Vec>] Paddq
+  | [<Vec>] Paddsb
+  | [<Vec>] Paddsw
+  | [<Vec>] Paddusb
+  | [<Vec>] Paddusw
+  | [<Vec>] Paddw
+  | [<Vec>] Pand
+  | [<Vec>] Pandn
+  | [<Vec>] Pavgb
+  | [<Vec>] Pavgw
+  | [<Xs "xmm0"; Vec>] Pblendvb
+  | [<Vec>] Pblendw of Lit
+  | [<Vec>] Pclmulqdq of Lit
+  | [<Vec>] Pcmpeqb
+  | [<Vec>] Pcmpeqd
+  | [<Vec>] Pcmpeqq
+  | [<Vec>] Pcmpeqw
+  | [<Vec>] Pcmpgtb
+  | [<Vec>] Pcmpgtd
+  | [<Vec>] Pcmpgtq
+  | [<Vec>] Pcmpgtw
+  | [<Vec>] Phaddd
+  | [<Vec>] Phaddsw
+  | [<Vec>] Phaddw
+  | [<Vec>] Phsubd
+  | [<Vec>] Phsubsw
+  | [<Vec>] Phsubw
+  | [<Vec>] Pmaddubsw
+  | [<Vec>] Pmaddwd
+  | [<Vec>] Pmaxsb
+  | [<Vec>] Pmaxsd
+  | [<Vec>] Pmaxsw
+  | [<Vec>] Pmaxub
+  | [<Vec>] Pmaxud
+  | [<Vec>] Pmaxuw
+  | [<Vec>] Pminsb
+  | [<Vec>] Pminsd
+  | [<Vec>] Pminsw
+  | [<Vec>] Pminub
+  | [<Vec>] Pminud
+  | [<Vec>] Pminuw
+  | [<Vec>] Pmuldq
+  | [<Vec>] Pmulhrsw
+  | [<Vec>] Pmulhuw
+  | [<Vec>] Pmulhw
+  | [<Vec>] Pmulld
+  | [<Vec>] Pmullw
+  | [<Vec>] Pmuludq
+  | [<Vec>] Por
+  | [<Vec>] Psadbw
+  | [<Vec>] Pshufb
+  | [<Vec>] Psignb
+  | [<Vec>] Psignd
+  | [<Vec>] Psignw
+  | [<Vec>] Pslld
+  | [<Vec>] Psllq
+  | [<Vec>] Psllw
+  | [<Vec>] Psrad
+  | [<Vec>] Psraw
+  | [<Vec>] Psrld
+  | [<Vec>] Psrlq
+  | [<Vec>] Psrlw
+  | [<Vec>] Psubb
+  | [<Vec>] Psubd
+  | [<Vec>] Psubq
+  | [<Vec>] Psubsb
+  | [<Vec>] Psubsw
+  | [<Vec>] Psubusb
+  | [<Vec>] Psubusw
+  | [<Vec>] Psubw
+  | [<Vec>] Punpckhbw
+  | [<Vec>] Punpckhdq
+  | [<Vec>] Punpckhqdq
+  | [<Vec>] Punpckhwd
+  | [<Vec>] Punpcklbw
+  | [<Vec>] Punpckldq
+  | [<Vec>] Punpcklqdq
+  | [<Vec>] Punpcklwd
+  | [<Vec>] Pxor
+  | [<Vec>] Shufpd of Lit
+  | [<Vec>] Shufps of Lit
+  | [<Vec>] Subpd
+  | [<Vec>] Subps
+  | [<Vec>] Unpckhpd
+  | [<Vec>] Unpckhps
+  | [<Vec>] Unpcklpd
+  | [<Vec>] Unpcklps
+  | [<Vec>] Xorpd
 and I_M128sXs =
-  | Pcmpestri
-  | Pcmpestrm
-  | Pcmpistri
-  | Pcmpistrm
-  | Vpcmpestri
-  | Vpcmpestrm
-  | Vpcmpistri
-  | Vpcmpistrm
-  | Ptest
-  | Vptest
-  | Vtestpd
-  | Vtestps
+  | [<Rs "eax,edx"; Rd "ecx"; Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Pcmpestri
+  | [<Rs "eax,edx"; Xd "xmm0"; Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Pcmpestrm
+  | [<Rd "ecx"; Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Pcmpistri
+  | [<Xd "xmm0"; Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Pcmpistrm
+  | [<Rs "eax,edx"; Rd "ecx"; Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Vpcmpestri
+  | [<Rs "eax,edx"; Xd "xmm0"; Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Vpcmpestrm
+  | [<Rd "ecx"; Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Vpcmpistri
+  | [<Xd "xmm0"; Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Vpcmpistrm
+  | [<Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Ptest
+  | [<Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Vptest
+  | [<Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Vtestpd
+  | [<Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Vtestps
 and I_M128sXsXd =
-  | Vaddpd
-  | Vaddps
-  | Vaddsubpd
-  | Vaddsubps
-  | Vaesdec
-  | Vaesdeclast
-  | Vaesenc
-  | Vaesenclast
-  | Vandnpd
-  | Vandnps
-  | Vandpd
-  | Vandps
-  | Vblendpd of Lit
-  | Vblendps of Lit
-  | Vcmppd of Lit
-  | Vcmpps of Lit
-  | Vdivpd
-  | Vdivps
-  | Vdppd of Lit
-  | Vdpps of Lit
-  | Vhaddpd
-  | Vhaddps
-  | Vhsubpd
-  | Vhsubps
-  | Vmaskmovpd
-  | Vmaskmovps
-  | Vmaxpd
-  | Vmaxps
-  | Vminpd
-  | Vminps
-  | Vmpsadbw of Lit
-  | Vmulpd
-  | Vmulps
-  | Vorpd
-  | Vorps
-  | Vpackssdw
-  | Vpacksswb
-  | Vpackusdw
-  | Vpackuswb
-  | Vpaddb
-  | Vpaddd
-  | Vpaddq
-  | Vpaddsb
-  | Vpaddsw
-  | Vpaddusb
-  | Vpaddusw
-  | Vpaddw
-  | Vpalignr of Lit
-  | Vpand
-  | Vpandn
-  | Vpavgb
-  | Vpavgw
-  | Vpclmulqdq of Lit
-  | Vpcmpeqb
-  | Vpcmpeqd
-  | Vpcmpeqq
-  | Vpcmpeqw
-  | Vpcmpgtb
-  | Vpcmpgtd
-  | Vpcmpgtq
-  | Vpcmpgtw
-  | Vpcomb of Lit
-  | Vpcomd of Lit
-  | Vpcomq of Lit
-  | Vpcomub of Lit
-  | Vpcomud of Lit
-  | Vpcomuq of Lit
-  | Vpcomuw of Lit
-  | Vpcomw of Lit
-  | Vpermilpd
-  | Vpermilps
-  | Vphaddd
-  | Vphaddsw
-  | Vphaddw
-  | Vphsubd
-  | Vphsubsw
-  | Vphsubw
-  | Vpmaddubsw
-  | Vpmaddwd
-  | Vpmaxsb
-  | Vpmaxsd
-  | Vpmaxsw
-  | Vpmaxub
-  | Vpmaxud
-  | Vpmaxuw
-  | Vpminsb
-  | Vpminsd
-  | Vpminsw
-  | Vpminub
-  | Vpminud
-  | Vpminuw
-  | Vpmuldq
-  | Vpmulhrsw
-  | Vpmulhuw
-  | Vpmulhw
-  | Vpmulld
-  | Vpmullw
-  | Vpmuludq
-  | Vpor
-  | Vprotb
-  | Vprotd
-  | Vprotq
-  | Vprotw
-  | Vpsadbw
-  | Vpshab
-  | Vpshad
-  | Vpshaq
-  | Vpshaw
-  | Vpshlb
-  | Vpshld
-  | Vpshlq
-  | Vpshlw
-  | Vpshufb
-  | Vpsignb
-  | Vpsignd
-  | Vpsignw
-  | Vpsubb
-  | Vpsubd
-  | Vpsubq
-  | Vpsubsb
-  | Vpsubsw
-  | Vpsubusb
-  | Vpsubusw
-  | Vpsubw
-  | Vpunpckhbw
-  | Vpunpckhdq
-  | Vpunpckhqdq
-  | Vpunpckhwd
-  | Vpunpcklbw
-  | Vpunpckldq
-  | Vpunpcklqdq
-  | Vpunpcklwd
-  | Vpxor
-  | Vshufpd of Lit
-  | Vshufps of Lit
-  | Vsubpd
-  | Vsubps
-  | Vunpckhpd
-  | Vunpckhps
-  | Vunpcklpd
-  | Vunpcklps
-  | Vxorpd
-  | Vxorps
-  | Vpslld
-  | Vpsllq
-  | Vpsllw
-  | Vpsrad
-  | Vpsraw
-  | Vpsrld
-  | Vpsrlq
-  | Vpsrlw
+  | [<Vec>] Vaddpd
+  | [<Vec>] Vaddps
+  | [<Vec>] Vaddsubpd
+  | [<Vec>] Vaddsubps
+  | [<Vec>] Vaesdec
+  | [<Vec>] Vaesdeclast
+  | [<Vec>] Vaesenc
+  | [<Vec>] Vaesenclast
+  | [<Vec>] Vandnpd
+  | [<Vec>] Vandnps
+  | [<Vec>] Vandpd
+  | [<Vec>] Vandps
+  | [<Vec>] Vblendpd of Lit
+  | [<Vec>] Vblendps of Lit
+  | [<Vec>] Vcmppd of Lit
+  | [<Vec>] Vcmpps of Lit
+  | [<Vec>] Vdivpd
+  | [<Vec>] Vdivps
+  | [<Vec>] Vdppd of Lit
+  | [<Vec>] Vdpps of Lit
+  | [<Vec>] Vhaddpd
+  | [<Vec>] Vhaddps
+  | [<Vec>] Vhsubpd
+  | [<Vec>] Vhsubps
+  | [<Vec>] Vmaskmovpd
+  | [<Vec>] Vmaskmovps
+  | [<Vec>] Vmaxpd
+  | [<Vec>] Vmaxps
+  | [<Vec>] Vminpd
+  | [<Vec>] Vminps
+  | [<Vec>] Vmpsadbw of Lit
+  | [<Vec>] Vmulpd
+  | [<Vec>] Vmulps
+  | [<Vec>] Vorpd
+  | [<Vec>] Vorps
+  | [<Vec>] Vpackssdw
+  | [<Vec>] Vpacksswb
+  | [<Vec>] Vpackusdw
+  | [<Vec>] Vpackuswb
+  | [<Vec>] Vpaddb
+  | [<Vec>] Vpaddd
+  | [<Vec>] Vpaddq
+  | [<Vec>] Vpaddsb
+  | [<Vec>] Vpaddsw
+  | [<Vec>] Vpaddusb
+  | [<Vec>] Vpaddusw
+  | [<Vec>] Vpaddw
+  | [<Vec>] Vpalignr of Lit
+  | [<Vec>] Vpand
+  | [<Vec>] Vpandn
+  | [<Vec>] Vpavgb
+  | [<Vec>] Vpavgw
+  | [<Vec>] Vpclmulqdq of Lit
+  | [<Vec>] Vpcmpeqb
+  | [<Vec>] Vpcmpeqd
+  | [<Vec>] Vpcmpeqq
+  | [<Vec>] Vpcmpeqw
+  | [<Vec>] Vpcmpgtb
+  | [<Vec>] Vpcmpgtd
+  | [<Vec>] Vpcmpgtq
+  | [<Vec>] Vpcmpgtw
+  | [<Vec>] Vpcomb of Lit
+  | [<Vec>] Vpcomd of Lit
+  | [<Vec>] Vpcomq of Lit
+  | [<Vec>] Vpcomub of Lit
+  | [<Vec>] Vpcomud of Lit
+  | [<Vec>] Vpcomuq of Lit
+  | [<Vec>] Vpcomuw of Lit
+  | [<Vec>] Vpcomw of Lit
+  | [<Vec>] Vpermilpd
+  | [<Vec>] Vpermilps
+  | [<Vec>] Vphaddd
+  | [<Vec>] Vphaddsw
+  | [<Vec>] Vphaddw
+  | [<Vec>] Vphsubd
+  | [<Vec>] Vphsubsw
+  | [<Vec>] Vphsubw
+  | [<Vec>] Vpmaddubsw
+  | [<Vec>] Vpmaddwd
+  | [<Vec>] Vpmaxsb
+  | [<Vec>] Vpmaxsd
+  | [<Vec>] Vpmaxsw
+  | [<Vec>] Vpmaxub
+  | [<Vec>] Vpmaxud
+  | [<Vec>] Vpmaxuw
+  | [<Vec>] Vpminsb
+  | [<Vec>] Vpminsd
+  | [<Vec>] Vpminsw
+  | [<Vec>] Vpminub
+  | [<Vec>] Vpminud
+  | [<Vec>] Vpminuw
+  | [<Vec>] Vpmuldq
+  | [<Vec>] Vpmulhrsw
+  | [<Vec>] Vpmulhuw
+  | [<Vec>] Vpmulhw
+  | [<Vec>] Vpmulld
+  | [<Vec>] Vpmullw
+  | [<Vec>] Vpmuludq
+  | [<Vec>] Vpor
+  | [<Vec>] Vprotb
+  | [<Vec>] Vprotd
+  | [<Vec>] Vprotq
+  | [<Vec>] Vprotw
+  | [<Vec>] Vpsadbw
+  | [<Vec>] Vpshab
+  | [<Vec>] Vpshad
+  | [<Vec>] Vpshaq
+  | [<Vec>] Vpshaw
+  | [<Vec>] Vpshlb
+  | [<Vec>] Vpshld
+  | [<Vec>] Vpshlq
+  | [<Vec>] Vpshlw
+  | [<Vec>] Vpshufb
+  | [<Vec>] Vpsignb
+  | [<Vec>] Vpsignd
+  | [<Vec>] Vpsignw
+  | [<Vec>] Vpsubb
+  | [<Vec>] Vpsubd
+  | [<Vec>] Vpsubq
+  | [<Vec>] Vpsubsb
+  | [<Vec>] Vpsubsw
+  | [<Vec>] Vpsubusb
+  | [<Vec>] Vpsubusw
+  | [<Vec>] Vpsubw
+  | [<Vec>] Vpunpckhbw
+  | [<Vec>] Vpunpckhdq
+  | [<Vec>] Vpunpckhqdq
+  | [<Vec>] Vpunpckhwd
+  | [<Vec>] Vpunpcklbw
+  | [<Vec>] Vpunpckldq
+  | [<Vec>] Vpunpcklqdq
+  | [<Vec>] Vpunpcklwd
+  | [<Vec>] Vpxor
+  | [<Vec>] Vshufpd of Lit
+  | [<Vec>] Vshufps of Lit
+  | [<Vec>] Vsubpd
+  | [<Vec>] Vsubps
+  | [<Vec>] Vunpckhpd
+  | [<Vec>] Vunpckhps
+  | [<Vec>] Vunpcklpd
+  | [<Vec>] Vunpcklps
+  | [<Vec>] Vxorpd
+  | [<Vec>] Vxorps
+  | [<Vec>] Vpslld
+  | [<Vec>] Vpsllq
+  | [<Vec>] Vpsllw
+  | [<Vec>] Vpsrad
+  | [<Vec>] Vpsraw
+  | [<Vec>] Vpsrld
+  | [<Vec>] Vpsrlq
+  | [<Vec>] Vpsrlw
 and I_M128sXsXsXd =
-  | Vfmaddpd
-  | Vfmaddps
-  | Vfmaddsubpd
-  | Vfmaddsubps
-  | Vfmsubaddpd
-  | Vfmsubaddps
-  | Vfmsubpd
-  | Vfmsubps
-  | Vfnmaddpd
-  | Vfnmaddps
-  | Vfnmsubpd
-  | Vfnmsubps
-  | Vpermil2pd of Lit
-  | Vpermil2ps of Lit
-  | Vpperm
+  | [<Vec>] Vfmaddpd
+  | [<Vec>] Vfmaddps
+  | [<Vec>] Vfmaddsubpd
+  | [<Vec>] Vfmaddsubps
+  | [<Vec>] Vfmsubaddpd
+  | [<Vec>] Vfmsubaddps
+  | [<Vec>] Vfmsubpd
+  | [<Vec>] Vfmsubps
+  | [<Vec>] Vfnmaddpd
+  | [<Vec>] Vfnmaddps
+  | [<Vec>] Vfnmsubpd
+  | [<Vec>] Vfnmsubps
+  | [<Vec>] Vpermil2pd of Lit
+  | [<Vec>] Vpermil2ps of Lit
+  | [<Vec>] Vpperm
 and I_M128sYd =
-  | Vbroadcastf128
+  | [<Vec>] Vbroadcastf128
 and I_M16d =
-  | Popw
+  | [<Rds "rsp"; Mem>] Popw
   | Movw of Lit
 and I_M16ds =
-  | Adcw of Lit
-  | Addw of Lit
-  | Andw of Lit
-  | Btcw of Lit
-  | Btrw of Lit
-  | Btsw of Lit
-  | Decw
-  | Incw
-  | Negw
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Adcw of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Addw of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Andw of Lit
+  | [<Fd "CF">] Btcw of Lit
+  | [<Fd "CF">] Btrw of Lit
+  | [<Fd "CF">] Btsw of Lit
+  | [<Fd "PF,AF,ZF,SF,OF">] Decw
+  | [<Fd "PF,AF,ZF,SF,OF">] Incw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Negw
   | Notw
-  | Orw of Lit
-  | Rclw of Lit
-  | Rcrw of Lit
-  | Rolw of Lit
-  | Rorw of Lit
-  | Sarw of Lit
-  | Sbbw of Lit
-  | [<AKA "salw">] Shlw of Lit
-  | Shrw of Lit
-  | Subw of Lit
-  | Xorw of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Orw of Lit
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Rclw of Lit
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Rcrw of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Rolw of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Rorw of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Sarw of Lit
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Sbbw of Lit
+  | [<AKA "salw"; Fd "CF,PF,AF,ZF,SF,OF">] Shlw of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shrw of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Subw of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Xorw of Lit
 and I_M16dsR16ds =
   | Xchgw
 and I_M16s =
-  | Nopw
-  | Btw of Lit
-  | Cmpw of Lit
-  | Divw
-  | Idivw
-  | Imulw
-  | Mulw
-  | Pushw
-  | Testw of Lit
+  | [<Nop>] Nopw
+  | [<Fd "CF">] Btw of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Cmpw of Lit
+  | [<Rds "ax,dx"; Fd "CF,PF,AF,ZF,SF,OF"; Exn>] Divw
+  | [<Rds "ax,dx"; Fd "CF,PF,AF,ZF,SF,OF"; Exn>] Idivw
+  | [<Rds "ax"; Rd "dx"; Fd "CF,PF,AF,ZF,SF,OF">] Imulw
+  | [<Rds "ax"; Rd "dx"; Fd "CF,PF,AF,ZF,SF,OF">] Mulw
+  | [<Rds "rsp"; Mem>] Pushw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Testw of Lit
 and I_M16sR16d =
-  | Bsfw
-  | Bsrw
-  | Imulw of Lit
-  | Lzcntw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Bsfw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Bsrw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Imulw of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Lzcntw
   | Movw
   | Movbew
-  | Popcntw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Popcntw
 and I_M16sR16ds =
-  | Adcw
-  | Addw
-  | Andw
-  | Imulw
-  | Orw
-  | Sbbw
-  | Subw
-  | Xorw
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Adcw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Addw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Andw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Imulw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Orw
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Sbbw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Subw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Xorw
   | Crc32w
 and I_M16sR16s =
-  | Cmpw
-  | Testw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Cmpw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Testw
 and I_M16sR32d =
   | Movswl
   | Movzwl
@@ -809,413 +809,413 @@ and I_M16sR64d =
   | Movswq
   | Movzwq
 and I_M16sXd =
-  | Pmovsxbq
-  | Pmovzxbq
-  | Vpmovsxbq
-  | Vpmovzxbq
+  | [<Vec>] Pmovsxbq
+  | [<Vec>] Pmovzxbq
+  | [<Vec>] Vpmovsxbq
+  | [<Vec>] Vpmovzxbq
 and I_M16sXds =
-  | Pinsrw of Lit
+  | [<Vec>] Pinsrw of Lit
 and I_M16sXsXd =
-  | Vpinsrw of Lit
+  | [<Vec>] Vpinsrw of Lit
 and I_M256sYd =
-  | Vlddqu
-  | Vmovapd
-  | Vmovaps
-  | Vmovdqa
-  | Vmovdqu
-  | Vmovupd
-  | Vmovups
-  | Vmovddup
-  | Vrcpps
-  | Vroundpd of Lit
-  | Vroundps of Lit
-  | Vrsqrtps
-  | Vpermilpd of Lit
-  | Vpermilps of Lit
+  | [<Vec>] Vlddqu
+  | [<Vec>] Vmovapd
+  | [<Vec>] Vmovaps
+  | [<Vec>] Vmovdqa
+  | [<Vec>] Vmovdqu
+  | [<Vec>] Vmovupd
+  | [<Vec>] Vmovups
+  | [<Vec>] Vmovddup
+  | [<Vec>] Vrcpps
+  | [<Vec>] Vroundpd of Lit
+  | [<Vec>] Vroundps of Lit
+  | [<Vec>] Vrsqrtps
+  | [<Vec>] Vpermilpd of Lit
+  | [<Vec>] Vpermilps of Lit
 and I_M256sYsYd =
-  | Vperm2f128 of Lit
-  | Vpermilpd
-  | Vpermilps
-  | Vaddpd
-  | Vaddps
-  | Vaddsubpd
-  | Vaddsubps
-  | Vandnpd
-  | Vandnps
-  | Vandpd
-  | Vandps
-  | Vblendpd of Lit
-  | Vblendps of Lit
-  | Vcmppd of Lit
-  | Vcmpps of Lit
-  | Vdivpd
-  | Vdivps
-  | Vdppd of Lit
-  | Vdpps of Lit
-  | Vhaddpd
-  | Vhaddps
-  | Vhsubpd
-  | Vhsubps
-  | Vmaxpd
-  | Vmaxps
-  | Vminpd
-  | Vminps
-  | Vmulpd
-  | Vmulps
-  | Vorpd
-  | Vorps
-  | Vshufpd of Lit
-  | Vshufps of Lit
-  | Vsubpd
-  | Vsubps
-  | Vunpckhpd
-  | Vunpckhps
-  | Vunpcklpd
-  | Vunpcklps
-  | Vxorpd
-  | Vxorps
+  | [<Vec>] Vperm2f128 of Lit
+  | [<Vec>] Vpermilpd
+  | [<Vec>] Vpermilps
+  | [<Vec>] Vaddpd
+  | [<Vec>] Vaddps
+  | [<Vec>] Vaddsubpd
+  | [<Vec>] Vaddsubps
+  | [<Vec>] Vandnpd
+  | [<Vec>] Vandnps
+  | [<Vec>] Vandpd
+  | [<Vec>] Vandps
+  | [<Vec>] Vblendpd of Lit
+  | [<Vec>] Vblendps of Lit
+  | [<Vec>] Vcmppd of Lit
+  | [<Vec>] Vcmpps of Lit
+  | [<Vec>] Vdivpd
+  | [<Vec>] Vdivps
+  | [<Vec>] Vdppd of Lit
+  | [<Vec>] Vdpps of Lit
+  | [<Vec>] Vhaddpd
+  | [<Vec>] Vhaddps
+  | [<Vec>] Vhsubpd
+  | [<Vec>] Vhsubps
+  | [<Vec>] Vmaxpd
+  | [<Vec>] Vmaxps
+  | [<Vec>] Vminpd
+  | [<Vec>] Vminps
+  | [<Vec>] Vmulpd
+  | [<Vec>] Vmulps
+  | [<Vec>] Vorpd
+  | [<Vec>] Vorps
+  | [<Vec>] Vshufpd of Lit
+  | [<Vec>] Vshufps of Lit
+  | [<Vec>] Vsubpd
+  | [<Vec>] Vsubps
+  | [<Vec>] Vunpckhpd
+  | [<Vec>] Vunpckhps
+  | [<Vec>] Vunpcklpd
+  | [<Vec>] Vunpcklps
+  | [<Vec>] Vxorpd
+  | [<Vec>] Vxorps
 and I_M32d =
   | Movl of Lit
-  | Stmxcsr
-  | Vstmxcsr
+  | [<Vec>] Stmxcsr
+  | [<Vec>] Vstmxcsr
 and I_M32ds =
-  | Adcl of Lit
-  | Addl of Lit
-  | Andl of Lit
-  | Btcl of Lit
-  | Btrl of Lit
-  | Btsl of Lit
-  | Decl
-  | Incl
-  | Negl
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Adcl of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Addl of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Andl of Lit
+  | [<Fd "CF">] Btcl of Lit
+  | [<Fd "CF">] Btrl of Lit
+  | [<Fd "CF">] Btsl of Lit
+  | [<Fd "PF,AF,ZF,SF,OF">] Decl
+  | [<Fd "PF,AF,ZF,SF,OF">] Incl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Negl
   | Notl
-  | Orl of Lit
-  | Rcll of Lit
-  | Rcrl of Lit
-  | Roll of Lit
-  | Rorl of Lit
-  | Sarl of Lit
-  | Sbbl of Lit
-  | [<AKA "sall">] Shll of Lit
-  | Shrl of Lit
-  | Subl of Lit
-  | Xorl of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Orl of Lit
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Rcll of Lit
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Rcrl of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Roll of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Rorl of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Sarl of Lit
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Sbbl of Lit
+  | [<AKA "sall"; Fd "CF,PF,AF,ZF,SF,OF">] Shll of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shrl of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Subl of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Xorl of Lit
 and I_M32dsR32ds =
   | Xchgl
 and I_M32s =
-  | Nopl
-  | Btl of Lit
-  | Cmpl of Lit
-  | Divl
-  | Idivl
-  | Imull
-  | Ldmxcsr
-  | Vldmxcsr
-  | Mull
-  | Testl of Lit
+  | [<Nop>] Nopl
+  | [<Fd "CF">] Btl of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Cmpl of Lit
+  | [<Rds "eax,edx"; Fd "CF,PF,AF,ZF,SF,OF"; Exn>] Divl
+  | [<Rds "eax,edx"; Fd "CF,PF,AF,ZF,SF,OF"; Exn>] Idivl
+  | [<Rds "eax"; Rd "edx"; Fd "CF,PF,AF,ZF,SF,OF">] Imull
+  | [<Vec>] Ldmxcsr
+  | [<Vec>] Vldmxcsr
+  | [<Rds "eax"; Rd "edx"; Fd "CF,PF,AF,ZF,SF,OF">] Mull
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Testl of Lit
 and I_M32sR32d =
-  | Cvtsd2sil
-  | Cvttsd2sil
-  | Cvtss2sil
-  | Cvttss2sil
-  | Bsfl
-  | Bsrl
-  | Imull of Lit
-  | Lzcntl
+  | [<Vec>] Cvtsd2sil
+  | [<Vec>] Cvttsd2sil
+  | [<Vec>] Cvtss2sil
+  | [<Vec>] Cvttss2sil
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Bsfl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Bsrl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Imull of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Lzcntl
   | Movl
   | Movbel
-  | Popcntl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Popcntl
 and I_M32sR32ds =
-  | Adcl
-  | Addl
-  | Andl
-  | [<AKA "cmovnbel,cmova,cmovnbe">] Cmoval
-  | [<AKA "cmovbl,cmovnael,cmovc,cmovb,cmovnae">] Cmovcl
-  | [<AKA "cmovnlel,cmovg,cmovnle">] Cmovgl
-  | [<AKA "cmovngel,cmovl,cmovnge">] Cmovll
-  | [<AKA "cmovbel,cmovna,cmovbe">] Cmovnal
-  | [<AKA "cmovnbl,cmovael,cmovnc,cmovnb,cmovae">] Cmovncl
-  | [<AKA "cmovlel,cmovng,cmovle">] Cmovngl
-  | [<AKA "cmovgel,cmovnl,cmovge">] Cmovnll
-  | [<AKA "cmovno">] Cmovnol
-  | [<AKA "cmovpol,cmovnp,cmovpo">] Cmovnpl
-  | [<AKA "cmovns">] Cmovnsl
-  | [<AKA "cmovnel,cmovnz,cmovne">] Cmovnzl
-  | [<AKA "cmovo">] Cmovol
-  | [<AKA "cmovpel,cmovp,cmovpe">] Cmovpl
-  | [<AKA "cmovs">] Cmovsl
-  | [<AKA "cmovel,cmovz,cmove">] Cmovzl
-  | Imull
-  | Orl
-  | Sbbl
-  | Subl
-  | Xorl
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Adcl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Addl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Andl
+  | [<AKA "cmovnbel,cmova,cmovnbe"; Fs "CF,ZF">] Cmoval
+  | [<AKA "cmovbl,cmovnael,cmovc,cmovb,cmovnae"; Fs "CF">] Cmovcl
+  | [<AKA "cmovnlel,cmovg,cmovnle"; Fs "ZF,SF,OF">] Cmovgl
+  | [<AKA "cmovngel,cmovl,cmovnge"; Fs "SF,OF">] Cmovll
+  | [<AKA "cmovbel,cmovna,cmovbe"; Fs "CF,ZF">] Cmovnal
+  | [<AKA "cmovnbl,cmovael,cmovnc,cmovnb,cmovae"; Fs "CF">] Cmovncl
+  | [<AKA "cmovlel,cmovng,cmovle"; Fs "ZF,SF,OF">] Cmovngl
+  | [<AKA "cmovgel,cmovnl,cmovge"; Fs "SF,OF">] Cmovnll
+  | [<AKA "cmovno"; Fs "OF">] Cmovnol
+  | [<AKA "cmovpol,cmovnp,cmovpo"; Fs "PF">] Cmovnpl
+  | [<AKA "cmovns"; Fs "SF">] Cmovnsl
+  | [<AKA "cmovnel,cmovnz,cmovne"; Fs "ZF">] Cmovnzl
+  | [<AKA "cmovo"; Fs "OF">] Cmovol
+  | [<AKA "cmovpel,cmovp,cmovpe"; Fs "PF">] Cmovpl
+  | [<AKA "cmovs"; Fs "SF">] Cmovsl
+  | [<AKA "cmovel,cmovz,cmove"; Fs "ZF">] Cmovzl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Imull
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Orl
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Sbbl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Subl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Xorl
   | Crc32l
 and I_M32sR32s =
-  | Cmpl
-  | Testl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Cmpl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Testl
 and I_M32sR64d =
   | Movslq
 and I_M32sXd =
-  | Movd
-  | Movss
-  | Pmovsxbd
-  | Pmovsxwq
-  | Pmovzxbd
-  | Pmovzxwq
-  | Vbroadcastss
-  | Vmovd
-  | Vmovss
-  | Vpmovsxbd
-  | Vpmovsxwq
-  | Vpmovzxbd
-  | Vpmovzxwq
+  | [<Vec>] Movd
+  | [<Vec>] Movss
+  | [<Vec>] Pmovsxbd
+  | [<Vec>] Pmovsxwq
+  | [<Vec>] Pmovzxbd
+  | [<Vec>] Pmovzxwq
+  | [<Vec>] Vbroadcastss
+  | [<Vec>] Vmovd
+  | [<Vec>] Vmovss
+  | [<Vec>] Vpmovsxbd
+  | [<Vec>] Vpmovsxwq
+  | [<Vec>] Vpmovzxbd
+  | [<Vec>] Vpmovzxwq
 and I_M32sXds =
-  | Pinsrd of Lit
-  | Cvtsi2sdl
-  | Cvtss2sd
-  | Cvtsi2ssl
-  | Addss
-  | Cmpss of Lit
-  | Divss
-  | Insertps of Lit
-  | Maxss
-  | Minss
-  | Mulss
-  | Roundss of Lit
-  | Rsqrtss
-  | Sqrtss
-  | Subss
+  | [<Vec>] Pinsrd of Lit
+  | [<Vec>] Cvtsi2sdl
+  | [<Vec>] Cvtss2sd
+  | [<Vec>] Cvtsi2ssl
+  | [<Vec>] Addss
+  | [<Vec>] Cmpss of Lit
+  | [<Vec>] Divss
+  | [<Vec>] Insertps of Lit
+  | [<Vec>] Maxss
+  | [<Vec>] Minss
+  | [<Vec>] Mulss
+  | [<Vec>] Roundss of Lit
+  | [<Vec>] Rsqrtss
+  | [<Vec>] Sqrtss
+  | [<Vec>] Subss
 and I_M32sXs =
-  | Comiss
-  | Ucomiss
-  | Vcomiss
-  | Vucomiss
+  | [<Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Comiss
+  | [<Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Ucomiss
+  | [<Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Vcomiss
+  | [<Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Vucomiss
 and I_M32sXsXd =
-  | Vaddss
-  | Vcmpss of Lit
-  | Vdivss
-  | Vmaxss
-  | Vminss
-  | Vmulss
-  | Vrcpss
-  | Vroundss of Lit
-  | Vrsqrtss
-  | Vsqrtss
-  | Vsubss
-  | Vinsertps of Lit
-  | Vpinsrd of Lit
-  | Vcvtsi2sdl
-  | Vcvtss2sd
-  | Vcvtsi2ssl
+  | [<Vec>] Vaddss
+  | [<Vec>] Vcmpss of Lit
+  | [<Vec>] Vdivss
+  | [<Vec>] Vmaxss
+  | [<Vec>] Vminss
+  | [<Vec>] Vmulss
+  | [<Vec>] Vrcpss
+  | [<Vec>] Vroundss of Lit
+  | [<Vec>] Vrsqrtss
+  | [<Vec>] Vsqrtss
+  | [<Vec>] Vsubss
+  | [<Vec>] Vinsertps of Lit
+  | [<Vec>] Vpinsrd of Lit
+  | [<Vec>] Vcvtsi2sdl
+  | [<Vec>] Vcvtss2sd
+  | [<Vec>] Vcvtsi2ssl
 and I_M32sXsXsXd =
-  | Vfmaddss
-  | Vfmsubss
-  | Vfnmaddss
-  | Vfnmsubss
+  | [<Vec>] Vfmaddss
+  | [<Vec>] Vfmsubss
+  | [<Vec>] Vfnmaddss
+  | [<Vec>] Vfnmsubss
 and I_M32sYd =
-  | Vbroadcastss
+  | [<Vec>] Vbroadcastss
 and I_M64d =
-  | Popq
+  | [<Rds "rsp"; Mem>] Popq
   | Movq of Lit
 and I_M64ds =
-  | Adcq of Lit
-  | Addq of Lit
-  | Andq of Lit
-  | Btcq of Lit
-  | Btrq of Lit
-  | Btsq of Lit
-  | Cmpxchg8b
-  | Decq
-  | Incq
-  | Negq
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Adcq of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Addq of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Andq of Lit
+  | [<Fd "CF">] Btcq of Lit
+  | [<Fd "CF">] Btrq of Lit
+  | [<Fd "CF">] Btsq of Lit
+  | [<Rds "edx,eax"; Rs "ecx,ebx"; Fd "ZF">] Cmpxchg8b
+  | [<Fd "PF,AF,ZF,SF,OF">] Decq
+  | [<Fd "PF,AF,ZF,SF,OF">] Incq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Negq
   | Notq
-  | Orq of Lit
-  | Rclq of Lit
-  | Rcrq of Lit
-  | Rolq of Lit
-  | Rorq of Lit
-  | Sarq of Lit
-  | Sbbq of Lit
-  | [<AKA "salq">] Shlq of Lit
-  | Shrq of Lit
-  | Subq of Lit
-  | Xorq of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Orq of Lit
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Rclq of Lit
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Rcrq of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Rolq of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Rorq of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Sarq of Lit
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Sbbq of Lit
+  | [<AKA "salq"; Fd "CF,PF,AF,ZF,SF,OF">] Shlq of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shrq of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Subq of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Xorq of Lit
 and I_M64dsR64ds =
   | Xchgq
 and I_M64s =
-  | Nopq
-  | Btq of Lit
-  | Cmpq of Lit
-  | Divq
-  | Idivq
-  | Imulq
-  | Mulq
-  | Pushq
-  | Testq of Lit
+  | [<Nop>] Nopq
+  | [<Fd "CF">] Btq of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Cmpq of Lit
+  | [<Rds "rax,rdx"; Fd "CF,PF,AF,ZF,SF,OF"; Exn>] Divq
+  | [<Rds "rax,rdx"; Fd "CF,PF,AF,ZF,SF,OF"; Exn>] Idivq
+  | [<Rds "rax"; Rd "rdx"; Fd "CF,PF,AF,ZF,SF,OF">] Imulq
+  | [<Rds "rax"; Rd "rdx"; Fd "CF,PF,AF,ZF,SF,OF">] Mulq
+  | [<Rds "rsp"; Mem>] Pushq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Testq of Lit
 and I_M64sR64d =
-  | Cvtsd2siq
-  | Cvttsd2siq
-  | Cvtss2siq
-  | Cvttss2siq
-  | Bsfq
-  | Bsrq
-  | Imulq of Lit
-  | Lzcntq
+  | [<Vec>] Cvtsd2siq
+  | [<Vec>] Cvttsd2siq
+  | [<Vec>] Cvtss2siq
+  | [<Vec>] Cvttss2siq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Bsfq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Bsrq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Imulq of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Lzcntq
   | Movq
   | Movbeq
-  | Popcntq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Popcntq
 and I_M64sR64ds =
-  | Adcq
-  | Addq
-  | Andq
-  | [<AKA "cmovnbeq,cmova,cmovnbe">] Cmovaq
-  | [<AKA "cmovbq,cmovnaeq,cmovc,cmovb,cmovnae">] Cmovcq
-  | [<AKA "cmovnleq,cmovg,cmovnle">] Cmovgq
-  | [<AKA "cmovngeq,cmovl,cmovnge">] Cmovlq
-  | [<AKA "cmovbeq,cmovna,cmovbe">] Cmovnaq
-  | [<AKA "cmovnbq,cmovaeq,cmovnc,cmovnb,cmovae">] Cmovncq
-  | [<AKA "cmovleq,cmovng,cmovle">] Cmovngq
-  | [<AKA "cmovgeq,cmovnl,cmovge">] Cmovnlq
-  | [<AKA "cmovno">] Cmovnoq
-  | [<AKA "cmovpoq,cmovnp,cmovpo">] Cmovnpq
-  | [<AKA "cmovns">] Cmovnsq
-  | [<AKA "cmovneq,cmovnz,cmovne">] Cmovnzq
-  | [<AKA "cmovo">] Cmovoq
-  | [<AKA "cmovpeq,cmovp,cmovpe">] Cmovpq
-  | [<AKA "cmovs">] Cmovsq
-  | [<AKA "cmoveq,cmovz,cmove">] Cmovzq
-  | Imulq
-  | Orq
-  | Sbbq
-  | Subq
-  | Xorq
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Adcq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Addq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Andq
+  | [<AKA "cmovnbeq,cmova,cmovnbe"; Fs "CF,ZF">] Cmovaq
+  | [<AKA "cmovbq,cmovnaeq,cmovc,cmovb,cmovnae"; Fs "CF">] Cmovcq
+  | [<AKA "cmovnleq,cmovg,cmovnle"; Fs "ZF,SF,OF">] Cmovgq
+  | [<AKA "cmovngeq,cmovl,cmovnge"; Fs "SF,OF">] Cmovlq
+  | [<AKA "cmovbeq,cmovna,cmovbe"; Fs "CF,ZF">] Cmovnaq
+  | [<AKA "cmovnbq,cmovaeq,cmovnc,cmovnb,cmovae"; Fs "CF">] Cmovncq
+  | [<AKA "cmovleq,cmovng,cmovle"; Fs "ZF,SF,OF">] Cmovngq
+  | [<AKA "cmovgeq,cmovnl,cmovge"; Fs "SF,OF">] Cmovnlq
+  | [<AKA "cmovno"; Fs "OF">] Cmovnoq
+  | [<AKA "cmovpoq,cmovnp,cmovpo"; Fs "PF">] Cmovnpq
+  | [<AKA "cmovns"; Fs "SF">] Cmovnsq
+  | [<AKA "cmovneq,cmovnz,cmovne"; Fs "ZF">] Cmovnzq
+  | [<AKA "cmovo"; Fs "OF">] Cmovoq
+  | [<AKA "cmovpeq,cmovp,cmovpe"; Fs "PF">] Cmovpq
+  | [<AKA "cmovs"; Fs "SF">] Cmovsq
+  | [<AKA "cmoveq,cmovz,cmove"; Fs "ZF">] Cmovzq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Imulq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Orq
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Sbbq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Subq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Xorq
   | Crc32q
 and I_M64sR64s =
-  | Cmpq
-  | Testq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Cmpq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Testq
 and I_M64sXd =
-  | Cvtpi2pd
-  | Movddup
-  | Movq
-  | Movsd
-  | Pmovsxbw
-  | Pmovsxdq
-  | Pmovsxwd
-  | Pmovzxbw
-  | Pmovzxdq
-  | Pmovzxwd
-  | Vmovddup
-  | Vmovq
-  | Vmovsd
-  | Vpmovsxbw
-  | Vpmovsxdq
-  | Vpmovsxwd
-  | Vpmovzxbw
-  | Vpmovzxdq
-  | Vpmovzxwd
+  | [<Vec>] Cvtpi2pd
+  | [<Vec>] Movddup
+  | [<Vec>] Movq
+  | [<Vec>] Movsd
+  | [<Vec>] Pmovsxbw
+  | [<Vec>] Pmovsxdq
+  | [<Vec>] Pmovsxwd
+  | [<Vec>] Pmovzxbw
+  | [<Vec>] Pmovzxdq
+  | [<Vec>] Pmovzxwd
+  | [<Vec>] Vmovddup
+  | [<Vec>] Vmovq
+  | [<Vec>] Vmovsd
+  | [<Vec>] Vpmovsxbw
+  | [<Vec>] Vpmovsxdq
+  | [<Vec>] Vpmovsxwd
+  | [<Vec>] Vpmovzxbw
+  | [<Vec>] Vpmovzxdq
+  | [<Vec>] Vpmovzxwd
 and I_M64sXds =
-  | Cvtpi2ps
-  | Cvtsd2ss
-  | Cvtsi2sdq
-  | Cvtsi2ssq
-  | Addsd
-  | Cmpsd of Lit
-  | Divsd
-  | Maxsd
-  | Minsd
-  | Movhpd
-  | Movhps
-  | Movlpd
-  | Movlps
-  | Mulsd
-  | Roundsd of Lit
-  | Sqrtsd
-  | Subsd
-  | Pinsrq of Lit
+  | [<Vec>] Cvtpi2ps
+  | [<Vec>] Cvtsd2ss
+  | [<Vec>] Cvtsi2sdq
+  | [<Vec>] Cvtsi2ssq
+  | [<Vec>] Addsd
+  | [<Vec>] Cmpsd of Lit
+  | [<Vec>] Divsd
+  | [<Vec>] Maxsd
+  | [<Vec>] Minsd
+  | [<Vec>] Movhpd
+  | [<Vec>] Movhps
+  | [<Vec>] Movlpd
+  | [<Vec>] Movlps
+  | [<Vec>] Mulsd
+  | [<Vec>] Roundsd of Lit
+  | [<Vec>] Sqrtsd
+  | [<Vec>] Subsd
+  | [<Vec>] Pinsrq of Lit
 and I_M64sXs =
-  | Comisd
-  | Ucomisd
-  | Vcomisd
-  | Vucomisd
+  | [<Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Comisd
+  | [<Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Ucomisd
+  | [<Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Vcomisd
+  | [<Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Vucomisd
 and I_M64sXsXd =
-  | Vaddsd
-  | Vcmpsd of Lit
-  | Vdivsd
-  | Vmaxsd
-  | Vminsd
-  | Vmulsd
-  | Vmovlps
-  | Vmovlpd
-  | Vmovhps
-  | Vmovhpd
-  | Vroundsd of Lit
-  | Vsqrtsd
-  | Vsubsd
-  | Vpinsrq of Lit
-  | Vcvtsd2ss
-  | Vcvtsi2sdq
-  | Vcvtsi2ssq
+  | [<Vec>] Vaddsd
+  | [<Vec>] Vcmpsd of Lit
+  | [<Vec>] Vdivsd
+  | [<Vec>] Vmaxsd
+  | [<Vec>] Vminsd
+  | [<Vec>] Vmulsd
+  | [<Vec>] Vmovlps
+  | [<Vec>] Vmovlpd
+  | [<Vec>] Vmovhps
+  | [<Vec>] Vmovhpd
+  | [<Vec>] Vroundsd of Lit
+  | [<Vec>] Vsqrtsd
+  | [<Vec>] Vsubsd
+  | [<Vec>] Vpinsrq of Lit
+  | [<Vec>] Vcvtsd2ss
+  | [<Vec>] Vcvtsi2sdq
+  | [<Vec>] Vcvtsi2ssq
 and I_M64sXsXsXd =
-  | Vfmaddsd
-  | Vfmsubsd
-  | Vfnmaddsd
-  | Vfnmsubsd
+  | [<Vec>] Vfmaddsd
+  | [<Vec>] Vfmsubsd
+  | [<Vec>] Vfnmaddsd
+  | [<Vec>] Vfnmsubsd
 and I_M64sYd =
-  | Vbroadcastsd
+  | [<Vec>] Vbroadcastsd
 and I_M8d =
   | Movb of Lit
-  | [<AKA "seta,setnbe">] Setab
-  | [<AKA "setc,setb,setnae">] Setcb
-  | [<AKA "setg,setnle">] Setgb
-  | [<AKA "setl,setnge">] Setlb
-  | [<AKA "setna,setbe">] Setnab
-  | [<AKA "setnc,setnb,setae">] Setncb
-  | [<AKA "setng,setle">] Setngb
-  | [<AKA "setnl,setge">] Setnlb
-  | [<AKA "setno">] Setnob
-  | [<AKA "setnp,setpo">] Setnpb
-  | [<AKA "setns">] Setnsb
-  | [<AKA "setnz,setne">] Setnzb
-  | [<AKA "seto">] Setob
-  | [<AKA "setp,setpe">] Setpb
-  | [<AKA "sets">] Setsb
-  | [<AKA "setz,sete">] Setzb
+  | [<AKA "seta,setnbe"; Fs "CF,ZF">] Setab
+  | [<AKA "setc,setb,setnae"; Fs "CF">] Setcb
+  | [<AKA "setg,setnle"; Fs "ZF,SF,OF">] Setgb
+  | [<AKA "setl,setnge"; Fs "SF,OF">] Setlb
+  | [<AKA "setna,setbe"; Fs "CF,ZF">] Setnab
+  | [<AKA "setnc,setnb,setae"; Fs "CF">] Setncb
+  | [<AKA "setng,setle"; Fs "ZF,SF,OF">] Setngb
+  | [<AKA "setnl,setge"; Fs "SF,OF">] Setnlb
+  | [<AKA "setno"; Fs "OF">] Setnob
+  | [<AKA "setnp,setpo"; Fs "PF">] Setnpb
+  | [<AKA "setns"; Fs "SF">] Setnsb
+  | [<AKA "setnz,setne"; Fs "ZF">] Setnzb
+  | [<AKA "seto"; Fs "OF">] Setob
+  | [<AKA "setp,setpe"; Fs "PF">] Setpb
+  | [<AKA "sets"; Fs "SF">] Setsb
+  | [<AKA "setz,sete"; Fs "ZF">] Setzb
 and I_M8ds =
-  | Adcb of Lit
-  | Addb of Lit
-  | Andb of Lit
-  | Decb
-  | Incb
-  | Negb
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Adcb of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Addb of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Andb of Lit
+  | [<Fd "PF,AF,ZF,SF,OF">] Decb
+  | [<Fd "PF,AF,ZF,SF,OF">] Incb
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Negb
   | Notb
-  | Orb of Lit
-  | Rclb of Lit
-  | Rcrb of Lit
-  | Rolb of Lit
-  | Rorb of Lit
-  | Sarb of Lit
-  | Sbbb of Lit
-  | [<AKA "salb">] Shlb of Lit
-  | Shrb of Lit
-  | Subb of Lit
-  | Xorb of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Orb of Lit
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Rclb of Lit
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Rcrb of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Rolb of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Rorb of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Sarb of Lit
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Sbbb of Lit
+  | [<AKA "salb"; Fd "CF,PF,AF,ZF,SF,OF">] Shlb of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shrb of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Subb of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Xorb of Lit
 and I_M8dsR8ds =
   | Xchgb
 and I_M8s =
   | Clflush
-  | Cmpb of Lit
-  | Divb
-  | Idivb
-  | Imulb
-  | Mulb
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Cmpb of Lit
+  | [<Rds "ax"; Fd "CF,PF,AF,ZF,SF,OF"; Exn>] Divb
+  | [<Rds "ax"; Fd "CF,PF,AF,ZF,SF,OF"; Exn>] Idivb
+  | [<Rs "al"; Rd "ax"; Fd "CF,PF,AF,ZF,SF,OF">] Imulb
+  | [<Rs "al"; Rd "ax"; Fd "CF,PF,AF,ZF,SF,OF">] Mulb
   | Prefetch
   | Prefetchnta
   | Prefetcht0
   | Prefetcht1
   | Prefetcht2
   | Prefetchw
-  | Testb of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Testb of Lit
 and I_M8sR16d =
   | Movsbw
   | Movzbw
@@ -1228,122 +1228,122 @@ and I_M8sR64d =
 and I_M8sR8d =
   | Movb
 and I_M8sR8ds =
-  | Adcb
-  | Addb
-  | Andb
-  | Orb
-  | Sbbb
-  | Subb
-  | Xorb
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Adcb
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Addb
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Andb
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Orb
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Sbbb
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Subb
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Xorb
   | Crc32b
 and I_M8sR8s =
-  | Cmpb
-  | Testb
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Cmpb
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Testb
 and I_M8sXds =
-  | Pinsrb of Lit
+  | [<Vec>] Pinsrb of Lit
 and I_M8sXsXd =
-  | Vpinsrb of Lit
+  | [<Vec>] Vpinsrb of Lit
 and I_NM64s =
-  | [<AKA "call">] Callq
-  | [<AKA "jmp">] Jmpq
+  | [<AKA "call"; Rds "rsp"; Mem; Jthru>] Callq
+  | [<AKA "jmp"; Jfollow>] Jmpq
 and I_NR64s =
-  | [<AKA "call">] Callq
-  | [<AKA "jmp">] Jmpq
+  | [<AKA "call"; Rds "rsp"; Mem; Jthru>] Callq
+  | [<AKA "jmp"; Jfollow>] Jmpq
 and I_R16d =
-  | Popw
+  | [<Rds "rsp"; Mem>] Popw
   | Movw of Lit
 and I_R16ds =
-  | Adcw of Lit
-  | Addw of Lit
-  | Andw of Lit
-  | Btcw of Lit
-  | Btrw of Lit
-  | Btsw of Lit
-  | Decw
-  | Imulw of Lit
-  | Incw
-  | Negw
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Adcw of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Addw of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Andw of Lit
+  | [<Fd "CF">] Btcw of Lit
+  | [<Fd "CF">] Btrw of Lit
+  | [<Fd "CF">] Btsw of Lit
+  | [<Fd "PF,AF,ZF,SF,OF">] Decw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Imulw of Lit
+  | [<Fd "PF,AF,ZF,SF,OF">] Incw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Negw
   | Notw
-  | Orw of Lit
-  | Rclw of Lit
-  | Rcrw of Lit
-  | Rolw of Lit
-  | Rorw of Lit
-  | Sarw of Lit
-  | Sbbw of Lit
-  | [<AKA "salw">] Shlw of Lit
-  | Shrw of Lit
-  | Subw of Lit
-  | Xorw of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Orw of Lit
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Rclw of Lit
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Rcrw of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Rolw of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Rorw of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Sarw of Lit
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Sbbw of Lit
+  | [<AKA "salw"; Fd "CF,PF,AF,ZF,SF,OF">] Shlw of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shrw of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Subw of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Xorw of Lit
 and I_R16dsM16ds =
-  | Xaddw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Xaddw
   | Xchgw
 and I_R16dsR16ds =
-  | Xaddw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Xaddw
   | Xchgw
 and I_R16s =
-  | Btw of Lit
-  | Cmpw of Lit
-  | Divw
-  | Idivw
-  | Imulw
-  | Mulw
-  | Pushw
-  | Testw of Lit
-  | Nopw
+  | [<Fd "CF">] Btw of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Cmpw of Lit
+  | [<Rds "ax,dx"; Fd "CF,PF,AF,ZF,SF,OF"; Exn>] Divw
+  | [<Rds "ax,dx"; Fd "CF,PF,AF,ZF,SF,OF"; Exn>] Idivw
+  | [<Rds "ax"; Rd "dx"; Fd "CF,PF,AF,ZF,SF,OF">] Imulw
+  | [<Rds "ax"; Rd "dx"; Fd "CF,PF,AF,ZF,SF,OF">] Mulw
+  | [<Rds "rsp"; Mem>] Pushw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Testw of Lit
+  | [<Nop>] Nopw
 and I_R16sM16d =
   | Movbew
   | Movw
 and I_R16sM16ds =
-  | Adcw
-  | Addw
-  | Andw
-  | Btcw
-  | Btrw
-  | Btsw
-  | Orw
-  | Rclw
-  | Rcrw
-  | Rolw
-  | Rorw
-  | Sarw
-  | Sbbw
-  | [<AKA "salw">] Shlw
-  | Shldw of Lit
-  | Shrdw of Lit
-  | Shrw
-  | Subw
-  | Xorw
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Adcw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Addw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Andw
+  | [<Fd "CF">] Btcw
+  | [<Fd "CF">] Btrw
+  | [<Fd "CF">] Btsw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Orw
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Rclw
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Rcrw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Rolw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Rorw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Sarw
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Sbbw
+  | [<AKA "salw"; Fd "CF,PF,AF,ZF,SF,OF">] Shlw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shldw of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shrdw of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shrw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Subw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Xorw
 and I_R16sM16s =
-  | Btw
-  | Cmpw
-  | Testw
+  | [<Fd "CF">] Btw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Cmpw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Testw
 and I_R16sR16d =
-  | Bsfw
-  | Bsrw
-  | Imulw of Lit
-  | Lzcntw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Bsfw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Bsrw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Imulw of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Lzcntw
   | Movw
-  | Popcntw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Popcntw
 and I_R16sR16ds =
-  | Adcw
-  | Addw
-  | Andw
-  | Btcw
-  | Btrw
-  | Btsw
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Adcw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Addw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Andw
+  | [<Fd "CF">] Btcw
+  | [<Fd "CF">] Btrw
+  | [<Fd "CF">] Btsw
   | Crc32w
-  | Imulw
-  | Orw
-  | Sbbw
-  | Shldw of Lit
-  | Shrdw of Lit
-  | Subw
-  | Xorw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Imulw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Orw
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Sbbw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shldw of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shrdw of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Subw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Xorw
 and I_R16sR16s =
-  | Btw
-  | Cmpw
-  | Testw
+  | [<Fd "CF">] Btw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Cmpw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Testw
 and I_R16sR32d =
   | Movswl
   | Movzwl
@@ -1351,1196 +1351,1196 @@ and I_R16sR64d =
   | Movswq
   | Movzwq
 and I_R16sXds =
-  | Pinsrw of Lit
+  | [<Vec>] Pinsrw of Lit
 and I_R16sXsXd =
-  | Vpinsrw of Lit
+  | [<Vec>] Vpinsrw of Lit
 and I_R32d =
   | Movl of Lit
   | Leal of M
 and I_R32ds =
-  | Adcl of Lit
-  | Addl of Lit
-  | Andl of Lit
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Adcl of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Addl of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Andl of Lit
   | Bswapl
-  | Btcl of Lit
-  | Btrl of Lit
-  | Btsl of Lit
-  | Decl
-  | Imull of Lit
-  | Incl
-  | Negl
+  | [<Fd "CF">] Btcl of Lit
+  | [<Fd "CF">] Btrl of Lit
+  | [<Fd "CF">] Btsl of Lit
+  | [<Fd "PF,AF,ZF,SF,OF">] Decl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Imull of Lit
+  | [<Fd "PF,AF,ZF,SF,OF">] Incl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Negl
   | Notl
-  | Orl of Lit
-  | Rcll of Lit
-  | Rcrl of Lit
-  | Roll of Lit
-  | Rorl of Lit
-  | Sarl of Lit
-  | Sbbl of Lit
-  | [<AKA "sall">] Shll of Lit
-  | Shrl of Lit
-  | Subl of Lit
-  | Xorl of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Orl of Lit
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Rcll of Lit
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Rcrl of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Roll of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Rorl of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Sarl of Lit
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Sbbl of Lit
+  | [<AKA "sall"; Fd "CF,PF,AF,ZF,SF,OF">] Shll of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shrl of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Subl of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Xorl of Lit
 and I_R32dsM32ds =
-  | Xaddl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Xaddl
   | Xchgl
 and I_R32dsR32ds =
-  | Xaddl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Xaddl
   | Xchgl
 and I_R32s =
-  | Btl of Lit
-  | Cmpl of Lit
-  | Divl
-  | Idivl
-  | Imull
-  | Mull
-  | Testl of Lit
-  | Nopl
+  | [<Fd "CF">] Btl of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Cmpl of Lit
+  | [<Rds "eax,edx"; Fd "CF,PF,AF,ZF,SF,OF"; Exn>] Divl
+  | [<Rds "eax,edx"; Fd "CF,PF,AF,ZF,SF,OF"; Exn>] Idivl
+  | [<Rds "eax"; Rd "edx"; Fd "CF,PF,AF,ZF,SF,OF">] Imull
+  | [<Rds "eax"; Rd "edx"; Fd "CF,PF,AF,ZF,SF,OF">] Mull
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Testl of Lit
+  | [<Nop>] Nopl
 and I_R32sM32d =
   | Movl
   | Movbel
   | Movntil
 and I_R32sM32ds =
-  | Adcl
-  | Addl
-  | Andl
-  | Btcl
-  | Btrl
-  | Btsl
-  | Cmpxchgl
-  | Orl
-  | Rcll
-  | Rcrl
-  | Roll
-  | Rorl
-  | Sarl
-  | Sbbl
-  | [<AKA "sall">] Shll
-  | Shldl of Lit
-  | Shrdl of Lit
-  | Shrl
-  | Subl
-  | Xorl
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Adcl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Addl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Andl
+  | [<Fd "CF">] Btcl
+  | [<Fd "CF">] Btrl
+  | [<Fd "CF">] Btsl
+  | [<Rds "eax"; Fd "CF,PF,AF,ZF,SF,OF">] Cmpxchgl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Orl
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Rcll
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Rcrl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Roll
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Rorl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Sarl
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Sbbl
+  | [<AKA "sall"; Fd "CF,PF,AF,ZF,SF,OF">] Shll
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shldl of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shrdl of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shrl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Subl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Xorl
 and I_R32sM32s =
-  | Btl
-  | Cmpl
-  | Testl
+  | [<Fd "CF">] Btl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Cmpl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Testl
 and I_R32sR32d =
-  | Bsfl
-  | Bsrl
-  | Imull of Lit
-  | Lzcntl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Bsfl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Bsrl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Imull of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Lzcntl
   | Movl
-  | Popcntl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Popcntl
 and I_R32sR32ds =
-  | Adcl
-  | Addl
-  | Andl
-  | Btcl
-  | Btrl
-  | Btsl
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Adcl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Addl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Andl
+  | [<Fd "CF">] Btcl
+  | [<Fd "CF">] Btrl
+  | [<Fd "CF">] Btsl
   | Crc32l
-  | Imull
-  | Orl
-  | Sbbl
-  | Shldl of Lit
-  | Shrdl of Lit
-  | Subl
-  | Xorl
-  | [<AKA "cmovnbel,cmova,cmovnbe">] Cmoval
-  | [<AKA "cmovbl,cmovnael,cmovc,cmovb,cmovnae">] Cmovcl
-  | [<AKA "cmovnlel,cmovg,cmovnle">] Cmovgl
-  | [<AKA "cmovngel,cmovl,cmovnge">] Cmovll
-  | [<AKA "cmovbel,cmovna,cmovbe">] Cmovnal
-  | [<AKA "cmovnbl,cmovael,cmovnc,cmovnb,cmovae">] Cmovncl
-  | [<AKA "cmovlel,cmovng,cmovle">] Cmovngl
-  | [<AKA "cmovgel,cmovnl,cmovge">] Cmovnll
-  | [<AKA "cmovpol,cmovnp,cmovpo">] Cmovnpl
-  | [<AKA "cmovpel,cmovp,cmovpe">] Cmovpl
-  | [<AKA "cmovel,cmovz,cmove">] Cmovzl
-  | [<AKA "cmovnel,cmovnz,cmovne">] Cmovnzl
-  | [<AKA "cmovno">] Cmovnol
-  | [<AKA "cmovns">] Cmovnsl
-  | [<AKA "cmovo">] Cmovol
-  | [<AKA "cmovs">] Cmovsl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Imull
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Orl
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Sbbl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shldl of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shrdl of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Subl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Xorl
+  | [<AKA "cmovnbel,cmova,cmovnbe"; Fs "CF,ZF">] Cmoval
+  | [<AKA "cmovbl,cmovnael,cmovc,cmovb,cmovnae"; Fs "CF">] Cmovcl
+  | [<AKA "cmovnlel,cmovg,cmovnle"; Fs "ZF,SF,OF">] Cmovgl
+  | [<AKA "cmovngel,cmovl,cmovnge"; Fs "SF,OF">] Cmovll
+  | [<AKA "cmovbel,cmovna,cmovbe"; Fs "CF,ZF">] Cmovnal
+  | [<AKA "cmovnbl,cmovael,cmovnc,cmovnb,cmovae"; Fs "CF">] Cmovncl
+  | [<AKA "cmovlel,cmovng,cmovle"; Fs "ZF,SF,OF">] Cmovngl
+  | [<AKA "cmovgel,cmovnl,cmovge"; Fs "SF,OF">] Cmovnll
+  | [<AKA "cmovpol,cmovnp,cmovpo"; Fs "PF">] Cmovnpl
+  | [<AKA "cmovpel,cmovp,cmovpe"; Fs "PF">] Cmovpl
+  | [<AKA "cmovel,cmovz,cmove"; Fs "ZF">] Cmovzl
+  | [<AKA "cmovnel,cmovnz,cmovne"; Fs "ZF">] Cmovnzl
+  | [<AKA "cmovno"; Fs "OF">] Cmovnol
+  | [<AKA "cmovns"; Fs "SF">] Cmovnsl
+  | [<AKA "cmovo"; Fs "OF">] Cmovol
+  | [<AKA "cmovs"; Fs "SF">] Cmovsl
 and I_R32sR32s =
-  | Btl
-  | Cmpl
-  | Testl
+  | [<Fd "CF">] Btl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Cmpl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Testl
 and I_R32sR64d =
   | Movslq
 and I_R32sXd =
-  | Movd
-  | Vmovd
+  | [<Vec>] Movd
+  | [<Vec>] Vmovd
 and I_R32sXds =
-  | Cvtsi2sdl
-  | Cvtsi2ssl
-  | Pinsrd of Lit
+  | [<Vec>] Cvtsi2sdl
+  | [<Vec>] Cvtsi2ssl
+  | [<Vec>] Pinsrd of Lit
 and I_R32sXsXd =
-  | Vcvtsi2sdl
-  | Vcvtsi2ssl
-  | Vpinsrd of Lit
+  | [<Vec>] Vcvtsi2sdl
+  | [<Vec>] Vcvtsi2ssl
+  | [<Vec>] Vpinsrd of Lit
 and I_R64d =
   | Leaq of M
   | Movq of Lit
   | Movabsq of Lit
-  | Popq
+  | [<Rds "rsp"; Mem>] Popq
 and I_R64ds =
-  | Adcq of Lit
-  | Addq of Lit
-  | Andq of Lit
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Adcq of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Addq of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Andq of Lit
   | Bswapq
-  | Btcq of Lit
-  | Btrq of Lit
-  | Btsq of Lit
-  | Decq
-  | Imulq of Lit
-  | Incq
-  | Negq
+  | [<Fd "CF">] Btcq of Lit
+  | [<Fd "CF">] Btrq of Lit
+  | [<Fd "CF">] Btsq of Lit
+  | [<Fd "PF,AF,ZF,SF,OF">] Decq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Imulq of Lit
+  | [<Fd "PF,AF,ZF,SF,OF">] Incq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Negq
   | Notq
-  | Orq of Lit
-  | Rclq of Lit
-  | Rcrq of Lit
-  | Rolq of Lit
-  | Rorq of Lit
-  | Sarq of Lit
-  | Sbbq of Lit
-  | [<AKA "salq">] Shlq of Lit
-  | Shrq of Lit
-  | Subq of Lit
-  | Xorq of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Orq of Lit
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Rclq of Lit
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Rcrq of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Rolq of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Rorq of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Sarq of Lit
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Sbbq of Lit
+  | [<AKA "salq"; Fd "CF,PF,AF,ZF,SF,OF">] Shlq of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shrq of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Subq of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Xorq of Lit
 and I_R64dsM64ds =
-  | Xaddq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Xaddq
   | Xchgq
 and I_R64dsR64ds =
-  | Xaddq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Xaddq
   | Xchgq
 and I_R64s =
-  | Btq of Lit
-  | Cmpq of Lit
-  | Divq
-  | Idivq
-  | Imulq
-  | Mulq
-  | Pushq
-  | Testq of Lit
-  | Nopq
+  | [<Fd "CF">] Btq of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Cmpq of Lit
+  | [<Rds "rax,rdx"; Fd "CF,PF,AF,ZF,SF,OF"; Exn>] Divq
+  | [<Rds "rax,rdx"; Fd "CF,PF,AF,ZF,SF,OF"; Exn>] Idivq
+  | [<Rds "rax"; Rd "rdx"; Fd "CF,PF,AF,ZF,SF,OF">] Imulq
+  | [<Rds "rax"; Rd "rdx"; Fd "CF,PF,AF,ZF,SF,OF">] Mulq
+  | [<Rds "rsp"; Mem>] Pushq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Testq of Lit
+  | [<Nop>] Nopq
 and I_R64sM64d =
   | Movq
   | Movbeq
   | Movntiq
 and I_R64sM64ds =
-  | Adcq
-  | Addq
-  | Andq
-  | Btcq
-  | Btrq
-  | Btsq
-  | Cmpxchgq
-  | Orq
-  | Rclq
-  | Rcrq
-  | Rolq
-  | Rorq
-  | Sarq
-  | Sbbq
-  | [<AKA "salq">] Shlq
-  | Shldq of Lit
-  | Shrdq of Lit
-  | Shrq
-  | Subq
-  | Xorq
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Adcq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Addq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Andq
+  | [<Fd "CF">] Btcq
+  | [<Fd "CF">] Btrq
+  | [<Fd "CF">] Btsq
+  | [<Rds "rax"; Fd "CF,PF,AF,ZF,SF,OF">] Cmpxchgq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Orq
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Rclq
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Rcrq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Rolq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Rorq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Sarq
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Sbbq
+  | [<AKA "salq"; Fd "CF,PF,AF,ZF,SF,OF">] Shlq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shldq of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shrdq of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shrq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Subq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Xorq
 and I_R64sM64s =
-  | Btq
-  | Cmpq
-  | Testq
+  | [<Fd "CF">] Btq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Cmpq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Testq
 and I_R64sR64d =
-  | Bsfq
-  | Bsrq
-  | Imulq of Lit
-  | Lzcntq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Bsfq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Bsrq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Imulq of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Lzcntq
   | Movq
-  | Popcntq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Popcntq
 and I_R64sR64ds =
-  | Adcq
-  | Addq
-  | Andq
-  | Btcq
-  | Btrq
-  | Btsq
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Adcq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Addq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Andq
+  | [<Fd "CF">] Btcq
+  | [<Fd "CF">] Btrq
+  | [<Fd "CF">] Btsq
   | Crc32q
-  | Imulq
-  | Orq
-  | Sbbq
-  | Shldq of Lit
-  | Shrdq of Lit
-  | Subq
-  | Xorq
-  | [<AKA "cmovnbeq,cmova,cmovnbe">] Cmovaq
-  | [<AKA "cmovbq,cmovnaeq,cmovc,cmovb,cmovnae">] Cmovcq
-  | [<AKA "cmovnleq,cmovg,cmovnle">] Cmovgq
-  | [<AKA "cmovngeq,cmovl,cmovnge">] Cmovlq
-  | [<AKA "cmovbeq,cmovna,cmovbe">] Cmovnaq
-  | [<AKA "cmovnbq,cmovaeq,cmovnc,cmovnb,cmovae">] Cmovncq
-  | [<AKA "cmovleq,cmovng,cmovle">] Cmovngq
-  | [<AKA "cmovgeq,cmovnl,cmovge">] Cmovnlq
-  | [<AKA "cmovpoq,cmovnp,cmovpo">] Cmovnpq
-  | [<AKA "cmovpeq,cmovp,cmovpe">] Cmovpq
-  | [<AKA "cmoveq,cmovz,cmove">] Cmovzq
-  | [<AKA "cmovneq,cmovnz,cmovne">] Cmovnzq
-  | [<AKA "cmovno">] Cmovnoq
-  | [<AKA "cmovns">] Cmovnsq
-  | [<AKA "cmovo">] Cmovoq
-  | [<AKA "cmovs">] Cmovsq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Imulq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Orq
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Sbbq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shldq of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shrdq of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Subq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Xorq
+  | [<AKA "cmovnbeq,cmova,cmovnbe"; Fs "CF,ZF">] Cmovaq
+  | [<AKA "cmovbq,cmovnaeq,cmovc,cmovb,cmovnae"; Fs "CF">] Cmovcq
+  | [<AKA "cmovnleq,cmovg,cmovnle"; Fs "ZF,SF,OF">] Cmovgq
+  | [<AKA "cmovngeq,cmovl,cmovnge"; Fs "SF,OF">] Cmovlq
+  | [<AKA "cmovbeq,cmovna,cmovbe"; Fs "CF,ZF">] Cmovnaq
+  | [<AKA "cmovnbq,cmovaeq,cmovnc,cmovnb,cmovae"; Fs "CF">] Cmovncq
+  | [<AKA "cmovleq,cmovng,cmovle"; Fs "ZF,SF,OF">] Cmovngq
+  | [<AKA "cmovgeq,cmovnl,cmovge"; Fs "SF,OF">] Cmovnlq
+  | [<AKA "cmovpoq,cmovnp,cmovpo"; Fs "PF">] Cmovnpq
+  | [<AKA "cmovpeq,cmovp,cmovpe"; Fs "PF">] Cmovpq
+  | [<AKA "cmoveq,cmovz,cmove"; Fs "ZF">] Cmovzq
+  | [<AKA "cmovneq,cmovnz,cmovne"; Fs "ZF">] Cmovnzq
+  | [<AKA "cmovno"; Fs "OF">] Cmovnoq
+  | [<AKA "cmovns"; Fs "SF">] Cmovnsq
+  | [<AKA "cmovo"; Fs "OF">] Cmovoq
+  | [<AKA "cmovs"; Fs "SF">] Cmovsq
 and I_R64sR64s =
-  | Btq
-  | Cmpq
-  | Testq
+  | [<Fd "CF">] Btq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Cmpq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Testq
 and I_R64sXd =
-  | Movd
-  | Movq
-  | Vmovd
-  | Vmovq
+  | [<Vec>] Movd
+  | [<Vec>] Movq
+  | [<Vec>] Vmovd
+  | [<Vec>] Vmovq
 and I_R64sXds =
-  | Cvtsi2sdq
-  | Cvtsi2ssq
-  | Pinsrq of Lit
+  | [<Vec>] Cvtsi2sdq
+  | [<Vec>] Cvtsi2ssq
+  | [<Vec>] Pinsrq of Lit
 and I_R64sXsXd =
-  | Vcvtsi2sdq
-  | Vcvtsi2ssq
-  | Vpinsrq of Lit
+  | [<Vec>] Vcvtsi2sdq
+  | [<Vec>] Vcvtsi2ssq
+  | [<Vec>] Vpinsrq of Lit
 and I_R8d =
   | Movb of Lit
-  | [<AKA "seta,setnbe">] Setab
-  | [<AKA "setc,setb,setnae">] Setcb
-  | [<AKA "setg,setnle">] Setgb
-  | [<AKA "setl,setnge">] Setlb
-  | [<AKA "setna,setbe">] Setnab
-  | [<AKA "setnc,setnb,setae">] Setncb
-  | [<AKA "setng,setle">] Setngb
-  | [<AKA "setnl,setge">] Setnlb
-  | [<AKA "setnp,setpo">] Setnpb
-  | [<AKA "setp,setpe">] Setpb
-  | [<AKA "setz,sete">] Setzb
-  | [<AKA "setnz,setne">] Setnzb
-  | [<AKA "setno">] Setnob
-  | [<AKA "setns">] Setnsb
-  | [<AKA "seto">] Setob
-  | [<AKA "sets">] Setsb
+  | [<AKA "seta,setnbe"; Fs "CF,ZF">] Setab
+  | [<AKA "setc,setb,setnae"; Fs "CF">] Setcb
+  | [<AKA "setg,setnle"; Fs "ZF,SF,OF">] Setgb
+  | [<AKA "setl,setnge"; Fs "SF,OF">] Setlb
+  | [<AKA "setna,setbe"; Fs "CF,ZF">] Setnab
+  | [<AKA "setnc,setnb,setae"; Fs "CF">] Setncb
+  | [<AKA "setng,setle"; Fs "ZF,SF,OF">] Setngb
+  | [<AKA "setnl,setge"; Fs "SF,OF">] Setnlb
+  | [<AKA "setnp,setpo"; Fs "PF">] Setnpb
+  | [<AKA "setp,setpe"; Fs "PF">] Setpb
+  | [<AKA "setz,sete"; Fs "ZF">] Setzb
+  | [<AKA "setnz,setne"; Fs "ZF">] Setnzb
+  | [<AKA "setno"; Fs "OF">] Setnob
+  | [<AKA "setns"; Fs "SF">] Setnsb
+  | [<AKA "seto"; Fs "OF">] Setob
+  | [<AKA "sets"; Fs "SF">] Setsb
 and I_R8ds =
-  | Adcb of Lit
-  | Addb of Lit
-  | Andb of Lit
-  | Decb
-  | Incb
-  | Negb
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Adcb of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Addb of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Andb of Lit
+  | [<Fd "PF,AF,ZF,SF,OF">] Decb
+  | [<Fd "PF,AF,ZF,SF,OF">] Incb
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Negb
   | Notb
-  | Orb of Lit
-  | Rclb of Lit
-  | Rcrb of Lit
-  | Rolb of Lit
-  | Rorb of Lit
-  | Sarb of Lit
-  | Sbbb of Lit
-  | [<AKA "salb">] Shlb of Lit
-  | Shrb of Lit
-  | Subb of Lit
-  | Xorb of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Orb of Lit
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Rclb of Lit
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Rcrb of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Rolb of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Rorb of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Sarb of Lit
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Sbbb of Lit
+  | [<AKA "salb"; Fd "CF,PF,AF,ZF,SF,OF">] Shlb of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shrb of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Subb of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Xorb of Lit
 and I_R8dsM8ds =
-  | Xaddb
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Xaddb
   | Xchgb
 and I_R8dsR8ds =
-  | Xaddb
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Xaddb
   | Xchgb
 and I_R8s =
-  | Cmpb of Lit
-  | Divb
-  | Idivb
-  | Imulb
-  | Mulb
-  | Testb of Lit
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Cmpb of Lit
+  | [<Rds "ax"; Fd "CF,PF,AF,ZF,SF,OF"; Exn>] Divb
+  | [<Rds "ax"; Fd "CF,PF,AF,ZF,SF,OF"; Exn>] Idivb
+  | [<Rs "al"; Rd "ax"; Fd "CF,PF,AF,ZF,SF,OF">] Imulb
+  | [<Rs "al"; Rd "ax"; Fd "CF,PF,AF,ZF,SF,OF">] Mulb
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Testb of Lit
 and I_R8sM8d =
   | Movb
 and I_R8sM8ds =
-  | Adcb
-  | Addb
-  | Andb
-  | Orb
-  | Rclb
-  | Rcrb
-  | Rolb
-  | Rorb
-  | Sarb
-  | Sbbb
-  | [<AKA "salb">] Shlb
-  | Shrb
-  | Subb
-  | Xorb
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Adcb
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Addb
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Andb
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Orb
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Rclb
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Rcrb
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Rolb
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Rorb
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Sarb
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Sbbb
+  | [<AKA "salb"; Fd "CF,PF,AF,ZF,SF,OF">] Shlb
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shrb
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Subb
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Xorb
 and I_R8sM8s =
-  | Cmpb
-  | Testb
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Cmpb
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Testb
 and I_R8sR16d =
   | Movsbw
   | Movzbw
 and I_R8sR16ds =
-  | Rclw
-  | Rcrw
-  | Rolw
-  | Rorw
-  | Sarw
-  | [<AKA "salw">] Shlw
-  | Shrw
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Rclw
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Rcrw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Rolw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Rorw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Sarw
+  | [<AKA "salw"; Fd "CF,PF,AF,ZF,SF,OF">] Shlw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shrw
 and I_R8sR16sM16ds =
-  | Shldw
-  | Shrdw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shldw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shrdw
 and I_R8sR16sR16ds =
-  | Shldw
-  | Shrdw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shldw
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shrdw
 and I_R8sR32d =
   | Movsbl
   | Movzbl
 and I_R8sR32ds =
-  | Rcll
-  | Rcrl
-  | Roll
-  | Rorl
-  | Sarl
-  | [<AKA "sall">] Shll
-  | Shrl
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Rcll
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Rcrl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Roll
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Rorl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Sarl
+  | [<AKA "sall"; Fd "CF,PF,AF,ZF,SF,OF">] Shll
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shrl
 and I_R8sR32sM32ds =
-  | Shldl
-  | Shrdl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shldl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shrdl
 and I_R8sR32sR32ds =
-  | Shldl
-  | Shrdl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shldl
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shrdl
 and I_R8sR64d =
   | Movsbq
   | Movzbq
 and I_R8sR64ds =
-  | Rclq
-  | Rcrq
-  | Rolq
-  | Rorq
-  | Sarq
-  | [<AKA "salq">] Shlq
-  | Shrq
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Rclq
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Rcrq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Rolq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Rorq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Sarq
+  | [<AKA "salq"; Fd "CF,PF,AF,ZF,SF,OF">] Shlq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shrq
 and I_R8sR64sM64ds =
-  | Shldq
-  | Shrdq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shldq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shrdq
 and I_R8sR64sR64ds =
-  | Shldq
-  | Shrdq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shldq
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Shrdq
 and I_R8sR8d =
   | Movb
 and I_R8sR8ds =
-  | Adcb
-  | Addb
-  | Andb
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Adcb
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Addb
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Andb
   | Crc32b
-  | Orb
-  | Rclb
-  | Rcrb
-  | Rolb
-  | Rorb
-  | Sarb
-  | Sbbb
-  | [<AKA "salb">] Shlb
-  | [<AKA "shrb">] Shr
-  | [<AKA "subb">] Sub
-  | [<AKA "xorb">] Xor
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Orb
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Rclb
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Rcrb
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Rolb
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Rorb
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Sarb
+  | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Sbbb
+  | [<AKA "salb"; Fd "CF,PF,AF,ZF,SF,OF">] Shlb
+  | [<AKA "shrb"; Fd "CF,PF,AF,ZF,SF,OF">] Shr
+  | [<AKA "subb"; Fd "CF,PF,AF,ZF,SF,OF">] Sub
+  | [<AKA "xorb"; Fd "CF,PF,AF,ZF,SF,OF">] Xor
 and I_R8sR8s =
-  | Cmpb
-  | Testb
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Cmpb
+  | [<Fd "CF,PF,AF,ZF,SF,OF">] Testb
 and I_R8sXds =
-  | Pinsrb of Lit
+  | [<Vec>] Pinsrb of Lit
 and I_R8sXsXd =
-  | Vpinsrb of Lit
+  | [<Vec>] Vpinsrb of Lit
 and I_V0 =
-  | Vzeroall
-  | Vzeroupper
+  | [<Yd "ymm0,ymm1,ymm2,ymm3,ymm4,ymm5,ymm6,ymm7,ymm8,ymm9,ymm10,ymm11,ymm12,ymm13,ymm14,ymm15"; Vec>] Vzeroall
+  | [<Yds "ymm0,ymm1,ymm2,ymm3,ymm4,ymm5,ymm6,ymm7,ymm8,ymm9,ymm10,ymm11,ymm12,ymm13,ymm14,ymm15"; Vec>] Vzeroupper
 and I_Xds =
-  | Psrlw of Lit
-  | Extrq of Lit * Lit
-  | Pslld of Lit
-  | Pslldq of Lit
-  | Psllq of Lit
-  | Psllw of Lit
-  | Psrad of Lit
-  | Psraw of Lit
-  | Psrld of Lit
-  | Psrldq of Lit
-  | Psrlq of Lit
+  | [<Vec>] Psrlw of Lit
+  | [<Vec>] Extrq of Lit * Lit
+  | [<Vec>] Pslld of Lit
+  | [<Vec>] Pslldq of Lit
+  | [<Vec>] Psllq of Lit
+  | [<Vec>] Psllw of Lit
+  | [<Vec>] Psrad of Lit
+  | [<Vec>] Psraw of Lit
+  | [<Vec>] Psrld of Lit
+  | [<Vec>] Psrldq of Lit
+  | [<Vec>] Psrlq of Lit
 and I_XsM128d =
-  | Movapd
-  | Movaps
-  | Movdqa
-  | Movdqu
-  | Movntdq
-  | Movntdqa
-  | Movntpd
-  | Movntps
-  | Movupd
-  | Movups
-  | Vmovapd
-  | Vmovaps
-  | Vmovdqa
-  | Vmovdqu
-  | Vmovntdq
-  | Vmovntdqa
-  | Vmovntpd
-  | Vmovntps
-  | Vmovupd
-  | Vmovups
+  | [<Vec>] Movapd
+  | [<Vec>] Movaps
+  | [<Vec>] Movdqa
+  | [<Vec>] Movdqu
+  | [<Vec>] Movntdq
+  | [<Vec>] Movntdqa
+  | [<Vec>] Movntpd
+  | [<Vec>] Movntps
+  | [<Vec>] Movupd
+  | [<Vec>] Movups
+  | [<Vec>] Vmovapd
+  | [<Vec>] Vmovaps
+  | [<Vec>] Vmovdqa
+  | [<Vec>] Vmovdqu
+  | [<Vec>] Vmovntdq
+  | [<Vec>] Vmovntdqa
+  | [<Vec>] Vmovntpd
+  | [<Vec>] Vmovntps
+  | [<Vec>] Vmovupd
+  | [<Vec>] Vmovups
 and I_XsM128sXd =
-  | Vprotb
-  | Vprotd
-  | Vprotq
-  | Vprotw
-  | Vpshab
-  | Vpshad
-  | Vpshaq
-  | Vpshaw
-  | Vpshlb
-  | Vpshld
-  | Vpshlq
-  | Vpshlw
+  | [<Vec>] Vprotb
+  | [<Vec>] Vprotd
+  | [<Vec>] Vprotq
+  | [<Vec>] Vprotw
+  | [<Vec>] Vpshab
+  | [<Vec>] Vpshad
+  | [<Vec>] Vpshaq
+  | [<Vec>] Vpshaw
+  | [<Vec>] Vpshlb
+  | [<Vec>] Vpshld
+  | [<Vec>] Vpshlq
+  | [<Vec>] Vpshlw
 and I_XsM128sXsXd =
-  | Vblendvpd
-  | Vblendvps
-  | Vfmaddpd
-  | Vfmaddps
-  | Vfmaddsubpd
-  | Vfmaddsubps
-  | Vfmsubaddpd
-  | Vfmsubaddps
-  | Vfmsubpd
-  | Vfmsubps
-  | Vfnmaddpd
-  | Vfnmaddps
-  | Vfnmsubpd
-  | Vfnmsubps
-  | Vpblendvb
-  | Vpblendw of Lit
-  | Vpcmov
-  | Vpermil2pd of Lit
-  | Vpermil2ps of Lit
-  | Vpmacsdd
-  | Vpmacsdqh
-  | Vpmacsdql
-  | Vpmacssdd
-  | Vpmacssdqh
-  | Vpmacssdql
-  | Vpmacsswd
-  | Vpmacssww
-  | Vpmacswd
-  | Vpmacsww
-  | Vpmadcsswd
-  | Vpmadcswd
-  | Vpperm
+  | [<Vec>] Vblendvpd
+  | [<Vec>] Vblendvps
+  | [<Vec>] Vfmaddpd
+  | [<Vec>] Vfmaddps
+  | [<Vec>] Vfmaddsubpd
+  | [<Vec>] Vfmaddsubps
+  | [<Vec>] Vfmsubaddpd
+  | [<Vec>] Vfmsubaddps
+  | [<Vec>] Vfmsubpd
+  | [<Vec>] Vfmsubps
+  | [<Vec>] Vfnmaddpd
+  | [<Vec>] Vfnmaddps
+  | [<Vec>] Vfnmsubpd
+  | [<Vec>] Vfnmsubps
+  | [<Vec>] Vpblendvb
+  | [<Vec>] Vpblendw of Lit
+  | [<Vec>] Vpcmov
+  | [<Vec>] Vpermil2pd of Lit
+  | [<Vec>] Vpermil2ps of Lit
+  | [<Vec>] Vpmacsdd
+  | [<Vec>] Vpmacsdqh
+  | [<Vec>] Vpmacsdql
+  | [<Vec>] Vpmacssdd
+  | [<Vec>] Vpmacssdqh
+  | [<Vec>] Vpmacssdql
+  | [<Vec>] Vpmacsswd
+  | [<Vec>] Vpmacssww
+  | [<Vec>] Vpmacswd
+  | [<Vec>] Vpmacsww
+  | [<Vec>] Vpmadcsswd
+  | [<Vec>] Vpmadcswd
+  | [<Vec>] Vpperm
 and I_XsM16d =
-  | Pextrw of Lit
-  | Vpextrw of Lit
+  | [<Vec>] Pextrw of Lit
+  | [<Vec>] Vpextrw of Lit
 and I_XsM32d =
-  | Extractps of Lit
-  | Vextractps of Lit
-  | Movd
-  | Vmovd
-  | Movntss
-  | Movss
-  | Vmovss
-  | Pextrd of Lit
-  | Vpextrd of Lit
+  | [<Vec>] Extractps of Lit
+  | [<Vec>] Vextractps of Lit
+  | [<Vec>] Movd
+  | [<Vec>] Vmovd
+  | [<Vec>] Movntss
+  | [<Vec>] Movss
+  | [<Vec>] Vmovss
+  | [<Vec>] Pextrd of Lit
+  | [<Vec>] Vpextrd of Lit
 and I_XsM32sXsXd =
-  | Vfmaddss
-  | Vfmsubss
-  | Vfnmaddss
-  | Vfnmsubss
+  | [<Vec>] Vfmaddss
+  | [<Vec>] Vfmsubss
+  | [<Vec>] Vfnmaddss
+  | [<Vec>] Vfnmsubss
 and I_XsM64d =
-  | Movhpd
-  | Movhps
-  | Movlpd
-  | Movlps
-  | Movq
-  | Movsd
-  | Vmovhpd
-  | Vmovhps
-  | Vmovlpd
-  | Vmovlps
-  | Movntsd
-  | Vmovq
-  | Vmovsd
-  | Pextrq of Lit
-  | Vpextrq of Lit
+  | [<Vec>] Movhpd
+  | [<Vec>] Movhps
+  | [<Vec>] Movlpd
+  | [<Vec>] Movlps
+  | [<Vec>] Movq
+  | [<Vec>] Movsd
+  | [<Vec>] Vmovhpd
+  | [<Vec>] Vmovhps
+  | [<Vec>] Vmovlpd
+  | [<Vec>] Vmovlps
+  | [<Vec>] Movntsd
+  | [<Vec>] Vmovq
+  | [<Vec>] Vmovsd
+  | [<Vec>] Pextrq of Lit
+  | [<Vec>] Vpextrq of Lit
 and I_XsM64sXsXd =
-  | Vfmaddsd
-  | Vfmsubsd
-  | Vfnmaddsd
-  | Vfnmsubsd
+  | [<Vec>] Vfmaddsd
+  | [<Vec>] Vfmsubsd
+  | [<Vec>] Vfnmaddsd
+  | [<Vec>] Vfnmsubsd
 and I_XsM8d =
-  | Pextrb of Lit
-  | Vpextrb of Lit
+  | [<Vec>] Pextrb of Lit
+  | [<Vec>] Vpextrb of Lit
 and I_XsR32d =
-  | Cvtsd2sil
-  | Cvtss2sil
-  | Cvttsd2sil
-  | Cvttss2sil
-  | Extractpsl of Lit
-  | Movd
-  | Movmskpdl
-  | Movmskpsl
-  | Pextrb of Lit
-  | Pextrd of Lit
-  | Pextrw of Lit
-  | Pmovmskbl
-  | Vcvtsd2sil
-  | Vcvtss2sil
-  | Vcvttsd2sil
-  | Vcvttss2sil
-  | Vextractpsl of Lit
-  | Vmovd
-  | Vmovmskpdl
-  | Vmovmskpsl
-  | Vpextrb of Lit
-  | Vpextrd of Lit
-  | Vpextrw of Lit
-  | Vpmovmskbl
+  | [<Vec>] Cvtsd2sil
+  | [<Vec>] Cvtss2sil
+  | [<Vec>] Cvttsd2sil
+  | [<Vec>] Cvttss2sil
+  | [<Vec>] Extractpsl of Lit
+  | [<Vec>] Movd
+  | [<Vec>] Movmskpdl
+  | [<Vec>] Movmskpsl
+  | [<Vec>] Pextrb of Lit
+  | [<Vec>] Pextrd of Lit
+  | [<Vec>] Pextrw of Lit
+  | [<Vec>] Pmovmskbl
+  | [<Vec>] Vcvtsd2sil
+  | [<Vec>] Vcvtss2sil
+  | [<Vec>] Vcvttsd2sil
+  | [<Vec>] Vcvttss2sil
+  | [<Vec>] Vextractpsl of Lit
+  | [<Vec>] Vmovd
+  | [<Vec>] Vmovmskpdl
+  | [<Vec>] Vmovmskpsl
+  | [<Vec>] Vpextrb of Lit
+  | [<Vec>] Vpextrd of Lit
+  | [<Vec>] Vpextrw of Lit
+  | [<Vec>] Vpmovmskbl
 and I_XsR64d =
-  | Cvtsd2siq
-  | Cvtss2siq
-  | Cvttsd2siq
-  | Cvttss2siq
-  | Extractpsq of Lit
-  | Movd
-  | Movmskpdq
-  | Movmskpsq
-  | Movq
-  | Pextrb of Lit
-  | Pextrq of Lit
-  | Pextrw of Lit
-  | Pmovmskbq
-  | Vcvtsd2siq
-  | Vcvtss2siq
-  | Vcvttsd2siq
-  | Vcvttss2siq
-  | Vextractpsq of Lit
-  | Vmovd
-  | Vmovmskpdq
-  | Vmovmskpsq
-  | Vmovq
-  | Vpextrb of Lit
-  | Vpextrq of Lit
-  | Vpextrw of Lit
-  | Vpmovmskbq
+  | [<Vec>] Cvtsd2siq
+  | [<Vec>] Cvtss2siq
+  | [<Vec>] Cvttsd2siq
+  | [<Vec>] Cvttss2siq
+  | [<Vec>] Extractpsq of Lit
+  | [<Vec>] Movd
+  | [<Vec>] Movmskpdq
+  | [<Vec>] Movmskpsq
+  | [<Vec>] Movq
+  | [<Vec>] Pextrb of Lit
+  | [<Vec>] Pextrq of Lit
+  | [<Vec>] Pextrw of Lit
+  | [<Vec>] Pmovmskbq
+  | [<Vec>] Vcvtsd2siq
+  | [<Vec>] Vcvtss2siq
+  | [<Vec>] Vcvttsd2siq
+  | [<Vec>] Vcvttss2siq
+  | [<Vec>] Vextractpsq of Lit
+  | [<Vec>] Vmovd
+  | [<Vec>] Vmovmskpdq
+  | [<Vec>] Vmovmskpsq
+  | [<Vec>] Vmovq
+  | [<Vec>] Vpextrb of Lit
+  | [<Vec>] Vpextrq of Lit
+  | [<Vec>] Vpextrw of Lit
+  | [<Vec>] Vpmovmskbq
 and I_XsXd =
-  | Cvtdq2pd
-  | Cvtdq2ps
-  | Cvtpd2dq
-  | Cvtpd2ps
-  | Cvtps2dq
-  | Cvtps2pd
-  | Cvttpd2dq
-  | Cvttps2dq
-  | Movapd
-  | Movaps
-  | Movdqa
-  | Movdqu
-  | Movq
-  | Movupd
-  | Movups
-  | Pshufd of Lit
-  | Pshufhw of Lit
-  | Pshuflw of Lit
-  | Rcpps
-  | Rsqrtps
-  | Sqrtpd
-  | Sqrtps
-  | Aesimc
-  | Aeskeygenassist of Lit
-  | Vcvtdq2pd
-  | Vcvtdq2ps
-  | Vcvtpd2dq
-  | Vcvtpd2ps
-  | Vcvtps2dq
-  | Vcvtps2pd
-  | Vcvttpd2dq
-  | Vcvttps2dq
-  | Vmovapd
-  | Vmovaps
-  | Vmovddup
-  | Vmovdqa
-  | Vmovdqu
-  | Vmovq
-  | Vmovshdup
-  | Vmovsldup
-  | Vmovupd
-  | Vmovups
-  | Vpabsb
-  | Vpabsd
-  | Vpabsw
-  | Vpermilpd of Lit
-  | Vpermilps of Lit
-  | Vphminposuw
-  | Vpmovsxbd
-  | Vpmovsxbq
-  | Vpmovsxbw
-  | Vpmovsxdq
-  | Vpmovsxwd
-  | Vpmovsxwq
-  | Vpmovzxbd
-  | Vpmovzxbq
-  | Vpmovzxbw
-  | Vpmovzxdq
-  | Vpmovzxwd
-  | Vpmovzxwq
-  | Vpshufd of Lit
-  | Vpshufhw of Lit
-  | Vpshuflw of Lit
-  | Vpslld of Lit
-  | Vpslldq of Lit
-  | Vpsllq of Lit
-  | Vpsllw of Lit
-  | Vpsrad of Lit
-  | Vpsraw of Lit
-  | Vpsrld of Lit
-  | Vpsrldq of Lit
-  | Vpsrlq of Lit
-  | Vpsrlw of Lit
-  | Vrcpps
-  | Vroundpd of Lit
-  | Vroundps of Lit
-  | Vrsqrtps
-  | Vsqrtpd
-  | Vsqrtps
-  | Vaesimc
-  | Vaeskeygenassist of Lit
-  | Movddup
-  | Movshdup
-  | Movsldup
-  | Phminposuw
-  | Pmovsxbd
-  | Pmovsxbq
-  | Pmovsxbw
-  | Pmovsxdq
-  | Pmovsxwd
-  | Pmovsxwq
-  | Pmovzxbd
-  | Pmovzxbq
-  | Pmovzxbw
-  | Pmovzxdq
-  | Pmovzxwd
-  | Pmovzxwq
-  | Roundpd of Lit
-  | Roundps of Lit
-  | Pabsb
-  | Pabsd
-  | Pabsw
-  | Vfrczpd
-  | Vfrczps
-  | Vfrczsd
-  | Vfrczss
-  | Vphaddbd
-  | Vphaddbq
-  | Vphaddbw
-  | Vphadddq
-  | Vphaddubd
-  | Vphaddubq
-  | Vphaddubw
-  | Vphaddudq
-  | Vphadduwd
-  | Vphadduwq
-  | Vphaddwd
-  | Vphaddwq
-  | Vphsubbw
-  | Vphsubdq
-  | Vphsubwd
-  | Vprotb of Lit
-  | Vprotd of Lit
-  | Vprotq of Lit
-  | Vprotw of Lit
+  | [<Vec>] Cvtdq2pd
+  | [<Vec>] Cvtdq2ps
+  | [<Vec>] Cvtpd2dq
+  | [<Vec>] Cvtpd2ps
+  | [<Vec>] Cvtps2dq
+  | [<Vec>] Cvtps2pd
+  | [<Vec>] Cvttpd2dq
+  | [<Vec>] Cvttps2dq
+  | [<Vec>] Movapd
+  | [<Vec>] Movaps
+  | [<Vec>] Movdqa
+  | [<Vec>] Movdqu
+  | [<Vec>] Movq
+  | [<Vec>] Movupd
+  | [<Vec>] Movups
+  | [<Vec>] Pshufd of Lit
+  | [<Vec>] Pshufhw of Lit
+  | [<Vec>] Pshuflw of Lit
+  | [<Vec>] Rcpps
+  | [<Vec>] Rsqrtps
+  | [<Vec>] Sqrtpd
+  | [<Vec>] Sqrtps
+  | [<Vec>] Aesimc
+  | [<Vec>] Aeskeygenassist of Lit
+  | [<Vec>] Vcvtdq2pd
+  | [<Vec>] Vcvtdq2ps
+  | [<Vec>] Vcvtpd2dq
+  | [<Vec>] Vcvtpd2ps
+  | [<Vec>] Vcvtps2dq
+  | [<Vec>] Vcvtps2pd
+  | [<Vec>] Vcvttpd2dq
+  | [<Vec>] Vcvttps2dq
+  | [<Vec>] Vmovapd
+  | [<Vec>] Vmovaps
+  | [<Vec>] Vmovddup
+  | [<Vec>] Vmovdqa
+  | [<Vec>] Vmovdqu
+  | [<Vec>] Vmovq
+  | [<Vec>] Vmovshdup
+  | [<Vec>] Vmovsldup
+  | [<Vec>] Vmovupd
+  | [<Vec>] Vmovups
+  | [<Vec>] Vpabsb
+  | [<Vec>] Vpabsd
+  | [<Vec>] Vpabsw
+  | [<Vec>] Vpermilpd of Lit
+  | [<Vec>] Vpermilps of Lit
+  | [<Vec>] Vphminposuw
+  | [<Vec>] Vpmovsxbd
+  | [<Vec>] Vpmovsxbq
+  | [<Vec>] Vpmovsxbw
+  | [<Vec>] Vpmovsxdq
+  | [<Vec>] Vpmovsxwd
+  | [<Vec>] Vpmovsxwq
+  | [<Vec>] Vpmovzxbd
+  | [<Vec>] Vpmovzxbq
+  | [<Vec>] Vpmovzxbw
+  | [<Vec>] Vpmovzxdq
+  | [<Vec>] Vpmovzxwd
+  | [<Vec>] Vpmovzxwq
+  | [<Vec>] Vpshufd of Lit
+  | [<Vec>] Vpshufhw of Lit
+  | [<Vec>] Vpshuflw of Lit
+  | [<Vec>] Vpslld of Lit
+  | [<Vec>] Vpslldq of Lit
+  | [<Vec>] Vpsllq of Lit
+  | [<Vec>] Vpsllw of Lit
+  | [<Vec>] Vpsrad of Lit
+  | [<Vec>] Vpsraw of Lit
+  | [<Vec>] Vpsrld of Lit
+  | [<Vec>] Vpsrldq of Lit
+  | [<Vec>] Vpsrlq of Lit
+  | [<Vec>] Vpsrlw of Lit
+  | [<Vec>] Vrcpps
+  | [<Vec>] Vroundpd of Lit
+  | [<Vec>] Vroundps of Lit
+  | [<Vec>] Vrsqrtps
+  | [<Vec>] Vsqrtpd
+  | [<Vec>] Vsqrtps
+  | [<Vec>] Vaesimc
+  | [<Vec>] Vaeskeygenassist of Lit
+  | [<Vec>] Movddup
+  | [<Vec>] Movshdup
+  | [<Vec>] Movsldup
+  | [<Vec>] Phminposuw
+  | [<Vec>] Pmovsxbd
+  | [<Vec>] Pmovsxbq
+  | [<Vec>] Pmovsxbw
+  | [<Vec>] Pmovsxdq
+  | [<Vec>] Pmovsxwd
+  | [<Vec>] Pmovsxwq
+  | [<Vec>] Pmovzxbd
+  | [<Vec>] Pmovzxbq
+  | [<Vec>] Pmovzxbw
+  | [<Vec>] Pmovzxdq
+  | [<Vec>] Pmovzxwd
+  | [<Vec>] Pmovzxwq
+  | [<Vec>] Roundpd of Lit
+  | [<Vec>] Roundps of Lit
+  | [<Vec>] Pabsb
+  | [<Vec>] Pabsd
+  | [<Vec>] Pabsw
+  | [<Vec>] Vfrczpd
+  | [<Vec>] Vfrczps
+  | [<Vec>] Vfrczsd
+  | [<Vec>] Vfrczss
+  | [<Vec>] Vphaddbd
+  | [<Vec>] Vphaddbq
+  | [<Vec>] Vphaddbw
+  | [<Vec>] Vphadddq
+  | [<Vec>] Vphaddubd
+  | [<Vec>] Vphaddubq
+  | [<Vec>] Vphaddubw
+  | [<Vec>] Vphaddudq
+  | [<Vec>] Vphadduwd
+  | [<Vec>] Vphadduwq
+  | [<Vec>] Vphaddwd
+  | [<Vec>] Vphaddwq
+  | [<Vec>] Vphsubbw
+  | [<Vec>] Vphsubdq
+  | [<Vec>] Vphsubwd
+  | [<Vec>] Vprotb of Lit
+  | [<Vec>] Vprotd of Lit
+  | [<Vec>] Vprotq of Lit
+  | [<Vec>] Vprotw of Lit
 and I_XsXds =
-  | Addpd
-  | Addps
-  | Addsd
-  | Addss
-  | Andnpd
-  | Andnps
-  | Andpd
-  | Andps
-  | Cmppd of Lit
-  | Cmpps of Lit
-  | Cmpsd of Lit
-  | Cmpss of Lit
-  | Cvtsd2ss
-  | Cvtss2sd
-  | Divpd
-  | Divps
-  | Divsd
-  | Divss
-  | Maxpd
-  | Maxps
-  | Maxsd
-  | Maxss
-  | Minpd
-  | Minps
-  | Minsd
-  | Minss
-  | Movhlps
-  | Movlhps
-  | Movsd
-  | Movss
-  | Mulpd
-  | Mulps
-  | Mulsd
-  | Mulss
-  | Orpd
-  | Orps
-  | Packssdw
-  | Packsswb
-  | Packuswb
-  | Paddb
-  | Paddd
-  | Paddq
-  | Paddsb
-  | Paddsw
-  | Paddusb
-  | Paddusw
-  | Paddw
-  | Pand
-  | Pandn
-  | Pavgb
-  | Pavgw
-  | Pcmpeqb
-  | Pcmpeqd
-  | Pcmpeqw
-  | Pcmpgtb
-  | Pcmpgtd
-  | Pcmpgtw
-  | Pmaddwd
-  | Pmaxsw
-  | Pmaxub
-  | Pminsw
-  | Pminub
-  | Pmulhuw
-  | Pmulhw
-  | Pmullw
-  | Pmuludq
-  | Por
-  | Psadbw
-  | Pslld
-  | Psllq
-  | Psllw
-  | Psrad
-  | Psraw
-  | Psrld
-  | Psrlq
-  | Psrlw
-  | Psubb
-  | Psubd
-  | Psubq
-  | Psubsb
-  | Psubsw
-  | Psubusb
-  | Psubusw
-  | Psubw
-  | Punpckhbw
-  | Punpckhdq
-  | Punpckhqdq
-  | Punpckhwd
-  | Punpcklbw
-  | Punpckldq
-  | Punpcklqdq
-  | Punpcklwd
-  | Pxor
-  | Rcpss
-  | Rsqrtss
-  | Shufpd of Lit
-  | Shufps of Lit
-  | Sqrtsd
-  | Sqrtss
-  | Subpd
-  | Subps
-  | Subsd
-  | Subss
-  | Unpckhpd
-  | Unpckhps
-  | Unpcklpd
-  | Unpcklps
-  | Xorpd
-  | Xorps
-  | Aesdec
-  | Aesdeclast
-  | Aesenc
-  | Aesenclast
-  | Pclmulqdq of Lit
-  | Addsubpd
-  | Addsubps
-  | Haddpd
-  | Haddps
-  | Hsubpd
-  | Hsubps
-  | Blendpd of Lit
-  | Blendps of Lit
-  | Dppd of Lit
-  | Dpps of Lit
-  | Insertps of Lit
-  | Mpsadbw of Lit
-  | Packusdw
-  | Pblendw of Lit
-  | Pcmpeqq
-  | Pmaxsb
-  | Pmaxsd
-  | Pmaxud
-  | Pmaxuw
-  | Pminsb
-  | Pminsd
-  | Pminud
-  | Pminuw
-  | Pmuldq
-  | Pmulld
-  | Roundsd of Lit
-  | Roundss of Lit
-  | Blendvpd
-  | Blendvps
-  | Pblendvb
-  | Pcmpgtq
-  | Extrq
-  | Insertq
-  | [<AKA "insertq">] Insertq_ of Lit * Lit
-  | Palignr of Lit
-  | Phaddd
-  | Phaddsw
-  | Phaddw
-  | Phsubd
-  | Phsubsw
-  | Phsubw
-  | Pmaddubsw
-  | Pmulhrsw
-  | Pshufb
-  | Psignb
-  | Psignd
-  | Psignw
+  | [<Vec>] Addpd
+  | [<Vec>] Addps
+  | [<Vec>] Addsd
+  | [<Vec>] Addss
+  | [<Vec>] Andnpd
+  | [<Vec>] Andnps
+  | [<Vec>] Andpd
+  | [<Vec>] Andps
+  | [<Vec>] Cmppd of Lit
+  | [<Vec>] Cmpps of Lit
+  | [<Vec>] Cmpsd of Lit
+  | [<Vec>] Cmpss of Lit
+  | [<Vec>] Cvtsd2ss
+  | [<Vec>] Cvtss2sd
+  | [<Vec>] Divpd
+  | [<Vec>] Divps
+  | [<Vec>] Divsd
+  | [<Vec>] Divss
+  | [<Vec>] Maxpd
+  | [<Vec>] Maxps
+  | [<Vec>] Maxsd
+  | [<Vec>] Maxss
+  | [<Vec>] Minpd
+  | [<Vec>] Minps
+  | [<Vec>] Minsd
+  | [<Vec>] Minss
+  | [<Vec>] Movhlps
+  | [<Vec>] Movlhps
+  | [<Vec>] Movsd
+  | [<Vec>] Movss
+  | [<Vec>] Mulpd
+  | [<Vec>] Mulps
+  | [<Vec>] Mulsd
+  | [<Vec>] Mulss
+  | [<Vec>] Orpd
+  | [<Vec>] Orps
+  | [<Vec>] Packssdw
+  | [<Vec>] Packsswb
+  | [<Vec>] Packuswb
+  | [<Vec>] Paddb
+  | [<Vec>] Paddd
+  | [<Vec>] Paddq
+  | [<Vec>] Paddsb
+  | [<Vec>] Paddsw
+  | [<Vec>] Paddusb
+  | [<Vec>] Paddusw
+  | [<Vec>] Paddw
+  | [<Vec>] Pand
+  | [<Vec>] Pandn
+  | [<Vec>] Pavgb
+  | [<Vec>] Pavgw
+  | [<Vec>] Pcmpeqb
+  | [<Vec>] Pcmpeqd
+  | [<Vec>] Pcmpeqw
+  | [<Vec>] Pcmpgtb
+  | [<Vec>] Pcmpgtd
+  | [<Vec>] Pcmpgtw
+  | [<Vec>] Pmaddwd
+  | [<Vec>] Pmaxsw
+  | [<Vec>] Pmaxub
+  | [<Vec>] Pminsw
+  | [<Vec>] Pminub
+  | [<Vec>] Pmulhuw
+  | [<Vec>] Pmulhw
+  | [<Vec>] Pmullw
+  | [<Vec>] Pmuludq
+  | [<Vec>] Por
+  | [<Vec>] Psadbw
+  | [<Vec>] Pslld
+  | [<Vec>] Psllq
+  | [<Vec>] Psllw
+  | [<Vec>] Psrad
+  | [<Vec>] Psraw
+  | [<Vec>] Psrld
+  | [<Vec>] Psrlq
+  | [<Vec>] Psrlw
+  | [<Vec>] Psubb
+  | [<Vec>] Psubd
+  | [<Vec>] Psubq
+  | [<Vec>] Psubsb
+  | [<Vec>] Psubsw
+  | [<Vec>] Psubusb
+  | [<Vec>] Psubusw
+  | [<Vec>] Psubw
+  | [<Vec>] Punpckhbw
+  | [<Vec>] Punpckhdq
+  | [<Vec>] Punpckhqdq
+  | [<Vec>] Punpckhwd
+  | [<Vec>] Punpcklbw
+  | [<Vec>] Punpckldq
+  | [<Vec>] Punpcklqdq
+  | [<Vec>] Punpcklwd
+  | [<Vec>] Pxor
+  | [<Vec>] Rcpss
+  | [<Vec>] Rsqrtss
+  | [<Vec>] Shufpd of Lit
+  | [<Vec>] Shufps of Lit
+  | [<Vec>] Sqrtsd
+  | [<Vec>] Sqrtss
+  | [<Vec>] Subpd
+  | [<Vec>] Subps
+  | [<Vec>] Subsd
+  | [<Vec>] Subss
+  | [<Vec>] Unpckhpd
+  | [<Vec>] Unpckhps
+  | [<Vec>] Unpcklpd
+  | [<Vec>] Unpcklps
+  | [<Vec>] Xorpd
+  | [<Vec>] Xorps
+  | [<Vec>] Aesdec
+  | [<Vec>] Aesdeclast
+  | [<Vec>] Aesenc
+  | [<Vec>] Aesenclast
+  | [<Vec>] Pclmulqdq of Lit
+  | [<Vec>] Addsubpd
+  | [<Vec>] Addsubps
+  | [<Vec>] Haddpd
+  | [<Vec>] Haddps
+  | [<Vec>] Hsubpd
+  | [<Vec>] Hsubps
+  | [<Vec>] Blendpd of Lit
+  | [<Vec>] Blendps of Lit
+  | [<Vec>] Dppd of Lit
+  | [<Vec>] Dpps of Lit
+  | [<Vec>] Insertps of Lit
+  | [<Vec>] Mpsadbw of Lit
+  | [<Vec>] Packusdw
+  | [<Vec>] Pblendw of Lit
+  | [<Vec>] Pcmpeqq
+  | [<Vec>] Pmaxsb
+  | [<Vec>] Pmaxsd
+  | [<Vec>] Pmaxud
+  | [<Vec>] Pmaxuw
+  | [<Vec>] Pminsb
+  | [<Vec>] Pminsd
+  | [<Vec>] Pminud
+  | [<Vec>] Pminuw
+  | [<Vec>] Pmuldq
+  | [<Vec>] Pmulld
+  | [<Vec>] Roundsd of Lit
+  | [<Vec>] Roundss of Lit
+  | [<Xs "xmm0"; Vec>] Blendvpd
+  | [<Xs "xmm0"; Vec>] Blendvps
+  | [<Xs "xmm0"; Vec>] Pblendvb
+  | [<Vec>] Pcmpgtq
+  | [<Vec>] Extrq
+  | [<Vec>] Insertq
+  | [<AKA "insertq"; Vec>] Insertq_ of Lit * Lit
+  | [<Vec>] Palignr of Lit
+  | [<Vec>] Phaddd
+  | [<Vec>] Phaddsw
+  | [<Vec>] Phaddw
+  | [<Vec>] Phsubd
+  | [<Vec>] Phsubsw
+  | [<Vec>] Phsubw
+  | [<Vec>] Pmaddubsw
+  | [<Vec>] Pmulhrsw
+  | [<Vec>] Pshufb
+  | [<Vec>] Psignb
+  | [<Vec>] Psignd
+  | [<Vec>] Psignw
 and I_XsXs =
-  | Comisd
-  | Comiss
-  | Ucomisd
-  | Ucomiss
-  | Maskmovdqu
-  | Vptest
-  | Vtestpd
-  | Vtestps
-  | Vcomisd
-  | Vcomiss
-  | Vucomisd
-  | Vucomiss
-  | Vpcmpistri
-  | Vpcmpistrm
-  | Vpcmpestri
-  | Vpcmpestrm
-  | Vmaskmovdqu
-  | Ptest
-  | Pcmpistri
-  | Pcmpistrm
-  | Pcmpestri
-  | Pcmpestrm
+  | [<Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Comisd
+  | [<Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Comiss
+  | [<Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Ucomisd
+  | [<Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Ucomiss
+  | [<Rs "rdi"; Mem; Vec>] Maskmovdqu
+  | [<Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Vptest
+  | [<Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Vtestpd
+  | [<Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Vtestps
+  | [<Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Vcomisd
+  | [<Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Vcomiss
+  | [<Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Vucomisd
+  | [<Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Vucomiss
+  | [<Rd "ecx"; Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Vpcmpistri
+  | [<Xd "xmm0"; Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Vpcmpistrm
+  | [<Rs "eax,edx"; Rd "ecx"; Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Vpcmpestri
+  | [<Rs "eax,edx"; Xd "xmm0"; Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Vpcmpestrm
+  | [<Rs "rdi"; Mem; Vec>] Vmaskmovdqu
+  | [<Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Ptest
+  | [<Rd "ecx"; Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Pcmpistri
+  | [<Xd "xmm0"; Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Pcmpistrm
+  | [<Rs "eax,edx"; Rd "ecx"; Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Pcmpestri
+  | [<Rs "eax,edx"; Xd "xmm0"; Fd "CF,PF,AF,ZF,SF,OF"; Vec>] Pcmpestrm
 and I_XsXsM128ds =
-  | Vmaskmovpd
-  | Vmaskmovps
+  | [<Vec>] Vmaskmovpd
+  | [<Vec>] Vmaskmovps
 and I_XsXsXd =
-  | Vaddpd
-  | Vaddps
-  | Vaddsd
-  | Vaddss
-  | Vaddsubpd
-  | Vaddsubps
-  | Vandnpd
-  | Vandnps
-  | Vandpd
-  | Vandps
-  | Vblendpd of Lit
-  | Vblendps of Lit
-  | Vcmppd of Lit
-  | Vcmpps of Lit
-  | Vcmpsd of Lit
-  | Vcmpss of Lit
-  | Vcvtsd2ss
-  | Vcvtss2sd
-  | Vdivpd
-  | Vdivps
-  | Vdivsd
-  | Vdivss
-  | Vdppd of Lit
-  | Vdpps of Lit
-  | Vhaddpd
-  | Vhaddps
-  | Vhsubpd
-  | Vhsubps
-  | Vinsertps of Lit
-  | Vmaxpd
-  | Vmaxps
-  | Vmaxsd
-  | Vmaxss
-  | Vminpd
-  | Vminps
-  | Vminsd
-  | Vminss
-  | Vmovhlps
-  | Vmovlhps
-  | Vmovsd
-  | Vmovss
-  | Vmpsadbw of Lit
-  | Vmulpd
-  | Vmulps
-  | Vmulsd
-  | Vmulss
-  | Vorpd
-  | Vorps
-  | Vpackssdw
-  | Vpacksswb
-  | Vpackusdw
-  | Vpackuswb
-  | Vpaddb
-  | Vpaddd
-  | Vpaddq
-  | Vpaddsb
-  | Vpaddsw
-  | Vpaddusb
-  | Vpaddusw
-  | Vpaddw
-  | Vpalignr of Lit
-  | Vpand
-  | Vpandn
-  | Vpavgb
-  | Vpavgw
-  | Vpcmpeqb
-  | Vpcmpeqd
-  | Vpcmpeqq
-  | Vpcmpeqw
-  | Vpcmpgtb
-  | Vpcmpgtd
-  | Vpcmpgtq
-  | Vpcmpgtw
-  | Vpermilpd
-  | Vpermilps
-  | Vphaddd
-  | Vphaddsw
-  | Vphaddw
-  | Vphsubd
-  | Vphsubsw
-  | Vphsubw
-  | Vpmaddubsw
-  | Vpmaddwd
-  | Vpmaxsb
-  | Vpmaxsd
-  | Vpmaxsw
-  | Vpmaxub
-  | Vpmaxud
-  | Vpmaxuw
-  | Vpminsb
-  | Vpminsd
-  | Vpminsw
-  | Vpminub
-  | Vpminud
-  | Vpminuw
-  | Vpmuldq
-  | Vpmulhrsw
-  | Vpmulhuw
-  | Vpmulhw
-  | Vpmulld
-  | Vpmullw
-  | Vpmuludq
-  | Vpor
-  | Vpsadbw
-  | Vpshufb
-  | Vpsignb
-  | Vpsignd
-  | Vpsignw
-  | Vpslld
-  | Vpsllq
-  | Vpsllw
-  | Vpsrad
-  | Vpsraw
-  | Vpsrld
-  | Vpsrlq
-  | Vpsrlw
-  | Vpsubb
-  | Vpsubd
-  | Vpsubq
-  | Vpsubsb
-  | Vpsubsw
-  | Vpsubusb
-  | Vpsubusw
-  | Vpsubw
-  | Vpunpckhbw
-  | Vpunpckhdq
-  | Vpunpckhqdq
-  | Vpunpckhwd
-  | Vpunpcklbw
-  | Vpunpckldq
-  | Vpunpcklqdq
-  | Vpunpcklwd
-  | Vpxor
-  | Vrcpss
-  | Vroundsd of Lit
-  | Vroundss of Lit
-  | Vrsqrtss
-  | Vshufpd of Lit
-  | Vshufps of Lit
-  | Vsqrtsd
-  | Vsqrtss
-  | Vsubpd
-  | Vsubps
-  | Vsubsd
-  | Vsubss
-  | Vunpckhpd
-  | Vunpckhps
-  | Vunpcklpd
-  | Vunpcklps
-  | Vxorpd
-  | Vxorps
-  | Vaesdec
-  | Vaesdeclast
-  | Vaesenc
-  | Vaesenclast
-  | Vpclmulqdq of Lit
-  | Vpcomb of Lit
-  | Vpcomd of Lit
-  | Vpcomq of Lit
-  | Vpcomub of Lit
-  | Vpcomud of Lit
-  | Vpcomuq of Lit
-  | Vpcomuw of Lit
-  | Vpcomw of Lit
-  | Vprotb
-  | Vprotd
-  | Vprotq
-  | Vprotw
-  | Vpshab
-  | Vpshad
-  | Vpshaq
-  | Vpshaw
-  | Vpshlb
-  | Vpshld
-  | Vpshlq
-  | Vpshlw
+  | [<Vec>] Vaddpd
+  | [<Vec>] Vaddps
+  | [<Vec>] Vaddsd
+  | [<Vec>] Vaddss
+  | [<Vec>] Vaddsubpd
+  | [<Vec>] Vaddsubps
+  | [<Vec>] Vandnpd
+  | [<Vec>] Vandnps
+  | [<Vec>] Vandpd
+  | [<Vec>] Vandps
+  | [<Vec>] Vblendpd of Lit
+  | [<Vec>] Vblendps of Lit
+  | [<Vec>] Vcmppd of Lit
+  | [<Vec>] Vcmpps of Lit
+  | [<Vec>] Vcmpsd of Lit
+  | [<Vec>] Vcmpss of Lit
+  | [<Vec>] Vcvtsd2ss
+  | [<Vec>] Vcvtss2sd
+  | [<Vec>] Vdivpd
+  | [<Vec>] Vdivps
+  | [<Vec>] Vdivsd
+  | [<Vec>] Vdivss
+  | [<Vec>] Vdppd of Lit
+  | [<Vec>] Vdpps of Lit
+  | [<Vec>] Vhaddpd
+  | [<Vec>] Vhaddps
+  | [<Vec>] Vhsubpd
+  | [<Vec>] Vhsubps
+  | [<Vec>] Vinsertps of Lit
+  | [<Vec>] Vmaxpd
+  | [<Vec>] Vmaxps
+  | [<Vec>] Vmaxsd
+  | [<Vec>] Vmaxss
+  | [<Vec>] Vminpd
+  | [<Vec>] Vminps
+  | [<Vec>] Vminsd
+  | [<Vec>] Vminss
+  | [<Vec>] Vmovhlps
+  | [<Vec>] Vmovlhps
+  | [<Vec>] Vmovsd
+  | [<Vec>] Vmovss
+  | [<Vec>] Vmpsadbw of Lit
+  | [<Vec>] Vmulpd
+  | [<Vec>] Vmulps
+  | [<Vec>] Vmulsd
+  | [<Vec>] Vmulss
+  | [<Vec>] Vorpd
+  | [<Vec>] Vorps
+  | [<Vec>] Vpackssdw
+  | [<Vec>] Vpacksswb
+  | [<Vec>] Vpackusdw
+  | [<Vec>] Vpackuswb
+  | [<Vec>] Vpaddb
+  | [<Vec>] Vpaddd
+  | [<Vec>] Vpaddq
+  | [<Vec>] Vpaddsb
+  | [<Vec>] Vpaddsw
+  | [<Vec>] Vpaddusb
+  | [<Vec>] Vpaddusw
+  | [<Vec>] Vpaddw
+  | [<Vec>] Vpalignr of Lit
+  | [<Vec>] Vpand
+  | [<Vec>] Vpandn
+  | [<Vec>] Vpavgb
+  | [<Vec>] Vpavgw
+  | [<Vec>] Vpcmpeqb
+  | [<Vec>] Vpcmpeqd
+  | [<Vec>] Vpcmpeqq
+  | [<Vec>] Vpcmpeqw
+  | [<Vec>] Vpcmpgtb
+  | [<Vec>] Vpcmpgtd
+  | [<Vec>] Vpcmpgtq
+  | [<Vec>] Vpcmpgtw
+  | [<Vec>] Vpermilpd
+  | [<Vec>] Vpermilps
+  | [<Vec>] Vphaddd
+  | [<Vec>] Vphaddsw
+  | [<Vec>] Vphaddw
+  | [<Vec>] Vphsubd
+  | [<Vec>] Vphsubsw
+  | [<Vec>] Vphsubw
+  | [<Vec>] Vpmaddubsw
+  | [<Vec>] Vpmaddwd
+  | [<Vec>] Vpmaxsb
+  | [<Vec>] Vpmaxsd
+  | [<Vec>] Vpmaxsw
+  | [<Vec>] Vpmaxub
+  | [<Vec>] Vpmaxud
+  | [<Vec>] Vpmaxuw
+  | [<Vec>] Vpminsb
+  | [<Vec>] Vpminsd
+  | [<Vec>] Vpminsw
+  | [<Vec>] Vpminub
+  | [<Vec>] Vpminud
+  | [<Vec>] Vpminuw
+  | [<Vec>] Vpmuldq
+  | [<Vec>] Vpmulhrsw
+  | [<Vec>] Vpmulhuw
+  | [<Vec>] Vpmulhw
+  | [<Vec>] Vpmulld
+  | [<Vec>] Vpmullw
+  | [<Vec>] Vpmuludq
+  | [<Vec>] Vpor
+  | [<Vec>] Vpsadbw
+  | [<Vec>] Vpshufb
+  | [<Vec>] Vpsignb
+  | [<Vec>] Vpsignd
+  | [<Vec>] Vpsignw
+  | [<Vec>] Vpslld
+  | [<Vec>] Vpsllq
+  | [<Vec>] Vpsllw
+  | [<Vec>] Vpsrad
+  | [<Vec>] Vpsraw
+  | [<Vec>] Vpsrld
+  | [<Vec>] Vpsrlq
+  | [<Vec>] Vpsrlw
+  | [<Vec>] Vpsubb
+  | [<Vec>] Vpsubd
+  | [<Vec>] Vpsubq
+  | [<Vec>] Vpsubsb
+  | [<Vec>] Vpsubsw
+  | [<Vec>] Vpsubusb
+  | [<Vec>] Vpsubusw
+  | [<Vec>] Vpsubw
+  | [<Vec>] Vpunpckhbw
+  | [<Vec>] Vpunpckhdq
+  | [<Vec>] Vpunpckhqdq
+  | [<Vec>] Vpunpckhwd
+  | [<Vec>] Vpunpcklbw
+  | [<Vec>] Vpunpckldq
+  | [<Vec>] Vpunpcklqdq
+  | [<Vec>] Vpunpcklwd
+  | [<Vec>] Vpxor
+  | [<Vec>] Vrcpss
+  | [<Vec>] Vroundsd of Lit
+  | [<Vec>] Vroundss of Lit
+  | [<Vec>] Vrsqrtss
+  | [<Vec>] Vshufpd of Lit
+  | [<Vec>] Vshufps of Lit
+  | [<Vec>] Vsqrtsd
+  | [<Vec>] Vsqrtss
+  | [<Vec>] Vsubpd
+  | [<Vec>] Vsubps
+  | [<Vec>] Vsubsd
+  | [<Vec>] Vsubss
+  | [<Vec>] Vunpckhpd
+  | [<Vec>] Vunpckhps
+  | [<Vec>] Vunpcklpd
+  | [<Vec>] Vunpcklps
+  | [<Vec>] Vxorpd
+  | [<Vec>] Vxorps
+  | [<Vec>] Vaesdec
+  | [<Vec>] Vaesdeclast
+  | [<Vec>] Vaesenc
+  | [<Vec>] Vaesenclast
+  | [<Vec>] Vpclmulqdq of Lit
+  | [<Vec>] Vpcomb of Lit
+  | [<Vec>] Vpcomd of Lit
+  | [<Vec>] Vpcomq of Lit
+  | [<Vec>] Vpcomub of Lit
+  | [<Vec>] Vpcomud of Lit
+  | [<Vec>] Vpcomuq of Lit
+  | [<Vec>] Vpcomuw of Lit
+  | [<Vec>] Vpcomw of Lit
+  | [<Vec>] Vprotb
+  | [<Vec>] Vprotd
+  | [<Vec>] Vprotq
+  | [<Vec>] Vprotw
+  | [<Vec>] Vpshab
+  | [<Vec>] Vpshad
+  | [<Vec>] Vpshaq
+  | [<Vec>] Vpshaw
+  | [<Vec>] Vpshlb
+  | [<Vec>] Vpshld
+  | [<Vec>] Vpshlq
+  | [<Vec>] Vpshlw
 and I_XsXsXsXd =
-  | Vblendvpd
-  | Vblendvps
-  | Vpblendvb
-  | Vpblendw of Lit
-  | Vfmaddpd
-  | Vfmaddps
-  | Vfmaddsd
-  | Vfmaddss
-  | Vfmaddsubpd
-  | Vfmaddsubps
-  | Vfmsubaddpd
-  | Vfmsubaddps
-  | Vfmsubpd
-  | Vfmsubps
-  | Vfmsubsd
-  | Vfmsubss
-  | Vfnmaddpd
-  | Vfnmaddps
-  | Vfnmaddsd
-  | Vfnmaddss
-  | Vfnmsubpd
-  | Vfnmsubps
-  | Vfnmsubsd
-  | Vfnmsubss
-  | Vpcmov
-  | Vpermil2pd of Lit
-  | Vpermil2ps of Lit
-  | Vpmacsdd
-  | Vpmacsdqh
-  | Vpmacsdql
-  | Vpmacssdd
-  | Vpmacssdqh
-  | Vpmacssdql
-  | Vpmacsswd
-  | Vpmacssww
-  | Vpmacswd
-  | Vpmacsww
-  | Vpmadcsswd
-  | Vpmadcswd
-  | Vpperm
+  | [<Vec>] Vblendvpd
+  | [<Vec>] Vblendvps
+  | [<Vec>] Vpblendvb
+  | [<Vec>] Vpblendw of Lit
+  | [<Vec>] Vfmaddpd
+  | [<Vec>] Vfmaddps
+  | [<Vec>] Vfmaddsd
+  | [<Vec>] Vfmaddss
+  | [<Vec>] Vfmaddsubpd
+  | [<Vec>] Vfmaddsubps
+  | [<Vec>] Vfmsubaddpd
+  | [<Vec>] Vfmsubaddps
+  | [<Vec>] Vfmsubpd
+  | [<Vec>] Vfmsubps
+  | [<Vec>] Vfmsubsd
+  | [<Vec>] Vfmsubss
+  | [<Vec>] Vfnmaddpd
+  | [<Vec>] Vfnmaddps
+  | [<Vec>] Vfnmaddsd
+  | [<Vec>] Vfnmaddss
+  | [<Vec>] Vfnmsubpd
+  | [<Vec>] Vfnmsubps
+  | [<Vec>] Vfnmsubsd
+  | [<Vec>] Vfnmsubss
+  | [<Vec>] Vpcmov
+  | [<Vec>] Vpermil2pd of Lit
+  | [<Vec>] Vpermil2ps of Lit
+  | [<Vec>] Vpmacsdd
+  | [<Vec>] Vpmacsdqh
+  | [<Vec>] Vpmacsdql
+  | [<Vec>] Vpmacssdd
+  | [<Vec>] Vpmacssdqh
+  | [<Vec>] Vpmacssdql
+  | [<Vec>] Vpmacsswd
+  | [<Vec>] Vpmacssww
+  | [<Vec>] Vpmacswd
+  | [<Vec>] Vpmacsww
+  | [<Vec>] Vpmadcsswd
+  | [<Vec>] Vpmadcswd
+  | [<Vec>] Vpperm
 and I_XsYsYd =
-  | Vinsertf128 of Lit
+  | [<Vec>] Vinsertf128 of Lit
 and I_YsM128d =
-  | Vextractf128 of Lit
+  | [<Vec>] Vextractf128 of Lit
 and I_YsM256d =
-  | Vmovapd
-  | Vmovaps
-  | Vmovdqa
-  | Vmovdqu
-  | Vmovntdq
-  | Vmovntpd
-  | Vmovntps
-  | Vmovupd
-  | Vmovups
+  | [<Vec>] Vmovapd
+  | [<Vec>] Vmovaps
+  | [<Vec>] Vmovdqa
+  | [<Vec>] Vmovdqu
+  | [<Vec>] Vmovntdq
+  | [<Vec>] Vmovntpd
+  | [<Vec>] Vmovntps
+  | [<Vec>] Vmovupd
+  | [<Vec>] Vmovups
 and I_YsR32d =
-  | Vmovmskpdl
-  | Vmovmskpsl
+  | [<Vec>] Vmovmskpdl
+  | [<Vec>] Vmovmskpsl
 and I_YsR64d =
-  | Vmovmskpdq
-  | Vmovmskpsq
+  | [<Vec>] Vmovmskpdq
+  | [<Vec>] Vmovmskpsq
 and I_YsXd =
-  | Vextractf128 of Lit
+  | [<Vec>] Vextractf128 of Lit
 and I_YsYd =
-  | Vmovddup
-  | Vmovapd
-  | Vmovaps
-  | Vmovdqa
-  | Vmovdqu
-  | Vmovupd
-  | Vmovups
-  | Vrcpps
-  | Vroundpd of Lit
-  | Vroundps of Lit
-  | Vrsqrtps
-  | Vpermilpd of Lit
-  | Vpermilps of Lit
+  | [<Vec>] Vmovddup
+  | [<Vec>] Vmovapd
+  | [<Vec>] Vmovaps
+  | [<Vec>] Vmovdqa
+  | [<Vec>] Vmovdqu
+  | [<Vec>] Vmovupd
+  | [<Vec>] Vmovups
+  | [<Vec>] Vrcpps
+  | [<Vec>] Vroundpd of Lit
+  | [<Vec>] Vroundps of Lit
+  | [<Vec>] Vrsqrtps
+  | [<Vec>] Vpermilpd of Lit
+  | [<Vec>] Vpermilps of Lit
 and I_YsYsYd =
-  | Vperm2f128 of Lit
-  | Vpermilpd
-  | Vpermilps
-  | Vaddpd
-  | Vaddps
-  | Vaddsubpd
-  | Vaddsubps
-  | Vandnpd
-  | Vandnps
-  | Vandpd
-  | Vandps
-  | Vblendpd of Lit
-  | Vblendps of Lit
-  | Vcmppd of Lit
-  | Vcmpps of Lit
-  | Vdivpd
-  | Vdivps
-  | Vdppd of Lit
-  | Vdpps of Lit
-  | Vhaddpd
-  | Vhaddps
-  | Vhsubpd
-  | Vhsubps
-  | Vmaxpd
-  | Vmaxps
-  | Vminpd
-  | Vminps
-  | Vmulpd
-  | Vmulps
-  | Vorpd
-  | Vorps
-  | Vshufpd of Lit
-  | Vshufps of Lit
-  | Vsubpd
-  | Vsubps
-  | Vunpckhpd
-  | Vunpckhps
-  | Vunpcklpd
-  | Vunpcklps
-  | Vxorpd
-  | Vxorps
+  | [<Vec>] Vperm2f128 of Lit
+  | [<Vec>] Vpermilpd
+  | [<Vec>] Vpermilps
+  | [<Vec>] Vaddpd
+  | [<Vec>] Vaddps
+  | [<Vec>] Vaddsubpd
+  | [<Vec>] Vaddsubps
+  | [<Vec>] Vandnpd
+  | [<Vec>] Vandnps
+  | [<Vec>] Vandpd
+  | [<Vec>] Vandps
+  | [<Vec>] Vblendpd of Lit
+  | [<Vec>] Vblendps of Lit
+  | [<Vec>] Vcmppd of Lit
+  | [<Vec>] Vcmpps of Lit
+  | [<Vec>] Vdivpd
+  | [<Vec>] Vdivps
+  | [<Vec>] Vdppd of Lit
+  | [<Vec>] Vdpps of Lit
+  | [<Vec>] Vhaddpd
+  | [<Vec>] Vhaddps
+  | [<Vec>] Vhsubpd
+  | [<Vec>] Vhsubps
+  | [<Vec>] Vmaxpd
+  | [<Vec>] Vmaxps
+  | [<Vec>] Vminpd
+  | [<Vec>] Vminps
+  | [<Vec>] Vmulpd
+  | [<Vec>] Vmulps
+  | [<Vec>] Vorpd
+  | [<Vec>] Vorps
+  | [<Vec>] Vshufpd of Lit
+  | [<Vec>] Vshufps of Lit
+  | [<Vec>] Vsubpd
+  | [<Vec>] Vsubps
+  | [<Vec>] Vunpckhpd
+  | [<Vec>] Vunpckhps
+  | [<Vec>] Vunpcklpd
+  | [<Vec>] Vunpcklps
+  | [<Vec>] Vxorpd
+  | [<Vec>] Vxorps
 
 /// One x86-64 instruction: its form (the operand types in AT&T order, s = read, d = written,
 /// ds = both) with the opcode union of that form and the operands.
