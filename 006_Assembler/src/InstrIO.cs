@@ -18,25 +18,51 @@ using Item = Ast.Item;
 public static class InstrIO {
     internal sealed class Opcode {
         internal UnionCaseInfo Case;
-        internal FSharpFunc<object, object[]> Read;
-        internal FSharpFunc<object[], object> Make;
+        internal object[] Attributes;
         internal Dictionary<Type, FSharpList<R>> FixedR = new Dictionary<Type, FSharpList<R>>();
         internal Dictionary<Type, Operand[]> Fixed = new Dictionary<Type, Operand[]>();
-        internal bool Has(Type flag) { return Case.GetCustomAttributes(flag).Length > 0; }
+        internal FSharpFunc<object, object[]> Read;
+        internal FSharpFunc<object[], object> Make;
+        internal PropertyInfo[] Fields;
+        internal bool Has(Type flag) { return Attributes.Any(flag.IsInstanceOfType); }
+        /// The reader and constructor, made on first use (FSharp.Reflection takes about 1 ms a case).
+        internal Opcode Ready() {
+            lock (this) if (Read == null) {
+                Fields = Case.GetFields();
+                Make = FSharpValue.PreComputeUnionConstructor(Case, null);
+                Read = FSharpValue.PreComputeUnionReader(Case, null); }
+            return this;
+        }
     }
 
-    /// One Instr case: its opcode cases and its operand fields in AT&T order (AttPos).
+    /// One Instr case: its opcode cases and its operand fields in AT&T order (AttPos), with the
+    /// S, D or DS attribute of each.
     internal sealed class Form {
         internal UnionCaseInfo Case;
+        internal Type OpType, Args;
+        internal Opcode[] Opcodes;
         internal FSharpFunc<object, object[]> Read;
         internal FSharpFunc<object[], object> Make;
         internal FSharpFunc<object, int> OpcodeTag;
-        internal Opcode[] Opcodes;
-        internal Type Args;
         internal PropertyInfo[] Fields = new PropertyInfo[0];
+        internal Type[] Kinds = new Type[0];
         internal int[] Order = new int[0];
         internal FSharpFunc<object, object[]> ReadArgs;
         internal FSharpFunc<object[], object> MakeArgs;
+        internal Form Ready() {
+            lock (this) if (Read == null) {
+                Make = FSharpValue.PreComputeUnionConstructor(Case, null);
+                OpcodeTag = FSharpValue.PreComputeUnionTagReader(OpType, null);
+                if (Args != null) {
+                    Fields = FSharpType.GetRecordFields(Args, null);
+                    Kinds = Fields.Select(p => p.IsDefined(typeof(SAttribute)) ? typeof(SAttribute) : p.IsDefined(typeof(DAttribute)) ? typeof(DAttribute) : typeof(DSAttribute)).ToArray();
+                    Order = Enumerable.Range(0, Fields.Length).OrderBy(i => Fields[i].GetCustomAttribute<AttPosAttribute>().GetValue).ToArray();
+                    ReadArgs = FSharpValue.PreComputeRecordReader(Args, null);
+                    MakeArgs = FSharpValue.PreComputeRecordConstructor(Args, null);
+                }
+                Read = FSharpValue.PreComputeUnionReader(Case, null); }
+            return this;
+        }
     }
 
     static readonly FSharpFunc<object, int> InstrTag = FSharpValue.PreComputeUnionTagReader(typeof(Instr), null);
@@ -59,8 +85,7 @@ public static class InstrIO {
                     op.FixedR[a] = ListModule.OfSeq(Names(op, a).Select(s => RegNames[s]));
                 foreach (var a in new[] { typeof(XsAttribute), typeof(XdsAttribute), typeof(XdAttribute), typeof(YsAttribute), typeof(YdsAttribute), typeof(YdAttribute) })
                     op.Fixed[a] = Names(op, a).Select(s => VecNames[s]).ToArray();
-                var aka = op.Case.GetCustomAttributes(typeof(AKAAttribute)).SelectMany(a => ((AKAAttribute)a).GetValue.Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
-                foreach (var m in new[] { op.Case.Name }.Concat(aka)) {
+                foreach (var m in new[] { op.Case.Name }.Concat(Names(op, typeof(AKAAttribute)))) {
                     List<Tuple<Form, Opcode>> l;
                     if (!Handlers.TryGetValue(m.ToLower(), out l)) Handlers[m.ToLower()] = l = new List<Tuple<Form, Opcode>>();
                     l.Insert(0, Tuple.Create(f, op));
@@ -70,58 +95,50 @@ public static class InstrIO {
 
     static Form MakeForm(UnionCaseInfo uc) {
         var fs = uc.GetFields();
-        var opType = fs[0].PropertyType;
-        var f = new Form { Case = uc, Read = FSharpValue.PreComputeUnionReader(uc, null), Make = FSharpValue.PreComputeUnionConstructor(uc, null),
-            OpcodeTag = FSharpValue.PreComputeUnionTagReader(opType, null),
-            Opcodes = FSharpType.GetUnionCases(opType, null).Select(c => new Opcode { Case = c,
-                Read = FSharpValue.PreComputeUnionReader(c, null), Make = FSharpValue.PreComputeUnionConstructor(c, null) }).ToArray() };
-        if (fs.Length > 1) {
-            f.Args = fs[1].PropertyType;
-            f.Fields = FSharpType.GetRecordFields(f.Args, null);
-            f.Order = Enumerable.Range(0, f.Fields.Length).OrderBy(i => f.Fields[i].GetCustomAttribute<AttPosAttribute>().GetValue).ToArray();
-            f.ReadArgs = FSharpValue.PreComputeRecordReader(f.Args, null);
-            f.MakeArgs = FSharpValue.PreComputeRecordConstructor(f.Args, null);
-        }
+        var f = new Form { Case = uc, OpType = fs[0].PropertyType, Args = fs.Length > 1 ? fs[1].PropertyType : null };
+        f.Opcodes = FSharpType.GetUnionCases(f.OpType, null).Select(c => new Opcode { Case = c, Attributes = AttributesOf(c) }).ToArray();
         return f;
     }
 
+    /// What UnionCaseInfo.GetCustomAttributes reads (the case's New or get_ method), found directly.
+    static object[] AttributesOf(UnionCaseInfo c) {
+        var m = c.DeclaringType.GetMethod("New" + c.Name, BindingFlags.Static | BindingFlags.Public) ?? c.DeclaringType.GetMethod("get_" + c.Name, BindingFlags.Static | BindingFlags.Public);
+        return m.GetCustomAttributes(false);
+    }
+
     static IEnumerable<string> Names(Opcode op, Type attribute) {
-        return op.Case.GetCustomAttributes(attribute).SelectMany(a =>
+        return op.Attributes.Where(attribute.IsInstanceOfType).SelectMany(a =>
             ((string)attribute.GetProperty("GetValue").GetValue(a)).Split(new[] { ',' }, StringSplitOptions.RemoveEmptyEntries));
     }
 
-    internal static Form FormOf(Instr i) { return Forms[InstrTag.Invoke(i)]; }
+    internal static Form FormOf(Instr i) { return Forms[InstrTag.Invoke(i)].Ready(); }
     internal static Opcode OpcodeOf(Instr i) { var f = FormOf(i); return f.Opcodes[f.OpcodeTag.Invoke(f.Read.Invoke(i)[0])]; }
 
-    /// The S, D or DS attribute of an operand field.
-    internal static Type KindOf(PropertyInfo p) {
-        return p.IsDefined(typeof(SAttribute)) ? typeof(SAttribute) : p.IsDefined(typeof(DAttribute)) ? typeof(DAttribute) : typeof(DSAttribute);
-    }
-
     /// The operands of i in AT&T order: the opcode case's own fields (Lit, M), then the Iargs
-    /// fields by AttPos, each with its field (null for the opcode's fields).
-    internal static IEnumerable<Tuple<PropertyInfo, object>> Operands(Instr i) {
+    /// fields by AttPos, each with its S, D or DS attribute type (null for the opcode's fields).
+    internal static IEnumerable<Tuple<Type, object>> Operands(Instr i) {
         var f = FormOf(i);
         var parts = f.Read.Invoke(i);
-        foreach (var v in f.Opcodes[f.OpcodeTag.Invoke(parts[0])].Read.Invoke(parts[0])) yield return Tuple.Create((PropertyInfo)null, v);
+        foreach (var v in f.Opcodes[f.OpcodeTag.Invoke(parts[0])].Ready().Read.Invoke(parts[0])) yield return Tuple.Create((Type)null, v);
         if (f.Args == null) yield break;
         var vs = f.ReadArgs.Invoke(parts[1]);
-        foreach (var k in f.Order) yield return Tuple.Create(f.Fields[k], vs[k]);
+        foreach (var k in f.Order) yield return Tuple.Create(f.Kinds[k], vs[k]);
     }
 
     /// Rebuilds i with every Iargs field of type t that passes keep replaced by m of its value.
-    static Instr MapIn(Instr i, Type t, Func<PropertyInfo, bool> keep, Func<object, object> m) {
+    static Instr MapIn(Instr i, Type t, Type[] kinds, Func<object, object> m) {
         var f = FormOf(i);
-        if (f.Args == null || !f.Fields.Any(p => p.PropertyType == t && keep(p))) return i;
+        Func<int, bool> keep = k => f.Fields[k].PropertyType == t && (kinds.Length == 0 || kinds.Contains(f.Kinds[k]));
+        if (!Enumerable.Range(0, f.Fields.Length).Any(keep)) return i;
         var parts = f.Read.Invoke(i);
         var vs = f.ReadArgs.Invoke(parts[1]);
         for (var k = 0; k < vs.Length; k++)
-            if (f.Fields[k].PropertyType == t && keep(f.Fields[k])) vs[k] = m(vs[k]);
+            if (keep(k)) vs[k] = m(vs[k]);
         return (Instr)f.Make.Invoke(new[] { parts[0], f.MakeArgs.Invoke(vs) });
     }
 
     static FSharpFunc<Instr, Instr> Mapper<T>(FSharpFunc<T, T> m, params Type[] kinds) {
-        return FSharpFunc<Instr, Instr>.FromConverter(i => MapIn(i, typeof(T), p => kinds.Length == 0 || kinds.Contains(KindOf(p)), v => m.Invoke((T)v)));
+        return FSharpFunc<Instr, Instr>.FromConverter(i => MapIn(i, typeof(T), kinds, v => m.Invoke((T)v)));
     }
 
     public static FSharpFunc<Instr, Instr> Map_X_in_Instr(FSharpFunc<X, X> m) { return Mapper(m); }
@@ -142,7 +159,7 @@ public static class InstrIO {
 
     /// The explicit register operands of one kind, 8-bit ones first, then 16, 32 and 64 bits.
     static FSharpList<R> Regs_of_Instr(Instr i, Type kind) {
-        return ListModule.OfSeq(Operands(i).Where(o => o.Item1 != null && KindOf(o.Item1) == kind)
+        return ListModule.OfSeq(Operands(i).Where(o => o.Item1 == kind)
             .Select(o => R_of_value(o.Item2)).Where(r => r != null).OrderBy(r => r.Tag));
     }
 
@@ -193,7 +210,8 @@ public static class InstrIO {
     }
 
     static FSharpOption<Instr> Match(Form f, Opcode op, FSharpList<Item> items) {
-        var opFields = op.Case.GetFields();
+        f.Ready();
+        var opFields = op.Ready().Fields;
         if (items.Length != opFields.Length + f.Fields.Length) return null;
         var its = items.ToArray();
         var opVals = new object[opFields.Length];

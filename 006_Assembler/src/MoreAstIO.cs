@@ -21,6 +21,17 @@ public static class MoreAstIO {
         var tag = ((ELine.Label) (line)).Item;
         return FSharpOption<ILine>.Some(ILine.NewALabel(tag, 1)); }
 
+    /// <summary>
+    /// Writes a line as AT&T assembly without a line end: a directive as `.name args`, a label as
+    /// `name:`, an instruction through MoreInstrIO.WriteInstr_to.
+    /// </summary>
+    public static void WriteILine_to(ILine line, System.IO.TextWriter w) {
+        if (line is ILine.Directive) {
+            var d = (ILine.Directive) line;
+            Ast.WriteELine_to(ELine.NewTagged("." + d.Item1, d.Item2), w); }
+        else if (line is ILine.ALabel) Ast.WriteELine_to(ELine.NewLabel(((ILine.ALabel) line).Item1), w);
+        else MoreInstrIO.WriteInstr_to(((ILine.Instr) line).Item, w); }
+
     /// try to parse a string as an Item
     public static FSharpOption<Item> TryParseASTitem(string s) {
         // Any lexing or parsing failure is turned into None rather than thrown.

@@ -25,7 +25,7 @@ public static class MoreInstrIO {
         var op = InstrIO.OpcodeOf(i);
         if (!op.Has(typeof(NopAttribute))) {
             foreach (var o in InstrIO.Operands(i)) {
-                var kind = o.Item1 == null ? typeof(SAttribute) : InstrIO.KindOf(o.Item1);
+                var kind = o.Item1 ?? typeof(SAttribute);
                 var v = o.Item2;
                 var m = MemOf(v);
                 Operand x = null;

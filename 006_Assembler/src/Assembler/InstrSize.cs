@@ -222,6 +222,27 @@ public static partial class InstrSize {
         public override FSharpFunc<int, Unit> Invoke(int arg10) {
             FSharpFunc<int, Unit> clo2 = inner.Invoke(arg10);
             return new IntAction(clo2); } }
+    /// <summary>
+    /// Runs one assembler over the instructions not yet in the cache, each followed by the marker
+    /// line, and stores the sizes read from its listing; the replies must match the instructions
+    /// written one to one.
+    /// </summary>
+    internal static void invoke_AS(X64instr.Instr[] instrs) {
+        var replies = new List<int>();
+        var handler = new DataReceivedEventHandler(new OutputLineCollector(replies, new FSharpRef<int>(0)).Invoke);
+        using (var process = new Process { StartInfo = AssemblerProcessInfo }) {
+            new AddOutputHandler(process).Invoke(handler);
+            process.Start();
+            process.BeginOutputReadLine();
+            process.BeginErrorReadLine();
+            var probed = ArrayModule.Choose(new InstrSizeProbe(process), instrs);
+            process.StandardInput.Close();
+            process.WaitForExit();
+            new RemoveOutputHandler(process).Invoke(handler);
+            if (replies.Count != probed.Length)
+                new IntCurriedAction(PrintfModule.PrintFormatToStringThen(new ThrowOnError(),
+                    new PrintfFormat<FSharpFunc<int, FSharpFunc<int, Unit>>, Unit, string, Unit>("invoke_AS: %d instructions written, %d sizes read"))).Invoke(probed.Length).Invoke(replies.Count);
+            for (var k = 0; k < probed.Length; k++) sizes[probed[k]] = replies[k]; } }
     [Serializable]
     internal class UnmeasuredInstrFilter : FSharpFunc<X64instr.Instr, bool> {
         internal UnmeasuredInstrFilter() {}
