@@ -6,7 +6,7 @@ using System.Linq;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 
-using Auxiliary;
+using CyteNia.Aux;
 
 public static partial class ListScheduling {
     public  sealed partial class State : IEquatable<ListScheduling.State>, IStructuralEquatable, IComparable, IComparable<ListScheduling.State>, IStructuralComparable {

@@ -2,7 +2,7 @@ using System;
 using System.Diagnostics;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
-using X64instr;
+using static X64instr;
 
 public static partial class ListScheduling
 {

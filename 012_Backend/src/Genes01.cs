@@ -42,6 +42,10 @@ public static partial class Genes01
     var x = d[(i) >> 6];
     d1[i1] = ((x) | ((1L) << (((i) & 63))));
   }
+  public static void setOrClearBit(bool b, long[] d, int i)
+  {
+    if (b) setBit(d, i); else clearBit(d, i);
+  }
   public static void clearBit(long[] d, int i)
   {
     var d1 = d;

@@ -77,10 +77,8 @@ public static partial class GlobalScheduling
         while (true)
         {
             var Item1 = inoutDict[lbl];
-            // The dictionary tuple is read here as (out, in) but below as (in, out); the two reads
-            // take the same entry in opposite orders.
-            var in0 = Item1.Item2;
-            var out0 = Item1.Item1;
+            var in0 = Item1.Item1;
+            var out0 = Item1.Item2;
             b.Instrs = instrs;
             OptSimple.elim_useless_vec_copies_block(out0, in0, b);
             

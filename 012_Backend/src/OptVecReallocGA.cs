@@ -6,6 +6,9 @@ using System.Collections.Generic;
 using System.Linq;
 using static Basics;
 using static X64instr;
+using Xmm = X64instr.X;
+using Ymm = X64instr.Y;
+using Register = X64instr.R;
 public static partial class OptVecReallocGA
 {
     public static Tuple<FSharpList<Tuple<FSharpSet<Operand>, FSharpSet<Operand>, FSharpSet<Operand>, Instr>>, FSharpSet<Operand>>
@@ -982,7 +985,7 @@ public static partial class OptVecReallocGA
             Register.Rbyte rbyte = _arg1 as Register.Rbyte;
             if (rbyte != null)
             {
-                return rbyte.Item is R8.HighByteRegister;
+                return rbyte.Item is R8.Hi;
             }
             return false;
         }

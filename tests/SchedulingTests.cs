@@ -1,0 +1,143 @@
+using System;
+using System.Collections.Generic;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Numerics;
+using Xunit;
+using Microsoft.FSharp.Collections;
+using Microsoft.FSharp.Core;
+using Microsoft.FSharp.Text.Lexing;
+using static X64instr;
+using Section = System.Tuple<string, Microsoft.FSharp.Collections.FSharpList<Ast.Item>, Ast.ILine[]>;
+
+/// 004/012: the list scheduler on a small block, the sinking rule of LocalScheduling, and
+/// jaltadex_opt (blocks, liveness, ScheduleComponents, doit) on a gcc -O2 file, as the built program.
+public class SchedulingTests
+{
+  static readonly string Root = FindRoot(AppContext.BaseDirectory);
+  static string FindRoot(string d) => File.Exists(Path.Combine(d, "Toolchain.slnx")) ? d : FindRoot(Path.GetDirectoryName(d.TrimEnd('/')));
+
+  static R64 Q(int n) => R64.NewQ(n);
+  static M64 Mem(int b) => M64.NewS(M.NewEA64(Iexpr.NewInt(BigInteger.Zero), FSharpOption<EAbase<R64>>.Some(new EAbase<R64>(Q(b))), null));
+
+  public static IEnumerable<object[]> Machines() {
+    yield return new object[] { "K10" };
+    yield return new object[] { "Core2" };
+  }
+
+  [Theory, MemberData(nameof(Machines))]
+  public void Llsched_issues_every_instruction_once_and_after_those_it_depends_on(string machine)
+  {
+    var info = machine == "K10" ? Scheduling.SchedulerDefaults.DefaultParameters : Scheduling.SchedulerSettings.DefaultParameters;
+    Instr[] block = {
+      Instr.NewM64sR64d(I_M64sR64d.Movq, new Iargs_S_D<M64, R64>(Mem(7), Q(0))),        // movq (%rdi),%rax
+      Instr.NewR64sR64ds(I_R64sR64ds.Imulq, new Iargs_S_DS<R64, R64>(Q(0), Q(3))),       // imulq %rax,%rbx   RAW rax
+      Instr.NewR64sR64d(I_R64sR64d.Movq, new Iargs_S_D<R64, R64>(Q(1), Q(0))),          // movq %rcx,%rax    WAR/WAW rax
+      Instr.NewR64sR64ds(I_R64sR64ds.Addq, new Iargs_S_DS<R64, R64>(Q(2), Q(6))),        // addq %rdx,%rsi    independent
+      Instr.NewR64sM64d(I_R64sM64d.Movq, new Iargs_S_D<R64, M64>(Q(3), Mem(7))),        // movq %rbx,(%rdi)  RAW rbx, WAR memory
+      Instr.NewM64sR64d(I_M64sR64d.Movq, new Iargs_S_D<M64, R64>(Mem(6), Q(8))),        // movq (%rsi),%r8   RAW rsi and memory
+    };
+    var order = ListScheduling.llsched(info, Basics.konstSizeDict, block).Select(ks => ks.Item2).ToList();
+    Assert.Equal(Enumerable.Range(0, block.Length), order.OrderBy(i => i));
+    for (int i = 0; i < block.Length; i++)
+      for (int j = i + 1; j < block.Length; j++)
+      {
+        var ri = MoreInstrIO.S_of_Instr(null, false, block[i]) + MoreInstrIO.DS_of_Instr(block[i]);
+        var wi = MoreInstrIO.D_of_Instr(block[i]) + MoreInstrIO.DS_of_Instr(block[i]);
+        var rj = MoreInstrIO.S_of_Instr(null, false, block[j]) + MoreInstrIO.DS_of_Instr(block[j]);
+        var wj = MoreInstrIO.D_of_Instr(block[j]) + MoreInstrIO.DS_of_Instr(block[j]);
+        if (!(SetModule.Intersect(wi, rj) + SetModule.Intersect(ri, wj) + SetModule.Intersect(wi, wj)).IsEmpty)
+          Assert.True(order.IndexOf(i) < order.IndexOf(j), $"{i} before {j} in {string.Join(",", order)}");
+      }
+  }
+
+  static FSharpSet<string> Set(params string[] xs) => SetModule.OfArray(xs);
+  static Tuple<string, int, FSharpSet<string>, FSharpSet<string>, FSharpSet<string>> E(string name, FSharpSet<string> s, FSharpSet<string> d) =>
+    Tuple.Create(name, 0, s, SetModule.Empty<string>(), d);
+
+  [Theory]
+  [InlineData("reads b", "b", "", false)]   // RAW
+  [InlineData("writes a", "", "a", false)]  // WAR
+  [InlineData("writes b", "", "b", false)]  // WAW
+  [InlineData("jump", "", "", true)]        // stop
+  [InlineData("free", "c", "c", false)]
+  public void MoveDown_passes_only_elements_without_RAW_WAR_WAW_and_stops_at_a_jump(string name, string reads, string writes, bool isStop)
+  {
+    // x reads a and writes b; it sinks past p (no conflict) and then stops before e unless e is free.
+    var e = E(name, reads == "" ? Set() : Set(reads), writes == "" ? Set() : Set(writes));
+    var list = ListModule.OfArray(new[] { E("p", Set("c"), Set("d")), e, E("q", Set("b"), Set()) });
+    var result = LocalScheduling.moveDown_Instr_until<string, int, string, int, string>(
+      FSharpFunc<Tuple<string, int>, bool>.FromConverter(t => t.Item1 == "jump"), "x", 0, Set("a"), Set(), Set("b"),
+      new Keep(), list).Select(t => t.Item1);
+    var expected = name == "free" ? new[] { "p", "free", "x", "q" } : new[] { "p", "x", name, "q" };
+    Assert.Equal(expected, result);
+  }
+
+  class Keep : OptimizedClosures.FSharpFunc<FSharpOption<Tuple<string, int, FSharpSet<string>, FSharpSet<string>, FSharpSet<string>>>, Tuple<string, int, FSharpSet<string>, FSharpSet<string>, FSharpSet<string>>, FSharpOption<Tuple<string, int, FSharpSet<string>, FSharpSet<string>, FSharpSet<string>>>, Tuple<string, int, FSharpSet<string>, FSharpSet<string>, FSharpSet<string>>>
+  {
+    public override Tuple<string, int, FSharpSet<string>, FSharpSet<string>, FSharpSet<string>> Invoke(FSharpOption<Tuple<string, int, FSharpSet<string>, FSharpSet<string>, FSharpSet<string>>> a, Tuple<string, int, FSharpSet<string>, FSharpSet<string>, FSharpSet<string>> x, FSharpOption<Tuple<string, int, FSharpSet<string>, FSharpSet<string>, FSharpSet<string>>> b) => x;
+  }
+
+  /// A gcc -S file as jaltadex_parse's sections: lines parsed by AttParser, one section per name.
+  static Section[] Sections(string s)
+  {
+    var lexer = FSharpFunc<LexBuffer<char>, AttParser.token>.FromConverter(AttLexer.token);
+    var secs = new List<Tuple<string, List<Ast.ILine>>> { Tuple.Create(".text", new List<Ast.ILine>()) };
+    var cur = secs[0].Item2;
+    foreach (var e in AttParser.ASTlines(lexer, LexBuffer<char>.FromString(s)))
+    {
+      var l = MoreAstIO.ILine_of_ELine(e).Value;
+      var d = l as Ast.ILine.Directive;
+      string name = d == null ? null : d.Item1 == "section" ? Text(Ast.ILine.NewDirective("", ListModule.OfArray(new[] { d.Item2.Head }))).Trim().Substring(1).Trim()
+                  : d.Item1 == "text" || d.Item1 == "data" ? "." + d.Item1 : null;
+      if (name == null) { cur.Add(l); continue; }
+      var sec = secs.FirstOrDefault(x => x.Item1 == name);
+      if (sec == null) secs.Add(sec = Tuple.Create(name, new List<Ast.ILine>()));
+      cur = sec.Item2;
+    }
+    return secs.Select(x => Tuple.Create(x.Item1, FSharpList<Ast.Item>.Empty, x.Item2.ToArray())).ToArray();
+  }
+
+  static string Text(Ast.ILine l) { var w = new StringWriter(); MoreAstIO.WriteILine_to(l, w); return w.ToString(); }
+
+  static string Assembly(Section[] secs) =>
+    string.Concat(secs.Select(s => "\t.section\t" + s.Item1 + "\n" + string.Concat(s.Item3.Select(l => Text(l) + "\n"))));
+
+  static int Run(string dir, string program, params string[] args)
+  {
+    var psi = new ProcessStartInfo(program, args) { WorkingDirectory = dir, RedirectStandardError = true, RedirectStandardOutput = true };
+    psi.Environment["PATH"] = Path.Combine(Root, "pathbin") + ":" + psi.Environment["PATH"];
+    using var p = Process.Start(psi);
+    p.StandardOutput.ReadToEndAsync();
+    string err = p.StandardError.ReadToEnd();
+    p.WaitForExit();
+    Assert.True(p.ExitCode == 0, program + ": " + err);
+    return p.ExitCode;
+  }
+
+  [Theory]
+  [InlineData("--cytenia-xmm=off")]
+  [InlineData("--cytenia-xmm=hc")]
+  [InlineData("--cytenia-core2")]
+  public void Jaltadex_opt_keeps_labels_directives_and_jumps_in_place_and_its_output_assembles(string option)
+  {
+    string dir = Directory.CreateTempSubdirectory("schedtest").FullName;
+    var input = Sections(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "data", "loop.s")));
+    File.WriteAllText(Path.Combine(dir, "in.json"), AstIO.EncodeTupleArray(input).ToString());
+    Run(dir, Path.Combine(Root, "bin", "jaltadex_opt"), "log", "in.json", "out.json", option);
+    var output = AstIO.DecodeTupleArray(DataFormats.JSON.Value.Parse(File.ReadAllText(Path.Combine(dir, "out.json"))));
+
+    // Everything but the instructions between them (labels, directives, jumps, calls, returns)
+    // is where it was; each run of other instructions keeps its length.
+    Func<Ast.ILine, bool> fixedLine = l => !(l is Ast.ILine.Instr i) || MoreInstrIO.Instr_is_J(i.Item);
+    Func<Section, string> shape = s => string.Concat(s.Item3.Select(l => fixedLine(l) ? Text(l) + "\n" : "."));
+    Assert.Equal(input.Select(shape), output.Select(shape));
+    if (option != "--cytenia-xmm=hc")
+      Assert.Equal(input.Select(s => s.Item3.Select(l => Text(l)).OrderBy(x => x)), output.Select(s => s.Item3.Select(l => Text(l)).OrderBy(x => x)));
+
+    File.WriteAllText(Path.Combine(dir, "out.s"), Assembly(output));
+    Run(dir, "as", "--64", "out.s", "-o", "out.o");
+    Directory.Delete(dir, true);
+  }
+}
