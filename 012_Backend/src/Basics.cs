@@ -101,16 +101,26 @@ public static class Basics
       Liveness();
     }
 
-    /// <summary>Every register, vector register, the flags and memory: what is live where control leaves the section's known flow.</summary>
+    /// <summary>Every register, vector register, the flags and memory: what is live after a jump to code we do not see.</summary>
     public static FSharpSet<Operand> All => new FSharpSet<Operand>(
       Enumerable.Range(0, 16).Select(Operand.NewGreg).Concat(Enumerable.Range(0, 16).Select(Operand.NewVector)).Concat(new[] { Operand.Gflags, Operand.Gmemory }));
+
+    static FSharpSet<Operand> Regs(int[] gregs, int[] vectors) =>
+      new FSharpSet<Operand>(gregs.Select(Operand.NewGreg).Concat(vectors.Select(Operand.NewVector)).Concat(new[] { Operand.Gmemory }));
+
+    /// <summary>SysV x86-64: what a return leaves live (rax, rdx, xmm0, xmm1, rbx, rsp, rbp, r12-r15, memory).</summary>
+    static readonly FSharpSet<Operand> AtReturn = Regs(new[] { 0, 2, 3, 4, 5, 12, 13, 14, 15 }, new[] { 0, 1 });
+    /// <summary>What a call reads: rdi, rsi, rdx, rcx, r8, r9, rax (varargs), xmm0-7, rsp, memory; and what it keeps: rbx, rsp, rbp, r12-r15.</summary>
+    static readonly FSharpSet<Operand> CallArgs = Regs(new[] { 7, 6, 2, 1, 8, 9, 0, 4 }, Enumerable.Range(0, 8).ToArray());
+    static readonly FSharpSet<Operand> CalleeSaved = Regs(new[] { 3, 4, 5, 12, 13, 14, 15 }, new int[0]);
 
     /// <summary>
     /// Backward liveness to a fixed point; out is what is live before the block's jump. Successors:
     /// the jump target when it is a label of this section, and the next block unless the jump is
-    /// jmp, ret or an indirect jump. Anything else (returns, unknown targets, the last block) has
-    /// everything live after it, and so does every call, whose arguments the operand sets need not
-    /// show.
+    /// jmp, ret or an indirect jump. After a return the SysV return and callee-saved registers are
+    /// live; before a call (or a jump to a function) its argument registers, and of what is live
+    /// after it the callee-saved ones; after anything else (a local label elsewhere, an indirect
+    /// jump, the last block) everything.
     /// </summary>
     void Liveness()
     {
@@ -118,7 +128,7 @@ public static class Basics
       foreach (var b in Blocks) foreach (var l in b.Labels) byLabel[l] = b;
       var all = All;
       var succ = new List<Block>[Blocks.Count];
-      var exit = new bool[Blocks.Count];
+      var exitLive = new FSharpSet<Operand>[Blocks.Count];
       for (int n = 0; n < Blocks.Count; n++)
       {
         succ[n] = new List<Block>();
@@ -128,16 +138,18 @@ public static class Basics
         {
           if (last is Instr.C c && !c.Item1.IsCallq)
           {
-            if (byLabel.TryGetValue(c.Item2.S.ToString(), out var t)) succ[n].Add(t); else exit[n] = true;
+            string target = c.Item2.S.ToString();
+            if (byLabel.TryGetValue(target, out var t)) succ[n].Add(t);
+            else exitLive[n] = target.StartsWith(".") || target.Contains(".cold") ? all : CallArgs + CalleeSaved;
             falls = !c.Item1.IsJmp;
           }
           else if (!IsCall(last))
           {
             falls = false;
-            exit[n] = true;
+            exitLive[n] = last is Instr.I0 i0 && (i0.Item.IsRetq || i0.Item.IsRet) ? AtReturn : all;
           }
         }
-        if (falls) { if (n + 1 < Blocks.Count) succ[n].Add(Blocks[n + 1]); else exit[n] = true; }
+        if (falls) { if (n + 1 < Blocks.Count) succ[n].Add(Blocks[n + 1]); else exitLive[n] = all; }
       }
       var live = Blocks.ToDictionary(b => b, b => SetModule.Empty<Operand>());
       bool changed = true;
@@ -146,9 +158,9 @@ public static class Basics
         changed = false;
         for (int n = Blocks.Count - 1; n >= 0; n--)
         {
-          var outs = exit[n] ? all : succ[n].Aggregate(SetModule.Empty<Operand>(), (acc, s) => acc + live[s]);
+          var outs = succ[n].Aggregate(exitLive[n] ?? SetModule.Empty<Operand>(), (acc, s) => acc + live[s]);
           Instr j = Blocks[n].Jump;
-          if (j != null) outs = IsCall(j) ? all : outs - MoreInstrIO.D_of_Instr(j) + MoreInstrIO.S_of_Instr(konstSizeDict, false, j) + MoreInstrIO.DS_of_Instr(j);
+          if (j != null) outs = IsCall(j) ? CalleeSaved + CallArgs : outs - MoreInstrIO.D_of_Instr(j) + MoreInstrIO.S_of_Instr(konstSizeDict, false, j) + MoreInstrIO.DS_of_Instr(j);
           var ins = outs;
           foreach (var i in Blocks[n].aid.Reverse())
             ins = ins - MoreInstrIO.D_of_Instr(i) + MoreInstrIO.S_of_Instr(konstSizeDict, Blocks[n].aie, i) + MoreInstrIO.DS_of_Instr(i);
