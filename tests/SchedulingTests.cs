@@ -52,6 +52,25 @@ public class SchedulingTests
       }
   }
 
+  static Instr Movaps(int s, int d) => Instr.NewXsXd(I_XsXd.Movaps, new Iargs_S_D<X, X>(X.NewX128(s), X.NewX128(d)));
+
+  [Fact]
+  public void Dead_vector_copies_go_and_copies_into_return_or_argument_registers_stay()
+  {
+    // movaps %xmm1,%xmm2 (overwritten below), movaps %xmm3,%xmm0 (returned), movaps %xmm4,%xmm2 (dead at ret); ret
+    // and the same before a call, where xmm0..7 are arguments and xmm8 is not.
+    var ret = Instr.NewI0(I_I0.Retq);
+    var call = Instr.NewC(I_C.Callq, new Iargs_S<Iexpr>(Iexpr.NewId(new Id("f"))));
+    var lines = new[] { Movaps(1, 2), Movaps(3, 0), Movaps(4, 2), ret, Movaps(5, 8), Movaps(5, 7), call, ret }.Select(Ast.ILine.NewInstr).ToArray();
+    var text = new Basics.TextBlocks(lines);
+    foreach (var b in text.Blocks)
+    {
+      b.Instrs = b.aid;
+      OptSimple.elim_useless_vec_copies_block(text.inoutDict[b.Key].Item2, text.inoutDict[b.Key].Item1, b);
+    }
+    Assert.Equal(new[] { Movaps(3, 0), ret, Movaps(5, 7), call, ret }, text.Rebuild().Select(l => ((Ast.ILine.Instr)l).Item));
+  }
+
   static FSharpSet<string> Set(params string[] xs) => SetModule.OfArray(xs);
   static Tuple<string, int, FSharpSet<string>, FSharpSet<string>, FSharpSet<string>> E(string name, FSharpSet<string> s, FSharpSet<string> d) =>
     Tuple.Create(name, 0, s, SetModule.Empty<string>(), d);
