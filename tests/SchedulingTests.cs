@@ -71,6 +71,19 @@ public class SchedulingTests
     Assert.Equal(new[] { Movaps(3, 0), ret, Movaps(5, 7), call, ret }, text.Rebuild().Select(l => ((Ast.ILine.Instr)l).Item));
   }
 
+  static Instr Xop(I_XsXds op, int s, int d) => Instr.NewXsXds(op, new Iargs_S_DS<X, X>(X.NewX128(s), X.NewX128(d)));
+
+  [Fact]
+  public void Doit_moves_vector_temporaries_to_free_low_registers()
+  {
+    // xmm9 and xmm10 hold temporaries (REX prefix each); xmm2..xmm7 are free, so the hill climb
+    // gives both xmm2 (xmm9's last read frees it before xmm10 is written).
+    Func<int, int, Instr[]> block = (t, u) => new[] { Movaps(0, t), Xop(I_XsXds.Addps, 1, t), Xop(I_XsXds.Mulps, t, t), Movaps(t, u), Xop(I_XsXds.Subps, 1, u), Movaps(u, 0) };
+    var text = new Basics.TextBlocks(block(9, 10).Append(Instr.NewI0(I_I0.Retq)).Select(Ast.ILine.NewInstr).ToArray());
+    var b = text.Blocks[0];
+    Assert.Equal(block(2, 2), OptVecReallocGA.doit(ReassignXMM.HillClimb, b, text.inoutDict[b.Key].Item1, text.inoutDict[b.Key].Item2, b.aid));
+  }
+
   static FSharpSet<string> Set(params string[] xs) => SetModule.OfArray(xs);
   static Tuple<string, int, FSharpSet<string>, FSharpSet<string>, FSharpSet<string>> E(string name, FSharpSet<string> s, FSharpSet<string> d) =>
     Tuple.Create(name, 0, s, SetModule.Empty<string>(), d);

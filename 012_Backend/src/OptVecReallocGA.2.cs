@@ -11,8 +11,9 @@ public static partial class OptVecReallocGA
   /// <summary>
   /// Liveness from the block's end (every vector register outside inout0 dead there), the size of
   /// every high/low variant of each instruction, one gene bit per vector definition, then the
-  /// search. The registers the block never writes stay out of the free pools, so only the block's
-  /// own temporaries are permuted. A block that defines no vector register comes back unchanged.
+  /// search. Every vector register outside inout0 is free at the block's start (one not live in
+  /// or out is either unused here or written before it is read), so none is kept out of the free
+  /// pools. A block that defines no vector register comes back unchanged.
   /// </summary>
   internal static Instr[] ReallocateBlock(ReassignXMM how, IBlock b, Instr[] instrs, FSharpSet<Operand> inout0, Unit unitVar)
   {
@@ -21,8 +22,7 @@ public static partial class OptVecReallocGA
     var prep = prep_of_liveness(inout0, augs);
     int nbits = ListModule.SumBy(new VectorCountOf(), prep);
     if (nbits == 0) return instrs;
-    var written = instrs.Aggregate(SetModule.Empty<Operand>(), (acc, i) => acc + MoreInstrIO.D_of_Instr(i) + MoreInstrIO.DS_of_Instr(i));
-    return OptimizeVectorRegisters(how, instrs, inout0, vAll - written, prep, nbits, null);
+    return OptimizeVectorRegisters(how, instrs, inout0, SetModule.Empty<Operand>(), prep, nbits, null);
   }
 
   /// <summary>
