@@ -744,6 +744,9 @@ public static partial class Ast{
 					case '"':
 						writer.Write("\\\"");
 						break;
+					case '\\':
+						writer.Write("\\\\");
+						break;
 					default:
 						if(char.IsControl(ch)){
 							PrintfModule.PrintFormatToTextWriter<FSharpFunc<int, Microsoft.FSharp.Core.Unit>>(writer, new PrintfFormat<FSharpFunc<int, Microsoft.FSharp.Core.Unit>, TextWriter, Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit, int>("\\x%x")).Invoke((int)ch);

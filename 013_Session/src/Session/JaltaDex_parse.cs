@@ -7,12 +7,10 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
 using Microsoft.FSharp.Core;
-using Microsoft.FSharp.Math;
 using Microsoft.FSharp.Collections;
 using CyteNia.Aux;
 using static Ast;
 using static AttParser;
-using CyteNia.Aux.LocationTypes;
 
 [CompilationMapping(SourceConstructFlags.Module)]
 public static partial class JaltaDex_parse {

@@ -1,0 +1,75 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Numerics;
+using Microsoft.FSharp.Collections;
+using Xunit;
+using static X64instr;
+using Item = Ast.Item;
+using ILine = Ast.ILine;
+
+// jaltadex_parse and jaltadex_unparse run as the built programs in bin/ (jaltadex_parse's start reads
+// the process's own command line and ends the process), on assembly as gcc -S writes it.
+public class JaltadexTests : IDisposable
+{
+    static readonly string Root = FindRoot(AppContext.BaseDirectory);
+    readonly string dir = Directory.CreateTempSubdirectory("jaltadextest").FullName;
+
+    public void Dispose() => Directory.Delete(dir, true);
+
+    static string FindRoot(string d) => File.Exists(Path.Combine(d, "Toolchain.slnx")) ? d : FindRoot(Path.GetDirectoryName(d.TrimEnd('/')));
+
+    int Run(string program, params string[] args)
+    {
+        var psi = new ProcessStartInfo(program.StartsWith("jaltadex") ? Path.Combine(Root, "bin", program) : program, args) { WorkingDirectory = dir, RedirectStandardError = true };
+        using var p = Process.Start(psi);
+        p.StandardError.ReadToEnd();
+        p.WaitForExit();
+        return p.ExitCode;
+    }
+
+    int Parse(string asm, string json = "a.json")
+    {
+        File.WriteAllText(Path.Combine(dir, "a.s"), asm);
+        return Run("jaltadex_parse", "log", "a.s", json);
+    }
+
+    Tuple<string, FSharpList<Item>, ILine[]>[] Read(string json) =>
+        AstIO.DecodeTupleArray(DataFormats.JSON.Value.Parse(File.ReadAllText(Path.Combine(dir, json))));
+
+    // Two .text slices, .eh_frame and .debug_line among them.
+    const string Asm = "\t.text\nf:\n\taddq\t%rax, %r13\n\tret\n\t.section\t.eh_frame,\"a\",@unwind\n\t.long\t1\n" +
+        "\t.section\t.rodata.str1.1,\"aMS\",@progbits,1\n.LC0:\n\t.string\t\"a\\\\b\\303\\251\"\n" +
+        "\t.text\ng:\n\tret\n\t.section\t.debug_line,\"\",@progbits\n\t.byte\t0\n";
+
+    [Fact]
+    public void Parse_writes_the_sections_merged_by_name_without_eh_frame_and_debug_line()
+    {
+        Assert.Equal(0, Parse(Asm));
+        var ret = ILine.NewInstr(Instr.NewI0(I_I0.Retq));
+        var addq = ILine.NewInstr(Instr.NewR64sR64ds(I_R64sR64ds.Addq, new Iargs_S_DS<R64, R64>(R64.NewQ(0), R64.NewQ(13))));
+        var rodata = ListModule.OfArray(new[] { Item.NewString("aMS"), Item.NewType("progbits"), Item.NewIexpr(Iexpr.NewInt(BigInteger.One)) });
+        var expected = new[] {
+            Tuple.Create(".text", FSharpList<Item>.Empty, new[] { ILine.NewALabel("f", 1), addq, ret, ILine.NewALabel("g", 1), ret }),
+            Tuple.Create(".rodata.str1.1", rodata, new[] { ILine.NewALabel(".LC0", 1),
+                ILine.NewDirective("string", ListModule.OfArray(new[] { Item.NewString("a\\b\u00c3\u00a9") })) }),
+        };
+        Assert.Equal(expected, Read("a.json"));
+    }
+
+    [Theory]
+    [InlineData("jaltadex_parse", "log a.s", 3)]           // usage
+    [InlineData("jaltadex_parse", "log a.s a.json", 2)]    // jmp *%rax: indirect branch
+    public void Exit_codes(string program, string args, int code)
+    {
+        File.WriteAllText(Path.Combine(dir, "a.s"), "\t.text\nf:\n\tjmp\t*%rax\n");
+        Assert.Equal(code, Run(program, args.Split(' ')));
+    }
+
+    [Theory]
+    [InlineData("\t.data\nx:\n\t.long\t1\n")]              // no text
+    [InlineData("\t.text\n\tret\n\t.text 1\n\tret\n")]     // .text and .text 1: two text sections
+    [InlineData("\t.text\n\tfrobq\t%rax\n")]               // a line that is no instruction
+    public void Parse_refuses(string asm) => Assert.Equal(2, Parse(asm));
+}
