@@ -40,7 +40,7 @@ public class JaltadexTests : IDisposable
 
     // Two .text slices, .eh_frame and .debug_line among them.
     const string Asm = "\t.text\nf:\n\taddq\t%rax, %r13\n\tret\n\t.section\t.eh_frame,\"a\",@unwind\n\t.long\t1\n" +
-        "\t.section\t.rodata.str1.1,\"aMS\",@progbits,1\n.LC0:\n\t.string\t\"a\\\\b\\303\\251\"\n" +
+        "\t.section\t.rodata.str1.1,\"aMS\",@progbits,1\n.LC0:\n\t.string\t\"a\\\\b\\303\\251\\001a\"\n" +
         "\t.text\ng:\n\tret\n\t.section\t.debug_line,\"\",@progbits\n\t.byte\t0\n";
 
     [Fact]
@@ -53,7 +53,7 @@ public class JaltadexTests : IDisposable
         var expected = new[] {
             Tuple.Create(".text", FSharpList<Item>.Empty, new[] { ILine.NewALabel("f", 1), addq, ret, ILine.NewALabel("g", 1), ret }),
             Tuple.Create(".rodata.str1.1", rodata, new[] { ILine.NewALabel(".LC0", 1),
-                ILine.NewDirective("string", ListModule.OfArray(new[] { Item.NewString("a\\b\u00c3\u00a9") })) }),
+                ILine.NewDirective("string", ListModule.OfArray(new[] { Item.NewString("a\\b\u00c3\u00a9\u0001a") })) }),
         };
         Assert.Equal(expected, Read("a.json"));
     }

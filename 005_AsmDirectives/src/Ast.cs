@@ -719,8 +719,8 @@ public static partial class Ast{
 			case 10:{
 				string text = ((String)this).item;
 				// Quotes the text and escapes quotes and control characters so the assembler reads
-				// back the same bytes. Other control characters become \x followed by lowercase
-				// hex, so a 0x01 char prints as \x1.
+				// back the same bytes. Other control characters become three octal digits, so a
+				// 0x01 char prints as \001 (as reads all hex digits after \x, so \x1 then "a" is 0x1a).
 				var writer = new StringWriter();
 				writer.Write('"');
 				for(int i = 0; i < text.Length; i++){
@@ -749,7 +749,7 @@ public static partial class Ast{
 						break;
 					default:
 						if(char.IsControl(ch)){
-							PrintfModule.PrintFormatToTextWriter<FSharpFunc<int, Microsoft.FSharp.Core.Unit>>(writer, new PrintfFormat<FSharpFunc<int, Microsoft.FSharp.Core.Unit>, TextWriter, Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit, int>("\\x%x")).Invoke((int)ch);
+							PrintfModule.PrintFormatToTextWriter<FSharpFunc<int, Microsoft.FSharp.Core.Unit>>(writer, new PrintfFormat<FSharpFunc<int, Microsoft.FSharp.Core.Unit>, TextWriter, Microsoft.FSharp.Core.Unit, Microsoft.FSharp.Core.Unit, int>("\\%03o")).Invoke((int)ch);
 						}
 						else{
 							writer.Write(ch);
