@@ -58,8 +58,19 @@ public class JaltadexTests : IDisposable
         Assert.Equal(expected, Read("a.json"));
     }
 
+    [Fact]
+    public void Unparse_writes_assembly_that_as_accepts_and_parses_back_to_the_same_program()
+    {
+        Assert.Equal(0, Parse(Asm));
+        Assert.Equal(0, Run("jaltadex_unparse", "log", "a.json", "b.s"));
+        Assert.Equal(0, Run("x86_64-linux-gnu-as", "b.s", "-o", "b.o"));
+        Assert.Equal(0, Run("jaltadex_parse", "log", "b.s", "b.json"));
+        Assert.Equal(Read("a.json"), Read("b.json"));
+    }
+
     [Theory]
     [InlineData("jaltadex_parse", "log a.s", 3)]           // usage
+    [InlineData("jaltadex_unparse", "log a.json", 3)]      // usage
     [InlineData("jaltadex_parse", "log a.s a.json", 2)]    // jmp *%rax: indirect branch
     public void Exit_codes(string program, string args, int code)
     {
