@@ -69,18 +69,14 @@ public class JaltadexTests : IDisposable
     }
 
     [Theory]
-    [InlineData("jaltadex_parse", "log a.s", 3)]           // usage
-    [InlineData("jaltadex_unparse", "log a.json", 3)]      // usage
-    [InlineData("jaltadex_parse", "log a.s a.json", 2)]    // jmp *%rax: indirect branch
-    public void Exit_codes(string program, string args, int code)
-    {
-        File.WriteAllText(Path.Combine(dir, "a.s"), "\t.text\nf:\n\tjmp\t*%rax\n");
-        Assert.Equal(code, Run(program, args.Split(' ')));
-    }
+    [InlineData("jaltadex_parse")]
+    [InlineData("jaltadex_unparse")]
+    public void Two_arguments_print_the_usage_and_exit_3(string program) => Assert.Equal(3, Run(program, "log", "a.s"));
 
     [Theory]
     [InlineData("\t.data\nx:\n\t.long\t1\n")]              // no text
     [InlineData("\t.text\n\tret\n\t.text 1\n\tret\n")]     // .text and .text 1: two text sections
     [InlineData("\t.text\n\tfrobq\t%rax\n")]               // a line that is no instruction
+    [InlineData("\t.text\nf:\n\tjmp\t*%rax\n")]             // an indirect branch
     public void Parse_refuses(string asm) => Assert.Equal(2, Parse(asm));
 }
