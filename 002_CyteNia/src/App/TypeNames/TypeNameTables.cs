@@ -7,7 +7,7 @@ namespace App.TypeNames
     /// readonly field stays null unless assigned by a static initializer in another part of this
     /// class.
     /// </summary>
-    internal static class TypeNameTables
+    internal static partial class TypeNameTables
     {
         /// <summary>
         /// Hidden from the debugger's variable views, as are all fields below, so inspecting the
