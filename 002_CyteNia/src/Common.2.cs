@@ -1,6 +1,7 @@
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Reflection;
 
@@ -53,15 +54,21 @@ public static partial class Common
     }
   }
   /// <summary>
-  /// True for a type from which mtype can be reached (the type itself included).
+  /// True for a type from which mtype can be reached (the type itself included). The walk of each
+  /// type is kept, since the generators ask about the same types for many mtypes.
   /// </summary>
   internal partial class TypeMatchFilter
   {
+    static readonly ConcurrentDictionary<Type, HashSet<Type>> Reached = new ConcurrentDictionary<Type, HashSet<Type>>();
+
     public override bool Invoke(Type t)
     {
-      HashSet<Type> set = new HashSet<Type>();
-      Common.CollectReferencedTypesInternal(set, t);
-      return set.Contains(this.mtype);
+      return Reached.GetOrAdd(t, x =>
+      {
+        HashSet<Type> set = new HashSet<Type>();
+        Common.CollectReferencedTypesInternal(set, x);
+        return set;
+      }).Contains(this.mtype);
     }
   }
   internal partial class TypeToNamedTupleFunc

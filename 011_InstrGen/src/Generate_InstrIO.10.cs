@@ -4,7 +4,7 @@ using Microsoft.FSharp.Core;
 using CyteNia.EmitFSharp;
 using System;
 using System.IO;
-using X64instr;
+using static X64instr;
 
 public static partial class Generate_InstrIO
 {

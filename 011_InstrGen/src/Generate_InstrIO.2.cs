@@ -6,7 +6,7 @@ using System.IO;
 using Microsoft.FSharp.Linq;
 using Microsoft.FSharp.Control;
 using Microsoft.FSharp.Reflection;
-using X64instr;
+using static X64instr;
 using CyteNia.EmitFSharp;
 using InstrGen;
 

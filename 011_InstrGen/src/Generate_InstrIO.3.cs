@@ -8,7 +8,22 @@ using Microsoft.FSharp.Core;
 
 using CyteNia.EmitFSharp;
 
-using X64instr;
+using static X64instr;
+using XOperandFormat = X64instr.X;
+using YOperandFormat = X64instr.Y;
+using IdOperand = X64instr.Id;
+using RegisterOperand = X64instr.R;
+using Register8 = X64instr.R8;
+using Register16 = X64instr.R16;
+using Register32 = X64instr.R32;
+using Register64 = X64instr.R64;
+using MemoryOperand = X64instr.M;
+using Memory8 = X64instr.M8;
+using Memory16 = X64instr.M16;
+using Memory32 = X64instr.M32;
+using Memory64 = X64instr.M64;
+using Memory128 = X64instr.M128;
+using Memory256 = X64instr.M256;
 
 public static partial class Generate_InstrIO
 {

@@ -201,6 +201,7 @@ public static partial class Generate_InstrIO
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public TextWriter Writer;
     internal TextWriterSink(TextWriter w) => this.Writer = w;
+    public override Unit Invoke(string text) { this.Writer.Write(text); return null; }
   }
   [Serializable]
   internal class StringActionWrapper : FSharpFunc<string, Unit>

@@ -7,7 +7,6 @@ using Microsoft.FSharp.Core;
 
 public static partial class Generate_InstrIO
 {
-    [Serializable]
     internal partial class EmitRegister8DestSrcCaseAlt : FSharpFunc<StringWriter, Unit>
     {
         /// <summary>

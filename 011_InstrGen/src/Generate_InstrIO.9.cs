@@ -414,7 +414,6 @@ public static partial class Generate_InstrIO {
       return ((X64instr.YdAttribute)x).GetValue;
     }
   }
-  [Serializable]
   internal partial class EmitFixedYdOfInstr : FSharpFunc<StringWriter, Unit> {
     /// <summary>
     /// Fields only. The Invoke for this class is in another part of the partial class.

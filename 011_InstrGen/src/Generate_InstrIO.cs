@@ -84,7 +84,7 @@ public static partial class Generate_InstrIO
     {
       return new Tuple<string, string>("Match_Lit", "Item_of_Lit");
     }
-    if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<global::System.Type>(t, typeof(X64instr.MemoryOperand)))
+    if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<global::System.Type>(t, typeof(X64instr.M)))
     {
       return new Tuple<string, string>("Match_M", "Item_of_M");
     }
@@ -472,6 +472,6 @@ public static partial class Generate_InstrIO
     string close = "";
     Microsoft.FSharp.Core.FSharpFunc<global::System.Int32, Microsoft.FSharp.Core.FSharpFunc<global::System.Reflection.PropertyInfo, Microsoft.FSharp.Core.FSharpFunc<global::System.IO.TextWriter, Microsoft.FSharp.Core.Unit>>> fieldWriter = new Generate_InstrIO.FieldTypeWriter();
     global::System.Reflection.PropertyInfo[] fieldArray = fields;
-    Microsoft.FSharp.Core.FSharpFunc<string, string>.InvokeFast<string, string, Microsoft.FSharp.Core.FSharpFunc<global::System.IO.TextWriter, Microsoft.FSharp.Core.Unit>, Microsoft.FSharp.Core.Unit>(casePrinter, typeName, caseName, arity, caseMnemonic, new Generate_InstrIO.CaseBodyWriter(open, separator, close, fieldWriter, fieldArray));
+    Microsoft.FSharp.Core.FSharpFunc<string, string>.InvokeFast<string, string, Microsoft.FSharp.Core.FSharpFunc<global::System.IO.TextWriter, Microsoft.FSharp.Core.Unit>, Microsoft.FSharp.Core.Unit>(casePrinter, typeName, caseName, arity, caseMnemonic, new Generate_InstrIO.FieldListWriter(open, separator, close, fieldWriter, fieldArray));
   }
 }

@@ -2,7 +2,7 @@ using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Reflection;
 using System;
 using System.Reflection;
-using X64instr;
+using static X64instr;
 
 namespace InstrGen
 {
