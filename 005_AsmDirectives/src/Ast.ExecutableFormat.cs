@@ -7,14 +7,17 @@ public static partial class Ast{
 	/// Output object format: ELF (tag 0) or A_OUT (tag 1). Each value has one shared instance, and
 	/// equality, ordering and hashing all follow only the tag.
 	/// </summary>
+	[CompilationMapping(SourceConstructFlags.SumType)]
 	[Serializable]
 	public class ExecutableFormat : IEquatable<ExecutableFormat>, IStructuralEquatable, IComparable<ExecutableFormat>, IComparable, IStructuralComparable{
+		public static class Tags{ public const int ELF = 0; public const int A_OUT = 1; }
 		internal readonly int _tag;
 		internal static readonly ExecutableFormat _unique_ELF = new ExecutableFormat(0);
 		internal static readonly ExecutableFormat _unique_A_OUT = new ExecutableFormat(1);
 		internal ExecutableFormat(int _tag){
 			this._tag = _tag;
 		}
+		[CompilationMapping(SourceConstructFlags.UnionCase, 1)]
 		public static ExecutableFormat A_OUT{
 			get{
 				return _unique_A_OUT;
@@ -25,6 +28,7 @@ public static partial class Ast{
 				return Tag == 1;
 			}
 		}
+		[CompilationMapping(SourceConstructFlags.UnionCase, 0)]
 		public static ExecutableFormat ELF{
 			get{
 				return _unique_ELF;

@@ -8,10 +8,13 @@ public static partial class Ast{
 	/// A parsed source line: an instruction, a label, or a directive. The Tag values are Instr = 0,
 	/// ALabel = 1 and Directive = 2, and they set the order between kinds.
 	/// </summary>
+	[CompilationMapping(SourceConstructFlags.SumType)]
 	[Serializable]
 	public abstract class ILine : IEquatable<ILine>, IStructuralEquatable, IComparable<ILine>, IComparable, IStructuralComparable{
+		public static class Tags{ public const int Instr = 0; public const int ALabel = 1; public const int Directive = 2; }
 		internal ILine(){
 		}
+		[CompilationMapping(SourceConstructFlags.UnionCase, 2)]
 		public static ILine NewDirective(string item1, FSharpList<Ast.Item> item2){
 			return new Directive(item1, item2);
 		}
@@ -20,6 +23,7 @@ public static partial class Ast{
 				return this is Directive;
 			}
 		}
+		[CompilationMapping(SourceConstructFlags.UnionCase, 1)]
 		public static ILine NewALabel(string item1, int item2){
 			return new ALabel(item1, item2);
 		}
@@ -28,6 +32,7 @@ public static partial class Ast{
 				return this is ALabel;
 			}
 		}
+		[CompilationMapping(SourceConstructFlags.UnionCase, 0)]
 		public static ILine NewInstr(X64instr.Instr item){
 			return new Instr(item);
 		}
@@ -155,6 +160,7 @@ public static partial class Ast{
 			internal Instr(X64instr.Instr item){
 				this.item = item;
 			}
+			[CompilationMapping(SourceConstructFlags.Field, 0, 0)]
 			public X64instr.Instr Item{
 				get{
 					return item;
@@ -169,11 +175,13 @@ public static partial class Ast{
 				this.item1 = item1;
 				this.item2 = item2;
 			}
+			[CompilationMapping(SourceConstructFlags.Field, 1, 0)]
 			public string Item1{
 				get{
 					return item1;
 				}
 			}
+			[CompilationMapping(SourceConstructFlags.Field, 1, 1)]
 			public int Item2{
 				get{
 					return item2;
@@ -188,11 +196,13 @@ public static partial class Ast{
 				this.item1 = item1;
 				this.item2 = item2;
 			}
+			[CompilationMapping(SourceConstructFlags.Field, 2, 0)]
 			public string Item1{
 				get{
 					return item1;
 				}
 			}
+			[CompilationMapping(SourceConstructFlags.Field, 2, 1)]
 			public FSharpList<Ast.Item> Item2{
 				get{
 					return item2;

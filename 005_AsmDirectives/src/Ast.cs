@@ -498,8 +498,10 @@ public static partial class Ast{
 	/// A tagged union of operand kinds. The tag numbers fix the order between kinds in CompareTo
 	/// and seed the hashes, so renumbering changes sort order and hash values.
 	/// </summary>
+	[CompilationMapping(SourceConstructFlags.SumType)]
 	[Serializable]
 	public class Item : IEquatable<Item>, IStructuralEquatable, IComparable<Item>, IComparable, IStructuralComparable{
+		public static class Tags{ public const int R8reg = 0; public const int R16reg = 1; public const int R32reg = 2; public const int R64reg = 3; public const int XMMreg = 4; public const int YMMreg = 5; public const int Mem = 6; public const int NR64reg = 7; public const int NMem = 8; public const int Float = 9; public const int String = 10; public const int Unit = 11; public const int Type = 12; public const int Iexpr = 13; public const int Literal = 14; }
 		internal readonly int _tag;
 		/// <summary>
 		/// Unit has no payload, so one shared instance serves for every use.
@@ -508,6 +510,7 @@ public static partial class Ast{
 		internal Item(int _tag){
 			this._tag = _tag;
 		}
+		[CompilationMapping(SourceConstructFlags.UnionCase, 14)]
 		public static Item NewLiteral(X64instr.Iexpr item){
 			return new Literal(item);
 		}
@@ -516,6 +519,7 @@ public static partial class Ast{
 				return Tag == 14;
 			}
 		}
+		[CompilationMapping(SourceConstructFlags.UnionCase, 13)]
 		public static Item NewIexpr(X64instr.Iexpr item){
 			return new Iexpr(item);
 		}
@@ -524,6 +528,7 @@ public static partial class Ast{
 				return Tag == 13;
 			}
 		}
+		[CompilationMapping(SourceConstructFlags.UnionCase, 12)]
 		public static Item NewType(string item){
 			return new Type(item);
 		}
@@ -532,6 +537,7 @@ public static partial class Ast{
 				return Tag == 12;
 			}
 		}
+		[CompilationMapping(SourceConstructFlags.UnionCase, 11)]
 		public static Item Unit{
 			get{
 				return _unique_Unit;
@@ -542,6 +548,7 @@ public static partial class Ast{
 				return Tag == 11;
 			}
 		}
+		[CompilationMapping(SourceConstructFlags.UnionCase, 10)]
 		public static Item NewString(string item){
 			return new String(item);
 		}
@@ -550,6 +557,7 @@ public static partial class Ast{
 				return Tag == 10;
 			}
 		}
+		[CompilationMapping(SourceConstructFlags.UnionCase, 9)]
 		public static Item NewFloat(double item){
 			return new Float(item);
 		}
@@ -558,6 +566,7 @@ public static partial class Ast{
 				return Tag == 9;
 			}
 		}
+		[CompilationMapping(SourceConstructFlags.UnionCase, 8)]
 		public static Item NewNMem(X64instr.NM64 item){
 			return new NMem(item);
 		}
@@ -566,6 +575,7 @@ public static partial class Ast{
 				return Tag == 8;
 			}
 		}
+		[CompilationMapping(SourceConstructFlags.UnionCase, 7)]
 		public static Item NewNR64reg(X64instr.NR64 item){
 			return new NR64reg(item);
 		}
@@ -574,6 +584,7 @@ public static partial class Ast{
 				return Tag == 7;
 			}
 		}
+		[CompilationMapping(SourceConstructFlags.UnionCase, 6)]
 		public static Item NewMem(X64instr.M item){
 			return new Mem(item);
 		}
@@ -582,6 +593,7 @@ public static partial class Ast{
 				return Tag == 6;
 			}
 		}
+		[CompilationMapping(SourceConstructFlags.UnionCase, 5)]
 		public static Item NewYMMreg(X64instr.Y item){
 			return new YMMreg(item);
 		}
@@ -590,6 +602,7 @@ public static partial class Ast{
 				return Tag == 5;
 			}
 		}
+		[CompilationMapping(SourceConstructFlags.UnionCase, 4)]
 		public static Item NewXMMreg(X64instr.X item){
 			return new XMMreg(item);
 		}
@@ -598,6 +611,7 @@ public static partial class Ast{
 				return Tag == 4;
 			}
 		}
+		[CompilationMapping(SourceConstructFlags.UnionCase, 3)]
 		public static Item NewR64reg(X64instr.R64 item){
 			return new R64reg(item);
 		}
@@ -606,6 +620,7 @@ public static partial class Ast{
 				return Tag == 3;
 			}
 		}
+		[CompilationMapping(SourceConstructFlags.UnionCase, 2)]
 		public static Item NewR32reg(X64instr.R32 item){
 			return new R32reg(item);
 		}
@@ -614,6 +629,7 @@ public static partial class Ast{
 				return Tag == 2;
 			}
 		}
+		[CompilationMapping(SourceConstructFlags.UnionCase, 1)]
 		public static Item NewR16reg(X64instr.R16 item){
 			return new R16reg(item);
 		}
@@ -622,6 +638,7 @@ public static partial class Ast{
 				return Tag == 1;
 			}
 		}
+		[CompilationMapping(SourceConstructFlags.UnionCase, 0)]
 		public static Item NewR8reg(X64instr.R8 item){
 			return new R8reg(item);
 		}
@@ -792,6 +809,7 @@ public static partial class Ast{
 			internal R8reg(X64instr.R8 item) : base(0){
 				this.item = item;
 			}
+			[CompilationMapping(SourceConstructFlags.Field, 0, 0)]
 			public X64instr.R8 Item{
 				get{
 					return item;
@@ -804,6 +822,7 @@ public static partial class Ast{
 			internal R16reg(X64instr.R16 item) : base(1){
 				this.item = item;
 			}
+			[CompilationMapping(SourceConstructFlags.Field, 1, 0)]
 			public X64instr.R16 Item{
 				get{
 					return item;
@@ -816,6 +835,7 @@ public static partial class Ast{
 			internal R32reg(X64instr.R32 item) : base(2){
 				this.item = item;
 			}
+			[CompilationMapping(SourceConstructFlags.Field, 2, 0)]
 			public X64instr.R32 Item{
 				get{
 					return item;
@@ -828,6 +848,7 @@ public static partial class Ast{
 			internal R64reg(X64instr.R64 item) : base(3){
 				this.item = item;
 			}
+			[CompilationMapping(SourceConstructFlags.Field, 3, 0)]
 			public X64instr.R64 Item{
 				get{
 					return item;
@@ -840,6 +861,7 @@ public static partial class Ast{
 			internal XMMreg(X64instr.X item) : base(4){
 				this.item = item;
 			}
+			[CompilationMapping(SourceConstructFlags.Field, 4, 0)]
 			public X64instr.X Item{
 				get{
 					return item;
@@ -852,6 +874,7 @@ public static partial class Ast{
 			internal YMMreg(X64instr.Y item) : base(5){
 				this.item = item;
 			}
+			[CompilationMapping(SourceConstructFlags.Field, 5, 0)]
 			public X64instr.Y Item{
 				get{
 					return item;
@@ -864,6 +887,7 @@ public static partial class Ast{
 			internal Mem(X64instr.M item) : base(6){
 				this.item = item;
 			}
+			[CompilationMapping(SourceConstructFlags.Field, 6, 0)]
 			public X64instr.M Item{
 				get{
 					return item;
@@ -876,6 +900,7 @@ public static partial class Ast{
 			internal NR64reg(X64instr.NR64 item) : base(7){
 				this.item = item;
 			}
+			[CompilationMapping(SourceConstructFlags.Field, 7, 0)]
 			public X64instr.NR64 Item{
 				get{
 					return item;
@@ -888,6 +913,7 @@ public static partial class Ast{
 			internal NMem(X64instr.NM64 item) : base(8){
 				this.item = item;
 			}
+			[CompilationMapping(SourceConstructFlags.Field, 8, 0)]
 			public X64instr.NM64 Item{
 				get{
 					return item;
@@ -900,6 +926,7 @@ public static partial class Ast{
 			internal Float(double item) : base(9){
 				this.item = item;
 			}
+			[CompilationMapping(SourceConstructFlags.Field, 9, 0)]
 			public double Item{
 				get{
 					return item;
@@ -912,6 +939,7 @@ public static partial class Ast{
 			internal String(string item) : base(10){
 				this.item = item;
 			}
+			[CompilationMapping(SourceConstructFlags.Field, 10, 0)]
 			public string Item{
 				get{
 					return item;
@@ -924,6 +952,7 @@ public static partial class Ast{
 			internal Type(string item) : base(12){
 				this.item = item;
 			}
+			[CompilationMapping(SourceConstructFlags.Field, 12, 0)]
 			public string Item{
 				get{
 					return item;
@@ -936,6 +965,7 @@ public static partial class Ast{
 			internal Iexpr(X64instr.Iexpr item) : base(13){
 				this.item = item;
 			}
+			[CompilationMapping(SourceConstructFlags.Field, 13, 0)]
 			public X64instr.Iexpr Item{
 				get{
 					return item;
@@ -948,6 +978,7 @@ public static partial class Ast{
 			internal Literal(X64instr.Iexpr item) : base(14){
 				this.item = item;
 			}
+			[CompilationMapping(SourceConstructFlags.Field, 14, 0)]
 			public X64instr.Iexpr Item{
 				get{
 					return item;
@@ -960,10 +991,13 @@ public static partial class Ast{
 	/// An output line, either a label or a named line with operands. The Tag values are Tagged = 0
 	/// and Label = 1, so every tagged line sorts before every label.
 	/// </summary>
+	[CompilationMapping(SourceConstructFlags.SumType)]
 	[Serializable]
 	public abstract class ELine : IEquatable<ELine>, IStructuralEquatable, IComparable<ELine>, IComparable, IStructuralComparable{
+		public static class Tags{ public const int Tagged = 0; public const int Label = 1; }
 		internal ELine(){
 		}
+		[CompilationMapping(SourceConstructFlags.UnionCase, 1)]
 		public static ELine NewLabel(string item){
 			return new Label(item);
 		}
@@ -972,6 +1006,7 @@ public static partial class Ast{
 				return this is Label;
 			}
 		}
+		[CompilationMapping(SourceConstructFlags.UnionCase, 0)]
 		public static ELine NewTagged(string item1, FSharpList<Ast.Item> item2){
 			return new Tagged(item1, item2);
 		}
@@ -1103,11 +1138,13 @@ public static partial class Ast{
 				this.item1 = item1;
 				this.item2 = item2;
 			}
+			[CompilationMapping(SourceConstructFlags.Field, 0, 0)]
 			public string Item1{
 				get{
 					return item1;
 				}
 			}
+			[CompilationMapping(SourceConstructFlags.Field, 0, 1)]
 			public FSharpList<Ast.Item> Item2{
 				get{
 					return item2;
@@ -1120,6 +1157,7 @@ public static partial class Ast{
 			internal Label(string item){
 				this.item = item;
 			}
+			[CompilationMapping(SourceConstructFlags.Field, 1, 0)]
 			public string Item{
 				get{
 					return item;

@@ -1,0 +1,3 @@
+public static class Program {
+  public static void Main(string[] args) => AstIOGeneration.AstIORunner.WriteAstFile();
+}
