@@ -73,15 +73,18 @@ public class SchedulingTests
 
   static Instr Xop(I_XsXds op, int s, int d) => Instr.NewXsXds(op, new Iargs_S_DS<X, X>(X.NewX128(s), X.NewX128(d)));
 
-  [Fact]
-  public void Doit_moves_vector_temporaries_to_free_low_registers()
+  [Theory]
+  [InlineData(false)]
+  [InlineData(true)]
+  public void Doit_moves_vector_temporaries_to_free_low_registers_unless_one_is_implicit(bool blendv)
   {
     // xmm9 and xmm10 hold temporaries (REX prefix each); xmm2..xmm7 are free, so the hill climb
-    // gives both xmm2 (xmm9's last read frees it before xmm10 is written).
-    Func<int, int, Instr[]> block = (t, u) => new[] { Movaps(0, t), Xop(I_XsXds.Addps, 1, t), Xop(I_XsXds.Mulps, t, t), Movaps(t, u), Xop(I_XsXds.Subps, 1, u), Movaps(u, 0) };
+    // gives both xmm2 (xmm9's last read frees it before xmm10 is written). blendvpd reads xmm0
+    // implicitly, which no renaming may touch: that block stays as it is.
+    Func<int, int, Instr[]> block = (t, u) => new[] { Movaps(0, t), Xop(blendv ? I_XsXds.Blendvpd : I_XsXds.Addps, 1, t), Xop(I_XsXds.Mulps, t, t), Movaps(t, u), Xop(I_XsXds.Subps, 1, u), Movaps(u, 0) };
     var text = new Basics.TextBlocks(block(9, 10).Append(Instr.NewI0(I_I0.Retq)).Select(Ast.ILine.NewInstr).ToArray());
     var b = text.Blocks[0];
-    Assert.Equal(block(2, 2), OptVecReallocGA.doit(ReassignXMM.HillClimb, b, text.inoutDict[b.Key].Item1, text.inoutDict[b.Key].Item2, b.aid));
+    Assert.Equal(blendv ? block(9, 10) : block(2, 2), OptVecReallocGA.doit(ReassignXMM.HillClimb, b, text.inoutDict[b.Key].Item1, text.inoutDict[b.Key].Item2, b.aid));
   }
 
   static FSharpSet<string> Set(params string[] xs) => SetModule.OfArray(xs);

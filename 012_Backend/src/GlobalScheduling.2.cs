@@ -10,11 +10,12 @@ public static partial class GlobalScheduling
   /// Renames the block's vector temporaries (registers it writes that are not live in or out) after
   /// a schedule: each definition takes the temporary freed longest ago, so the next schedule sees
   /// fewer false (WAR/WAW) dependencies. Reads use the names from before the instruction, writes
-  /// the new ones, as in OptVecReallocGA.express_genes. When a definition finds no free temporary
-  /// the block comes back unchanged.
+  /// the new ones, as in OptVecReallocGA.express_genes. When a definition finds no free temporary,
+  /// or an instruction has an implicit vector register, the block comes back unchanged.
   /// </summary>
   internal static Instr[] regreallocV(ListScheduling.Parameters schedinfo, Basics.IBlock b, FSharpSet<Operand> ins, FSharpSet<Operand> outs, Instr[] instrs)
   {
+    if (instrs.Any(OptVecReallocGA.HasImplicitVectors)) return instrs;
     var inout0 = ins + outs;
     var vAll = new FSharpSet<Operand>(Enumerable.Range(0, 16).Select(Operand.NewVector));
     var temps = instrs.SelectMany(i => MoreInstrIO.D_of_Instr(i) + MoreInstrIO.DS_of_Instr(i)).Where(o => Operand_is_Vector(o) && !inout0.Contains(o))

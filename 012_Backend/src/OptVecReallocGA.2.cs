@@ -13,10 +13,12 @@ public static partial class OptVecReallocGA
   /// every high/low variant of each instruction, one gene bit per vector definition, then the
   /// search. Every vector register outside inout0 is free at the block's start (one not live in
   /// or out is either unused here or written before it is read), so none is kept out of the free
-  /// pools. A block that defines no vector register comes back unchanged.
+  /// pools. A block that defines no vector register, or that has an instruction with an implicit
+  /// vector register (pblendvb's xmm0, vzeroupper), comes back unchanged.
   /// </summary>
   internal static Instr[] ReallocateBlock(ReassignXMM how, IBlock b, Instr[] instrs, FSharpSet<Operand> inout0, Unit unitVar)
   {
+    if (instrs.Any(HasImplicitVectors)) return instrs;
     var vAll = new FSharpSet<Operand>(ListModule.Map(new XToVectorOperandB(), X.All));
     var augs = liveness(b, inout0, vAll - inout0, instrs).Item1;
     var prep = prep_of_liveness(inout0, augs);
@@ -36,6 +38,16 @@ public static partial class OptVecReallocGA
     i = InstrIO.Map_Xd_in_Instr(CreateXRemapper(inout0, k, used.Length, defined)).Invoke(i);
     i = InstrIO.Map_Yds_and_Ys_in_Instr(CreateYRemapper(inout0, k, 0, used)).Invoke(i);
     return InstrIO.Map_Yd_in_Instr(CreateYRemapper(inout0, k, used.Length, defined)).Invoke(i);
+  }
+
+  /// <summary>True when the instruction reads or writes a vector register that is none of its operand fields.</summary>
+  internal static bool HasImplicitVectors(Instr i)
+  {
+    var seen = new System.Collections.Generic.HashSet<int>();
+    InstrIO.Map_X_in_Instr(FSharpFunc<X, X>.FromConverter(x => { seen.Add(x.Item); return x; })).Invoke(i);
+    InstrIO.Map_Y_in_Instr(FSharpFunc<Y, Y>.FromConverter(y => { seen.Add(y.Item); return y; })).Invoke(i);
+    return (MoreInstrIO.S_of_Instr(null, false, i) + MoreInstrIO.DS_of_Instr(i) + MoreInstrIO.D_of_Instr(i))
+      .Any(o => Operand_is_Vector(o) && !seen.Contains(Int32_of_VectorOperand(o)));
   }
 
   /// <summary>A clear bit takes the low pool (the high one when low is empty), a set bit the reverse.</summary>
