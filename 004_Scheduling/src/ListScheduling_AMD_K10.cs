@@ -48,8 +48,8 @@ internal static class InstrKind
     else if (!vec && (m.StartsWith("div") || m.StartsWith("idiv"))) k = K.IDiv;
     else if (!vec && m.StartsWith("lea")) k = K.Lea;
     else if (!vec && Regex.IsMatch(m, "^(sh[lr]d?|sa[lr]|ro[lr]|rc[lr])")) k = K.Shift;
-    else if (!vec && Regex.IsMatch(m, "^(mov|push|pop|xchg|cmov|set|bswap|cbw|cwd|cdq|clt|cqt|cwt)")) k = K.Move;
     else if (!vec && Regex.IsMatch(m, "^(cpuid|rep|cmps|stos|lods|scas|movs[bwlq]?$|cl[id]|std|sti|xadd|cmpxchg|lock|bs[fr]|popcnt|crc32|rd)")) k = K.Micro;
+    else if (!vec && Regex.IsMatch(m, "^(mov|push|pop|xchg|cmov|set|bswap|cbw|cwd|cdq|clt|cqt|cwt)")) k = K.Move;
     else if (!vec) k = K.Alu;
     else if (v.StartsWith("sqrt") || v.StartsWith("rsqrt")) k = K.FSqrt;
     else if (v.StartsWith("div") || v.StartsWith("rcp")) k = K.FDiv;
