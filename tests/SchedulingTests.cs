@@ -92,12 +92,12 @@ public class SchedulingTests
     Tuple.Create(name, 0, s, SetModule.Empty<string>(), d);
 
   [Theory]
-  [InlineData("reads b", "b", "", false)]   // RAW
-  [InlineData("writes a", "", "a", false)]  // WAR
-  [InlineData("writes b", "", "b", false)]  // WAW
-  [InlineData("jump", "", "", true)]        // stop
-  [InlineData("free", "c", "c", false)]
-  public void MoveDown_passes_only_elements_without_RAW_WAR_WAW_and_stops_at_a_jump(string name, string reads, string writes, bool isStop)
+  [InlineData("reads b", "b", "")]   // RAW
+  [InlineData("writes a", "", "a")]  // WAR
+  [InlineData("writes b", "", "b")]  // WAW
+  [InlineData("jump", "", "")]        // stop
+  [InlineData("free", "c", "c")]
+  public void MoveDown_passes_only_elements_without_RAW_WAR_WAW_and_stops_at_a_jump(string name, string reads, string writes)
   {
     // x reads a and writes b; it sinks past p (no conflict) and then stops before e unless e is free.
     var e = E(name, reads == "" ? Set() : Set(reads), writes == "" ? Set() : Set(writes));
