@@ -4,19 +4,6 @@ using System;
 
 namespace Microsoft.FSharp.Text.Lexing
 {
-    /// <summary>A place in the input, as the lexer leaves it in StartPos/EndPos.</summary>
-    public readonly struct Position
-    {
-        public readonly int AbsoluteOffset;
-
-        public Position(int absoluteOffset)
-        {
-            AbsoluteOffset = absoluteOffset;
-        }
-
-        public Position EndOfToken(int length) => new Position(AbsoluteOffset + length);
-    }
-
     /// <summary>The input of a lexer: the characters and the state of the current scan.</summary>
     public sealed class LexBuffer<TChar>
     {
@@ -26,8 +13,6 @@ namespace Microsoft.FSharp.Text.Lexing
         internal int LexemeLength;
         internal int BufferAcceptAction;
 
-        public Position StartPos;
-        public Position EndPos;
         /// <summary>Set once the lexer has taken the end-of-file transition.</summary>
         public bool IsPastEndOfStream;
 
@@ -121,8 +106,6 @@ namespace Microsoft.FSharp.Text.Lexing
                 }
                 if (lexBuffer.BufferAcceptAction < 0)
                     throw new Exception("unrecognized input");
-                lexBuffer.StartPos = lexBuffer.EndPos;
-                lexBuffer.EndPos = lexBuffer.EndPos.EndOfToken(lexBuffer.LexemeLength);
                 return lexBuffer.BufferAcceptAction;
             }
         }

@@ -13,31 +13,12 @@ namespace Microsoft.FSharp.Text.Parsing
     {
         /// <summary>The value of the n-th symbol (1-based) of the right side.</summary>
         object GetInput(int n);
-        Tuple<Position, Position> InputRange(int n);
-        Position InputStartPosition(int n);
-        Position InputEndPosition(int n);
-        Tuple<Position, Position> ResultRange { get; }
-        IDictionary<string, object> ParserLocalStore { get; }
-        TResult RaiseError<TResult>();
     }
 
     /// <summary>Handed to the tables' parseError function when the parser meets a syntax error.</summary>
     public class ParseErrorContext<T>
     {
-        public ParseErrorContext(int[] stateStack, IParseState parseState, int[] reduceTokens,
-            FSharpOption<T> currentToken, int[] reducibleProductions, int[] shiftTokens, string message)
-        {
-            StateStack = stateStack; ParseState = parseState; ReduceTokens = reduceTokens;
-            CurrentToken = currentToken; ReducibleProductions = reducibleProductions;
-            ShiftTokens = shiftTokens; Message = message;
-        }
-
-        public int[] StateStack { get; }
-        public IParseState ParseState { get; }
-        public int[] ReduceTokens { get; }
-        public FSharpOption<T> CurrentToken { get; }
-        public int[] ReducibleProductions { get; }
-        public int[] ShiftTokens { get; }
+        public ParseErrorContext(string message) { Message = message; }
         public string Message { get; }
     }
 
@@ -48,21 +29,17 @@ namespace Microsoft.FSharp.Text.Parsing
         public object Data0 { get; }
     }
 
-    /// <summary>Thrown by a reduction (RaiseError) to enter error recovery.</summary>
-    public class RecoverableParseError : Exception { }
-
     public class Tables<T>
     {
         const int AnyMarker = 0xFFFF, ShiftFlag = 0x0000, ReduceFlag = 0x4000, ErrorFlag = 0x8000,
             AcceptFlag = 0xC000, ActionMask = 0xC000;
 
         readonly FSharpFunc<IParseState, object>[] reductions;
-        readonly int endOfInputTag, numTerminals, tagOfErrorTerminal;
+        readonly int endOfInputTag, tagOfErrorTerminal;
         readonly FSharpFunc<T, int> tagOfToken;
         readonly FSharpFunc<T, object> dataOfToken;
         readonly ushort[] actionTableElements, actionTableRowOffsets, reductionSymbolCounts, immediateActions,
-            gotos, sparseGotoTableRowOffsets, stateToProdIdxsTableElements, stateToProdIdxsTableRowOffsets,
-            productionToNonTerminalTable;
+            gotos, sparseGotoTableRowOffsets, productionToNonTerminalTable;
         readonly FSharpFunc<ParseErrorContext<T>, Unit> parseError;
 
         public Tables(FSharpFunc<IParseState, object>[] reductions, int endOfInputTag, FSharpFunc<T, int> tagOfToken,
@@ -77,10 +54,8 @@ namespace Microsoft.FSharp.Text.Parsing
             this.actionTableRowOffsets = actionTableRowOffsets; this.reductionSymbolCounts = reductionSymbolCounts;
             this.immediateActions = immediateActions; this.gotos = gotos;
             this.sparseGotoTableRowOffsets = sparseGotoTableRowOffsets;
-            this.stateToProdIdxsTableElements = stateToProdIdxsTableElements;
-            this.stateToProdIdxsTableRowOffsets = stateToProdIdxsTableRowOffsets;
             this.productionToNonTerminalTable = productionToNonTerminalTable; this.parseError = parseError;
-            this.numTerminals = numTerminals; this.tagOfErrorTerminal = tagOfErrorTerminal;
+            this.tagOfErrorTerminal = tagOfErrorTerminal;
         }
 
         /// <summary>
@@ -99,43 +74,20 @@ namespace Microsoft.FSharp.Text.Parsing
             return elems[head * 2 + 1];
         }
 
-        static List<(int key, int value)> ReadAllAssoc(ushort[] elems, ushort[] offs, int row)
-        {
-            int head = offs[row];
-            var all = new List<(int, int)>();
-            for (int i = 1; i <= elems[head * 2]; i++)
-                all.Add((elems[(head + i) * 2], elems[(head + i) * 2 + 1]));
-            return all;
-        }
-
-        sealed class Value
-        {
-            public object Data; public Position Start, End;
-        }
-
         sealed class State : IParseState
         {
-            public readonly Value[] Rule = new Value[16];
-            public Position LhsStart, LhsEnd;
-            readonly Dictionary<string, object> store = new Dictionary<string, object>();
-            public object GetInput(int n) => Rule[n - 1].Data;
-            public Tuple<Position, Position> InputRange(int n) => Tuple.Create(Rule[n - 1].Start, Rule[n - 1].End);
-            public Position InputStartPosition(int n) => Rule[n - 1].Start;
-            public Position InputEndPosition(int n) => Rule[n - 1].End;
-            public Tuple<Position, Position> ResultRange => Tuple.Create(LhsStart, LhsEnd);
-            public IDictionary<string, object> ParserLocalStore => store;
-            public TResult RaiseError<TResult>() => throw new RecoverableParseError();
+            public readonly object[] Rule = new object[16];
+            public object GetInput(int n) => Rule[n - 1];
         }
 
         /// <summary>Parses from startState, pulling tokens from lexer; returns the accepted value.</summary>
         public object Interpret<TChar>(FSharpFunc<LexBuffer<TChar>, T> lexer, LexBuffer<TChar> lexbuf, int startState)
         {
             var states = new List<int> { startState };
-            var values = new List<Value>();
+            var values = new List<object>();
             var parseState = new State();
             bool haveLookahead = false;
             T lookahead = default;
-            Position laStart = default, laEnd = default;
             int errorSuppression = 0;
 
             while (true)
@@ -149,8 +101,6 @@ namespace Microsoft.FSharp.Text.Parsing
                     if (!haveLookahead && !lexbuf.IsPastEndOfStream)
                     {
                         lookahead = lexer.Invoke(lexbuf);
-                        laStart = lexbuf.StartPos;
-                        laEnd = lexbuf.EndPos;
                         haveLookahead = true;
                     }
                     int tag = haveLookahead ? tagOfToken.Invoke(lookahead) : endOfInputTag;
@@ -160,26 +110,20 @@ namespace Microsoft.FSharp.Text.Parsing
                 if (kind == ShiftFlag)
                 {
                     if (errorSuppression > 0) errorSuppression--;
-                    values.Add(new Value { Data = haveLookahead ? dataOfToken.Invoke(lookahead) : null, Start = laStart, End = laEnd });
+                    values.Add(haveLookahead ? dataOfToken.Invoke(lookahead) : null);
                     states.Add(target);
                     haveLookahead = false;
                 }
                 else if (kind == ReduceFlag)
                 {
                     int n = reductionSymbolCounts[target];
-                    parseState.LhsStart = parseState.LhsEnd = default;
-                    for (int i = 0; i < n; i++)
-                    {
-                        parseState.Rule[i] = values[values.Count - n + i];
-                        if (i == 0) parseState.LhsStart = parseState.Rule[i].Start;
-                        parseState.LhsEnd = parseState.Rule[i].End;
-                    }
+                    values.CopyTo(values.Count - n, parseState.Rule, 0, n);
                     values.RemoveRange(values.Count - n, n);
                     states.RemoveRange(states.Count - n, n);
                     try
                     {
                         object result = reductions[target].Invoke(parseState);
-                        values.Add(new Value { Data = result, Start = parseState.LhsStart, End = parseState.LhsEnd });
+                        values.Add(result);
                         int nonTerminal = productionToNonTerminalTable[target];
                         states.Add(ReadAssoc(gotos, sparseGotoTableRowOffsets, nonTerminal, states[^1]));
                     }
@@ -187,15 +131,11 @@ namespace Microsoft.FSharp.Text.Parsing
                     {
                         return accept.Data0;
                     }
-                    catch (RecoverableParseError)
-                    {
-                        PopUntilErrorShifted(states, values);
-                    }
                 }
                 else if (kind == ErrorFlag)
                 {
                     if (errorSuppression == 0)
-                        parseError.Invoke(ErrorContext(states, parseState, haveLookahead, lookahead));
+                        parseError.Invoke(new ParseErrorContext<T>("syntax error"));
                     PopUntilErrorShifted(states, values);
                     errorSuppression = 3;
                     // a token that cannot follow even after recovery is dropped; at end of input, stop
@@ -204,32 +144,19 @@ namespace Microsoft.FSharp.Text.Parsing
                     haveLookahead = false;
                 }
                 else if (kind == AcceptFlag)
-                    return values[^1].Data;
+                    return values[^1];
             }
         }
 
-        ParseErrorContext<T> ErrorContext(List<int> states, IParseState parseState, bool haveLookahead, T lookahead)
-        {
-            int state = states[^1];
-            var actions = ReadAllAssoc(actionTableElements, actionTableRowOffsets, state);
-            var shifts = actions.FindAll(a => (a.value & ActionMask) == ShiftFlag).ConvertAll(a => a.key).ToArray();
-            var reduces = actions.FindAll(a => (a.value & ActionMask) == ReduceFlag).ConvertAll(a => a.key).ToArray();
-            int head = stateToProdIdxsTableRowOffsets[state];
-            var prods = new int[stateToProdIdxsTableElements[head]];
-            Array.Copy(stateToProdIdxsTableElements, head + 1, prods, 0, prods.Length);
-            return new ParseErrorContext<T>(states.ToArray(), parseState, reduces,
-                haveLookahead ? FSharpOption<T>.Some(lookahead) : null, prods, shifts, "syntax error");
-        }
-
         /// <summary>Pops states until one can shift the error terminal, then shifts it.</summary>
-        void PopUntilErrorShifted(List<int> states, List<Value> values)
+        void PopUntilErrorShifted(List<int> states, List<object> values)
         {
             while (states.Count > 0)
             {
                 int action = ReadAssoc(actionTableElements, actionTableRowOffsets, states[^1], tagOfErrorTerminal);
                 if ((action & ActionMask) == ShiftFlag)
                 {
-                    values.Add(new Value());
+                    values.Add(null);
                     states.Add(action & ~ActionMask);
                     return;
                 }
