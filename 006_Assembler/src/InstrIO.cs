@@ -180,10 +180,7 @@ public static class InstrIO {
         if (v is Lit) return Item.NewLiteral(((Lit)v).K);
         if (v is X64instr.Iexpr) return Item.NewIexpr((X64instr.Iexpr)v);
         if (v is M) return Item.NewMem((M)v);
-        if (v is R8) return Item.NewR8reg((R8)v);
-        if (v is R16) return Item.NewR16reg((R16)v);
-        if (v is R32) return Item.NewR32reg((R32)v);
-        if (v is R64) return Item.NewR64reg((R64)v);
+        if (R_of_value(v) != null) return Ast.Item_of_R(R_of_value(v));
         if (v is X) return Item.NewXMMreg((X)v);
         if (v is Y) return Item.NewYMMreg((Y)v);
         if (v is NR64) return Item.NewNR64reg((NR64)v);
@@ -192,22 +189,25 @@ public static class InstrIO {
         return Item.NewMem((M)FSharpValue.GetUnionFields(v, v.GetType(), null).Item2[0]);
     }
 
-    /// The operand value of type t that an item stands for, or null when it does not fit.
+    /// The operand value of type t that an item stands for (Ast's As* readers), or null when it
+    /// does not fit; an expression item is also an absolute memory operand.
     static object Value_of_Item(Type t, Item it) {
-        if (t == typeof(Lit)) return it is Item.Literal ? new Lit(((Item.Literal)it).Item) : null;
-        if (t == typeof(X64instr.Iexpr)) return it is Item.Iexpr ? ((Item.Iexpr)it).Item : null;
-        if (t == typeof(R8)) return it is Item.R8reg ? ((Item.R8reg)it).Item : null;
-        if (t == typeof(R16)) return it is Item.R16reg ? ((Item.R16reg)it).Item : null;
-        if (t == typeof(R32)) return it is Item.R32reg ? ((Item.R32reg)it).Item : null;
-        if (t == typeof(R64)) return it is Item.R64reg ? ((Item.R64reg)it).Item : null;
-        if (t == typeof(X)) return it is Item.XMMreg ? ((Item.XMMreg)it).Item : null;
-        if (t == typeof(Y)) return it is Item.YMMreg ? ((Item.YMMreg)it).Item : null;
-        if (t == typeof(NR64)) return it is Item.NR64reg ? ((Item.NR64reg)it).Item : null;
-        if (t == typeof(NM64)) return it is Item.NMem ? ((Item.NMem)it).Item : null;
-        if (!(it is Item.Mem)) return null;
-        var m = ((Item.Mem)it).Item;
-        return t == typeof(M) ? m : FSharpValue.MakeUnion(FSharpType.GetUnionCases(t, null)[0], new object[] { m }, null);
+        if (t == typeof(Lit)) return Val(Ast.AsLiteral(it));
+        if (t == typeof(X64instr.Iexpr)) return Val(Ast.AsIexpr(it));
+        if (t == typeof(R8)) return Val(Ast.AsR8reg(it));
+        if (t == typeof(R16)) return Val(Ast.AsR16reg(it));
+        if (t == typeof(R32)) return Val(Ast.AsR32reg(it));
+        if (t == typeof(R64)) return Val(Ast.AsR64reg(it));
+        if (t == typeof(X)) return Val(Ast.AsXmmReg(it));
+        if (t == typeof(Y)) return Val(Ast.AsYmmReg(it));
+        if (t == typeof(NR64)) return Val(Ast.AsNR64reg(it));
+        if (t == typeof(NM64)) return Val(Ast.AsNMem(it));
+        var m = Ast.AsMem(it);
+        if (m == null) return null;
+        return t == typeof(M) ? m.Value : FSharpValue.MakeUnion(FSharpType.GetUnionCases(t, null)[0], new object[] { m.Value }, null);
     }
+
+    static object Val<T>(FSharpOption<T> o) { return o == null ? null : (object)o.Value; }
 
     static FSharpOption<Instr> Match(Form f, Opcode op, FSharpList<Item> items) {
         f.Ready();
