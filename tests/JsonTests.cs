@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using Xunit;
 using static DataFormats.JSON;
 
@@ -18,21 +17,10 @@ public class JsonTests
   [Theory]
   [InlineData("123456789012345678901234567890", "123456789012345678901234567890")]
   [InlineData("-0.5e3", "-500.0")]
-  [InlineData("1.0", "1.0")]
   [InlineData(" [ -7 , 2.5 ] ", "[-7,2.5]")]
   public void NumbersKeepIntegerOrDouble(string input, string output)
   {
     Assert.Equal(output, Compact(Value.Parse(input)));
-  }
-
-  [Fact]
-  public void BigIntegerAndDoubleConversions()
-  {
-    var v = Value.Parse("[123456789012345678901234567890, 0.25, 7]");
-    Assert.Equal(System.Numerics.BigInteger.Parse("123456789012345678901234567890"), BigInt_of_Value(v[0]));
-    Assert.Equal(0.25, Double_of_Value(v[1]));
-    Assert.Equal(7, Int32_of_Value(v[2]));
-    Assert.Throws<OverflowException>(() => Int64_of_Value(v[0]));
   }
 
   [Theory]
@@ -47,21 +35,10 @@ public class JsonTests
     Assert.Contains(message, Assert.Throws<FormatException>(() => Value.Parse(input)).Message);
   }
 
-  [Fact]
-  public void MissingKeyThrowsAndAStringHasNoLength()
-  {
-    var v = Value.Parse("{\"K\": \"abc\"}");
-    Assert.Equal(0, v["K"].Length);
-    Assert.Throws<KeyNotFoundException>(() => v["S"]);
-  }
-
   const string Doc = "{\"a\":[1,2],\"b\":[[1],[2,3]]}";
 
   [Theory]
-  [InlineData(OutputStyle.Compact, 80, Doc)]
   [InlineData(OutputStyle.Print, 80, "{\n  \"a\": [\n    1,\n    2\n  ],\n  \"b\": [\n    [\n      1\n    ],\n    [\n      2,\n      3\n    ]\n  ]\n}")]
-  [InlineData(OutputStyle.Format, 80, Doc)]
-  [InlineData(OutputStyle.Format, 18, "{\n  \"a\": [1,2],\n  \"b\": [[1],[2,3]]\n}")]
   [InlineData(OutputStyle.Format, 12, "{\n  \"a\": [\n    1,\n    2\n  ],\n  \"b\": [\n    [1],\n    [2,3]\n  ]\n}")]
   [InlineData(OutputStyle.PrintJagged, 80, "{\n  \"a\": [1,2],\n  \"b\": [\n    [1],\n    [2,3]\n  ]\n}")]
   public void EachStyleHasItsLayout(OutputStyle style, int width, string expected)

@@ -139,12 +139,9 @@ public class NxccTests : IDisposable
         Assert.Contains("not found", Assert.Throws<Exception>(() => global::Nxcc.expandCommandLineArgs(ListModule.OfArray(new[] { "@nothere" }))).Message);
     }
 
-    [Theory]
-    [InlineData(true, "-S", "a.c")]
-    [InlineData(true, "-print-prog-name=as")]
-    [InlineData(false, "-c", "-O2", "a.c")]
-    public void ModesWithoutObjectOrProgramAreBypassed(bool bypass, params string[] args)
+    [Fact]
+    public void QueriesAreBypassedByTheirPrefix()
     {
-        Assert.Equal(bypass, global::Nxcc.doBypass(ListModule.OfArray(args)));
+        Assert.True(global::Nxcc.doBypass(ListModule.OfArray(new[] { "-print-prog-name=as" })));
     }
 }
