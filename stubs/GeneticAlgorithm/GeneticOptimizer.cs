@@ -31,17 +31,15 @@ namespace GeneticAlgorithm
     }
   }
 
-  /// <summary>Maximises fitness. Options (None takes the default): elite count kept unchanged each
-  /// generation (1), mutation probability per child (0.1), crossover probability per pair (0.9),
-  /// the least improvement of the best fitness that counts as progress (0), the number of generations
-  /// without progress after which the search stops (unlimited), the random source, the selection
-  /// method (tournament 0.75 of 2).</summary>
+  /// <summary>Maximises fitness. Options: elite count kept unchanged each generation, mutation
+  /// probability per child (None: 0.1), crossover probability per pair (None: 0.9), the least
+  /// improvement of the best fitness that counts as progress, the number of generations without
+  /// progress after which the search stops, the random source, the selection method.</summary>
   public class GeneticOptimizer<T>
   {
     readonly FSharpFunc<T, double> fitness;
     readonly FSharpFunc<T, FSharpFunc<T, T[]>> crossover;
     readonly FSharpFunc<T, Unit> mutate;
-    readonly FSharpFunc<Unit, T> random;
     readonly int elite, maxStagnant;
     readonly double mutationRate, crossoverRate, tolerance;
     readonly Random rng;
@@ -52,23 +50,18 @@ namespace GeneticAlgorithm
         FSharpOption<double> mutationRate, FSharpOption<double> crossoverRate, FSharpOption<double> tolerance,
         FSharpOption<int> maxStagnant, FSharpOption<Random> rng, FSharpOption<SelectionMethod> selection)
     {
-      this.fitness = fitness; this.crossover = crossover; this.mutate = mutate; this.random = random;
-      this.elite = elite == null ? 1 : elite.Value;
+      this.fitness = fitness; this.crossover = crossover; this.mutate = mutate;
+      this.elite = elite.Value; this.tolerance = tolerance.Value; this.maxStagnant = maxStagnant.Value;
+      this.rng = rng.Value; this.selection = selection.Value;
       this.mutationRate = mutationRate == null ? 0.1 : mutationRate.Value;
       this.crossoverRate = crossoverRate == null ? 0.9 : crossoverRate.Value;
-      this.tolerance = tolerance == null ? 0.0 : tolerance.Value;
-      this.maxStagnant = maxStagnant == null ? int.MaxValue : maxStagnant.Value;
-      this.rng = rng == null ? new Random() : rng.Value;
-      this.selection = selection == null ? SelectionMethod.NewTournamentSelection(0.75, 2) : selection.Value;
     }
 
-    /// <summary>Runs at most `generations` generations from `population` (an empty one is filled
-    /// with random genomes up to the elite count plus two) and returns the `nBest` fittest
-    /// individuals of the last generation, fittest first.</summary>
+    /// <summary>Runs at most `generations` generations from `population` and returns the `nBest`
+    /// fittest individuals of the last generation, fittest first.</summary>
     public Tuple<double, T>[] Do(int generations, T[] population, int nBest)
     {
-      var pop = population.Length > 0 ? population.ToArray()
-                                       : Enumerable.Range(0, elite + 2).Select(_ => random.Invoke(null)).ToArray();
+      var pop = population.ToArray();
       var fit = pop.Select(g => fitness.Invoke(g)).ToArray();
       double best = fit.Max();
       int stagnant = 0;
