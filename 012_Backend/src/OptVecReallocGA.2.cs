@@ -40,15 +40,8 @@ public static partial class OptVecReallocGA
     return InstrIO.Map_Yd_in_Instr(CreateYRemapper(inout0, k, used.Length, defined)).Invoke(i);
   }
 
-  /// <summary>True when the instruction reads or writes a vector register that is none of its operand fields.</summary>
-  internal static bool HasImplicitVectors(Instr i)
-  {
-    var seen = new System.Collections.Generic.HashSet<int>();
-    InstrIO.Map_X_in_Instr(FSharpFunc<X, X>.FromConverter(x => { seen.Add(x.Item); return x; })).Invoke(i);
-    InstrIO.Map_Y_in_Instr(FSharpFunc<Y, Y>.FromConverter(y => { seen.Add(y.Item); return y; })).Invoke(i);
-    return (MoreInstrIO.S_of_Instr(null, false, i) + MoreInstrIO.DS_of_Instr(i) + MoreInstrIO.D_of_Instr(i))
-      .Any(o => Operand_is_Vector(o) && !seen.Contains(Int32_of_VectorOperand(o)));
-  }
+  /// <summary>True when the instruction's opcode names an implicit vector register (Xs/Xds/Xd/Ys/Yds/Yd).</summary>
+  internal static bool HasImplicitVectors(Instr i) => InstrIO.OpcodeOf(i).Fixed.Values.Any(v => v.Length > 0);
 
   /// <summary>A clear bit takes the low pool (the high one when low is empty), a set bit the reverse.</summary>
   internal static FSharpRef<FSharpList<int>> SelectFreeList(FSharpRef<FSharpList<int>> lo, FSharpRef<FSharpList<int>> hi, bool bit)
