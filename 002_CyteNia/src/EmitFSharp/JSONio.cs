@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.Numerics;
 using System.Reflection;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Reflection;
@@ -36,10 +35,6 @@ namespace CyteNia.EmitFSharp
             "  if v.IsString || v.Length <> n then failwithf \"parse error %s: wrong length, expected %d (%A)\" name n v",
             "");
 
-        static readonly Dictionary<Type, string> Builtins = new Dictionary<Type, string> {
-            { typeof(string), "string" }, { typeof(int), "int" }, { typeof(long), "int64" },
-            { typeof(BigInteger), "bigint" }, { typeof(double), "float" } };
-
         public static void WriteUnparser(string name, Type t, TextWriter w) => Write(name, t, w, true);
 
         public static void WriteParser(string name, Type t, TextWriter w) => Write(name, t, w, false);
@@ -50,7 +45,7 @@ namespace CyteNia.EmitFSharp
         /// </summary>
         static void Write(string name, Type t, TextWriter w, bool encode)
         {
-            Type[] types = Common.CollectTypes(t).Where(x => !x.IsPrimitive && !Builtins.ContainsKey(x) && Kind(x) != null)
+            Type[] types = Common.CollectTypes(t).Where(x => Kind(x) != null)
                                                  .OrderBy(x => x.FullName, StringComparer.Ordinal).ToArray();
             var map = new Dictionary<Type, string>();
             for (int i = 0; i < types.Length; i++)
