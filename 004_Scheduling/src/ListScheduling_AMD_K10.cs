@@ -7,6 +7,7 @@ using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Reflection;
 using static X64instr;
 using static ListScheduling;
+using static InstrKind;
 
 /// <summary>
 /// What the machine tables need to know of an instruction: its kind (by mnemonic family) and
@@ -21,6 +22,10 @@ internal static class InstrKind
 
   static readonly ConcurrentDictionary<Tuple<int, int>, Info> cache = new ConcurrentDictionary<Tuple<int, int>, Info>();
   static readonly Regex operands = new Regex("(?:R|M|X|Y|NR|NM)\\d*(ds|s|d)");
+
+  internal static XUse Take(XRes r, int n) => XUse.NewTAKE(r, n);
+  internal static XUse First(params XUse[] xs) => XUse.NewFIRST(ListModule.OfArray(xs));
+  internal static XUse All(params XUse[] xs) => XUse.NewALL(ListModule.OfArray(xs));
 
   internal static Info Of(Instr i)
   {
@@ -73,10 +78,6 @@ internal static class InstrKind
 [CompilationMapping(SourceConstructFlags.Module)]
 public static class ListScheduling_AMD_K10
 {
-  static XUse Take(XRes r, int n) => XUse.NewTAKE(r, n);
-  static XUse First(params XUse[] xs) => XUse.NewFIRST(ListModule.OfArray(xs));
-  static XUse All(params XUse[] xs) => XUse.NewALL(ListModule.OfArray(xs));
-
   /// <summary>Instr -> XUse: a decoder slot, a load port per memory read, and the execution pipe.</summary>
   [Serializable]
   public sealed class AmdK10LatencyTable : FSharpFunc<Instr, XUse>
@@ -102,7 +103,7 @@ public static class ListScheduling_AMD_K10
         case InstrKind.K.Nop: exec = XUse.TRUE; break;
         default: exec = alu; break;
       }
-      XUse mem = c.Load || c.Store ? First(Take(XRes.Load, 1), Take(XRes.Load, 1)) : XUse.TRUE;
+      XUse mem = c.Load || c.Store ? Take(XRes.Load, 1) : XUse.TRUE;
       return All(Take(XRes.Dcod, 1), mem, exec);
     }
   }
@@ -147,10 +148,6 @@ public static class ListScheduling_AMD_K10
 [CompilationMapping(SourceConstructFlags.Module)]
 public static class ListScheduling_Intel_Core2_Conroe
 {
-  static XUse Take(XRes r, int n) => XUse.NewTAKE(r, n);
-  static XUse First(params XUse[] xs) => XUse.NewFIRST(ListModule.OfArray(xs));
-  static XUse All(params XUse[] xs) => XUse.NewALL(ListModule.OfArray(xs));
-
   static XUse XUseOf(Instr i)
   {
     var c = InstrKind.Of(i);
