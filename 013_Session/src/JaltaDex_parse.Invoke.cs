@@ -37,26 +37,19 @@ public static partial class JaltaDex_parse
 
   internal partial class LineCollector {
     /// <summary>
-    /// Adds the line's ILine; a line that has none (or whose conversion throws) is counted in
-    /// nErrors and logged with its number, and main reports the count.
+    /// Adds the line's ILine; a line that has none is counted in nErrors and logged with its
+    /// number, and main reports the count.
     /// </summary>
     public override int Invoke(int i, ELine l) {
-      string reason;
-      try {
-        FSharpOption<ILine> line = MoreAstIO.ILine_of_ELine(l);
-        if (line != null) {
-          lines.Add(line.Value);
-          return i + 1;
-        }
-        reason = "unknown";
-      }
-      catch (Exception e) {
-        reason = e.Message;
+      FSharpOption<ILine> line = MoreAstIO.ILine_of_ELine(l);
+      if (line != null) {
+        lines.Add(line.Value);
+        return i + 1;
       }
       nErrors.contents++;
       var w = new StringWriter();
       WriteELine_to(l, w);
-      Global.LogInfo(string.Format("line {0} of its section not supported ({1}):{2}", i, reason, w));
+      Global.LogInfo(string.Format("line {0} of its section not supported:{1}", i, w));
       return i + 1;
     }
   }
