@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
-using Microsoft.FSharp.Reflection;
 using static X64instr;
 using static ListScheduling;
 using static InstrKind;
@@ -20,7 +19,7 @@ internal static class InstrKind
 
   internal struct Info { public K Kind; public bool Load, Store, Wide; }
 
-  static readonly ConcurrentDictionary<Tuple<int, int>, Info> cache = new ConcurrentDictionary<Tuple<int, int>, Info>();
+  static readonly ConcurrentDictionary<InstrIO.Opcode, Info> cache = new ConcurrentDictionary<InstrIO.Opcode, Info>();
   static readonly Regex operands = new Regex("(?:R|M|X|Y|NR|NM)\\d*(ds|s|d)");
 
   internal static XUse Take(XRes r, int n) => XUse.NewTAKE(r, n);
@@ -29,10 +28,7 @@ internal static class InstrKind
 
   internal static Info Of(Instr i)
   {
-    var fields = FSharpValue.GetUnionFields(i, typeof(Instr), FSharpOption<System.Reflection.BindingFlags>.None);
-    object op = fields.Item2.Length > 0 ? fields.Item2[0] : null;
-    int opTag = op == null ? -1 : FSharpValue.PreComputeUnionTagReader(op.GetType(), FSharpOption<System.Reflection.BindingFlags>.None).Invoke(op);
-    return cache.GetOrAdd(new Tuple<int, int>(i.Tag, opTag), _ => Classify(fields.Item1.Name, op == null ? "" : FSharpValue.GetUnionFields(op, op.GetType(), FSharpOption<System.Reflection.BindingFlags>.None).Item1.Name.ToLowerInvariant()));
+    return cache.GetOrAdd(InstrIO.OpcodeOf(i), op => Classify(InstrIO.FormOf(i).Case.Name, op.Case.Name.ToLowerInvariant()));
   }
 
   static Info Classify(string form, string m)

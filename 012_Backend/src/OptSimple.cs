@@ -6,19 +6,18 @@ using static X64instr;
 [Microsoft.FSharp.Core.CompilationMapping(Microsoft.FSharp.Core.SourceConstructFlags.Module)]
 public static class OptSimple
 {
+  static bool IsMove(Instr i)
+  {
+    string m = InstrIO.OpcodeOf(i).Case.Name.ToLowerInvariant();
+    return m.StartsWith("mov") || m.StartsWith("vmov");
+  }
+
   /// <summary>
   /// Drops the vector register-to-register copies (an instruction writing one vector register from
   /// another and touching nothing else, e.g. movaps %xmm1,%xmm2) whose result is dead: overwritten
   /// before any read, or never read and not in out0. Works backwards over b.aid and stores the
   /// result in b.Instrs.
   /// </summary>
-  static bool IsMove(Instr i)
-  {
-    object op = Microsoft.FSharp.Reflection.FSharpValue.GetUnionFields(i, typeof(Instr), null).Item2[0];
-    string m = Microsoft.FSharp.Reflection.FSharpValue.GetUnionFields(op, op.GetType(), null).Item1.Name.ToLowerInvariant();
-    return m.StartsWith("mov") || m.StartsWith("vmov");
-  }
-
   public static void elim_useless_vec_copies_block(FSharpSet<Operand> out0, FSharpSet<Operand> in0, Basics.IBlock b)
   {
     Instr[] instrs = b.aid;
