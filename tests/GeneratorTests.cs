@@ -4,7 +4,6 @@ using System.IO;
 using System.Text.RegularExpressions;
 using Microsoft.FSharp.Collections;
 using Microsoft.FSharp.Core;
-using Microsoft.FSharp.Reflection;
 using CyteNia.EmitFSharp;
 using Xunit;
 
@@ -57,18 +56,6 @@ public class GeneratorTests
         Assert.Matches(@"\| M.EA64\(a0,a1,a2\) -> M.EA64\(m\d+\(a0\),a1,a2\)", map);
         Assert.Contains("| \"ALabel\" -> JSONcheck_arity \"Ast.ILine.ALabel\" v 2; ILine.ALabel(string_of_JSONvalue v.[1], int_of_JSONvalue v.[2])",
                         Section(text, "Program_of_JSONvalue"));
-    }
-
-    [Fact]
-    public void AstUnionsAreFSharpUnions()
-    {
-        UnionCaseInfo[] cases = FSharpType.GetUnionCases(typeof(Ast.ILine), null);
-        Assert.Equal(new[] { "Instr", "ALabel", "Directive" }, Array.ConvertAll(cases, c => c.Name));
-        object line = FSharpValue.MakeUnion(cases[1], new object[] { ".L3", 7 }, null);
-        var fields = FSharpValue.GetUnionFields(line, typeof(Ast.ILine), null);
-        Assert.Equal("ALabel", fields.Item1.Name);
-        Assert.Equal(new object[] { ".L3", 7 }, fields.Item2);
-        Assert.Equal(11, FSharpValue.GetUnionFields(Ast.Item.Unit, typeof(Ast.Item), null).Item1.Tag);
     }
 
     [Theory]

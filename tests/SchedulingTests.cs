@@ -139,7 +139,7 @@ public class SchedulingTests
   static string Assembly(Section[] secs) =>
     string.Concat(secs.Select(s => "\t.section\t" + s.Item1 + "\n" + string.Concat(s.Item3.Select(l => Text(l) + "\n"))));
 
-  static int Run(string dir, string program, params string[] args)
+  static void Run(string dir, string program, params string[] args)
   {
     var psi = new ProcessStartInfo(program, args) { WorkingDirectory = dir, RedirectStandardError = true, RedirectStandardOutput = true };
     psi.Environment["PATH"] = Path.Combine(Root, "pathbin") + ":" + psi.Environment["PATH"];
@@ -148,7 +148,6 @@ public class SchedulingTests
     string err = p.StandardError.ReadToEnd();
     p.WaitForExit();
     Assert.True(p.ExitCode == 0, program + ": " + err);
-    return p.ExitCode;
   }
 
   [Theory]
