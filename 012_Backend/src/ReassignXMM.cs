@@ -16,5 +16,4 @@ public sealed class ReassignXMM
   public static ReassignXMM Genetic { get; } = new ReassignXMM(Tags.Genetic);
   public int Tag => _tag;
   public bool IsOff => _tag == Tags.Off;
-  public override string ToString() => _tag == 0 ? "Off" : _tag == 1 ? "HillClimb" : "Genetic";
 }
