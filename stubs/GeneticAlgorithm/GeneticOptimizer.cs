@@ -23,7 +23,7 @@ namespace GeneticAlgorithm
     internal int Pick(double[] fitness, Random rng)
     {
       var t = (TournamentSelection)this;
-      var drawn = Enumerable.Range(0, Math.Max(1, t.Item2)).Select(_ => rng.Next(fitness.Length))
+      var drawn = Enumerable.Range(0, t.Item2).Select(_ => rng.Next(fitness.Length))
                             .OrderByDescending(i => fitness[i]).ToArray();
       foreach (var i in drawn)
         if (rng.NextDouble() < t.Item1) return i;
