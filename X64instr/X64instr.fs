@@ -1361,7 +1361,7 @@ and I_R32ds =
   | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Adcl of Lit
   | [<Fd "CF,PF,AF,ZF,SF,OF">] Addl of Lit
   | [<Fd "CF,PF,AF,ZF,SF,OF">] Andl of Lit
-  | Bswapl
+  | [<AKA "bswap">] Bswapl
   | [<Fd "CF">] Btcl of Lit
   | [<Fd "CF">] Btrl of Lit
   | [<Fd "CF">] Btsl of Lit
@@ -1489,7 +1489,7 @@ and I_R64ds =
   | [<Fs "CF"; Fd "CF,PF,AF,ZF,SF,OF">] Adcq of Lit
   | [<Fd "CF,PF,AF,ZF,SF,OF">] Addq of Lit
   | [<Fd "CF,PF,AF,ZF,SF,OF">] Andq of Lit
-  | Bswapq
+  | [<AKA "bswap">] Bswapq
   | [<Fd "CF">] Btcq of Lit
   | [<Fd "CF">] Btrq of Lit
   | [<Fd "CF">] Btsq of Lit

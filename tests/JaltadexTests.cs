@@ -73,6 +73,17 @@ public class JaltadexTests : IDisposable
     [InlineData("jaltadex_unparse")]
     public void Two_arguments_print_the_usage_and_exit_3(string program) => Assert.Equal(3, Run(program, "log", "a.s"));
 
+    // The data directives in .text become the instructions they encode (as and cytenia_disass: . .ci/env).
+    [Fact]
+    public void DisassembleData_replaces_a_run_of_data_directives_in_text_by_its_instructions()
+    {
+        Assert.Equal(0, Parse("\t.text\n\t.globl\tf\nf:\n\tmovl\t%edi, %eax\n\t.byte\t0x48, 0x01, 0xd8\n\t.byte\t0xc3\n\taddl\t$1, %eax\n\tret\n"));
+        var text = Read("a.json")[0].Item3;
+        var addq = ILine.NewInstr(Instr.NewR64sR64ds(I_R64sR64ds.Addq, new Iargs_S_DS<R64, R64>(R64.NewQ(3), R64.NewQ(0))));
+        var expected = text.Take(3).Append(addq).Append(ILine.NewInstr(Instr.NewI0(I_I0.Retq))).Concat(text.Skip(5));
+        Assert.Equal(expected, Assert.Single(Disassembler.disassembleData_in_codeSections(Read("a.json"))).Item3);
+    }
+
     [Theory]
     [InlineData("\t.data\nx:\n\t.long\t1\n")]              // no text
     [InlineData("\t.text\n\tret\n\t.text 1\n\tret\n")]     // .text and .text 1: two text sections

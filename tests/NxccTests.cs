@@ -83,11 +83,13 @@ public class NxccTests : IDisposable
     [Fact]
     public void ArgumentsFromAnAtFileAreExpanded()
     {
-        File.WriteAllText(Path.Combine(dir, "args"), "-c b.c\n  -o b.o\n");
+        File.WriteAllText(Path.Combine(dir, "args"), "-O2 \"-DANSWER=5\" -c a.c\n  -o a.o\n");
         var (code, _, log) = Nxcc("@args");
         Assert.Equal(0, code);
-        AssertX64Elf("b.o");
-        Assert.StartsWith(CC + " -x c -S b.c -o ", log[0]);
+        AssertX64Elf("a.o");
+        // The quotes go when the step runs (a quoted word would be a second input): the pipeline ran.
+        Assert.StartsWith(CC + " -x c -S a.c -O2 \"-DANSWER=5\" -o ", log[0]);
+        Assert.Contains(log, l => l.Contains(": codesize "));
     }
 
     [Fact]
@@ -116,7 +118,7 @@ public class NxccTests : IDisposable
         string text = Assert.Single(File.ReadAllLines(Path.Combine(dir, "hdr")), l => l.Contains(".text"));
         Assert.Equal(new[] { "0", ".text" }, text.Split(' ', StringSplitOptions.RemoveEmptyEntries).Take(2));
         Assert.Equal(0, Run("cytenia_disass", "b.o", "dis").code);
-        Assert.Contains(File.ReadAllLines(Path.Combine(dir, "dis")), l => l.Trim().StartsWith("0:\tpush   %rbp"));
+        Assert.Contains(File.ReadAllLines(Path.Combine(dir, "dis")), l => l.Trim().StartsWith("0:\tpushq  %rbp"));
     }
 
     [Theory]

@@ -32,13 +32,14 @@ namespace CyteNia.Aux
 		}
 
 		/// <summary>
-		/// Runs program (found through PATH) with args and the caller's standard streams, waits and
-		/// returns its exit code. The command line goes to logfile first unless logfile is "".
+		/// Runs program (found through PATH) with the command line args joined by spaces (double
+		/// quotes group words and go) and the caller's standard streams, waits and returns its exit
+		/// code. The command line goes to logfile first unless logfile is "".
 		/// </summary>
 		public static int invoke_with_args(string logfile, string program, FSharpList<string> args) {
 			if (logfile != "")
 				append_line_to_file(program + " " + string.Join(" ", args), logfile);
-			var startInfo = new ProcessStartInfo(program, args) { UseShellExecute = false };
+			var startInfo = new ProcessStartInfo(program, string.Join(" ", args)) { UseShellExecute = false };
 			using (var p = Process.Start(startInfo)) {
 				p.WaitForExit();
 				return p.ExitCode;
