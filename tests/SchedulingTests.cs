@@ -87,6 +87,22 @@ public class SchedulingTests
     Assert.Equal(blendv ? block(9, 10) : block(2, 2), OptVecReallocGA.doit(ReassignXMM.HillClimb, b, text.inoutDict[b.Key].Item1, text.inoutDict[b.Key].Item2, b.aid));
   }
 
+  static Instr Line(string text) => ((Ast.ILine.Instr)MoreAstIO.ILine_of_ELine(MoreAstIO.TryParseASTline(text).Value).Value).Item;
+
+  [Fact]
+  public void A_vector_register_read_and_written_by_an_S_and_a_D_field_is_renamed_in_both()
+  {
+    // pshufd reads its S field and writes its D field, here both xmm9: as jaltadex_opt does, the
+    // block is scheduled (regreallocV renames its temporaries) and then goes through doit, which
+    // gives the temporary xmm9 the free xmm2 in both fields.
+    var block = new[] { "movdqa %xmm0, %xmm9", "pshufd $221, %xmm9, %xmm9", "paddd %xmm9, %xmm0", "retq" }.Select(Line);
+    var text = new Basics.TextBlocks(block.Select(Ast.ILine.NewInstr).ToArray());
+    GlobalScheduling.ScheduleComponents(Scheduling.SchedulerDefaults.DefaultParameters, text.inoutDict, text.tDict, text.comp);
+    var b = text.Blocks[0];
+    var result = OptVecReallocGA.doit(ReassignXMM.HillClimb, b, text.inoutDict[b.Key].Item1, text.inoutDict[b.Key].Item2, b.aid);
+    Assert.Equal(new[] { "movdqa %xmm0, %xmm2", "pshufd $221, %xmm2, %xmm2", "paddd %xmm2, %xmm0" }.Select(Line), result);
+  }
+
   static FSharpSet<string> Set(params string[] xs) => SetModule.OfArray(xs);
   static Tuple<string, int, FSharpSet<string>, FSharpSet<string>, FSharpSet<string>> E(string name, FSharpSet<string> s, FSharpSet<string> d) =>
     Tuple.Create(name, 0, s, SetModule.Empty<string>(), d);

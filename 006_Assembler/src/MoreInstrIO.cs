@@ -13,15 +13,18 @@ using static X64instr;
 /// </summary>
 public static class MoreInstrIO {
     /// <summary>
-    /// Reads: the operands marked S or DS, the address registers of every memory operand (and the
-    /// register of an indirect jump or call), the implicit registers Rs/Rds, Xs/Xds, Ys/Yds, the
-    /// flags when Fs is given and memory when Mem is. Writes: the operands marked D or DS, Rds/Rd,
-    /// Xds/Xd, Yds/Yd, the flags when Fd is given and memory when Mem is. A read of memory at a
-    /// label in kDict (constant data) is no read of Gmemory. A no-op reads and writes nothing.
+    /// The operands by their marks. S: the operands marked S (and the opcode case's own operands),
+    /// the address registers of every memory operand (and the register of an indirect jump or
+    /// call), the implicit registers Rs, Xs, Ys and the flags when Fs is given. DS: the operands
+    /// marked DS, Rds, Xds, Yds and memory when Mem is given. D: the operands marked D, Rd, Xd, Yd
+    /// and the flags when Fd is given. A register in an S and a D operand is in both S and D. A
+    /// read of memory at a label in kDict (constant data) is no read of Gmemory. A no-op reads
+    /// and writes nothing.
     /// </summary>
-    static Tuple<FSharpSet<Operand>, FSharpSet<Operand>> ReadsWrites(Dictionary<string, int> kDict, Instr i) {
-        var reads = new HashSet<Operand>();
-        var writes = new HashSet<Operand>();
+    static FSharpSet<Operand>[] SDsD(Dictionary<string, int> kDict, Instr i) {
+        var s = new HashSet<Operand>();
+        var ds = new HashSet<Operand>();
+        var d = new HashSet<Operand>();
         var op = InstrIO.OpcodeOf(i);
         if (!op.Has(typeof(NopAttribute))) {
             foreach (var o in InstrIO.Operands(i)) {
@@ -32,21 +35,22 @@ public static class MoreInstrIO {
                 if (InstrIO.R_of_value(v) != null) x = Operand_of_R(InstrIO.R_of_value(v));
                 else if (v is X) x = Operand.NewVector(((X)v).Item);
                 else if (v is Y) x = Operand.NewVector(((Y)v).Item);
-                else if (v is NR64) reads.Add(Operand_of_R(R.NewRquad(((NR64)v).S)));
+                else if (v is NR64) s.Add(Operand_of_R(R.NewRquad(((NR64)v).S)));
                 else if (m != null && o.Item1 != null && !(kind == typeof(SAttribute) && IsConstant(kDict, m))) x = Operand.Gmemory;
-                if (m != null) foreach (var r in AddressRegisters(m)) reads.Add(Operand_of_R(r));
-                if (x != null && kind != typeof(DAttribute)) reads.Add(x);
-                if (x != null && kind != typeof(SAttribute)) writes.Add(x);
+                if (m != null) foreach (var r in AddressRegisters(m)) s.Add(Operand_of_R(r));
+                if (x != null) (kind == typeof(DAttribute) ? d : kind == typeof(SAttribute) ? s : ds).Add(x);
             }
-            reads.UnionWith(op.FixedR[typeof(RsAttribute)].Concat(op.FixedR[typeof(RdsAttribute)]).Select(Operand_of_R));
-            writes.UnionWith(op.FixedR[typeof(RdsAttribute)].Concat(op.FixedR[typeof(RdAttribute)]).Select(Operand_of_R));
-            reads.UnionWith(op.Fixed[typeof(XsAttribute)].Concat(op.Fixed[typeof(XdsAttribute)]).Concat(op.Fixed[typeof(YsAttribute)]).Concat(op.Fixed[typeof(YdsAttribute)]));
-            writes.UnionWith(op.Fixed[typeof(XdsAttribute)].Concat(op.Fixed[typeof(XdAttribute)]).Concat(op.Fixed[typeof(YdsAttribute)]).Concat(op.Fixed[typeof(YdAttribute)]));
-            if (op.Has(typeof(FsAttribute))) reads.Add(Operand.Gflags);
-            if (op.Has(typeof(FdAttribute))) writes.Add(Operand.Gflags);
-            if (op.Has(typeof(MemAttribute))) { reads.Add(Operand.Gmemory); writes.Add(Operand.Gmemory); }
+            s.UnionWith(op.FixedR[typeof(RsAttribute)].Select(Operand_of_R));
+            ds.UnionWith(op.FixedR[typeof(RdsAttribute)].Select(Operand_of_R));
+            d.UnionWith(op.FixedR[typeof(RdAttribute)].Select(Operand_of_R));
+            s.UnionWith(op.Fixed[typeof(XsAttribute)].Concat(op.Fixed[typeof(YsAttribute)]));
+            ds.UnionWith(op.Fixed[typeof(XdsAttribute)].Concat(op.Fixed[typeof(YdsAttribute)]));
+            d.UnionWith(op.Fixed[typeof(XdAttribute)].Concat(op.Fixed[typeof(YdAttribute)]));
+            if (op.Has(typeof(FsAttribute))) s.Add(Operand.Gflags);
+            if (op.Has(typeof(FdAttribute))) d.Add(Operand.Gflags);
+            if (op.Has(typeof(MemAttribute))) ds.Add(Operand.Gmemory);
         }
-        return Tuple.Create(SetModule.OfSeq(reads), SetModule.OfSeq(writes));
+        return new[] { s, ds, d }.Select(SetModule.OfSeq).ToArray();
     }
 
     static M MemOf(object v) {
@@ -80,22 +84,19 @@ public static class MoreInstrIO {
         return e.IsId && kDict != null && kDict.ContainsKey(((Iexpr.Id)e).Item.Name);
     }
 
-    /// The operands i only reads. aie, the block's flag, does not change the result.
+    /// The operands i reads (marked S). aie, the block's flag, does not change the result.
     public static FSharpSet<Operand> S_of_Instr(Dictionary<string, int> kDict, bool aie, Instr i) {
-        var rw = ReadsWrites(kDict, i);
-        return rw.Item1 - rw.Item2;
+        return SDsD(kDict, i)[0];
     }
 
-    /// The operands i reads and writes.
+    /// The operands i reads and writes (marked DS).
     public static FSharpSet<Operand> DS_of_Instr(Instr i) {
-        var rw = ReadsWrites(null, i);
-        return SetModule.Intersect(rw.Item1, rw.Item2);
+        return SDsD(null, i)[1];
     }
 
-    /// The operands i writes without reading them.
+    /// The operands i writes (marked D).
     public static FSharpSet<Operand> D_of_Instr(Instr i) {
-        var rw = ReadsWrites(null, i);
-        return rw.Item2 - rw.Item1;
+        return SDsD(null, i)[2];
     }
 
     /// A jump, call or return (Jthru or Jfollow on its opcode case).
