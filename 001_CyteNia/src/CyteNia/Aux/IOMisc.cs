@@ -83,7 +83,7 @@ namespace CyteNia.Aux {
 			// built.
 			string cleanedExtension = 
 				(extension.StartsWith(".") ? extension.Substring(1, extension.Length - 1) : extension);
-			string tempDir = $"{baseDirectory}{System.IO.Directory.GetCurrentDirectory()}/";
+			string tempDir = (Path.IsPathRooted(baseDirectory) ? baseDirectory : System.IO.Directory.GetCurrentDirectory()).TrimEnd('/', '\\') + "/";
 			System.IO.Directory.CreateDirectory(tempDir);
 			return CreateUniqueTempFile(filenameWithoutExtension, cleanedExtension, tempDir, 1);
 		}
