@@ -1,5 +1,6 @@
 using System;
 using System.CodeDom.Compiler;
+using System.Linq;
 using System.Reflection;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
@@ -40,7 +41,7 @@ namespace CyteNia.EmitFSharp
         foreach (UnionCaseInfo case_t in FSharpType.GetUnionCases (t, null))
         { w.WriteLine ( "| \"{2}\" -> Some({0}{1})"
                       , union_prefix + "." + case_t.Name
-                      , case_t.GetFields ().Length == 0 ? "" : " _"
+                      , case_t.GetFields ().Length == 0 ? "" : " (" + string.Join (", ", Enumerable.Repeat ("Unchecked.defaultof<_>", case_t.GetFields ().Length)) + ")"
                       , case_t.Name.ToLower ()
                       );
         }
