@@ -608,10 +608,11 @@ public static class AttLexer
             switch (_fslex_tables.Interpret(_fslex_state, lexbuf))
             {
             case 0:
-                // The escape scanner appends to the same builder and calls back into this method
-                // to finish the string. Each escape in a string therefore adds one call level
-                // until the closing quote returns the STR token up the chain.
-                return AttLexer._fslex_escapedChar(b, 13, lexbuf);
+                // The escape scanner appends to the same builder, and this loop then resumes the
+                // string in state 30, so escapes add no call levels.
+                AttLexer._fslex_escapedCharAppend(b, 13, lexbuf);
+                _fslex_state = 30;
+                break;
             case 1:
                 {
                     string text = b.ToString();
@@ -648,32 +649,37 @@ public static class AttLexer
     })]
     public static AttParser.token _fslex_escapedChar(System.Text.StringBuilder b, int _fslex_state, LexBuffer<char> lexbuf)
     {
+        AttLexer._fslex_escapedCharAppend(b, _fslex_state, lexbuf);
+        return AttLexer._fslex_asmString(b, 30, lexbuf);
+    }
+
+    private static void _fslex_escapedCharAppend(System.Text.StringBuilder b, int _fslex_state, LexBuffer<char> lexbuf)
+    {
         switch (_fslex_tables.Interpret(_fslex_state, lexbuf))
         {
         case 0:
-            return AttLexer._fslex_asmString(b.Append('\b'), 30, lexbuf);
+            b.Append('\b'); return;
         case 1:
-            return AttLexer._fslex_asmString(b.Append('\f'), 30, lexbuf);
+            b.Append('\f'); return;
         case 2:
-            return AttLexer._fslex_asmString(b.Append('\n'), 30, lexbuf);
+            b.Append('\n'); return;
         case 3:
-            return AttLexer._fslex_asmString(b.Append('\r'), 30, lexbuf);
+            b.Append('\r'); return;
         case 4:
-            return AttLexer._fslex_asmString(b.Append('\v'), 30, lexbuf);
+            b.Append('\v'); return;
         case 5:
-            return AttLexer._fslex_asmString(b.Append('\t'), 30, lexbuf);
+            b.Append('\t'); return;
         case 6:
-            return AttLexer._fslex_asmString(b.Append('\\'), 30, lexbuf);
+            b.Append('\\'); return;
         case 7:
-            return AttLexer._fslex_asmString(b.Append('"'), 30, lexbuf);
+            b.Append('"'); return;
         case 8:
             {
                 // The octal digits are parsed as a big integer and then cast to int and then to
                 // char. The char cast keeps only the low 16 bits, so a result of 65 appends 'A'.
                 char value = (char)(int)ConvertMisc.base8bigintconv.Parse(LexBuffer<char>.LexemeString(lexbuf));
-                System.Text.StringBuilder stringBuilder = b.Append(value);
-                int nextState = 30;
-                return AttLexer._fslex_asmString(stringBuilder, nextState, lexbuf);
+                b.Append(value);
+                return;
             }
         case 9:
             {
@@ -683,9 +689,8 @@ public static class AttLexer
                 // 'A'.
                 string value2 = LexBuffer<char>.LexemeString(lexbuf).Substring(1);
                 char c = (char)(int)ConvertMisc.base16bigintconv.Parse(value2);
-                System.Text.StringBuilder stringBuilder2 = b.Append(c);
-                int nextState = 30;
-                return AttLexer._fslex_asmString(stringBuilder2, nextState, lexbuf);
+                b.Append(c);
+                return;
             }
         case 10:
             // The input ended straight after a backslash inside a string, which is reported the
@@ -703,9 +708,8 @@ public static class AttLexer
                     .Invoke(@string);
                 // The raw lexeme is appended unchanged, and the string then resumes in state 30
                 // like every other escape.
-                System.Text.StringBuilder stringBuilder3 = b.Append(@string);
-                int nextState = 30;
-                return AttLexer._fslex_asmString(stringBuilder3, nextState, lexbuf);
+                b.Append(@string);
+                return;
             }
         default:
             throw new System.Exception("escapedChar");
