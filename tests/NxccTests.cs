@@ -93,6 +93,14 @@ public class NxccTests : IDisposable
     }
 
     [Fact]
+    public void ADefineWithQuotesIsStoredInTheObjectAsGiven()
+    {
+        var (code, _, log) = Nxcc("-c", "a.c", "-DANSWER=\"21\"", "-o", "a.o");
+        Assert.Equal(0, code);
+        Assert.Contains("-DANSWER=\"21\"", File.ReadAllText(Path.Combine(dir, "a.o"), System.Text.Encoding.Latin1));
+    }
+
+    [Fact]
     public void TooFewArgumentsPrintUsageAndExit1()
     {
         var (code, _, stderr) = Run("nxcc", CC);

@@ -652,6 +652,11 @@ public static partial class Nxcc
         return new EqualityAsserter<a>(x);
     }
 
+    private static string EscapeAsciiString(string s)
+    {
+        return s.Replace("\\", "\\\\").Replace("\"", "\\\"");
+    }
+
     /// <summary>
     /// Returns a size only when exactly one line mentions ".text" and its tokens begin "0 .text
     /// SIZE". The third token goes to base16bigintconv. Any other shape yields None.
@@ -862,16 +867,16 @@ public static partial class Nxcc
 
         for (int cf = 0; cf < @as.Length; cf++)
         {
-            // Each selected source line is embedded verbatim inside quotes. Its text is not
+            // Each selected source line is embedded inside quotes, with backslashes and quotes
             // escaped.
-            y[cf] = PrintfModule.PrintFormatToStringThen<FSharpFunc<string, string>>(new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("\t.ascii \"%s\"")).Invoke(@as[cf]);
+            y[cf] = PrintfModule.PrintFormatToStringThen<FSharpFunc<string, string>>(new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("\t.ascii \"%s\"")).Invoke(EscapeAsciiString(@as[cf]));
         }
 
         // The new lines go after the whole assembly output. They open section .rodata.CyteNia, put
         // the flag string under CyteNiaCCargs, then one .ascii line per prototype under
         // CyteNiaFunProtos. .ascii adds no terminating zero, so only the labels mark where each part
         // begins.
-        FSharpList<string[]> ch = FSharpList<string[]>.Cons(File.ReadAllLines(c), FSharpList<string[]>.Cons(new string[] { ".section .rodata.CyteNia" }, FSharpList<string[]>.Cons(new string[] { "CyteNiaCCargs:" }, FSharpList<string[]>.Cons(new string[] { PrintfModule.PrintFormatToStringThen<FSharpFunc<string, string>>(new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("\t.ascii \"%s\"")).Invoke(d_i_args) }, FSharpList<string[]>.Cons(new string[] { "CyteNiaFunProtos:" }, FSharpList<string[]>.Cons(y, FSharpList<string[]>.Empty))))));
+        FSharpList<string[]> ch = FSharpList<string[]>.Cons(File.ReadAllLines(c), FSharpList<string[]>.Cons(new string[] { ".section .rodata.CyteNia" }, FSharpList<string[]>.Cons(new string[] { "CyteNiaCCargs:" }, FSharpList<string[]>.Cons(new string[] { PrintfModule.PrintFormatToStringThen<FSharpFunc<string, string>>(new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("\t.ascii \"%s\"")).Invoke(EscapeAsciiString(d_i_args)) }, FSharpList<string[]>.Cons(new string[] { "CyteNiaFunProtos:" }, FSharpList<string[]>.Cons(y, FSharpList<string[]>.Empty))))));
 
         File.WriteAllLines(c, ArrayModule.Concat<string>(ch));
     }
