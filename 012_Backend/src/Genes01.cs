@@ -133,7 +133,7 @@ public static partial class Genes01
     }
     /// <summary>
     /// Sets the inclusive range ixFrom..ixTo. The shift counts rely on C# using only the low 6 bits
-    /// of the count for long shifts, so 1L &lt;&lt; 64 is 1L.
+    /// of the count for long shifts, so 1L &lt;&lt; ixTo is bit ixTo mod 64.
     /// </summary>
     public void MutateSetN(int ixFrom, int ixTo)
     {
@@ -144,10 +144,9 @@ public static partial class Genes01
       {
         int tow1 = tow;
         var x = words[tow];
-        int i = 1 + ixTo;
-        // When ixTo is 63, i is 64 and 1L << i is 1, so (1 - (1 << ixFrom)) still yields every bit
-        // from ixFrom to 63 through two's-complement wraparound.
-        d[tow1] = ((x) | ((((1L) << (i))) - (((1L) << (ixFrom)))));
+        // The difference covers bits ixFrom to ixTo - 1 and bit ixTo is added on its own, so an
+        // ixTo of 63 needs no shift by 64.
+        d[tow1] = ((x) | ((((1L) << (ixTo)) - ((1L) << (ixFrom))) | ((1L) << (ixTo))));
       }
       else
       {
@@ -160,9 +159,9 @@ public static partial class Genes01
         {
           d[ixw] = - 1L;
         }
-        // Covers bits 0 through (ixTo mod 64) - 1 of the last word; this differs from the
-        // single-word branch, which includes bit ixTo itself.
-        var mask2 = ((((1L) << (ixTo))) - 1L);
+        // Covers bits 0 through (ixTo mod 64) of the last word; like the
+        // single-word branch, it includes bit ixTo itself.
+        var mask2 = ((((1L) << (ixTo))) - 1L) | ((1L) << (ixTo));
         d[tow] = ((words[tow]) | (((mask2))));
       }
     }
@@ -178,8 +177,7 @@ public static partial class Genes01
       {
         int tow1 = tow;
         var x = words[tow];
-        int i = 1 + ixTo;
-        d[tow1] = ((x) & (~(((((1L) << (i))) - (((1L) << (ixFrom)))))));
+        d[tow1] = ((x) & (~((((1L) << (ixTo)) - ((1L) << (ixFrom))) | ((1L) << (ixTo)))));
       }
       else
       {
@@ -192,7 +190,7 @@ public static partial class Genes01
         {
           d[ixw] = 0L;
         }
-        var mask2 = ~((((1L) << (ixTo))) - 1L);
+        var mask2 = ~(((((1L) << (ixTo))) - 1L) | ((1L) << (ixTo)));
         d[tow] = ((words[tow]) & ((mask2)));
       }
     }
@@ -208,8 +206,7 @@ public static partial class Genes01
       {
         int tow1 = tow;
         var x = words[tow];
-        int i = 1 + ixTo;
-        d[tow1] = ((x) ^ ((((1L) << (i))) - (((1L) << (ixFrom)))));
+        d[tow1] = ((x) ^ ((((1L) << (ixTo)) - ((1L) << (ixFrom))) | ((1L) << (ixTo))));
       }
       else
       {
@@ -222,7 +219,7 @@ public static partial class Genes01
         {
           d[ixw] = ~ d[ixw];
         }
-        var mask2 = ((((1L) << (ixTo))) - 1L);
+        var mask2 = ((((1L) << (ixTo))) - 1L) | ((1L) << (ixTo));
         d[tow] = ((words[tow]) ^ (((mask2))));
       }
     }
