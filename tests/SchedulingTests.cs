@@ -103,6 +103,18 @@ public class SchedulingTests
     Assert.Equal(new[] { "movdqa %xmm0, %xmm2", "pshufd $221, %xmm2, %xmm2", "paddd %xmm2, %xmm0" }.Select(Line), result);
   }
 
+  [Fact]
+  public void A_register_read_and_written_in_place_stays_live_up_to_there_even_if_its_result_is_dead()
+  {
+    // addps reads and writes xmm9, whose sum nothing reads: xmm9 is live from its definition to
+    // the addps, so xmm10, live across it, gets a register of its own.
+    var block = new[] { "movaps %xmm1, %xmm9", "movaps %xmm9, %xmm0", "movaps %xmm2, %xmm10", "addps %xmm10, %xmm9", "movaps %xmm10, %xmm1", "retq" }.Select(Line);
+    var text = new Basics.TextBlocks(block.Select(Ast.ILine.NewInstr).ToArray());
+    var b = text.Blocks[0];
+    var result = OptVecReallocGA.doit(ReassignXMM.HillClimb, b, text.inoutDict[b.Key].Item1, text.inoutDict[b.Key].Item2, b.aid);
+    Assert.Equal(new[] { "movaps %xmm1, %xmm3", "movaps %xmm3, %xmm0", "movaps %xmm2, %xmm4", "addps %xmm4, %xmm3", "movaps %xmm4, %xmm1" }.Select(Line), result);
+  }
+
   static FSharpSet<string> Set(params string[] xs) => SetModule.OfArray(xs);
   static Tuple<string, int, FSharpSet<string>, FSharpSet<string>, FSharpSet<string>> E(string name, FSharpSet<string> s, FSharpSet<string> d) =>
     Tuple.Create(name, 0, s, SetModule.Empty<string>(), d);

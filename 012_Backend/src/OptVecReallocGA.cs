@@ -523,7 +523,7 @@ public static partial class OptVecReallocGA
             // A read of a register that is dead afterwards is its last use, so the register
             // becomes free for later definitions.
             FSharpSet<Operand> freed = SetModule.Intersect<Operand>(uses, deadAfter);
-            FSharpSet<Operand> deadBefore = deadAfter - uses;
+            FSharpSet<Operand> deadBefore = deadAfter - uses - defsUses;
             FSharpSet<Operand> used = uses + defsUses;
             // Each entry holds the registers read, the registers freed and the registers defined,
             // all outside inout0, plus the instruction. Cons keeps them in program order because
