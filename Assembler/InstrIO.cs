@@ -9,7 +9,7 @@ using static X64instr;
 using Item = Ast.Item;
 
 /// <summary>
-/// The instruction functions that the 011 generator wrote into InstrIO.fs, computed here from
+/// The instruction functions that the InstrGen generator wrote into InstrIO.fs, computed here from
 /// X64instr's cases and attributes through FSharp.Reflection. An Instr case holds an opcode union
 /// (whose case may carry Lit or M fields written first) and an Iargs record whose fields carry
 /// S/D/DS and AttPos; the opcode cases carry AKA, the implicit registers Rs/Rds/Rd, Xs/Xds/Xd,

@@ -5,7 +5,7 @@ module X64instr
 
 open System
 
-// ---- attributes read through reflection by the InstrIO generator (011) -------------------------
+// ---- attributes read through reflection by the InstrIO generator (InstrGen) -------------------------
 
 /// Another AT&T spelling of an opcode case (comma-separated).
 [<AttributeUsage(AttributeTargets.All, AllowMultiple = true)>]

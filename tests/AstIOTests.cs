@@ -7,7 +7,7 @@ using Xunit;
 using static X64instr;
 using Value = DataFormats.JSON.Value;
 
-/// 006 AstIO: a program encoded to JSON, written as text, read back and decoded.
+/// Assembler's AstIO: a program encoded to JSON, written as text, read back and decoded.
 public class AstIOTests {
   static Iexpr Int(long n) => Iexpr.NewInt(new BigInteger(n));
   static Iexpr Sym(string s) => Iexpr.NewId(new Id(s));

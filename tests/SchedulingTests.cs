@@ -11,7 +11,7 @@ using Microsoft.FSharp.Text.Lexing;
 using static X64instr;
 using Section = System.Tuple<string, Microsoft.FSharp.Collections.FSharpList<Ast.Item>, Ast.ILine[]>;
 
-/// 004/012: the list scheduler on a small block, the sinking rule of LocalScheduling, and
+/// Scheduling and Compiler/Backend: the list scheduler on a small block, the sinking rule of LocalScheduling, and
 /// jaltadex_opt (blocks, liveness, ScheduleComponents, doit) on a gcc -O2 file, as the built program.
 public class SchedulingTests
 {

@@ -6,7 +6,7 @@ using Microsoft.FSharp.Core;
 using Xunit;
 using static X64instr;
 
-/// X64instr through 005 Ast: implied literals, AT&T text of operands, and the scheduler's Operand.
+/// X64instr through AsmDirectives' Ast: implied literals, AT&T text of operands, and the scheduler's Operand.
 public class X64instrTests {
   static Iexpr Int(long n) => Iexpr.NewInt(new BigInteger(n));
   static Iexpr Sym(string s) => Iexpr.NewId(new Id(s));

@@ -1,8 +1,8 @@
 #!/usr/bin/env python3
 """Builds fslex --unicode tables from an fslex rules file and writes them as C#.
 
-    python3 tools/fslex_tables.py 007_UnicodeLexing/AttLexer.fsl \
-        007_UnicodeLexing/src/UnicodeLexing/LexerTables.g.cs 44,41,38,35,30,13,8,0
+    python3 tools/fslex_tables.py UnicodeLexing/AttLexer.fsl \
+        UnicodeLexing/LexerTables.g.cs 44,41,38,35,30,13,8,0
 
 The third argument gives each rule's start state, in the order the rules are written; the
 states are laid out from the last rule up, as fslex does, and a rule whose automaton is smaller
