@@ -7,7 +7,8 @@ using Microsoft.FSharp.Core;
 using CyteNia.EmitFSharp;
 
 /// The sections of InstrIO.fs that main names and no other piece defines: fixed lines, the JSON
-/// encoder and decoder of Instr, the X, Y, R64, R32 and R16 maps (the R8 ones are in .6), and the
+/// encoder and decoder of Instr, the X, Y, R64, R32 and R16 maps (the R8 ones are in
+/// Generate_InstrIO.MapAndXYFoldEmitters.cs), and the
 /// helpers of Instr_of_ELine and ELine_of_Instr.
 public static partial class Generate_InstrIO
 {
