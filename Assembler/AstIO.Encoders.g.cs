@@ -1,4 +1,4 @@
-// Written once (issue 5) from AstIO.2.cs and X64instr.fs: the field
+// Written once from AstIO.InstrToJsonDispatch.cs and X64instr.fs: the field
 // encoders that the Instr encoder calls and the first commit lacks.
 using static X64instr;
 using Value = DataFormats.JSON.Value;

@@ -1,4 +1,4 @@
-// Pieces of AstIO that the first commit calls and does not hold (issue 5): the top-level encoder and
+// Pieces of AstIO that the first commit calls and does not hold: the top-level encoder and
 // decoder of a program, the line, register, identifier, operator and address encoders, a generic
 // case/record encoder for the field encoders of AstIO.Encoders.g.cs, the tag-table dispatcher for
 // the unions that lost theirs, and a few closure classes and fields. The JSON shape is the one the
@@ -147,7 +147,7 @@ public static partial class AstIO {
     internal CurriedWrapper32_1(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, I_M32dsR32ds>>>> inner) : base(inner) { }
   }
 
-  // ---- identifiers in NMem items (astio.15.cs walks Mem items the same way) ------------------------
+  // ---- identifiers in NMem items (AstIO.ItemIdWalkersAndItemParsers.cs walks Mem items the same way) ---
   internal static FSharpList<Id> CollectNMemIds(FSharpList<Id> s, NM64 x) {
     return CollectMemIds(s, x.S.Item);
   }
