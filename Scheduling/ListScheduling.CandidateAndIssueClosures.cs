@@ -254,8 +254,7 @@ public static partial class ListScheduling
             Dependency dependency = dependencyLatency.Item1; 
             // Example: issued at cycle 3 with latency 2 gives 5. On a RAW edge with latencyBias 1
             // this becomes 6, and the read ports are then blocked until 6 + ReadPortExemption.
-            int num = Cycle + latency; 
-            int depReady = num + (dependency.Equals(Dependency.RAW, LanguagePrimitives.GenericEqualityComparer) ? latencyBias : 0);
+            int depReady = Cycle + latency + (dependency.Equals(Dependency.RAW, LanguagePrimitives.GenericEqualityComparer) ? latencyBias : 0);
             int readPortBlock = depReady + info.ReadPortExemption;
             Tuple<int, int> tuple = waiting[id];
             int pending = tuple.Item1;
@@ -274,8 +273,7 @@ public static partial class ListScheduling
             // The dependent enters the ready list once, on the edge that clears its last pending
             // predecessor, with its critical-path length as the priority.
             FSharpList<Tuple<int, int, int>> nextReady = ((cpL > 0) ? ready : FSharpList<Tuple<int, int, int>>.Cons(new Tuple<int, int, int>(cpLens[id], xReady, id), ready)); 
-            Tuple<int, int> entry = new Tuple<int, int>(cpL, xReady); 
-            return new Tuple<FSharpMap<Operand, int>, FSharpList<Tuple<int, int, int>>, FSharpMap<int, Tuple<int, int>>>(nextNoRPuntil, nextReady, waiting.Add(id, entry)); 
+            return new Tuple<FSharpMap<Operand, int>, FSharpList<Tuple<int, int, int>>, FSharpMap<int, Tuple<int, int>>>(nextNoRPuntil, nextReady, waiting.Add(id, new Tuple<int, int>(cpL, xReady))); 
         } 
     }
     /// <summary>
@@ -391,10 +389,7 @@ public static partial class ListScheduling
         internal IssueInstr(Parameters info, Instr[] instrs, int[] sizes, FSharpSet<Operand>[] dstRPoperands, Tuple<int, Tuple<Dependency, int>>[][] fwDeps, int[] cpLens) { 
             this.info = info; this.instrs = instrs; this.sizes = sizes; this.dstRPoperands = dstRPoperands; this.fwDeps = fwDeps; this.cpLens = cpLens; } 
         public override State Invoke(State s, Tuple<Tuple<int, int, int>, FSharpSet<Operand>, Tuple<FSharpList<Tuple<XRes, int>>, int>> tupledArg) { 
-            Tuple<int, int, int> candidate = tupledArg.Item1;
-            FSharpSet<Operand> ports = tupledArg.Item2;
-            Tuple<FSharpList<Tuple<XRes, int>>, int> allocation = tupledArg.Item3; 
-            return IssueInstruction(info, instrs, sizes, dstRPoperands, fwDeps, cpLens, s, new Tuple<Tuple<int, int, int>, FSharpSet<Operand>, Tuple<FSharpList<Tuple<XRes, int>>, int>>(candidate, ports, allocation)); 
+            return IssueInstruction(info, instrs, sizes, dstRPoperands, fwDeps, cpLens, s, tupledArg); 
         } 
     }
 

@@ -86,8 +86,7 @@ public static partial class ListScheduling {
             // The edge runs from the earlier writer to the current instruction. Its weight wIX is
             // the writer's latency as stored in lastWrite.
             ListScheduling.AddForwardDependency (this.fwDeps, writerIX, this.Index, ListScheduling.Dependency.RAW, wIX);
-            Unit unitVar = null;
-            return unitVar;
+            return null;
         }
     }
 
@@ -105,8 +104,7 @@ public static partial class ListScheduling {
             // If r has no recorded writer, TryGet yields no value and no RAW edge is added.
             // Otherwise the edge weight is the latency stored when the writer was recorded.
             OptionModule.Iterate<Tuple<int,int>> (FSharpFunc<Tuple<int,int>,Unit>.FromConverter (new Converter<Tuple<int, int>, Unit> (new ListScheduling.RawDependencyAdder (this.fwDeps, this.ix).Invoke)), DictMisc.TryGet (this.lastWrite, r));
-            Unit unitVar = null;
-            return unitVar;
+            return null;
         }
     }
 
@@ -124,8 +122,7 @@ public static partial class ListScheduling {
             // WAW edges carry weight 0. They fix the order of the two writes but add no latency to
             // the critical path.
             ListScheduling.AddForwardDependency (this.fwDeps, writerIX, this.ix, ListScheduling.Dependency.WAW, 0);
-            Unit unitVar = null;
-            return unitVar;
+            return null;
         }
     }
 
@@ -141,8 +138,7 @@ public static partial class ListScheduling {
             // rIX is an earlier instruction that read the operand now being written. The edge has
             // weight 0 because the read only has to come first.
             ListScheduling.AddForwardDependency (this.fwDeps, rIX, this.ix, ListScheduling.Dependency.WAR, 0);
-            Unit unitVar = null;
-            return unitVar;
+            return null;
         }
     }
 
@@ -156,8 +152,7 @@ public static partial class ListScheduling {
 
         public  override Unit Invoke (FSharpList<int> list) {
             ListModule.Iterate<int> (this.action, list);
-            Unit unitVar = null;
-            return unitVar;
+            return null;
         }
     }
 
@@ -180,8 +175,7 @@ public static partial class ListScheduling {
             // so each one gets a WAR edge. The list is taken from lastReads before
             // LastReadRecorder and LastWriteRecorder update it for this instruction.
             OptionModule.Iterate<FSharpList<int>> (FSharpFunc<FSharpList<int>,Unit>.FromConverter (new Converter<FSharpList<int>, Unit> (new ListScheduling.ListIterator (tmp).Invoke)), DictMisc.TryGet (this.lastReads, w));
-            Unit unitVar = null;
-            return unitVar;
+            return null;
         }
     }
 
@@ -196,7 +190,6 @@ public static partial class ListScheduling {
 
         public  override Unit Invoke (X64instr.Operand r) {
             Dictionary<X64instr.Operand,FSharpList<int>> i = this.lastReads;
-            X64instr.Operand r1 = r;
             int ix = this.ix;
             Tuple<bool,FSharpList<int>> lookup;
             FSharpList<int> found = null;
@@ -209,9 +202,8 @@ public static partial class ListScheduling {
             else
                 readers = FSharpList<int>.Empty;
             // The same index can be added only once per instruction, because reads is a set.
-            i[r1] = FSharpList<int>.Cons (ix, readers);
-            Unit unitVar = null;
-            return unitVar;
+            i[r] = FSharpList<int>.Cons (ix, readers);
+            return null;
         }
     }
 
@@ -234,7 +226,6 @@ public static partial class ListScheduling {
             // a WAR edge only to readers that come after this instruction.
             this.lastReads[r] = FSharpList<int>.Empty;
             Dictionary<X64instr.Operand,Tuple<int,int>> i = this.lastWrite;
-            X64instr.Operand r1 = r;
             int ix = this.ix;
             X64instr.Operand memory = X64instr.Operand.Gmemory;
             int latency;
@@ -247,9 +238,8 @@ public static partial class ListScheduling {
                 latency = this.Delay;
             // Only the most recent writer is kept for each operand. The earlier writer is already
             // linked to this one through the WAW edge added before this call.
-            i[r1] = new Tuple<int,int> (ix, latency);
-            Unit unitVar = null;
-            return unitVar;
+            i[r] = new Tuple<int,int> (ix, latency);
+            return null;
         }
     }
 
@@ -303,8 +293,7 @@ public static partial class ListScheduling {
             SetModule.Iterate<X64instr.Operand> (FSharpFunc<X64instr.Operand,Unit>.FromConverter (new Converter<X64instr.Operand, Unit> (new ListScheduling.OperandDependencyAdder (this.fwDeps, this.lastReads, this.lastWrite, ix).Invoke)), writes);
             SetModule.Iterate<X64instr.Operand> (FSharpFunc<X64instr.Operand,Unit>.FromConverter (new Converter<X64instr.Operand, Unit> (new ListScheduling.LastReadRecorder (this.lastReads, ix).Invoke)), reads);
             SetModule.Iterate<X64instr.Operand> (FSharpFunc<X64instr.Operand,Unit>.FromConverter (new Converter<X64instr.Operand, Unit> (new ListScheduling.LastWriteRecorder (this.lastReads, this.lastWrite, ix, latency).Invoke)), writes);
-            Unit unitVar = null;
-            return unitVar;
+            return null;
         }
     }
 
@@ -421,8 +410,7 @@ public static partial class ListScheduling {
         /// fails, every later step also yields no value, so the whole set of uses fails together.
         /// </summary>
         public  override FSharpFunc<FSharpOption<Tuple<FSharpList<Tuple<ListScheduling.XRes,int>>,int>>,FSharpOption<Tuple<FSharpList<Tuple<ListScheduling.XRes,int>>,int>>> Invoke (ListScheduling.XUse x) {
-            FSharpFunc<Tuple<FSharpList<Tuple<ListScheduling.XRes,int>>,int>,FSharpOption<Tuple<FSharpList<Tuple<ListScheduling.XRes,int>>,int>>> tmp = new ListScheduling.ResourceFitBinder (this.Time, x);
-            return new ListScheduling.OptionBinder (tmp);
+            return new ListScheduling.OptionBinder (new ListScheduling.ResourceFitBinder (this.Time, x));
         }
     }
 

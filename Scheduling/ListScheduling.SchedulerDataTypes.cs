@@ -634,10 +634,9 @@ public static partial class ListScheduling {
                     else if (num2 > 0)
                         return num2;
                     else {
-                        FSharpList<Tuple<int, FSharpList<int>>> index1 = obj.PastCycleList;
                         // An FSharpList comparison is element by element, with a shorter prefix
                         // sorting first.
-                        int num6 = this.PastCycleList.CompareTo((object) index1, genericComparer);
+                        int num6 = this.PastCycleList.CompareTo(obj.PastCycleList, genericComparer);
                         if (num6 < 0)
                             return num6;
                         else if (num6 > 0)
@@ -676,7 +675,7 @@ public static partial class ListScheduling {
                     else if (num2 > 0)
                         return num2;
                     else {
-                        int num6 = this.PastCycleList.CompareTo((object) index.PastCycleList, comp);
+                        int num6 = this.PastCycleList.CompareTo(index.PastCycleList, comp);
                         if (num6 < 0)
                             return num6;
                         else if (num6 > 0)

@@ -82,10 +82,9 @@ public static partial class ListScheduling
     var linCnt = s.CurrentCycle + 1;
     var issuedIndexes = FSharpList<int>.Empty;
     var srcRPmap = SetModule.Empty<X64instr.Operand>();
-    FSharpFunc<Tuple<XRes, int>, Tuple<XRes, int>> mapper = new ResourceMapper(info);
     // Resource usages are passed through ResourceMapper once per cycle, so per-cycle limits on
     // ports and units are reapplied before the next cycle issues anything.
-    var realUsages = ListModule.Map(mapper, s.ResourceStates);
+    var realUsages = ListModule.Map(new ResourceMapper(info), s.ResourceStates);
     return new State(
         s.Cycles - s.IssuedIndexes.Length, 
         FSharpList<Tuple<int, FSharpList<int>>>.Cons(

@@ -211,8 +211,7 @@ public static partial class ListScheduling
         /// </summary>
         public override FSharpMap<X64instr.Operand, int> Invoke(FSharpMap<X64instr.Operand, int> noRPuntil, X64instr.Operand operand)
         {
-            int pOSSIBLE_INF_MB = this.info.ReadPortExemption;
-            return noRPuntil.Add(operand, pOSSIBLE_INF_MB);
+            return noRPuntil.Add(operand, this.info.ReadPortExemption);
         }
     }
 

@@ -132,10 +132,9 @@ public static partial class ListScheduling {
 
    case XUse.Tags.FIRST:   {
     var we = (XUse.FIRST)xuse;
-    FSharpList<XUse> xs = we.item;
     // Takes the result of the first alternative that reserves anything. If none do, the result is
     // None.
-    return ListModule.TryPick(FSharpFunc<int, Reservation>.InvokeFast(allocate, t, current), xs);
+    return ListModule.TryPick(FSharpFunc<int, Reservation>.InvokeFast(allocate, t, current), we.item);
    }
 
    case XUse.Tags.NOT:     {

@@ -452,7 +452,7 @@ public static partial class OptVecReallocGA
             return instrs;
         }
 
-        return OptVecReallocGA.ReallocateBlock(how, b, instrs, inout0, (Unit) null);
+        return OptVecReallocGA.ReallocateBlock(how, b, instrs, inout0, null);
     }
 
     internal class VectorOperandFilterA : FSharpFunc<Operand, bool>
