@@ -12,7 +12,7 @@ public static partial class ListScheduling {
     public  sealed partial class State : IEquatable<ListScheduling.State>, IStructuralEquatable, IComparable, IComparable<ListScheduling.State>, IStructuralComparable {
         /// <summary>
         /// States are compared on Cycles first and then on PastCycleList. The remaining fields are
-        /// left to ey and are not checked if either of those differs.
+        /// left to EqualStateRest and are not checked if either of those differs.
         /// </summary>
         public bool Equals (object obj, IEqualityComparer comp) {
             if (this != null) {
@@ -20,7 +20,7 @@ public static partial class ListScheduling {
                 if (a != null)
                     if (this.Cycles == a.Cycles)
                         if (this.PastCycleList.Equals (a.PastCycleList, comp))
-                            return ListScheduling.ey (this, a, comp, null);
+                            return ListScheduling.EqualStateRest (this, a, comp, null);
                         else return false;
                     else return false;
                 else return false;
@@ -31,7 +31,7 @@ public static partial class ListScheduling {
     public bool Equals (ListScheduling.State obj) {
             if (this != null)
                 if (obj != null)
-                    return ListScheduling.ez (this, obj, null);
+                    return ListScheduling.EqualState (this, obj, null);
                 else return false;
             else
                 return !(((object) obj != null));

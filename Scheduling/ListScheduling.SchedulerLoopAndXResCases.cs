@@ -163,8 +163,8 @@ public static partial class ListScheduling
         new IssueInstr(info, instrs, sizes, dstRPoperands, fwDeps, cpLens);
     FSharpFunc<State, FSharpList<Tuple<int, FSharpList<int>>>> scheduleSearch =
         new ScheduleSearch(info, instrs, sizes, srcRPoperands, dstRPoperands, fwDeps, cpLens, tryAlloc);
-    FSharpFunc<State, FSharpList<Tuple<int, FSharpList<int>>>> issueSearch =
-        new IssueSearch(info, instrs, sizes, srcRPoperands, tryAlloc, issue1);
+    FSharpFunc<State, FSharpList<Tuple<int, FSharpList<int>>>> greedySchedule =
+        new GreedySchedule(info, instrs, sizes, srcRPoperands, tryAlloc, issue1);
 
     var initState = new State(
         instrs.Length, 
@@ -176,9 +176,9 @@ public static partial class ListScheduling
         0, FSharpList<int>.Empty, 0, SetModule.Empty<X64instr.Operand>(),
         ListModule.Map(new PairWithCount(), info.XResourceList));
 
-    // A SchedulingMode tag of 1 selects the issue-driven search; every other tag selects the
+    // A SchedulingMode tag of 1 selects the greedy scheduler; every other tag selects the
     // cycle-driven search.
-    var scheduler = info.SchedulingMode.Tag == 1 ? issueSearch : scheduleSearch;
+    var scheduler = info.SchedulingMode.Tag == 1 ? greedySchedule : scheduleSearch;
     var clocked_work = scheduler.Invoke(initState);
     var output = new List<Tuple<int, int>>();
     // The scheduler result is newest cycle first, so it is reversed to emit the earliest cycle

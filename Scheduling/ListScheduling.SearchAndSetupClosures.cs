@@ -7,8 +7,8 @@ using Microsoft.FSharp.Core;
 public static partial class ListScheduling
 {
     /// <summary>
-    /// Closure folded over candidate states; each step hands the running best (cycle, state) option
-    /// and the remaining states to fi, so the choice rule lives in fi.
+    /// Closure folded over candidate states; each step hands the running best (score, state) option
+    /// and the remaining states to TryScheduleCycle, so the choice rule lives there.
     /// </summary>
     internal class MaxStateChooser : OptimizedClosures.FSharpFunc<FSharpOption<Tuple<int, State>>, FSharpList<State>, FSharpOption<Tuple<int, State>>>
     {
@@ -42,11 +42,11 @@ public static partial class ListScheduling
         }
 
         /// <summary>
-        /// mxOpt is None before any state has been compared; fi decides how it is replaced.
+        /// mxOpt is None before any state has been compared; TryScheduleCycle decides how it is replaced.
         /// </summary>
         public override FSharpOption<Tuple<int, State>> Invoke(FSharpOption<Tuple<int, State>> mxOpt, FSharpList<State> rest)
         {
-            return ListScheduling.fi(this.info, this.instrs, this.sizes, this.srcRPoperands, this.dstRPoperands, this.fwDeps, this.cpLens, this.tryAlloc, mxOpt, rest);
+            return ListScheduling.TryScheduleCycle(this.info, this.instrs, this.sizes, this.srcRPoperands, this.dstRPoperands, this.fwDeps, this.cpLens, this.tryAlloc, mxOpt, rest);
         }
     }
 
@@ -157,10 +157,10 @@ public static partial class ListScheduling
     }
 
     /// <summary>
-    /// Same shape as ScheduleSearch, but delegates to fk with a supplied issue1 step instead of the
+    /// Same shape as ScheduleSearch, but delegates to RunGreedyScheduler with a supplied issue1 step instead of the
     /// dependency and critical path tables.
     /// </summary>
-    internal class IssueSearch : FSharpFunc<State, FSharpList<Tuple<int, FSharpList<int>>>>
+    internal class GreedySchedule : FSharpFunc<State, FSharpList<Tuple<int, FSharpList<int>>>>
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public ListScheduling.Parameters info;
@@ -175,7 +175,7 @@ public static partial class ListScheduling
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public FSharpFunc<State, FSharpFunc<Tuple<Tuple<int, int, int>, FSharpSet<X64instr.Operand>, Tuple<FSharpList<Tuple<ListScheduling.XRes, int>>, int>>, State>> issue1;
 
-        internal IssueSearch(ListScheduling.Parameters info, X64instr.Instr[] instrs, int[] sizes, FSharpSet<X64instr.Operand>[] srcRPoperands, FSharpFunc<int, FSharpFunc<Tuple<FSharpList<Tuple<ListScheduling.XRes, int>>, int>, FSharpFunc<ListScheduling.XUse, FSharpOption<Tuple<FSharpList<Tuple<ListScheduling.XRes, int>>, int>>>>> tryAlloc, FSharpFunc<State, FSharpFunc<Tuple<Tuple<int, int, int>, FSharpSet<X64instr.Operand>, Tuple<FSharpList<Tuple<ListScheduling.XRes, int>>, int>>, State>> issue1)
+        internal GreedySchedule(ListScheduling.Parameters info, X64instr.Instr[] instrs, int[] sizes, FSharpSet<X64instr.Operand>[] srcRPoperands, FSharpFunc<int, FSharpFunc<Tuple<FSharpList<Tuple<ListScheduling.XRes, int>>, int>, FSharpFunc<ListScheduling.XUse, FSharpOption<Tuple<FSharpList<Tuple<ListScheduling.XRes, int>>, int>>>>> tryAlloc, FSharpFunc<State, FSharpFunc<Tuple<Tuple<int, int, int>, FSharpSet<X64instr.Operand>, Tuple<FSharpList<Tuple<ListScheduling.XRes, int>>, int>>, State>> issue1)
         {
             this.info = info;
             this.instrs = instrs;
@@ -187,7 +187,7 @@ public static partial class ListScheduling
 
         public override FSharpList<Tuple<int, FSharpList<int>>> Invoke(State s)
         {
-            return ListScheduling.fk(this.info, this.instrs, this.sizes, this.srcRPoperands, this.tryAlloc, this.issue1, s);
+            return ListScheduling.RunGreedyScheduler(this.info, this.instrs, this.sizes, this.srcRPoperands, this.tryAlloc, this.issue1, s);
         }
     }
 

@@ -66,10 +66,10 @@ public static partial class ListScheduling
     && LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic(comp, a.ReadPortsInUse, b.ReadPortsInUse)
     && a.ResourceStates.Equals(b.ResourceStates, comp);
 
-  internal static bool ey(State a, State b, IEqualityComparer comp, Unit unitVar) => EqualStateFields(comp, a, b);
+  internal static bool EqualStateRest(State a, State b, IEqualityComparer comp, Unit unitVar) => EqualStateFields(comp, a, b);
 
   /// <summary>All ten fields, since Equals(State) calls it without comparing nREM and pastCycles first.</summary>
-  internal static bool ez(State a, State b, Unit unitVar) =>
+  internal static bool EqualState(State a, State b, Unit unitVar) =>
     a.Cycles == b.Cycles && a.PastCycleList.Equals(b.PastCycleList, LanguagePrimitives.GenericEqualityComparer)
     && EqualStateFields(LanguagePrimitives.GenericEqualityComparer, a, b);
 
@@ -113,17 +113,12 @@ public static partial class ListScheduling
     return mxOpt;
   }
 
-  internal static FSharpOption<Tuple<int, State>> fi(Parameters info, Instr[] instrs, int[] sizes, FSharpSet<Operand>[] srcRPoperands,
-      FSharpSet<Operand>[] dstRPoperands, Tuple<int, Tuple<Dependency, int>>[][] fwDeps, int[] cpLens, TryAlloc tryAlloc,
-      FSharpOption<Tuple<int, State>> mxOpt, FSharpList<State> states) =>
-    TryScheduleCycle(info, instrs, sizes, srcRPoperands, dstRPoperands, fwDeps, cpLens, tryAlloc, mxOpt, states);
-
   /// <summary>
   /// Greedy list scheduling: each cycle issues the best candidate (longest critical path first)
   /// while one fits, up to MaxInstrsPerCycle, then advances the cycle, until nothing remains.
   /// Returns PastCycleList, newest cycle first.
   /// </summary>
-  internal static FSharpList<Tuple<int, FSharpList<int>>> fk(Parameters info, Instr[] instrs, int[] sizes, FSharpSet<Operand>[] srcRPoperands,
+  internal static FSharpList<Tuple<int, FSharpList<int>>> RunGreedyScheduler(Parameters info, Instr[] instrs, int[] sizes, FSharpSet<Operand>[] srcRPoperands,
       TryAlloc tryAlloc, FSharpFunc<State, FSharpFunc<Issue, State>> issue1, State s)
   {
     while (s.Cycles >= 1)
