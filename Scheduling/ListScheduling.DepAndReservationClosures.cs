@@ -11,14 +11,14 @@ using CyteNia.Aux;
 public static partial class ListScheduling {
     public  sealed partial class State : IEquatable<ListScheduling.State>, IStructuralEquatable, IComparable, IComparable<ListScheduling.State>, IStructuralComparable {
         /// <summary>
-        /// States are compared on Cycles first and then on PastCycleList. The remaining fields are
-        /// left to EqualStateRest and are not checked if either of those differs.
+        /// States are compared on RemainingInstrs first and then on PastCycleList. The remaining
+        /// fields are left to EqualStateRest and are not checked if either of those differs.
         /// </summary>
         public bool Equals (object obj, IEqualityComparer comp) {
             if (this != null) {
                 ListScheduling.State a = obj as ListScheduling.State;
                 if (a != null)
-                    if (this.Cycles == a.Cycles)
+                    if (this.RemainingInstrs == a.RemainingInstrs)
                         if (this.PastCycleList.Equals (a.PastCycleList, comp))
                             return ListScheduling.EqualStateRest (this, a, comp, null);
                         else return false;

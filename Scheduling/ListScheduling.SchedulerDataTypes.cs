@@ -502,7 +502,7 @@ public static partial class ListScheduling {
         /// building new State values rather than changing one.
         /// </summary>
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
-        internal int Cycles;
+        internal int RemainingInstrs;
         /// <summary>
         /// Each entry pairs an int with a list of ints. This list is the second key in ordering,
         /// after nREM.
@@ -540,7 +540,7 @@ public static partial class ListScheduling {
         [CompilationMapping(SourceConstructFlags.Field, 0)]
         public int nREM {
             get {
-                return this.Cycles;
+                return this.RemainingInstrs;
             }
         }
         [CompilationMapping(SourceConstructFlags.Field, 1)]
@@ -602,7 +602,7 @@ public static partial class ListScheduling {
         /// </summary>
         public State(int nREM, FSharpList<Tuple<int, FSharpList<int>>> pastCycles, FSharpMap<Operand, int> noRPuntil, FSharpList<Tuple<int, int, int>> readyInstrs, FSharpMap<int, Tuple<int, int>> waitingInstrs, 
             int tNow, FSharpList<int> ixsNow, int nBytesNow, FSharpSet<Operand> readPortsNow, FSharpList<Tuple<XRes, int>> resources) {
-            this.Cycles = nREM;
+            this.RemainingInstrs = nREM;
             this.PastCycleList = pastCycles;
             this.ReadPortBlockUntil = noRPuntil;
             this.ReadyInstrList = readyInstrs;
@@ -624,8 +624,8 @@ public static partial class ListScheduling {
                     // with the IComparer overload when that one is given the same comparer.
                     IComparer genericComparer = LanguagePrimitives.GenericComparer;
                     int num2;
-                    int num3 = this.Cycles;
-                    int num4 = obj.Cycles;
+                    int num3 = this.RemainingInstrs;
+                    int num4 = obj.RemainingInstrs;
                     // Written as explicit branches rather than subtraction, so a large nREM gap
                     // cannot overflow into the wrong sign.
                     num2 = num3 < num4 ? -1 : (num3 > num4 ? 1 : 0);
@@ -667,8 +667,8 @@ public static partial class ListScheduling {
             if ((Object)this != null) {
                 if ((Object)obj != null) {
                     int num2;
-                    int num3 = this.Cycles;
-                    int num4 = index.Cycles;
+                    int num3 = this.RemainingInstrs;
+                    int num4 = index.RemainingInstrs;
                     num2 = num3 < num4 ? -1 : (num3 > num4 ? 1 : 0);
                     if (num2 < 0)
                         return num2;

@@ -70,7 +70,7 @@ public static partial class ListScheduling
     var waitingMap = z.Item3;
     var readyList = z.Item2;
     return new State(
-        s.Cycles, s.PastCycleList, z.Item1, 
+        s.RemainingInstrs, s.PastCycleList, z.Item1, 
         ListModule.Map(CreateReadyTimeFunction(instrs, fwDeps, waitingMap), readyList), 
         waitingMap, s.CurrentCycle, FSharpList<int>.Cons(n, s.IssuedIndexes), s.IssuedBytes + sizes[n], RWs, t);
   }
@@ -86,7 +86,7 @@ public static partial class ListScheduling
     // ports and units are reapplied before the next cycle issues anything.
     var realUsages = ListModule.Map(new ResourceMapper(info), s.ResourceStates);
     return new State(
-        s.Cycles - s.IssuedIndexes.Length, 
+        s.RemainingInstrs - s.IssuedIndexes.Length, 
         FSharpList<Tuple<int, FSharpList<int>>>.Cons(
             new Tuple<int, FSharpList<int>>(s.CurrentCycle, s.IssuedIndexes), s.PastCycleList), 
         s.ReadPortBlockUntil, s.ReadyInstrList, s.WaitingInstrMap, linCnt, issuedIndexes, 0, 
@@ -106,7 +106,7 @@ public static partial class ListScheduling
     {
       // Once no instructions remain, the current cycle is closed one last time so that its issued
       // indexes also reach PastCycleList before it is returned.
-      if (s.Cycles < 1) {
+      if (s.RemainingInstrs < 1) {
         return AdvanceCycle(info, s).PastCycleList;
       }
       var tupledArg = new Tuple<int, State>(0, s);

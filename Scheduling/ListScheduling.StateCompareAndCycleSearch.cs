@@ -70,7 +70,7 @@ public static partial class ListScheduling
 
   /// <summary>All ten fields, since Equals(State) calls it without comparing nREM and pastCycles first.</summary>
   internal static bool EqualState(State a, State b, Unit unitVar) =>
-    a.Cycles == b.Cycles && a.PastCycleList.Equals(b.PastCycleList, LanguagePrimitives.GenericEqualityComparer)
+    a.RemainingInstrs == b.RemainingInstrs && a.PastCycleList.Equals(b.PastCycleList, LanguagePrimitives.GenericEqualityComparer)
     && EqualStateFields(LanguagePrimitives.GenericEqualityComparer, a, b);
 
   internal static int CompareState(State a, State b, Unit unitVar) => CompareStateFields(LanguagePrimitives.GenericComparer, a, b);
@@ -121,7 +121,7 @@ public static partial class ListScheduling
   internal static FSharpList<Tuple<int, FSharpList<int>>> RunGreedyScheduler(Parameters info, Instr[] instrs, int[] sizes, FSharpSet<Operand>[] srcRPoperands,
       TryAlloc tryAlloc, FSharpFunc<State, FSharpFunc<Issue, State>> issue1, State s)
   {
-    while (s.Cycles >= 1)
+    while (s.RemainingInstrs >= 1)
     {
       while (s.IssuedIndexes.Length < info.MaxInstrs)
       {

@@ -91,7 +91,7 @@ public static partial class ListScheduling {
   hash = CombineHash(hash, @this.ReadyInstrList.GetHashCode(comp));
   hash = CombineHash(hash, LanguagePrimitives.HashCompare.GenericHashWithComparerIntrinsic(comp, @this.ReadPortBlockUntil));
   hash = CombineHash(hash, @this.PastCycleList.GetHashCode(comp));
-  hash = CombineHash(hash, @this.Cycles);
+  hash = CombineHash(hash, @this.RemainingInstrs);
   return hash;
  }
 
