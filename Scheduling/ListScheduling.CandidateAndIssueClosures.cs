@@ -261,7 +261,7 @@ public static partial class ListScheduling
             int earliest = tuple.Item2; 
             // Once this count reaches zero, every predecessor has issued and the dependent moves
             // to the ready list.
-            int cpL = pending - 1; 
+            int remainingPreds = pending - 1; 
             // Only a RAW edge can push the earliest start later, and the later of the two values
             // wins. With earliest 4 and depReady 6 the result is 6. Other edge kinds leave the
             // earliest start as it is.
@@ -272,8 +272,8 @@ public static partial class ListScheduling
             FSharpMap<Operand, int> nextNoRPuntil = SetModule.Fold<Operand, FSharpMap<Operand, int>>(new MaxReadyUpdater(readPortBlock), noRPuntil, dstRPoperands[Index]); 
             // The dependent enters the ready list once, on the edge that clears its last pending
             // predecessor, with its critical-path length as the priority.
-            FSharpList<Tuple<int, int, int>> nextReady = ((cpL > 0) ? ready : FSharpList<Tuple<int, int, int>>.Cons(new Tuple<int, int, int>(cpLens[id], xReady, id), ready)); 
-            return new Tuple<FSharpMap<Operand, int>, FSharpList<Tuple<int, int, int>>, FSharpMap<int, Tuple<int, int>>>(nextNoRPuntil, nextReady, waiting.Add(id, new Tuple<int, int>(cpL, xReady))); 
+            FSharpList<Tuple<int, int, int>> nextReady = ((remainingPreds > 0) ? ready : FSharpList<Tuple<int, int, int>>.Cons(new Tuple<int, int, int>(cpLens[id], xReady, id), ready)); 
+            return new Tuple<FSharpMap<Operand, int>, FSharpList<Tuple<int, int, int>>, FSharpMap<int, Tuple<int, int>>>(nextNoRPuntil, nextReady, waiting.Add(id, new Tuple<int, int>(remainingPreds, xReady))); 
         } 
     }
     /// <summary>
@@ -394,8 +394,8 @@ public static partial class ListScheduling
     }
 
     /// <summary>
-    /// Moves each reservation to the next resource given by NextResourceFunc and keeps its count
-    /// unchanged.
+    /// Moves each reservation to the next resource given by NextResourceFunc and keeps its
+    /// busy-until cycle unchanged.
     /// </summary>
     [Serializable]
     internal class ResourceMapper: FSharpFunc<Tuple<XRes, int>, Tuple<XRes, int>> {
@@ -406,8 +406,8 @@ public static partial class ListScheduling
         }
         public override Tuple<XRes, int> Invoke(Tuple<XRes, int> tupledArg){
           XRes resource = tupledArg.Item1; 
-          int count = tupledArg.Item2; 
-          return new Tuple<XRes, int>(info.NextResourceFunc.Invoke(resource), count); 
+          int busyUntil = tupledArg.Item2; 
+          return new Tuple<XRes, int>(info.NextResourceFunc.Invoke(resource), busyUntil); 
 
         }
     }

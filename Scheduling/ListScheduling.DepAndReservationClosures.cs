@@ -359,8 +359,8 @@ public static partial class ListScheduling {
     }
 
     [Serializable]
-    internal class OptionSecondChooser : OptimizedClosures.FSharpFunc<FSharpOption<Tuple<FSharpList<Tuple<ListScheduling.XRes,int>>,int>>,Tuple<FSharpList<Tuple<ListScheduling.XRes,int>>,int>,FSharpOption<Tuple<FSharpList<Tuple<ListScheduling.XRes,int>>,int>>> {
-        internal OptionSecondChooser () {
+    internal class AlwaysNoneFolder : OptimizedClosures.FSharpFunc<FSharpOption<Tuple<FSharpList<Tuple<ListScheduling.XRes,int>>,int>>,Tuple<FSharpList<Tuple<ListScheduling.XRes,int>>,int>,FSharpOption<Tuple<FSharpList<Tuple<ListScheduling.XRes,int>>,int>>> {
+        internal AlwaysNoneFolder () {
         }
 
         public  override FSharpOption<Tuple<FSharpList<Tuple<ListScheduling.XRes,int>>,int>> Invoke (FSharpOption<Tuple<FSharpList<Tuple<ListScheduling.XRes,int>>,int>> state, Tuple<FSharpList<Tuple<ListScheduling.XRes,int>>,int> candidate) {

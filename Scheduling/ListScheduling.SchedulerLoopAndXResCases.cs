@@ -48,22 +48,22 @@ public static partial class ListScheduling
     var tupledArg1 = tupledArg.Item1;
     var RWs = tupledArg.Item2;
     var tupledArg2 = tupledArg.Item3;
-    var n = tupledArg1.Item3;
-    var o = tupledArg1.Item2;
-    var r = tupledArg1.Item1;
-    var t = tupledArg2.Item1;
-    var u = tupledArg2.Item2;
-    var x = new Tuple<int, int, int>(r, o, n);
-    // The issued instruction is identified by its (r, o, n) tuple, and ReadyFilter removes it from
-    // the ready list so it cannot be issued a second time.
-    FSharpFunc<Tuple<int, int, int>, bool> filterer = new ReadyFilter(n, o, r, x);
+    var index = tupledArg1.Item3;
+    var earliestStart = tupledArg1.Item2;
+    var criticalLength = tupledArg1.Item1;
+    var reservations = tupledArg2.Item1;
+    var stall = tupledArg2.Item2;
+    var x = new Tuple<int, int, int>(criticalLength, earliestStart, index);
+    // The issued instruction is identified by its (criticalLength, earliestStart, index) tuple, and
+    // ReadyFilter removes it from the ready list so it cannot be issued a second time.
+    FSharpFunc<Tuple<int, int, int>, bool> filterer = new ReadyFilter(index, earliestStart, criticalLength, x);
     var readyInstrs = ListModule.Filter(filterer, s.ReadyInstrList);
-    var tupledArg1__1 = fwDeps[n];
-    // Folding over the forward dependencies of instruction n updates read port blocking, the ready
-    // list and the waiting map together. Instructions whose last dependency is resolved by this
-    // issue move from waiting to ready.
+    var tupledArg1__1 = fwDeps[index];
+    // Folding over the forward dependencies of instruction index updates read port blocking, the
+    // ready list and the waiting map together. Instructions whose last dependency is resolved by
+    // this issue move from waiting to ready.
     var z = ArrayModule.Fold(
-             CreateDependencyFolder(info, dstRPoperands, cpLens, n, s.CurrentCycle, u),
+             CreateDependencyFolder(info, dstRPoperands, cpLens, index, s.CurrentCycle, stall),
                 new Tuple<FSharpMap<X64instr.Operand, int>, FSharpList<Tuple<int, int, int>>, FSharpMap<int, Tuple<int, int>>>(
                     s.ReadPortBlockUntil, readyInstrs, s.WaitingInstrMap),
                 tupledArg1__1);
@@ -72,7 +72,7 @@ public static partial class ListScheduling
     return new State(
         s.RemainingInstrs, s.PastCycleList, z.Item1, 
         ListModule.Map(CreateReadyTimeFunction(instrs, fwDeps, waitingMap), readyList), 
-        waitingMap, s.CurrentCycle, FSharpList<int>.Cons(n, s.IssuedIndexes), s.IssuedBytes + sizes[n], RWs, t);
+        waitingMap, s.CurrentCycle, FSharpList<int>.Cons(index, s.IssuedIndexes), s.IssuedBytes + sizes[index], RWs, reservations);
   }
 
   internal static State AdvanceCycle (Parameters info, State s)
@@ -174,7 +174,7 @@ public static partial class ListScheduling
         ArrayModule.Fold(new MapEntryFactory(), 
             new Tuple<int, FSharpMap<int, Tuple<int, int>>>(0, MapModule.Empty<int, Tuple<int, int>>()), depCounts).Item2,
         0, FSharpList<int>.Empty, 0, SetModule.Empty<X64instr.Operand>(),
-        ListModule.Map(new PairWithCount(), info.XResourceList));
+        ListModule.Map(new PairWithBusyUntil(), info.XResourceList));
 
     // A SchedulingMode tag of 1 selects the greedy scheduler; every other tag selects the
     // cycle-driven search.

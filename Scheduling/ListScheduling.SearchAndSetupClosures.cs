@@ -293,12 +293,12 @@ public static partial class ListScheduling
     }
 
     /// <summary>
-    /// Pairs each resource with an initial use count of zero.
+    /// Pairs each resource with a busy-until cycle of zero, so every resource starts out free.
     /// </summary>
     [Serializable]
-    internal class PairWithCount : FSharpFunc<ListScheduling.XRes, Tuple<ListScheduling.XRes, int>>
+    internal class PairWithBusyUntil : FSharpFunc<ListScheduling.XRes, Tuple<ListScheduling.XRes, int>>
     {
-        internal PairWithCount()
+        internal PairWithBusyUntil()
         {
         }
 
@@ -313,21 +313,21 @@ public static partial class ListScheduling
     /// mutated, so the same instance must not be used from several threads at once.
     /// </summary>
     [Serializable]
-    internal class DependencyRecorder : FSharpFunc<int, Unit>
+    internal class IssuedInstrRecorder : FSharpFunc<int, Unit>
     {
         public List<Tuple<int, int>> arr;
 
-        public int Tag2;
+        public int Cycle;
 
-        internal DependencyRecorder(List<Tuple<int, int>> arr, int t)
+        internal IssuedInstrRecorder(List<Tuple<int, int>> arr, int t)
         {
             this.arr = arr;
-            this.Tag2 = t;
+            this.Cycle = t;
         }
 
         public override Unit Invoke(int instrix)
         {
-            arr.Add(new Tuple<int, int>(Tag2, instrix));
+            arr.Add(new Tuple<int, int>(Cycle, instrix));
             return null;
         }
     }
@@ -352,7 +352,7 @@ public static partial class ListScheduling
             FSharpList<int> item2 = tupledArg.Item2;
             // The per-cycle list is reversed first, so instructions land in the opposite order of
             // the list they are stored in, and Reverse on an empty list adds nothing.
-            ListModule.Iterate<int>(new ListScheduling.DependencyRecorder(this.arr, item), ListModule.Reverse<int>(item2));
+            ListModule.Iterate<int>(new ListScheduling.IssuedInstrRecorder(this.arr, item), ListModule.Reverse<int>(item2));
             return null;
         }
     }

@@ -80,15 +80,15 @@ public static partial class ListScheduling
         {
             // The cast runs before any check, so an argument of another type throws
             // InvalidCastException here. A null argument passes the cast and ends at the result 1.
-            var copyOfStruct = (XRes)obj;
+            var other = (XRes)obj;
             if (this is XRes)
             {
                 if (obj is XRes)
                 {
-                    int tag1 = _tag, tag2 = copyOfStruct._tag;
+                    int tag1 = _tag, tag2 = other._tag;
                     if (tag1 == tag2)
                     {
-                        return ListScheduling.CompareResourcesDirect(this, copyOfStruct, null);
+                        return ListScheduling.CompareResourcesDirect(this, other, null);
                     }
                     else
                     {

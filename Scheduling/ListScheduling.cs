@@ -141,7 +141,7 @@ public static partial class ListScheduling {
     var we = (XUse.NOT)xuse;
     // The inner result is folded over Some(current), so the outcome depends on whether the inner
     // use succeeded.
-    return OptionModule.Fold<Reservation, FSharpOption<Reservation>>(new OptionSecondChooser(), FSharpOption<Reservation>.Some(current), TryReserveResource(t, current, we.item));
+    return OptionModule.Fold<Reservation, FSharpOption<Reservation>>(new AlwaysNoneFolder(), FSharpOption<Reservation>.Some(current), TryReserveResource(t, current, we.item));
    }
 
    case XUse.Tags.NONE:    {
