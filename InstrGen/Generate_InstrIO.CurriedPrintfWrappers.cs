@@ -52,8 +52,7 @@ public static partial class Generate_InstrIO
 		}
 		public override FSharpFunc<FSharpFunc<TextWriter,Unit>,Unit> Invoke(FSharpFunc<TextWriter,Unit> writerAction)
 		{
-			FSharpFunc<FSharpFunc<TextWriter,Unit>,Unit> f = innerCurry.Invoke(writerAction);
-			return new WriterActionWrapper2(f);
+			return new WriterActionWrapper2(innerCurry.Invoke(writerAction));
 		}
 	}
 	[Serializable]
@@ -66,8 +65,7 @@ public static partial class Generate_InstrIO
 		}
 		public override FSharpFunc<FSharpFunc<TextWriter,Unit>,FSharpFunc<FSharpFunc<TextWriter,Unit>,Unit>> Invoke(string label)
 		{
-			FSharpFunc<FSharpFunc<TextWriter,Unit>,FSharpFunc<FSharpFunc<TextWriter,Unit>,Unit>> f = innerNamedCurry.Invoke(label);
-			return new WriterActionCurry(f);
+			return new WriterActionCurry(innerNamedCurry.Invoke(label));
 		}
 	}
 	[Serializable]
@@ -80,8 +78,7 @@ public static partial class Generate_InstrIO
 		}
 		public override FSharpFunc<string,FSharpFunc<FSharpFunc<TextWriter,Unit>,FSharpFunc<FSharpFunc<TextWriter,Unit>,Unit>>> Invoke(string label)
 		{
-			FSharpFunc<string,FSharpFunc<FSharpFunc<TextWriter,Unit>,FSharpFunc<FSharpFunc<TextWriter,Unit>,Unit>>> f = innerTwoLabelCurry.Invoke(label);
-			return new NamedWriterCurry(f);
+			return new NamedWriterCurry(innerTwoLabelCurry.Invoke(label));
 		}
 	}
 	[Serializable]
@@ -94,8 +91,7 @@ public static partial class Generate_InstrIO
 		}
 		public override FSharpFunc<string,FSharpFunc<string,FSharpFunc<FSharpFunc<TextWriter,Unit>,FSharpFunc<FSharpFunc<TextWriter,Unit>,Unit>>>> Invoke(string label)
 		{
-			FSharpFunc<string,FSharpFunc<string,FSharpFunc<FSharpFunc<TextWriter,Unit>,FSharpFunc<FSharpFunc<TextWriter,Unit>,Unit>>>> f = innerThreeLabelCurry.Invoke(label);
-			return new TwoLabelCurry(f);
+			return new TwoLabelCurry(innerThreeLabelCurry.Invoke(label));
 		}
 	}
 	[Serializable]
@@ -108,8 +104,7 @@ public static partial class Generate_InstrIO
 		}
 		public override FSharpFunc<string,FSharpFunc<string,FSharpFunc<string,FSharpFunc<FSharpFunc<TextWriter,Unit>,FSharpFunc<FSharpFunc<TextWriter,Unit>,Unit>>>>> Invoke(FSharpFunc<TextWriter,Unit> writerAction)
 		{
-			FSharpFunc<string,FSharpFunc<string,FSharpFunc<string,FSharpFunc<FSharpFunc<TextWriter,Unit>,FSharpFunc<FSharpFunc<TextWriter,Unit>,Unit>>>>> f = innerWriterCurry.Invoke(writerAction);
-			return new ThreeLabelCurry(f);
+			return new ThreeLabelCurry(innerWriterCurry.Invoke(writerAction));
 		}
 	}
 	[Serializable]
@@ -122,8 +117,7 @@ public static partial class Generate_InstrIO
 		}
 		public override FSharpFunc<FSharpFunc<TextWriter,Unit>,FSharpFunc<string,FSharpFunc<string,FSharpFunc<string,FSharpFunc<FSharpFunc<TextWriter,Unit>,FSharpFunc<FSharpFunc<TextWriter,Unit>,Unit>>>>>> Invoke(FSharpFunc<TextWriter,Unit> writerAction)
 		{
-			FSharpFunc<FSharpFunc<TextWriter,Unit>,FSharpFunc<string,FSharpFunc<string,FSharpFunc<string,FSharpFunc<FSharpFunc<TextWriter,Unit>,FSharpFunc<FSharpFunc<TextWriter,Unit>,Unit>>>>>> f = innerDoubleWriterCurry.Invoke(writerAction);
-			return new WriterThreeLabelCurry(f);
+			return new WriterThreeLabelCurry(innerDoubleWriterCurry.Invoke(writerAction));
 		}
 	}
 	[Serializable]
@@ -149,8 +143,7 @@ public static partial class Generate_InstrIO
 		}
 		public override FSharpFunc<int,Unit> Invoke(string label)
 		{
-			FSharpFunc<int,Unit> f = innerLabelledAction.Invoke(label);
-			return new IntActionWrapper2(f);
+			return new IntActionWrapper2(innerLabelledAction.Invoke(label));
 		}
 	}
 	[Serializable]
@@ -232,8 +225,7 @@ public static partial class Generate_InstrIO
 		}
 		public override FSharpFunc<int,Unit> Invoke(string label)
 		{
-			FSharpFunc<int,Unit> f = innerLabelledCallback.Invoke(label);
-			return new IntCallbackWrapper(f);
+			return new IntCallbackWrapper(innerLabelledCallback.Invoke(label));
 		}
 	}
 	[Serializable]

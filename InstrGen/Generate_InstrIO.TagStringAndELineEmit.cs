@@ -71,8 +71,7 @@ internal static void EmitOpCase(TextWriter w, string name, Type _arg1, FSharpOpt
 
   } else {
 
-    var formats = PrintfModule.PrintFormatLineToTextWriter(w, new PrintfFormat<FSharpFunc<string, Unit>, TextWriter, Unit, Unit>("(op) -> let (s,ls) = TagString_of_%s op in Tagged(s,ls)"));
-    formats.Invoke(name);
+    PrintfModule.PrintFormatLineToTextWriter(w, new PrintfFormat<FSharpFunc<string, Unit>, TextWriter, Unit, Unit>("(op) -> let (s,ls) = TagString_of_%s op in Tagged(s,ls)")).Invoke(name);
   }
 }
 

@@ -121,8 +121,7 @@ public static partial class Generate_InstrIO
     // are counted too.
     if (hasSingle)
     {
-      object attribute = attributes[0];
-      return ((X64instr.AttPosAttribute)attribute).GetValue;
+      return ((X64instr.AttPosAttribute)attributes[0]).GetValue;
     }
     throw new global::System.Exception("GenerateModule_InstrIO.AttPos_of_PropertyInfo");
   }
@@ -332,10 +331,7 @@ public static partial class Generate_InstrIO
   
   internal static Tuple<string, Microsoft.FSharp.Collections.FSharpList<string>> PairToTuple(global::System.Collections.Generic.KeyValuePair<string, Microsoft.FSharp.Collections.FSharpList<string>> entry)
   {
-    Tuple<string, Microsoft.FSharp.Collections.FSharpList<string>> tuple;
-    global::System.Collections.Generic.KeyValuePair<string, Microsoft.FSharp.Collections.FSharpList<string>> pair = entry;
-    tuple = new Tuple<string, Microsoft.FSharp.Collections.FSharpList<string>>(pair.Key, pair.Value);
-    return new Tuple<string, Microsoft.FSharp.Collections.FSharpList<string>>(tuple.Item1, tuple.Item2);
+    return new Tuple<string, Microsoft.FSharp.Collections.FSharpList<string>>(entry.Key, entry.Value);
   }
   
   internal static void EmitHdictEntry(global::System.IO.TextWriter w, string mnemonic, Microsoft.FSharp.Collections.FSharpList<string> handlers)

@@ -16,7 +16,6 @@ public static partial class AttParser
         {
             X64instr.R32 _2 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R32>(parseState.GetInput(2));
             X64instr.R32 _4 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R32>(parseState.GetInput(4));
-            object r2;
             // A missing displacement is stored as the integer zero, not as an absent option, so
             // every 32-bit address carries a displacement expression.
             X64instr.Iexpr r1 = X64instr.Iexpr.NewInt(NumericLiterals.NumericLiteralI.FromZero<BigInteger>());
@@ -24,8 +23,7 @@ public static partial class AttParser
             // With no scale written, the index gets a scale of 1, so this address means the same
             // as the form with an explicit scale of 1.
             FSharpOption<X64instr.EAscaledIndex<X64instr.R32>> r4 = FSharpOption<X64instr.EAscaledIndex<X64instr.R32>>.Some(new X64instr.EAscaledIndex<X64instr.R32>(_4, 1L));
-            r2 = X64instr.M.NewEA32(r1, r3, r4);
-            return r2;
+            return X64instr.M.NewEA32(r1, r3, r4);
         }
     }
 
@@ -45,15 +43,13 @@ public static partial class AttParser
             // A direct cast; a non-BigInteger value at input 6 would throw InvalidCastException
             // here instead of producing a parse error.
             BigInteger _6 = (BigInteger)parseState.GetInput(6);
-            object r2;
             X64instr.Iexpr r1 = X64instr.Iexpr.NewInt(NumericLiterals.NumericLiteralI.FromZero<BigInteger>());
             FSharpOption<X64instr.EAbase<X64instr.R32>> r3 = FSharpOption<X64instr.EAbase<X64instr.R32>>.Some(new X64instr.EAbase<X64instr.R32>(_2));
             // The explicit cast to long throws OverflowException for scales outside the long
             // range. No check here limits the scale to the values the encoding accepts; any long
             // passes through unchanged.
             FSharpOption<X64instr.EAscaledIndex<X64instr.R32>> r4 = FSharpOption<X64instr.EAscaledIndex<X64instr.R32>>.Some(new X64instr.EAscaledIndex<X64instr.R32>(_4, (long)_6));
-            r2 = X64instr.M.NewEA32(r1, r3, r4);
-            return r2;
+            return X64instr.M.NewEA32(r1, r3, r4);
         }
     }
 
@@ -72,8 +68,7 @@ public static partial class AttParser
             BigInteger _6 = (BigInteger)parseState.GetInput(6);
             // The displacement is simplified before it is stored, unlike the
             // instruction-pointer-relative forms, which keep the expression as parsed.
-            object r1 = X64instr.M.NewEA32(_1.Simplify, null, null);
-            return r1;
+            return X64instr.M.NewEA32(_1.Simplify, null, null);
         }
     }
 
@@ -91,11 +86,9 @@ public static partial class AttParser
             X64instr.Iexpr _1 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Iexpr>(parseState.GetInput(1));
             X64instr.R32 _4 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R32>(parseState.GetInput(4));
             BigInteger _6 = (BigInteger)parseState.GetInput(6);
-            object r2;
             X64instr.Iexpr r1 = _1.Simplify;
             FSharpOption<X64instr.EAscaledIndex<X64instr.R32>> r3 = FSharpOption<X64instr.EAscaledIndex<X64instr.R32>>.Some(new X64instr.EAscaledIndex<X64instr.R32>(_4, (long)_6));
-            r2 = X64instr.M.NewEA32(r1, null, r3);
-            return r2;
+            return X64instr.M.NewEA32(r1, null, r3);
         }
     }
 
@@ -111,9 +104,7 @@ public static partial class AttParser
         public override object Invoke(IParseState parseState)
         {
             X64instr.Iexpr _1 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Iexpr>(parseState.GetInput(1));
-            X64instr.M r1 = X64instr.M.NewK32eip(_1);
-            object r2 = r1;
-            return r2;
+            return X64instr.M.NewK32eip(_1);
         }
     }
 
@@ -130,8 +121,7 @@ public static partial class AttParser
         {
             X64instr.Iexpr _1 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Iexpr>(parseState.GetInput(1));
             X64instr.R32 _3 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R32>(parseState.GetInput(3));
-            object r1 = X64instr.M.NewEA32(_1.Simplify, FSharpOption<X64instr.EAbase<X64instr.R32>>.Some(new X64instr.EAbase<X64instr.R32>(_3)), null);
-            return r1;
+            return X64instr.M.NewEA32(_1.Simplify, FSharpOption<X64instr.EAbase<X64instr.R32>>.Some(new X64instr.EAbase<X64instr.R32>(_3)), null);
         }
     }
 
@@ -148,8 +138,7 @@ public static partial class AttParser
         {
             X64instr.Iexpr _1 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Iexpr>(parseState.GetInput(1));
             X64instr.R32 _3 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R32>(parseState.GetInput(3));
-            object r1 = X64instr.M.NewEA32(_1.Simplify, FSharpOption<X64instr.EAbase<X64instr.R32>>.Some(new X64instr.EAbase<X64instr.R32>(_3)), null);
-            return r1;
+            return X64instr.M.NewEA32(_1.Simplify, FSharpOption<X64instr.EAbase<X64instr.R32>>.Some(new X64instr.EAbase<X64instr.R32>(_3)), null);
         }
     }
 
@@ -167,8 +156,7 @@ public static partial class AttParser
             X64instr.Iexpr _1 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Iexpr>(parseState.GetInput(1));
             X64instr.R32 _3 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R32>(parseState.GetInput(3));
             BigInteger _7 = (BigInteger)parseState.GetInput(7);
-            object r1 = X64instr.M.NewEA32(_1.Simplify, FSharpOption<X64instr.EAbase<X64instr.R32>>.Some(new X64instr.EAbase<X64instr.R32>(_3)), null);
-            return r1;
+            return X64instr.M.NewEA32(_1.Simplify, FSharpOption<X64instr.EAbase<X64instr.R32>>.Some(new X64instr.EAbase<X64instr.R32>(_3)), null);
         }
     }
 
@@ -186,12 +174,10 @@ public static partial class AttParser
             X64instr.Iexpr _1 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Iexpr>(parseState.GetInput(1));
             X64instr.R32 _3 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R32>(parseState.GetInput(3));
             X64instr.R32 _5 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R32>(parseState.GetInput(5));
-            object r2;
             X64instr.Iexpr r1 = _1.Simplify;
             FSharpOption<X64instr.EAbase<X64instr.R32>> r3 = FSharpOption<X64instr.EAbase<X64instr.R32>>.Some(new X64instr.EAbase<X64instr.R32>(_3));
             FSharpOption<X64instr.EAscaledIndex<X64instr.R32>> r4 = FSharpOption<X64instr.EAscaledIndex<X64instr.R32>>.Some(new X64instr.EAscaledIndex<X64instr.R32>(_5, 1L));
-            r2 = X64instr.M.NewEA32(r1, r3, r4);
-            return r2;
+            return X64instr.M.NewEA32(r1, r3, r4);
         }
     }
 
@@ -210,12 +196,10 @@ public static partial class AttParser
             X64instr.R32 _3 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R32>(parseState.GetInput(3));
             X64instr.R32 _5 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R32>(parseState.GetInput(5));
             BigInteger _7 = (BigInteger)parseState.GetInput(7);
-            object r2;
             X64instr.Iexpr r1 = _1.Simplify;
             FSharpOption<X64instr.EAbase<X64instr.R32>> r3 = FSharpOption<X64instr.EAbase<X64instr.R32>>.Some(new X64instr.EAbase<X64instr.R32>(_3));
             FSharpOption<X64instr.EAscaledIndex<X64instr.R32>> r4 = FSharpOption<X64instr.EAscaledIndex<X64instr.R32>>.Some(new X64instr.EAscaledIndex<X64instr.R32>(_5, (long)_7));
-            r2 = X64instr.M.NewEA32(r1, r3, r4);
-            return r2;
+            return X64instr.M.NewEA32(r1, r3, r4);
         }
     }
 
@@ -232,10 +216,8 @@ public static partial class AttParser
         public override object Invoke(IParseState parseState)
         {
             BigInteger _5 = (BigInteger)parseState.GetInput(5);
-            object r2;
             X64instr.Iexpr r1 = X64instr.Iexpr.NewInt(NumericLiterals.NumericLiteralI.FromZero<BigInteger>());
-            r2 = X64instr.M.NewEA64(r1, null, null);
-            return r2;
+            return X64instr.M.NewEA64(r1, null, null);
         }
     }
 
@@ -254,11 +236,9 @@ public static partial class AttParser
             // The scale at input 5 is cast to long, so it throws if it is not a BigInteger or does
             // not fit in a long.
             BigInteger _5 = (BigInteger)parseState.GetInput(5);
-            object r2;
             X64instr.Iexpr r1 = X64instr.Iexpr.NewInt(NumericLiterals.NumericLiteralI.FromZero<BigInteger>());
             FSharpOption<X64instr.EAscaledIndex<X64instr.R64>> r3 = FSharpOption<X64instr.EAscaledIndex<X64instr.R64>>.Some(new X64instr.EAscaledIndex<X64instr.R64>(_3, (long)_5));
-            r2 = X64instr.M.NewEA64(r1, null, r3);
-            return r2;
+            return X64instr.M.NewEA64(r1, null, r3);
         }
     }
 
@@ -273,11 +253,9 @@ public static partial class AttParser
         public override object Invoke(IParseState parseState)
         {
             X64instr.R64 _2 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R64>(parseState.GetInput(2));
-            object r2;
             X64instr.Iexpr r1 = X64instr.Iexpr.NewInt(NumericLiterals.NumericLiteralI.FromZero<BigInteger>());
             FSharpOption<X64instr.EAbase<X64instr.R64>> r3 = FSharpOption<X64instr.EAbase<X64instr.R64>>.Some(new X64instr.EAbase<X64instr.R64>(_2));
-            r2 = X64instr.M.NewEA64(r1, r3, null);
-            return r2;
+            return X64instr.M.NewEA64(r1, r3, null);
         }
     }
 
@@ -292,11 +270,9 @@ public static partial class AttParser
         public override object Invoke(IParseState parseState)
         {
             X64instr.R64 _2 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R64>(parseState.GetInput(2));
-            object r2;
             X64instr.Iexpr r1 = X64instr.Iexpr.NewInt(NumericLiterals.NumericLiteralI.FromZero<BigInteger>());
             FSharpOption<X64instr.EAbase<X64instr.R64>> r3 = FSharpOption<X64instr.EAbase<X64instr.R64>>.Some(new X64instr.EAbase<X64instr.R64>(_2));
-            r2 = X64instr.M.NewEA64(r1, r3, null);
-            return r2;
+            return X64instr.M.NewEA64(r1, r3, null);
         }
     }
 
@@ -312,11 +288,9 @@ public static partial class AttParser
         {
             X64instr.R64 _2 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R64>(parseState.GetInput(2));
             BigInteger _6 = (BigInteger)parseState.GetInput(6);
-            object r2;
             X64instr.Iexpr r1 = X64instr.Iexpr.NewInt(NumericLiterals.NumericLiteralI.FromZero<BigInteger>());
             FSharpOption<X64instr.EAbase<X64instr.R64>> r3 = FSharpOption<X64instr.EAbase<X64instr.R64>>.Some(new X64instr.EAbase<X64instr.R64>(_2));
-            r2 = X64instr.M.NewEA64(r1, r3, null);
-            return r2;
+            return X64instr.M.NewEA64(r1, r3, null);
         }
     }
 
@@ -333,12 +307,10 @@ public static partial class AttParser
         {
             X64instr.R64 _2 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R64>(parseState.GetInput(2));
             X64instr.R64 _4 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R64>(parseState.GetInput(4));
-            object r2;
             X64instr.Iexpr r1 = X64instr.Iexpr.NewInt(NumericLiterals.NumericLiteralI.FromZero<BigInteger>());
             FSharpOption<X64instr.EAbase<X64instr.R64>> r3 = FSharpOption<X64instr.EAbase<X64instr.R64>>.Some(new X64instr.EAbase<X64instr.R64>(_2));
             FSharpOption<X64instr.EAscaledIndex<X64instr.R64>> r4 = FSharpOption<X64instr.EAscaledIndex<X64instr.R64>>.Some(new X64instr.EAscaledIndex<X64instr.R64>(_4, 1L));
-            r2 = X64instr.M.NewEA64(r1, r3, r4);
-            return r2;
+            return X64instr.M.NewEA64(r1, r3, r4);
         }
     }
 
@@ -356,12 +328,10 @@ public static partial class AttParser
             X64instr.R64 _2 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R64>(parseState.GetInput(2));
             X64instr.R64 _4 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R64>(parseState.GetInput(4));
             BigInteger _6 = (BigInteger)parseState.GetInput(6);
-            object r2;
             X64instr.Iexpr r1 = X64instr.Iexpr.NewInt(NumericLiterals.NumericLiteralI.FromZero<BigInteger>());
             FSharpOption<X64instr.EAbase<X64instr.R64>> r3 = FSharpOption<X64instr.EAbase<X64instr.R64>>.Some(new X64instr.EAbase<X64instr.R64>(_2));
             FSharpOption<X64instr.EAscaledIndex<X64instr.R64>> r4 = FSharpOption<X64instr.EAscaledIndex<X64instr.R64>>.Some(new X64instr.EAscaledIndex<X64instr.R64>(_4, (long)_6));
-            r2 = X64instr.M.NewEA64(r1, r3, r4);
-            return r2;
+            return X64instr.M.NewEA64(r1, r3, r4);
         }
     }
 
@@ -378,8 +348,7 @@ public static partial class AttParser
         {
             X64instr.Iexpr _1 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Iexpr>(parseState.GetInput(1));
             BigInteger _6 = (BigInteger)parseState.GetInput(6);
-            object r1 = X64instr.M.NewEA64(_1.Simplify, null, null);
-            return r1;
+            return X64instr.M.NewEA64(_1.Simplify, null, null);
         }
     }
 
@@ -396,11 +365,9 @@ public static partial class AttParser
             X64instr.Iexpr _1 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Iexpr>(parseState.GetInput(1));
             X64instr.R64 _4 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R64>(parseState.GetInput(4));
             BigInteger _6 = (BigInteger)parseState.GetInput(6);
-            object r2;
             X64instr.Iexpr r1 = _1.Simplify;
             FSharpOption<X64instr.EAscaledIndex<X64instr.R64>> r3 = FSharpOption<X64instr.EAscaledIndex<X64instr.R64>>.Some(new X64instr.EAscaledIndex<X64instr.R64>(_4, (long)_6));
-            r2 = X64instr.M.NewEA64(r1, null, r3);
-            return r2;
+            return X64instr.M.NewEA64(r1, null, r3);
         }
     }
 
@@ -416,9 +383,7 @@ public static partial class AttParser
         public override object Invoke(IParseState parseState)
         {
             X64instr.Iexpr _1 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Iexpr>(parseState.GetInput(1));
-            X64instr.M r1 = X64instr.M.NewK64rip(_1);
-            object r2 = r1;
-            return r2;
+            return X64instr.M.NewK64rip(_1);
         }
     }
 
@@ -434,8 +399,7 @@ public static partial class AttParser
         {
             X64instr.Iexpr _1 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Iexpr>(parseState.GetInput(1));
             X64instr.R64 _3 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R64>(parseState.GetInput(3));
-            object r1 = X64instr.M.NewEA64(_1.Simplify, FSharpOption<X64instr.EAbase<X64instr.R64>>.Some(new X64instr.EAbase<X64instr.R64>(_3)), null);
-            return r1;
+            return X64instr.M.NewEA64(_1.Simplify, FSharpOption<X64instr.EAbase<X64instr.R64>>.Some(new X64instr.EAbase<X64instr.R64>(_3)), null);
         }
     }
 
@@ -451,8 +415,7 @@ public static partial class AttParser
         {
             X64instr.Iexpr _1 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Iexpr>(parseState.GetInput(1));
             X64instr.R64 _3 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R64>(parseState.GetInput(3));
-            object r1 = X64instr.M.NewEA64(_1.Simplify, FSharpOption<X64instr.EAbase<X64instr.R64>>.Some(new X64instr.EAbase<X64instr.R64>(_3)), null);
-            return r1;
+            return X64instr.M.NewEA64(_1.Simplify, FSharpOption<X64instr.EAbase<X64instr.R64>>.Some(new X64instr.EAbase<X64instr.R64>(_3)), null);
         }
     }
 
@@ -469,8 +432,7 @@ public static partial class AttParser
             X64instr.Iexpr _1 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Iexpr>(parseState.GetInput(1));
             X64instr.R64 _3 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R64>(parseState.GetInput(3));
             BigInteger _7 = (BigInteger)parseState.GetInput(7);
-            object r1 = X64instr.M.NewEA64(_1.Simplify, FSharpOption<X64instr.EAbase<X64instr.R64>>.Some(new X64instr.EAbase<X64instr.R64>(_3)), null);
-            return r1;
+            return X64instr.M.NewEA64(_1.Simplify, FSharpOption<X64instr.EAbase<X64instr.R64>>.Some(new X64instr.EAbase<X64instr.R64>(_3)), null);
         }
     }
 
@@ -488,12 +450,10 @@ public static partial class AttParser
             X64instr.Iexpr _1 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Iexpr>(parseState.GetInput(1));
             X64instr.R64 _3 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R64>(parseState.GetInput(3));
             X64instr.R64 _5 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R64>(parseState.GetInput(5));
-            object r2;
             X64instr.Iexpr r1 = _1.Simplify;
             FSharpOption<X64instr.EAbase<X64instr.R64>> r3 = FSharpOption<X64instr.EAbase<X64instr.R64>>.Some(new X64instr.EAbase<X64instr.R64>(_3));
             FSharpOption<X64instr.EAscaledIndex<X64instr.R64>> r4 = FSharpOption<X64instr.EAscaledIndex<X64instr.R64>>.Some(new X64instr.EAscaledIndex<X64instr.R64>(_5, 1L));
-            r2 = X64instr.M.NewEA64(r1, r3, r4);
-            return r2;
+            return X64instr.M.NewEA64(r1, r3, r4);
         }
     }
 
@@ -512,12 +472,10 @@ public static partial class AttParser
             X64instr.R64 _3 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R64>(parseState.GetInput(3));
             X64instr.R64 _5 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.R64>(parseState.GetInput(5));
             BigInteger _7 = (BigInteger)parseState.GetInput(7);
-            object r2;
             X64instr.Iexpr r1 = _1.Simplify;
             FSharpOption<X64instr.EAbase<X64instr.R64>> r3 = FSharpOption<X64instr.EAbase<X64instr.R64>>.Some(new X64instr.EAbase<X64instr.R64>(_3));
             FSharpOption<X64instr.EAscaledIndex<X64instr.R64>> r4 = FSharpOption<X64instr.EAscaledIndex<X64instr.R64>>.Some(new X64instr.EAscaledIndex<X64instr.R64>(_5, (long)_7));
-            r2 = X64instr.M.NewEA64(r1, r3, r4);
-            return r2;
+            return X64instr.M.NewEA64(r1, r3, r4);
         }
     }
 
@@ -533,8 +491,7 @@ public static partial class AttParser
         public override object Invoke(IParseState parseState)
         {
             string _1 = (string)parseState.GetInput(1);
-            object r1 = X64instr.Iexpr.NewId(new X64instr.Id(_1));
-            return r1;
+            return X64instr.Iexpr.NewId(new X64instr.Id(_1));
         }
     }
 
@@ -550,8 +507,7 @@ public static partial class AttParser
         public override object Invoke(IParseState parseState)
         {
             BigInteger _1 = (BigInteger)parseState.GetInput(1);
-            object r1 = X64instr.Iexpr.NewInt(_1);
-            return r1;
+            return X64instr.Iexpr.NewInt(_1);
         }
     }
 
@@ -598,8 +554,7 @@ public static partial class AttParser
         public override object Invoke(IParseState parseState)
         {
             X64instr.Iexpr _2 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Iexpr>(parseState.GetInput(2));
-            object r1 = X64instr.Iexpr.NewUnary(X64instr.IunaryOp.A_NEG, _2);
-            return r1;
+            return X64instr.Iexpr.NewUnary(X64instr.IunaryOp.A_NEG, _2);
         }
     }
 
@@ -614,8 +569,7 @@ public static partial class AttParser
         public override object Invoke(IParseState parseState)
         {
             X64instr.Iexpr _2 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Iexpr>(parseState.GetInput(2));
-            object r1 = X64instr.Iexpr.NewUnary(X64instr.IunaryOp.B_NEG, _2);
-            return r1;
+            return X64instr.Iexpr.NewUnary(X64instr.IunaryOp.B_NEG, _2);
         }
     }
 
@@ -632,8 +586,7 @@ public static partial class AttParser
         {
             X64instr.Iexpr _1 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Iexpr>(parseState.GetInput(1));
             X64instr.Iexpr _3 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Iexpr>(parseState.GetInput(3));
-            object r1 = X64instr.Iexpr.NewBinary(X64instr.IbinaryOp.A_ADD, _1, _3);
-            return r1;
+            return X64instr.Iexpr.NewBinary(X64instr.IbinaryOp.A_ADD, _1, _3);
         }
     }
 
@@ -650,8 +603,7 @@ public static partial class AttParser
         {
             X64instr.Iexpr _1 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Iexpr>(parseState.GetInput(1));
             X64instr.Iexpr _3 = global::Microsoft.FSharp.Core.LanguagePrimitives.IntrinsicFunctions.UnboxGeneric<X64instr.Iexpr>(parseState.GetInput(3));
-            object r1 = X64instr.Iexpr.NewBinary(X64instr.IbinaryOp.A_SUB, _1, _3);
-            return r1;
+            return X64instr.Iexpr.NewBinary(X64instr.IbinaryOp.A_SUB, _1, _3);
         }
     }
 

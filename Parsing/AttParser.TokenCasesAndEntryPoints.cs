@@ -584,12 +584,11 @@ public static partial class AttParser
 	/// </summary>
 	public static Tables<AttParser.token> tables()
 	{
-		FSharpFunc<ParseErrorContext<AttParser.token>, Unit> parseErrorHandler = new AttParser.ErrorReportRule();
 		// The 47 is passed as the error-terminal tag, one past the highest token tag defined here
 		// (46 once the remaining cases are counted), and the 48 and 45 that close the call
 		// likewise sit just above the token tag range. Adding or reordering token cases changes
 		// these tags and needs the tables regenerated together with them.
-		return new Tables<AttParser.token>(AttParser._fsyacc_reductions(), 47, new AttParser.TokenTagRule(), new AttParser.TokenDataRule(), AttParser._fsyacc_actionTableElements, AttParser._fsyacc_actionTableRowOffsets, AttParser._fsyacc_reductionSymbolCounts, AttParser._fsyacc_immediateActions, AttParser._fsyacc_gotos, AttParser._fsyacc_sparseGotoTableRowOffsets, AttParser._fsyacc_stateToProdIdxsTableElements, AttParser._fsyacc_stateToProdIdxsTableRowOffsets, AttParser._fsyacc_productionToNonTerminalTable, parseErrorHandler, 48, 45);
+		return new Tables<AttParser.token>(AttParser._fsyacc_reductions(), 47, new AttParser.TokenTagRule(), new AttParser.TokenDataRule(), AttParser._fsyacc_actionTableElements, AttParser._fsyacc_actionTableRowOffsets, AttParser._fsyacc_reductionSymbolCounts, AttParser._fsyacc_immediateActions, AttParser._fsyacc_gotos, AttParser._fsyacc_sparseGotoTableRowOffsets, AttParser._fsyacc_stateToProdIdxsTableElements, AttParser._fsyacc_stateToProdIdxsTableRowOffsets, AttParser._fsyacc_productionToNonTerminalTable, new AttParser.ErrorReportRule(), 48, 45);
 	}
 
 	[CompilationArgumentCounts(new int[]

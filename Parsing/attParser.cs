@@ -12,8 +12,7 @@ public static partial class AttParser
     {
         // Only this token's tag picks the branch, so any check that the two kinds match has to
         // happen before this call.
-        int tag = @this.Tag;
-        switch (tag)
+        switch (@this.Tag)
         {
             // Tags 0 through 20 carry no value, so two tokens of the same such kind always order
             // as equal.
@@ -47,43 +46,37 @@ public static partial class AttParser
             {
                 token.YMMreg left = (token.YMMreg) @this;
                 token.YMMreg right = (token.YMMreg) obj;
-                IComparer comparer = LanguagePrimitives.GenericComparer;
-                return left.item.CompareTo(right.item, comparer);
+                return left.item.CompareTo(right.item, LanguagePrimitives.GenericComparer);
             }
             case 22:
             {
                 token.XMMreg left = (token.XMMreg) @this;
                 token.XMMreg right = (token.XMMreg) obj;
-                IComparer comparer = LanguagePrimitives.GenericComparer;
-                return left.item.CompareTo(right.item, comparer);
+                return left.item.CompareTo(right.item, LanguagePrimitives.GenericComparer);
             }
             case 23:
             {
                 token.R64reg left = (token.R64reg) @this;
                 token.R64reg right = (token.R64reg) obj;
-                IComparer comparer = LanguagePrimitives.GenericComparer;
-                return left.item.CompareTo(right.item, comparer);
+                return left.item.CompareTo(right.item, LanguagePrimitives.GenericComparer);
             }
             case 24:
             {
                 token.R32reg left = (token.R32reg) @this;
                 token.R32reg right = (token.R32reg) obj;
-                IComparer comparer = LanguagePrimitives.GenericComparer;
-                return left.item.CompareTo(right.item, comparer);
+                return left.item.CompareTo(right.item, LanguagePrimitives.GenericComparer);
             }
             case 25:
             {
                 token.R16reg left = (token.R16reg) @this;
                 token.R16reg right = (token.R16reg) obj;
-                IComparer comparer = LanguagePrimitives.GenericComparer;
-                return left.item.CompareTo(right.item, comparer);
+                return left.item.CompareTo(right.item, LanguagePrimitives.GenericComparer);
             }
             case 26:
             {
                 token.R8reg left = (token.R8reg) @this;
                 token.R8reg right = (token.R8reg) obj;
-                IComparer comparer = LanguagePrimitives.GenericComparer;
-                return left.item.CompareTo(right.item, comparer);
+                return left.item.CompareTo(right.item, LanguagePrimitives.GenericComparer);
             }
             // Strings, identifiers, IDeol and labels order by char code (ordinal), not by culture.
             // A null item sorts before any non-null one.
@@ -161,8 +154,7 @@ public static partial class AttParser
     /// </summary>
     internal static int CompareTokensWith(IComparer comp, token @this, token objCast, Unit unitVar)
     {
-        int tag = @this.Tag;
-        switch (tag)
+        switch (@this.Tag)
         {
             case 0:
             case 1:
@@ -571,8 +563,7 @@ public static partial class AttParser
     /// </summary>
     internal static bool TokensEqualWith(token @this, token that, IEqualityComparer comp, Unit unitVar)
     {
-        int tag = @this.Tag;
-        switch (tag)
+        switch (@this.Tag)
         {
             // Tokens of these kinds have no payload, so any two with the same tag are equal.
             case 0:
@@ -692,8 +683,7 @@ public static partial class AttParser
     /// </summary>
     internal static bool TokensEqual(token @this, token obj, Unit unitVar)
     {
-        int tag = @this.Tag;
-        switch (tag)
+        switch (@this.Tag)
         {
             case 0:
             case 1:

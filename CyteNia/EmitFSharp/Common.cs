@@ -94,7 +94,7 @@ public static partial class Common
         Tuple<bool, string> tuple = new Tuple<bool, string>(builtinFSharpTypes_map.TryGetValue(t, out obj), obj);
         if (tuple.Item1)
             return FSharpOption<string>.Some(tuple.Item2);
-        return (FSharpOption<string>) null;
+        return null;
     }
     [CompilationMapping(SourceConstructFlags.Value)]
     public static FSharpList<Tuple<Type, string>> BuiltinFSharpTypeNames
@@ -200,8 +200,7 @@ public static partial class Common
                     PropertyInfo[] fields = unionCaseInfo.GetFields();
                     for (int index2 = 0; index2 < fields.Length; ++index2)
                     {
-                        PropertyInfo propertyInfo = fields[index2];
-                        Common.CollectReferencedTypes(set, propertyInfo.PropertyType);
+                        Common.CollectReferencedTypes(set, fields[index2].PropertyType);
                     }
                 }
                 // Unions and records return after their fields. Their own generic arguments are
@@ -213,8 +212,7 @@ public static partial class Common
                 PropertyInfo[] recordFields = FSharpType.GetRecordFields(t, (FSharpOption<BindingFlags>) null);
                 for (int index1 = 0; index1 < recordFields.Length; ++index1)
                 {
-                    PropertyInfo propertyInfo = recordFields[index1];
-                    Common.CollectReferencedTypes(set, propertyInfo.PropertyType);
+                    Common.CollectReferencedTypes(set, recordFields[index1].PropertyType);
                 }
                 return;
             }
@@ -230,8 +228,7 @@ public static partial class Common
         Type[] typeArguments = t.GetGenericArguments();
         for (int index = 0; index < typeArguments.Length; ++index)
         {
-            Type t1 = typeArguments[index];
-            Common.CollectReferencedTypes(set, t1);
+            Common.CollectReferencedTypes(set, typeArguments[index]);
         }
     }
 
@@ -429,8 +426,7 @@ public static partial class Common
                     PropertyInfo[] fields = unionCaseInfo.GetFields();
                     for (int index2 = 0; index2 < fields.Length; ++index2)
                     {
-                        PropertyInfo propertyInfo = fields[index2];
-                        Common.CollectReferencedTypesInternal(set, propertyInfo.PropertyType);
+                        Common.CollectReferencedTypesInternal(set, fields[index2].PropertyType);
                     }
                 }
                 return;
@@ -440,8 +436,7 @@ public static partial class Common
                 PropertyInfo[] recordFields = FSharpType.GetRecordFields(t, (FSharpOption<BindingFlags>) null);
                 for (int index = 0; index < recordFields.Length; ++index)
                 {
-                    PropertyInfo propertyInfo = recordFields[index];
-                    Common.CollectReferencedTypesInternal(set, propertyInfo.PropertyType);
+                    Common.CollectReferencedTypesInternal(set, recordFields[index].PropertyType);
                 }
                 return;
             }
@@ -454,8 +449,7 @@ public static partial class Common
         Type[] typeArguments = t.GetGenericArguments();
         for (int index = 0; index < typeArguments.Length; ++index)
         {
-            Type t1 = typeArguments[index];
-            Common.CollectReferencedTypesInternal(set, t1);
+            Common.CollectReferencedTypesInternal(set, typeArguments[index]);
         }
     }
     /// <summary>
@@ -572,8 +566,7 @@ public static partial class Common
 
     public override FSharpFunc<string, string> Invoke(string arg)
     {
-      FSharpFunc<string, string> fSharpFunc = this.curriedFunc.Invoke(arg);
-      return (FSharpFunc<string, string>) new ClosureStringFunc1(fSharpFunc);
+      return new ClosureStringFunc1(this.curriedFunc.Invoke(arg));
     }
   }
   [Serializable]
@@ -605,8 +598,7 @@ public static partial class Common
 
     public override FSharpFunc<string, string> Invoke(string arg)
     {
-      FSharpFunc<string, string> fSharpFunc = this.curriedFunc.Invoke(arg);
-      return (FSharpFunc<string, string>) new ClosureStringFunc2(fSharpFunc);
+      return new ClosureStringFunc2(this.curriedFunc.Invoke(arg));
     }
   }
   [Serializable]
@@ -650,8 +642,7 @@ public static partial class Common
 
     public override FSharpFunc<string, string> Invoke(string arg)
     {
-      FSharpFunc<string, string> fSharpFunc = this.curriedFunc.Invoke(arg);
-      return (FSharpFunc<string, string>) new ClosureStringFunc3(fSharpFunc);
+      return new ClosureStringFunc3(this.curriedFunc.Invoke(arg));
     }
   }
   [Serializable]
@@ -707,8 +698,7 @@ public static partial class Common
 
     public override FSharpFunc<string, string> Invoke(string arg)
     {
-      FSharpFunc<string, string> fSharpFunc = this.curriedFunc.Invoke(arg);
-      return (FSharpFunc<string, string>) new ClosureStringFunc4(fSharpFunc);
+      return new ClosureStringFunc4(this.curriedFunc.Invoke(arg));
     }
   }
   [Serializable]

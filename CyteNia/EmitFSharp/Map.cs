@@ -96,8 +96,7 @@ namespace CyteNia.EmitFSharp
                 PrintfModule.PrintFormatLineToTextWriter(w, new PrintfFormat<Unit, TextWriter, Unit, Unit>("    match x with"));
                 string tI = Common.fr(t);
                 FSharpRef<bool> incomplete = new FSharpRef<bool>(false);
-                Microsoft.FSharp.Reflection.UnionCaseInfo[] us = FSharpType.GetUnionCases(t, null);
-                foreach(var uc in us)
+                foreach(var uc in FSharpType.GetUnionCases(t, null))
                 {
                     WriteUnionCase(mtype, userFilter, w, map, writeMapIthUCfield, tI, incomplete, uc);
                 }
