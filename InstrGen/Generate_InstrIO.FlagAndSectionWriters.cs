@@ -141,9 +141,9 @@ public static partial class Generate_InstrIO
     }
 
     [Serializable]
-    internal class ObjectToStringConverter : FSharpFunc<object, string>
+    internal class ConstTrueMapper : FSharpFunc<object, string>
     {
-        internal ObjectToStringConverter()
+        internal ConstTrueMapper()
         {
         }
 
@@ -158,22 +158,22 @@ public static partial class Generate_InstrIO
     }
 
     [Serializable]
-    internal class InstrDependencyWriter : FSharpFunc<StringWriter, Unit>
+    internal class InstrFlagWriter : FSharpFunc<StringWriter, Unit>
     {
         public FSharpList<System.Type> Instr_DepsOn;
         public string name;
-        public System.Type t;
-        public System.Type t0;
+        public System.Type attrType;
+        public System.Type instrType;
         public FSharpFunc<object, string> userMapper;
         public FSharpOption<string> folderOption;
         public FSharpOption<string> stateOption;
 
-        internal InstrDependencyWriter(FSharpList<System.Type> Instr_DepsOn, string name, System.Type t, System.Type t0, FSharpFunc<object, string> userMapper, FSharpOption<string> folderOption, FSharpOption<string> stateOption)
+        internal InstrFlagWriter(FSharpList<System.Type> Instr_DepsOn, string name, System.Type attrType, System.Type instrType, FSharpFunc<object, string> userMapper, FSharpOption<string> folderOption, FSharpOption<string> stateOption)
         {
             this.Instr_DepsOn = Instr_DepsOn;
             this.name = name;
-            this.t = t;
-            this.t0 = t0;
+            this.attrType = attrType;
+            this.instrType = instrType;
             this.userMapper = userMapper;
             this.folderOption = folderOption;
             this.stateOption = stateOption;
@@ -181,9 +181,9 @@ public static partial class Generate_InstrIO
 
         public override Unit Invoke(StringWriter w)
         {
-            // The argument order differs from the fixed emitters: t0 goes where they pass the
-            // instruction type and t where they pass the attribute type, and no prefix is added.
-            FoldAttributes.OutputCode(name, Instr_DepsOn, t0, t, userMapper, "", folderOption, stateOption, w);
+            // Unlike the fixed emitters, the constructor takes the attribute type before the
+            // instruction type; OutputCode gets them in its own order, and no prefix is added.
+            FoldAttributes.OutputCode(name, Instr_DepsOn, instrType, attrType, userMapper, "", folderOption, stateOption, w);
             return null;
         }
     }

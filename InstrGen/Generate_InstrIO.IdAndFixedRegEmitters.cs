@@ -3,8 +3,8 @@ using System.IO;
 using Microsoft.FSharp.Core;
 using Microsoft.FSharp.Collections;
 
-using M_mapper = CyteNia.EmitFSharp.Fold;
-using Attr_mapper = CyteNia.EmitFSharp.FoldAttributes;
+using FoldEmitter = CyteNia.EmitFSharp.Fold;
+using AttrFoldEmitter = CyteNia.EmitFSharp.FoldAttributes;
 
 public static partial class Generate_InstrIO {
   internal partial class EmitM256sOfInstr : FSharpFunc<StringWriter, Unit> {
@@ -13,7 +13,7 @@ public static partial class Generate_InstrIO {
     /// the M256s_of_Instr function into w.
     /// </summary>
     public override Unit Invoke(StringWriter w) {
-      M_mapper.OutputCode(@"M256s_of_Instr", Instr_M256_RelevantTypes, t, mtype, userFilter, k_revCons, k_nil, w);
+      FoldEmitter.OutputCode(@"M256s_of_Instr", Instr_M256_RelevantTypes, t, mtype, userFilter, k_revCons, k_nil, w);
       // F# unit is represented as null in .NET, so returning null is the required unit result, not
       // a missing value.
       return null;
@@ -38,7 +38,7 @@ public static partial class Generate_InstrIO {
     public override Unit Invoke(StringWriter w) {
       // Shares the M256 type list with the other M256 emitters and differs only in the emitted
       // function name. k_revCons and k_nil come from the enclosing generator.
-      M_mapper.OutputCode(@"M256ds_of_Instr", Instr_M256_RelevantTypes, t, mtype, userFilter, k_revCons, k_nil, w);
+      FoldEmitter.OutputCode(@"M256ds_of_Instr", Instr_M256_RelevantTypes, t, mtype, userFilter, k_revCons, k_nil, w);
       return null;
     }
   }
@@ -55,7 +55,7 @@ public static partial class Generate_InstrIO {
       this.userFilter = userFilter;
     }
     public override Unit Invoke(StringWriter w) {
-      M_mapper.OutputCode(@"M256d_of_Instr", Instr_M256_RelevantTypes, t, mtype, userFilter, k_revCons, k_nil, w);
+      FoldEmitter.OutputCode(@"M256d_of_Instr", Instr_M256_RelevantTypes, t, mtype, userFilter, k_revCons, k_nil, w);
       return null;
     }
   }
@@ -82,7 +82,7 @@ public static partial class Generate_InstrIO {
     public override Unit Invoke(StringWriter w) {
       // Writes M_of_Instr from the type list for M. The filter decides which properties of those
       // types take part.
-      M_mapper.OutputCode(@"M_of_Instr", Instr_M_RelevantTypes, t, mtype, userFilter, k_revCons, k_nil, w);
+      FoldEmitter.OutputCode(@"M_of_Instr", Instr_M_RelevantTypes, t, mtype, userFilter, k_revCons, k_nil, w);
       return null;
     }
   }
@@ -109,7 +109,7 @@ public static partial class Generate_InstrIO {
     public override Unit Invoke(StringWriter w) {
       // Writes Id_of_Instr. The name is emitted as given, so it must stay unique among the
       // generated functions.
-      M_mapper.OutputCode(@"Id_of_Instr", Instr_Id_RelevantTypes, t, mtype, userFilter, k_revCons, k_nil, w);
+      FoldEmitter.OutputCode(@"Id_of_Instr", Instr_Id_RelevantTypes, t, mtype, userFilter, k_revCons, k_nil, w);
       return null;
     }
   }
@@ -135,7 +135,7 @@ public static partial class Generate_InstrIO {
     }
     public override Unit Invoke(StringWriter w) {
       // Writes Id_of_M, using the M_Id type list instead of the instruction list.
-      M_mapper.OutputCode(@"Id_of_M", M_Id_RelevantTypes, t, mtype, userFilter, k_revCons, k_nil, w);
+      FoldEmitter.OutputCode(@"Id_of_M", M_Id_RelevantTypes, t, mtype, userFilter, k_revCons, k_nil, w);
       return null;
     }
   }
@@ -161,7 +161,7 @@ public static partial class Generate_InstrIO {
     }
     public override Unit Invoke(StringWriter w) {
       // Writes Id_of_Iexpr from the Iexpr type list.
-      M_mapper.OutputCode(@"Id_of_Iexpr", Iexpr_Id_RelevantTypes, t, mtype, userFilter, k_revCons, k_nil, w);
+      FoldEmitter.OutputCode(@"Id_of_Iexpr", Iexpr_Id_RelevantTypes, t, mtype, userFilter, k_revCons, k_nil, w);
       return null;
     }
   }
@@ -197,7 +197,7 @@ public static partial class Generate_InstrIO {
       // "R." is passed together with the R register-class attribute. The R, X and Y emitters
       // differ only in this prefix, the function name and the attribute type, so those three have
       // to stay consistent with each other.
-      Attr_mapper.OutputCode(@"FixedRs_of_Instr", Instr_DepsOn, t, att_type, userMapper, @"R.", k_revCons, k_nil, w);
+      AttrFoldEmitter.OutputCode(@"FixedRs_of_Instr", Instr_DepsOn, t, att_type, userMapper, @"R.", k_revCons, k_nil, w);
       return null;
     }
   }
@@ -224,7 +224,7 @@ public static partial class Generate_InstrIO {
     public override Unit Invoke(StringWriter w) {
       // The name string becomes the F# function name. The combiner text in WriteAttributeTrailer
       // refers to it literally, so renaming it here means changing that text too.
-      Attr_mapper.OutputCode(@"FixedRds_of_Instr", Instr_DepsOn, t, att_type, userMapper, @"R.", k_revCons, k_nil, w);
+      AttrFoldEmitter.OutputCode(@"FixedRds_of_Instr", Instr_DepsOn, t, att_type, userMapper, @"R.", k_revCons, k_nil, w);
       return null;
     }
   }
@@ -249,7 +249,7 @@ public static partial class Generate_InstrIO {
       this.userMapper = userMapper;
     }
     public override Unit Invoke(StringWriter w) {
-      Attr_mapper.OutputCode(@"FixedRd_of_Instr", Instr_DepsOn, t, att_type, userMapper, @"R.", k_revCons, k_nil, w);
+      AttrFoldEmitter.OutputCode(@"FixedRd_of_Instr", Instr_DepsOn, t, att_type, userMapper, @"R.", k_revCons, k_nil, w);
       return null;
     }
   }
@@ -289,7 +289,7 @@ public static partial class Generate_InstrIO {
     public override Unit Invoke(StringWriter w) {
       // Uses the "X." prefix, which belongs with the X attribute types. Pairing it with an R or Y
       // attribute mixes register classes in the generated code.
-      Attr_mapper.OutputCode(@"FixedXs_of_Instr", Instr_DepsOn, t, att_type, userMapper, @"X.", k_revCons, k_nil, w);
+      AttrFoldEmitter.OutputCode(@"FixedXs_of_Instr", Instr_DepsOn, t, att_type, userMapper, @"X.", k_revCons, k_nil, w);
       return null;
     }
   }
@@ -314,7 +314,7 @@ public static partial class Generate_InstrIO {
       this.userMapper = userMapper;
     }
     public override Unit Invoke(StringWriter w) {
-      Attr_mapper.OutputCode(@"FixedXds_of_Instr", Instr_DepsOn, t, att_type, userMapper, @"X.", k_revCons, k_nil, w);
+      AttrFoldEmitter.OutputCode(@"FixedXds_of_Instr", Instr_DepsOn, t, att_type, userMapper, @"X.", k_revCons, k_nil, w);
       return null;
     }
   }
@@ -339,7 +339,7 @@ public static partial class Generate_InstrIO {
       this.userMapper = userMapper;
     }
     public override Unit Invoke(StringWriter w) {
-      Attr_mapper.OutputCode(@"FixedXd_of_Instr", Instr_DepsOn, t, att_type, userMapper, @"X.", k_revCons, k_nil, w);
+      AttrFoldEmitter.OutputCode(@"FixedXd_of_Instr", Instr_DepsOn, t, att_type, userMapper, @"X.", k_revCons, k_nil, w);
       return null;
     }
   }
@@ -377,7 +377,7 @@ public static partial class Generate_InstrIO {
     public override Unit Invoke(StringWriter w) {
       // Uses the "Y." prefix for the Y attribute types. No Y combiner appears next to the R and X
       // ones, so nothing here concatenates the Y lists.
-      Attr_mapper.OutputCode(@"FixedYs_of_Instr", Instr_DepsOn, t, att_type, userMapper, @"Y.", k_revCons, k_nil, w);
+      AttrFoldEmitter.OutputCode(@"FixedYs_of_Instr", Instr_DepsOn, t, att_type, userMapper, @"Y.", k_revCons, k_nil, w);
       return null;
     }
   }
@@ -402,7 +402,7 @@ public static partial class Generate_InstrIO {
       this.userMapper = userMapper;
     }
     public override Unit Invoke(StringWriter w) {
-      Attr_mapper.OutputCode(@"FixedYds_of_Instr", Instr_DepsOn, t, att_type, userMapper, @"Y.", k_revCons, k_nil, w);
+      AttrFoldEmitter.OutputCode(@"FixedYds_of_Instr", Instr_DepsOn, t, att_type, userMapper, @"Y.", k_revCons, k_nil, w);
       return null;
     }
   }

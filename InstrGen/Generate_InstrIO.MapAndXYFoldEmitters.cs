@@ -220,13 +220,13 @@ public static partial class Generate_InstrIO {
 	//--------------------
 	/// <summary>Writes the code of the fold Ys_of_Instr.</summary>
 	[Serializable]
-	internal class EmitYSrcCaseAlt : FSharpFunc<StringWriter,Unit> {
+	internal class EmitYsFold : FSharpFunc<StringWriter,Unit> {
 		public FSharpList<Type> Instr_Y_RelevantTypes;
 		public Type TargetType;
 		public Type mtype;
 		public FSharpFunc<PropertyInfo,bool> userFilter;
 
-		internal EmitYSrcCaseAlt(FSharpList<Type> Instr_Y_RelevantTypes, Type targetType, Type mtype, FSharpFunc<PropertyInfo,bool> userFilter) {
+		internal EmitYsFold(FSharpList<Type> Instr_Y_RelevantTypes, Type targetType, Type mtype, FSharpFunc<PropertyInfo,bool> userFilter) {
 			this.Instr_Y_RelevantTypes = Instr_Y_RelevantTypes;
 			this.TargetType = targetType;
 			this.mtype = mtype;
@@ -241,18 +241,18 @@ public static partial class Generate_InstrIO {
 			CyteNia.EmitFSharp.Fold.OutputCode("Ys_of_Instr", Instr_Y_RelevantTypes, TargetType, mtype, userFilter, k_revCons, k_nil, w);
 			return null;
 		}
-	} //>EmitYSrcCaseAlt (class)
+	} //>EmitYsFold (class)
 
 	//--------------------
 	/// <summary>Writes the code of the fold Yds_of_Instr.</summary>
 	[Serializable]
-	internal class EmitYDestSrcCaseAlt : FSharpFunc<StringWriter,Unit> {
+	internal class EmitYdsFold : FSharpFunc<StringWriter,Unit> {
 		public FSharpList<Type> Instr_Y_RelevantTypes;
 		public Type TargetType;
 		public Type mtype;
 		public FSharpFunc<PropertyInfo,bool> userFilter;
 
-		internal EmitYDestSrcCaseAlt(FSharpList<Type> Instr_Y_RelevantTypes, Type targetType, Type mtype, FSharpFunc<PropertyInfo,bool> userFilter) {
+		internal EmitYdsFold(FSharpList<Type> Instr_Y_RelevantTypes, Type targetType, Type mtype, FSharpFunc<PropertyInfo,bool> userFilter) {
 			this.Instr_Y_RelevantTypes = Instr_Y_RelevantTypes;
 			this.TargetType = targetType;
 			this.mtype = mtype;
@@ -265,18 +265,18 @@ public static partial class Generate_InstrIO {
 			CyteNia.EmitFSharp.Fold.OutputCode("Yds_of_Instr", Instr_Y_RelevantTypes, TargetType, mtype, userFilter, k_revCons, k_nil, w);
 			return null;
 		}
-	} //>EmitYDestSrcCaseAlt (class)
+	} //>EmitYdsFold (class)
 
 	//--------------------
 	/// <summary>Writes the code of the fold Yd_of_Instr.</summary>
 	[Serializable]
-	internal class EmitYDestCaseAlt : FSharpFunc<StringWriter,Unit> {
+	internal class EmitYdFold : FSharpFunc<StringWriter,Unit> {
 		public FSharpList<Type> Instr_Y_RelevantTypes;
 		public Type TargetType;
 		public Type mtype;
 		public FSharpFunc<PropertyInfo,bool> userFilter;
 
-		internal EmitYDestCaseAlt(FSharpList<Type> Instr_Y_RelevantTypes, Type targetType, Type mtype, FSharpFunc<PropertyInfo,bool> userFilter) {
+		internal EmitYdFold(FSharpList<Type> Instr_Y_RelevantTypes, Type targetType, Type mtype, FSharpFunc<PropertyInfo,bool> userFilter) {
 			this.Instr_Y_RelevantTypes = Instr_Y_RelevantTypes;
 			this.TargetType = targetType;
 			this.mtype = mtype;
@@ -287,7 +287,7 @@ public static partial class Generate_InstrIO {
 			CyteNia.EmitFSharp.Fold.OutputCode("Yd_of_Instr", Instr_Y_RelevantTypes, TargetType, mtype, userFilter, k_revCons, k_nil, w);
 			return null;
 		}
-	} //>EmitYDestCaseAlt (class)
+	} //>EmitYdFold (class)
 
 	/// <summary>Default returns true for any PropertyInfo.</summary>
 	[Serializable]
@@ -299,13 +299,13 @@ public static partial class Generate_InstrIO {
 	//--------------------
 	/// <summary>Writes the code of the fold Y_of_Instr.</summary>
 	[Serializable]
-	internal class EmitYPlainCaseAlt : FSharpFunc<StringWriter,Unit> {
+	internal class EmitYFold : FSharpFunc<StringWriter,Unit> {
 		public FSharpList<Type> Instr_Y_RelevantTypes;
 		public Type TargetType;
 		public Type mtype;
 		public FSharpFunc<PropertyInfo,bool> userFilter;
 
-		internal EmitYPlainCaseAlt(FSharpList<Type> Instr_Y_RelevantTypes, Type targetType, Type mtype, FSharpFunc<PropertyInfo,bool> userFilter) {
+		internal EmitYFold(FSharpList<Type> Instr_Y_RelevantTypes, Type targetType, Type mtype, FSharpFunc<PropertyInfo,bool> userFilter) {
 			this.Instr_Y_RelevantTypes = Instr_Y_RelevantTypes;
 			this.TargetType = targetType;
 			this.mtype = mtype;
@@ -318,18 +318,18 @@ public static partial class Generate_InstrIO {
 			CyteNia.EmitFSharp.Fold.OutputCode("Y_of_Instr", Instr_Y_RelevantTypes, TargetType, mtype, userFilter, k_revCons,k_nil, w);
 			return null;
 		}
-	} //>EmitYPlainCaseAlt (class)
+	} //>EmitYFold (class)
 
 	//--------------------
 	/// <summary>Writes the code of the fold Xs_of_Instr.</summary>
 	[Serializable]
-	internal class EmitXSrcCaseAlt : FSharpFunc<StringWriter,Unit> {
+	internal class EmitXsFold : FSharpFunc<StringWriter,Unit> {
 		public FSharpList<Type> Instr_X_RelevantTypes;
 		public Type TargetType;
 		public Type mtype;
 		public FSharpFunc<PropertyInfo,bool> userFilter;
 
-		internal EmitXSrcCaseAlt(FSharpList<Type> Instr_X_RelevantTypes, Type targetType, Type mtype, FSharpFunc<PropertyInfo,bool> userFilter) {
+		internal EmitXsFold(FSharpList<Type> Instr_X_RelevantTypes, Type targetType, Type mtype, FSharpFunc<PropertyInfo,bool> userFilter) {
 			this.Instr_X_RelevantTypes = Instr_X_RelevantTypes;
 			this.TargetType = targetType;
 			this.mtype = mtype;
@@ -342,18 +342,18 @@ public static partial class Generate_InstrIO {
 			CyteNia.EmitFSharp.Fold.OutputCode("Xs_of_Instr", Instr_X_RelevantTypes, TargetType, mtype, userFilter, k_revCons, k_nil, w);
 			return null;
 		}
-	} //>EmitXSrcCaseAlt (class)
+	} //>EmitXsFold (class)
 
 	//--------------------
 	/// <summary>Writes the code of the fold Xds_of_Instr.</summary>
 	[Serializable]
-	internal class EmitXDestSrcCaseAlt : FSharpFunc<StringWriter,Unit> {
+	internal class EmitXdsFold : FSharpFunc<StringWriter,Unit> {
 		public FSharpList<Type> Instr_X_RelevantTypes;
 		public Type TargetType;
 		public Type mtype;
 		public FSharpFunc<PropertyInfo,bool> userFilter;
 
-		internal EmitXDestSrcCaseAlt(FSharpList<Type> Instr_X_RelevantTypes, Type targetType, Type mtype, FSharpFunc<PropertyInfo,bool> userFilter) {
+		internal EmitXdsFold(FSharpList<Type> Instr_X_RelevantTypes, Type targetType, Type mtype, FSharpFunc<PropertyInfo,bool> userFilter) {
 			this.Instr_X_RelevantTypes = Instr_X_RelevantTypes;
 			this.TargetType = targetType;
 			this.mtype = mtype;
@@ -364,18 +364,18 @@ public static partial class Generate_InstrIO {
 			CyteNia.EmitFSharp.Fold.OutputCode("Xds_of_Instr", Instr_X_RelevantTypes, TargetType, mtype, userFilter, k_revCons, k_nil, w);
 			return null;
 		}
-	} //>EmitXDestSrcCaseAlt (class)
+	} //>EmitXdsFold (class)
 
 	//--------------------
 	/// <summary>Writes the code of the fold Xd_of_Instr.</summary>
 	[Serializable]
-	internal class EmitXDestCaseAlt : FSharpFunc<StringWriter,Unit> {
+	internal class EmitXdFold : FSharpFunc<StringWriter,Unit> {
 		public FSharpList<Type> Instr_X_RelevantTypes;
 		public Type TargetType;
 		public Type mtype;
 		public FSharpFunc<PropertyInfo,bool> userFilter;
 
-		internal EmitXDestCaseAlt(FSharpList<Type> Instr_X_RelevantTypes, Type targetType, Type mtype, FSharpFunc<PropertyInfo,bool> userFilter) {
+		internal EmitXdFold(FSharpList<Type> Instr_X_RelevantTypes, Type targetType, Type mtype, FSharpFunc<PropertyInfo,bool> userFilter) {
 			this.Instr_X_RelevantTypes = Instr_X_RelevantTypes;
 			this.TargetType = targetType;
 			this.mtype = mtype;
@@ -386,7 +386,7 @@ public static partial class Generate_InstrIO {
 			CyteNia.EmitFSharp.Fold.OutputCode("Xd_of_Instr", Instr_X_RelevantTypes, TargetType, mtype, userFilter, k_revCons, k_nil, w);
 			return null;
 		}
-	} //>EmitXDestCaseAlt (class)
+	} //>EmitXdFold (class)
 
 	/// <summary>Default returns true for any PropertyInfo.</summary>
 	[Serializable]
@@ -398,13 +398,13 @@ public static partial class Generate_InstrIO {
 	//--------------------
 	/// <summary>Writes the code of the fold X_of_Instr.</summary>
 	[Serializable]
-	internal class EmitXPlainCaseAlt : FSharpFunc<StringWriter,Unit> {
+	internal class EmitXFold : FSharpFunc<StringWriter,Unit> {
 		public FSharpList<Type> Instr_X_RelevantTypes;
 		public Type TargetType;
 		public Type mtype;
 		public FSharpFunc<PropertyInfo,bool> userFilter;
 
-		internal EmitXPlainCaseAlt(FSharpList<Type> Instr_X_RelevantTypes, Type targetType, Type mtype, FSharpFunc<PropertyInfo,bool> userFilter) {
+		internal EmitXFold(FSharpList<Type> Instr_X_RelevantTypes, Type targetType, Type mtype, FSharpFunc<PropertyInfo,bool> userFilter) {
 			this.Instr_X_RelevantTypes = Instr_X_RelevantTypes;
 			this.TargetType = targetType;
 			this.mtype = mtype;
@@ -417,18 +417,18 @@ public static partial class Generate_InstrIO {
 			CyteNia.EmitFSharp.Fold.OutputCode("X_of_Instr", Instr_X_RelevantTypes, TargetType, mtype, userFilter, k_revCons,k_nil, w);
 			return null;
 		}
-	} //>EmitXPlainCaseAlt (class)
+	} //>EmitXFold (class)
 
 	//--------------------
 	/// <summary>Writes the code of the fold R8s_of_Instr.</summary>
 	[Serializable]
-	internal class EmitRegister8SrcCaseAlt : FSharpFunc<StringWriter,Unit> {
+	internal class EmitR8sFold : FSharpFunc<StringWriter,Unit> {
 		public FSharpList<Type> Instr_R8_RelevantTypes;
 		public Type TargetType;
 		public Type mtype;
 		public FSharpFunc<PropertyInfo,bool> userFilter;
 
-		internal EmitRegister8SrcCaseAlt(FSharpList<Type> Instr_R8_RelevantTypes, Type targetType, Type mtype, FSharpFunc<PropertyInfo,bool> userFilter) {
+		internal EmitR8sFold(FSharpList<Type> Instr_R8_RelevantTypes, Type targetType, Type mtype, FSharpFunc<PropertyInfo,bool> userFilter) {
 			this.Instr_R8_RelevantTypes = Instr_R8_RelevantTypes;
 			this.TargetType = targetType;
 			this.mtype = mtype;
@@ -441,25 +441,25 @@ public static partial class Generate_InstrIO {
 			CyteNia.EmitFSharp.Fold.OutputCode("R8s_of_Instr", Instr_R8_RelevantTypes, TargetType, mtype, userFilter, k_revCons, k_nil, w);
 			return null;
 		}
-	} //>EmitRegister8SrcCaseAlt (class)
+	} //>EmitR8sFold (class)
 
 	//--------------------
 	[Serializable]
-	internal partial class EmitRegister8DestSrcCaseAlt : FSharpFunc<StringWriter,Unit> {
+	internal partial class EmitR8dsFold : FSharpFunc<StringWriter,Unit> {
 		public FSharpList<Type> Instr_R8_RelevantTypes;
 		public Type TargetType;
 		public Type mtype;
 		public FSharpFunc<PropertyInfo,bool> userFilter;
 
 		/// <summary>
-		/// This constructor has the same shape as EmitRegister8SrcCaseAlt and stores the same four
+		/// This constructor has the same shape as EmitR8sFold and stores the same four
 		/// values.
 		/// </summary>
-		internal EmitRegister8DestSrcCaseAlt(FSharpList<Type> Instr_R8_RelevantTypes, Type targetType, Type mtype, FSharpFunc<PropertyInfo,bool> userFilter) {
+		internal EmitR8dsFold(FSharpList<Type> Instr_R8_RelevantTypes, Type targetType, Type mtype, FSharpFunc<PropertyInfo,bool> userFilter) {
 			this.Instr_R8_RelevantTypes = Instr_R8_RelevantTypes;
 			this.TargetType = targetType;
 			this.mtype = mtype;
 			this.userFilter = userFilter;
 		}
-	} //>EmitRegister8DestSrcCaseAlt (class)
+	} //>EmitR8dsFold (class)
 } //>Generate_InstrIO (module)

@@ -7,7 +7,7 @@ using Microsoft.FSharp.Core;
 
 public static partial class Generate_InstrIO
 {
-    internal partial class EmptyWriter : FSharpFunc<StringWriter, Unit>
+    internal partial class RInstrSourceWriter : FSharpFunc<StringWriter, Unit>
     {
         /// <summary>
         /// Writes a fixed F# definition that unions the per-width register lists read by an

@@ -7,7 +7,7 @@ using Microsoft.FSharp.Core;
 
 public static partial class Generate_InstrIO
 {
-    internal partial class EmitRegister8DestSrcCaseAlt : FSharpFunc<StringWriter, Unit>
+    internal partial class EmitR8dsFold : FSharpFunc<StringWriter, Unit>
     {
         /// <summary>
         /// Hands this width's operand list to the shared emitter under the generated name
@@ -29,7 +29,7 @@ public static partial class Generate_InstrIO
     /// produces.
     /// </summary>
     [Serializable]
-    internal class EmitRegister8DestCaseAlt : FSharpFunc<StringWriter, Unit>
+    internal class EmitR8dFold : FSharpFunc<StringWriter, Unit>
     {
         /// <summary>
         /// These are the instruction types searched by reflection for this width. An empty list is
@@ -51,7 +51,7 @@ public static partial class Generate_InstrIO
         /// Stores the captured values as they are. Nothing is checked for null here, so a missing
         /// argument only fails later, when Invoke passes it to the emitter.
         /// </summary>
-        internal EmitRegister8DestCaseAlt(FSharpList<Type> Instr_R8_RelevantTypes, Type TargetType, Type mtype, FSharpFunc<PropertyInfo, bool> userFilter)
+        internal EmitR8dFold(FSharpList<Type> Instr_R8_RelevantTypes, Type TargetType, Type mtype, FSharpFunc<PropertyInfo, bool> userFilter)
         {
             this.Instr_R8_RelevantTypes = Instr_R8_RelevantTypes;
             this.TargetType = TargetType;
@@ -98,7 +98,7 @@ public static partial class Generate_InstrIO
     /// "d" names.
     /// </summary>
     [Serializable]
-    internal class EmitRegister8PlainCase : FSharpFunc<StringWriter, Unit>
+    internal class EmitR8Fold : FSharpFunc<StringWriter, Unit>
     {
         public FSharpList<Type> Instr_R8_RelevantTypes;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -108,7 +108,7 @@ public static partial class Generate_InstrIO
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public FSharpFunc<PropertyInfo, bool> userFilter;
 
-        internal EmitRegister8PlainCase(FSharpList<Type> Instr_R8_RelevantTypes, Type TargetType, Type mtype, FSharpFunc<PropertyInfo, bool> userFilter)
+        internal EmitR8Fold(FSharpList<Type> Instr_R8_RelevantTypes, Type TargetType, Type mtype, FSharpFunc<PropertyInfo, bool> userFilter)
         {
             this.Instr_R8_RelevantTypes = Instr_R8_RelevantTypes;
             this.TargetType = TargetType;
@@ -132,7 +132,7 @@ public static partial class Generate_InstrIO
     /// class with the "s" suffix in this file.
     /// </summary>
     [Serializable]
-    internal class EmitRegister16SrcCaseAlt : FSharpFunc<StringWriter, Unit>
+    internal class EmitR16sFold : FSharpFunc<StringWriter, Unit>
     {
         public FSharpList<Type> Instr_R16_RelevantTypes;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -142,7 +142,7 @@ public static partial class Generate_InstrIO
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public FSharpFunc<PropertyInfo, bool> userFilter;
 
-        internal EmitRegister16SrcCaseAlt(FSharpList<Type> Instr_R16_RelevantTypes, Type TargetType, Type mtype, FSharpFunc<PropertyInfo, bool> userFilter)
+        internal EmitR16sFold(FSharpList<Type> Instr_R16_RelevantTypes, Type TargetType, Type mtype, FSharpFunc<PropertyInfo, bool> userFilter)
         {
             this.Instr_R16_RelevantTypes = Instr_R16_RelevantTypes;
             this.TargetType = TargetType;
@@ -166,7 +166,7 @@ public static partial class Generate_InstrIO
     /// names, so the emitter receives no other flag to tell them apart.
     /// </summary>
     [Serializable]
-    internal class EmitRegister16DestSrcCaseAlt : FSharpFunc<StringWriter, Unit>
+    internal class EmitR16dsFold : FSharpFunc<StringWriter, Unit>
     {
         public FSharpList<Type> Instr_R16_RelevantTypes;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -176,7 +176,7 @@ public static partial class Generate_InstrIO
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public FSharpFunc<PropertyInfo, bool> userFilter;
 
-        internal EmitRegister16DestSrcCaseAlt(FSharpList<Type> Instr_R16_RelevantTypes, Type TargetType, Type mtype, FSharpFunc<PropertyInfo, bool> userFilter)
+        internal EmitR16dsFold(FSharpList<Type> Instr_R16_RelevantTypes, Type TargetType, Type mtype, FSharpFunc<PropertyInfo, bool> userFilter)
         {
             this.Instr_R16_RelevantTypes = Instr_R16_RelevantTypes;
             this.TargetType = TargetType;
@@ -195,7 +195,7 @@ public static partial class Generate_InstrIO
     /// Closure that writes "R16d_of_Instr" from the R16 type list.
     /// </summary>
     [Serializable]
-    internal class EmitRegister16DestCaseAlt : FSharpFunc<StringWriter, Unit>
+    internal class EmitR16dFold : FSharpFunc<StringWriter, Unit>
     {
         public FSharpList<Type> Instr_R16_RelevantTypes;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -205,7 +205,7 @@ public static partial class Generate_InstrIO
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public FSharpFunc<PropertyInfo, bool> userFilter;
 
-        internal EmitRegister16DestCaseAlt(FSharpList<Type> Instr_R16_RelevantTypes, Type TargetType, Type mtype, FSharpFunc<PropertyInfo, bool> userFilter)
+        internal EmitR16dFold(FSharpList<Type> Instr_R16_RelevantTypes, Type TargetType, Type mtype, FSharpFunc<PropertyInfo, bool> userFilter)
         {
             this.Instr_R16_RelevantTypes = Instr_R16_RelevantTypes;
             this.TargetType = TargetType;
@@ -241,7 +241,7 @@ public static partial class Generate_InstrIO
     /// Closure that writes "R16_of_Instr", the plain R16 variant.
     /// </summary>
     [Serializable]
-    internal class EmitRegister16PlainCase : FSharpFunc<StringWriter, Unit>
+    internal class EmitR16Fold : FSharpFunc<StringWriter, Unit>
     {
         public FSharpList<Type> Instr_R16_RelevantTypes;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -251,7 +251,7 @@ public static partial class Generate_InstrIO
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public FSharpFunc<PropertyInfo, bool> userFilter;
 
-        internal EmitRegister16PlainCase(FSharpList<Type> Instr_R16_RelevantTypes, Type TargetType, Type mtype, FSharpFunc<PropertyInfo, bool> userFilter)
+        internal EmitR16Fold(FSharpList<Type> Instr_R16_RelevantTypes, Type TargetType, Type mtype, FSharpFunc<PropertyInfo, bool> userFilter)
         {
             this.Instr_R16_RelevantTypes = Instr_R16_RelevantTypes;
             this.TargetType = TargetType;
@@ -270,7 +270,7 @@ public static partial class Generate_InstrIO
     /// Closure that writes "R32s_of_Instr" over the R32 type list.
     /// </summary>
     [Serializable]
-    internal class EmitRegister32SrcCaseAlt : FSharpFunc<StringWriter, Unit>
+    internal class EmitR32sFold : FSharpFunc<StringWriter, Unit>
     {
         public FSharpList<Type> Instr_R32_RelevantTypes;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -280,7 +280,7 @@ public static partial class Generate_InstrIO
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public FSharpFunc<PropertyInfo, bool> userFilter;
 
-        internal EmitRegister32SrcCaseAlt(FSharpList<Type> Instr_R32_RelevantTypes, Type TargetType, Type mtype, FSharpFunc<PropertyInfo, bool> userFilter)
+        internal EmitR32sFold(FSharpList<Type> Instr_R32_RelevantTypes, Type TargetType, Type mtype, FSharpFunc<PropertyInfo, bool> userFilter)
         {
             this.Instr_R32_RelevantTypes = Instr_R32_RelevantTypes;
             this.TargetType = TargetType;
@@ -299,7 +299,7 @@ public static partial class Generate_InstrIO
     /// Closure that writes "R32ds_of_Instr".
     /// </summary>
     [Serializable]
-    internal class EmitRegister32DestSrcCaseAlt : FSharpFunc<StringWriter, Unit>
+    internal class EmitR32dsFold : FSharpFunc<StringWriter, Unit>
     {
         public FSharpList<Type> Instr_R32_RelevantTypes;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -309,7 +309,7 @@ public static partial class Generate_InstrIO
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public FSharpFunc<PropertyInfo, bool> userFilter;
 
-        internal EmitRegister32DestSrcCaseAlt(FSharpList<Type> Instr_R32_RelevantTypes, Type TargetType, Type mtype, FSharpFunc<PropertyInfo, bool> userFilter)
+        internal EmitR32dsFold(FSharpList<Type> Instr_R32_RelevantTypes, Type TargetType, Type mtype, FSharpFunc<PropertyInfo, bool> userFilter)
         {
             this.Instr_R32_RelevantTypes = Instr_R32_RelevantTypes;
             this.TargetType = TargetType;
@@ -328,7 +328,7 @@ public static partial class Generate_InstrIO
     /// Closure that writes "R32d_of_Instr".
     /// </summary>
     [Serializable]
-    internal class EmitRegister32DestCaseAlt : FSharpFunc<StringWriter, Unit>
+    internal class EmitR32dFold : FSharpFunc<StringWriter, Unit>
     {
         public FSharpList<Type> Instr_R32_RelevantTypes;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -338,7 +338,7 @@ public static partial class Generate_InstrIO
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public FSharpFunc<PropertyInfo, bool> userFilter;
 
-        internal EmitRegister32DestCaseAlt(FSharpList<Type> Instr_R32_RelevantTypes, Type TargetType, Type mtype, FSharpFunc<PropertyInfo, bool> userFilter)
+        internal EmitR32dFold(FSharpList<Type> Instr_R32_RelevantTypes, Type TargetType, Type mtype, FSharpFunc<PropertyInfo, bool> userFilter)
         {
             this.Instr_R32_RelevantTypes = Instr_R32_RelevantTypes;
             this.TargetType = TargetType;
@@ -374,7 +374,7 @@ public static partial class Generate_InstrIO
     /// "R32_of_M" below, because both emit a function named after R32.
     /// </summary>
     [Serializable]
-    internal class EmitRegister32PlainCaseAlt : FSharpFunc<StringWriter, Unit>
+    internal class EmitR32Fold : FSharpFunc<StringWriter, Unit>
     {
         public FSharpList<Type> Instr_R32_RelevantTypes;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -384,7 +384,7 @@ public static partial class Generate_InstrIO
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public FSharpFunc<PropertyInfo, bool> userFilter;
 
-        internal EmitRegister32PlainCaseAlt(FSharpList<Type> Instr_R32_RelevantTypes, Type TargetType, Type mtype, FSharpFunc<PropertyInfo, bool> userFilter)
+        internal EmitR32Fold(FSharpList<Type> Instr_R32_RelevantTypes, Type TargetType, Type mtype, FSharpFunc<PropertyInfo, bool> userFilter)
         {
             this.Instr_R32_RelevantTypes = Instr_R32_RelevantTypes;
             this.TargetType = TargetType;
@@ -403,7 +403,7 @@ public static partial class Generate_InstrIO
     /// Closure that writes "R64s_of_Instr" over the R64 type list.
     /// </summary>
     [Serializable]
-    internal class EmitRegister64SrcCaseAlt : FSharpFunc<StringWriter, Unit>
+    internal class EmitR64sFold : FSharpFunc<StringWriter, Unit>
     {
         public FSharpList<Type> Instr_R64_RelevantTypes;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -413,7 +413,7 @@ public static partial class Generate_InstrIO
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public FSharpFunc<PropertyInfo, bool> userFilter;
 
-        internal EmitRegister64SrcCaseAlt(FSharpList<Type> Instr_R64_RelevantTypes, Type TargetType, Type mtype, FSharpFunc<PropertyInfo, bool> userFilter)
+        internal EmitR64sFold(FSharpList<Type> Instr_R64_RelevantTypes, Type TargetType, Type mtype, FSharpFunc<PropertyInfo, bool> userFilter)
         {
             this.Instr_R64_RelevantTypes = Instr_R64_RelevantTypes;
             this.TargetType = TargetType;
@@ -432,7 +432,7 @@ public static partial class Generate_InstrIO
     /// Closure that writes "R64ds_of_Instr".
     /// </summary>
     [Serializable]
-    internal class EmitRegister64DestSrcCaseAlt : FSharpFunc<StringWriter, Unit>
+    internal class EmitR64dsFold : FSharpFunc<StringWriter, Unit>
     {
         public FSharpList<Type> Instr_R64_RelevantTypes;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -442,7 +442,7 @@ public static partial class Generate_InstrIO
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public FSharpFunc<PropertyInfo, bool> userFilter;
 
-        internal EmitRegister64DestSrcCaseAlt(FSharpList<Type> Instr_R64_RelevantTypes, Type TargetType, Type mtype, FSharpFunc<PropertyInfo, bool> userFilter)
+        internal EmitR64dsFold(FSharpList<Type> Instr_R64_RelevantTypes, Type TargetType, Type mtype, FSharpFunc<PropertyInfo, bool> userFilter)
         {
             this.Instr_R64_RelevantTypes = Instr_R64_RelevantTypes;
             this.TargetType = TargetType;
@@ -461,7 +461,7 @@ public static partial class Generate_InstrIO
     /// Closure that writes "R64d_of_Instr".
     /// </summary>
     [Serializable]
-    internal class EmitRegister64DestCaseAlt : FSharpFunc<StringWriter, Unit>
+    internal class EmitR64dFold : FSharpFunc<StringWriter, Unit>
     {
         public FSharpList<Type> Instr_R64_RelevantTypes;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -471,7 +471,7 @@ public static partial class Generate_InstrIO
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public FSharpFunc<PropertyInfo, bool> userFilter;
 
-        internal EmitRegister64DestCaseAlt(FSharpList<Type> Instr_R64_RelevantTypes, Type TargetType, Type mtype, FSharpFunc<PropertyInfo, bool> userFilter)
+        internal EmitR64dFold(FSharpList<Type> Instr_R64_RelevantTypes, Type TargetType, Type mtype, FSharpFunc<PropertyInfo, bool> userFilter)
         {
             this.Instr_R64_RelevantTypes = Instr_R64_RelevantTypes;
             this.TargetType = TargetType;
@@ -506,7 +506,7 @@ public static partial class Generate_InstrIO
     /// Closure that writes "R64_of_Instr", the plain R64 variant.
     /// </summary>
     [Serializable]
-    internal class EmitRegister64PlainCaseAlt : FSharpFunc<StringWriter, Unit>
+    internal class EmitR64Fold : FSharpFunc<StringWriter, Unit>
     {
         public FSharpList<Type> Instr_R64_RelevantTypes;
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
@@ -516,7 +516,7 @@ public static partial class Generate_InstrIO
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public FSharpFunc<PropertyInfo, bool> userFilter;
 
-        internal EmitRegister64PlainCaseAlt(FSharpList<Type> Instr_R64_RelevantTypes, Type TargetType, Type mtype, FSharpFunc<PropertyInfo, bool> userFilter)
+        internal EmitR64Fold(FSharpList<Type> Instr_R64_RelevantTypes, Type TargetType, Type mtype, FSharpFunc<PropertyInfo, bool> userFilter)
         {
             this.Instr_R64_RelevantTypes = Instr_R64_RelevantTypes;
             this.TargetType = TargetType;
@@ -627,12 +627,12 @@ public static partial class Generate_InstrIO
     }
 
     [Serializable]
-    internal partial class EmptyWriter : FSharpFunc<StringWriter, Unit>
+    internal partial class RInstrSourceWriter : FSharpFunc<StringWriter, Unit>
     {
         /// <summary>
         /// Takes no captured state. Its Invoke is declared in the other half of this partial class.
         /// </summary>
-        internal EmptyWriter()
+        internal RInstrSourceWriter()
         {
         }
     }

@@ -90,13 +90,13 @@ internal static FSharpFunc<PropertyInfo, bool> HasAnyAttribute(Type[] atts) {
 }
 
 internal static FSharpFunc<StringWriter,Unit> CreateInstrWriter(FSharpList<Type> Instr_DepsOn, string name, Type t) { 
-                              Type name_Dispatch = typeof(X64instr.Instr);
-                              FSharpFunc<object,string> asString = new ObjectToStringConverter(); 
+                              Type instrType = typeof(X64instr.Instr);
+                              FSharpFunc<object,string> asString = new ConstTrueMapper(); 
                               // These values are fixed here rather than read from the InstrTables
                               // properties above.
                               FSharpOption<string> revCons = FSharpOption<string>.Some("||");
                               FSharpOption<string> nil = FSharpOption<string>.Some("false");
-                              return new InstrDependencyWriter(Instr_DepsOn, name, t, name_Dispatch, asString, revCons, nil);
+                              return new InstrFlagWriter(Instr_DepsOn, name, t, instrType, asString, revCons, nil);
 }
 
 internal static FSharpFunc<StringWriter,Unit> CreateNameWriter(string name, Type t, FSharpOption<Type> argoption) {
