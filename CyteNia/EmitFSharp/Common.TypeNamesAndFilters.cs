@@ -24,7 +24,7 @@ public static partial class Common
     /// The name that qualifies union cases in generated patterns, e.g. "Instr" in "Instr.C(a0,a1)"
     /// and "Option" for FSharpOption.
     /// </summary>
-    public static string fr(Type t)
+    public static string UnionCaseQualifier(Type t)
     {
         return Common.ClippedFSharpTypeName(t.Name);
     }

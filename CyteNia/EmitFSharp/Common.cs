@@ -457,7 +457,7 @@ public static partial class Common
     /// case passes. A union with no fields in any case passes, because ForAll over an empty array
     /// is true.
     /// </summary>
-    internal static bool ShouldIncludeType(Type mtype, FSharpFunc<PropertyInfo, bool> userFilter, FSharpMap<string, Type> newTypes, Type t)
+    internal static bool IsUnchangedByMapper(Type mtype, FSharpFunc<PropertyInfo, bool> userFilter, FSharpMap<string, Type> newTypes, Type t)
     {
         FSharpFunc<PropertyInfo, bool> check1 = (FSharpFunc<PropertyInfo, bool>)new PropertyTypeFilter(mtype, userFilter, newTypes, t);
         if (FSharpType.IsRecord(t, (FSharpOption<BindingFlags>) null))
@@ -476,7 +476,7 @@ public static partial class Common
     {
         while (true)
         {
-            FSharpMap<string, Type> fSharpMap = MapModule.Filter<string, Type>((FSharpFunc<string, FSharpFunc<Type, bool>>)new TypeFilterByName(mtype, userFilter, newTypes), newTypes);
+            FSharpMap<string, Type> fSharpMap = MapModule.Filter<string, Type>((FSharpFunc<string, FSharpFunc<Type, bool>>)new ChangedTypeFilter(mtype, userFilter, newTypes), newTypes);
             // MapModule.Filter can only keep or drop entries, so the count never grows. An equal
             // count means this pass changed nothing.
             if (fSharpMap.Count >= newTypes.Count)
@@ -754,7 +754,7 @@ public static partial class Common
       if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<Type>(type, this.t))
         return true;
       // A field of type mtype that userFilter accepts fails the check, which makes the whole
-      // owning type fail in ShouldIncludeType.
+      // owning type fail in IsUnchangedByMapper.
       if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<Type>(type, this.mtype) && this.userFilter.Invoke(f))
         return false;
       // Passes unless the field type has a different full name from t and that name is a key in
@@ -779,7 +779,7 @@ public static partial class Common
     }
   }
   [Serializable]
-  internal class TypeFilterByName : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<string, Type, bool>
+  internal class ChangedTypeFilter : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<string, Type, bool>
   {
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public Type mtype;
@@ -787,7 +787,7 @@ public static partial class Common
     public FSharpFunc<PropertyInfo, bool> userFilter;
     public FSharpMap<string, Type> newTypes;
 
-    internal TypeFilterByName(Type mtype, FSharpFunc<PropertyInfo, bool> userFilter, FSharpMap<string, Type> newTypes)
+    internal ChangedTypeFilter(Type mtype, FSharpFunc<PropertyInfo, bool> userFilter, FSharpMap<string, Type> newTypes)
     {
       this.mtype = mtype;
       this.userFilter = userFilter;
@@ -796,11 +796,11 @@ public static partial class Common
 
     /// <summary>
     /// The map key is ignored and only the Type is judged. Because of the negation, the map filter
-    /// keeps exactly the entries for which ShouldIncludeType is false.
+    /// keeps exactly the entries for which IsUnchangedByMapper is false.
     /// </summary>
     public override bool Invoke(string _arg1, Type t)
     {
-      return !Common.ShouldIncludeType(this.mtype, this.userFilter, this.newTypes, t);
+      return !Common.IsUnchangedByMapper(this.mtype, this.userFilter, this.newTypes, t);
     }
   }
   [Serializable]

@@ -21,11 +21,11 @@ namespace CyteNia.EmitFSharp
 			if (fields.Length == 0)
 			{
 				FSharpFunc<string, FSharpFunc<string, Unit>> casePrinter = PrintfModule.PrintFormatToTextWriter(w, new PrintfFormat<FSharpFunc<string, FSharpFunc<string, Unit>>, TextWriter, Unit, Unit>("    | %s.%s -> "));
-				FSharpFunc<string, string>.InvokeFast(new FoldAttributes.CurriedStringAdapterC(casePrinter), Common.fr(t), uc.Name);
+				FSharpFunc<string, string>.InvokeFast(new FoldAttributes.CurriedStringAdapterC(casePrinter), Common.UnionCaseQualifier(t), uc.Name);
 			}
 			else
 			{
-				Common.WriteList(w, "    | " + Common.fr(t) + "." + uc.Name + "(", ",", ") -> ", fields.Length, new FoldAttributes.IndexedArgName());
+				Common.WriteList(w, "    | " + Common.UnionCaseQualifier(t) + "." + uc.Name + "(", ",", ") -> ", fields.Length, new FoldAttributes.IndexedArgName());
 			}
 			FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>> namePrinter = PrintfModule.PrintFormatToTextWriter(w, new PrintfFormat<FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, Unit>>>, TextWriter, Unit, Unit>("let s = (%s) s %s%s in "));
 			foreach (string name in names.contents)

@@ -93,7 +93,7 @@ namespace CyteNia.EmitFSharp
                     foreach (UnionCaseInfo uc in FSharpType.GetUnionCases(t, null))
                     {
                         PropertyInfo[] ps = uc.GetFields();
-                        sb.Write("\n    | {0}.{1}{2} -> ", Common.fr(t), uc.Name, CyteNia.Aux.IOMisc.string_aI("(", ")", ps.Length));
+                        sb.Write("\n    | {0}.{1}{2} -> ", Common.UnionCaseQualifier(t), uc.Name, CyteNia.Aux.IOMisc.string_aI("(", ")", ps.Length));
                         sb.Write(ps.Length == 0 ? "Value.String \"" + uc.Name + "\""
                             : "Value.Array [| Value.String \"" + uc.Name + "\"; " + Args(ps.Length, i => f(ps[i].PropertyType) + " a" + i) + " |]");
                     }
@@ -121,7 +121,7 @@ namespace CyteNia.EmitFSharp
                     foreach (UnionCaseInfo uc in FSharpType.GetUnionCases(t, null))
                     {
                         PropertyInfo[] ps = uc.GetFields();
-                        sb.Write("\n    | \"{0}\" -> JSONcheck_arity \"{1}.{0}\" v {2}; {3}.{0}", uc.Name, tn, ps.Length, Common.fr(t));
+                        sb.Write("\n    | \"{0}\" -> JSONcheck_arity \"{1}.{0}\" v {2}; {3}.{0}", uc.Name, tn, ps.Length, Common.UnionCaseQualifier(t));
                         if (ps.Length > 0)
                             sb.Write("(" + string.Join(", ", Enumerable.Range(0, ps.Length).Select(i => f(ps[i].PropertyType) + " v.[" + (i + 1) + "]")) + ")");
                     }

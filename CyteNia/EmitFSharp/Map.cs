@@ -40,8 +40,8 @@ namespace CyteNia.EmitFSharp
                     return null;
                 });
                 // For a case named C with two fields, this gives an arm such as "| T.C(a0,a1) ->
-                // T.C(m(a0),a1)". Here T is the name from Common.fr, which can differ from the
-                // annotation name.
+                // T.C(m(a0),a1)". Here T is the name from Common.UnionCaseQualifier, which can
+                // differ from the annotation name.
                 PrintfModule.PrintFormatLineToTextWriter(w, new PrintfFormat<FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, FSharpFunc<TWriteAction, Unit>>>>>>, TextWriter, Unit, Unit>(@"      | %s.%s%s -> %s.%s%t"))
                     .Invoke(tName).Invoke(uc.Name).Invoke(IOMisc.string_aI("(", ")", fs.Length)).Invoke(tName).Invoke(uc.Name)
                     .Invoke(writeFields);
@@ -94,7 +94,7 @@ namespace CyteNia.EmitFSharp
                 // type is inferred from the arms.
                 PrintfModule.PrintFormatLineToTextWriter(w, new PrintfFormat<FSharpFunc<string, FSharpFunc<string, Unit>>, TextWriter, Unit, Unit>("%s(x:%s) =")).Invoke(map[t]).Invoke(tname);
                 PrintfModule.PrintFormatLineToTextWriter(w, new PrintfFormat<Unit, TextWriter, Unit, Unit>("    match x with"));
-                string tI = Common.fr(t);
+                string tI = Common.UnionCaseQualifier(t);
                 FSharpRef<bool> incomplete = new FSharpRef<bool>(false);
                 foreach(var uc in FSharpType.GetUnionCases(t, null))
                 {
