@@ -7,7 +7,7 @@ public static partial class Gen_Champagne_Tree {
   /// <summary>
   /// The size is the value of --n when that value is an integer.
   /// </summary>
-  internal static FSharpOption<int> k(FSharpOption<string> value) {
+  internal static FSharpOption<int> TryParseSize(FSharpOption<string> value) {
     return value == null ? null : StringMisc.TryParseInt(value.Value);
   }
 

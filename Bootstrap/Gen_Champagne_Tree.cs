@@ -46,7 +46,7 @@ public static partial class Gen_Champagne_Tree {
     internal ParseSizeArg() {
     }
     public override FSharpOption<int> Invoke(string x) {
-      return k(StringMisc.TryParseNamedValue("n", x));
+      return TryParseSize(StringMisc.TryParseNamedValue("n", x));
     }
   }
 

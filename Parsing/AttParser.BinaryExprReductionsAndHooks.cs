@@ -275,9 +275,9 @@ public static partial class AttParser
   }
 
   [Serializable]
-  internal class ErrorReportRule : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Text.Parsing.ParseErrorContext<AttParser.token>,Microsoft.FSharp.Core.Unit>
+  internal class IgnoreParseError : Microsoft.FSharp.Core.FSharpFunc<Microsoft.FSharp.Text.Parsing.ParseErrorContext<AttParser.token>,Microsoft.FSharp.Core.Unit>
   {
-    internal ErrorReportRule()
+    internal IgnoreParseError()
     {
     }
 

@@ -588,7 +588,7 @@ public static partial class AttParser
 		// (46 once the remaining cases are counted), and the 48 and 45 that close the call
 		// likewise sit just above the token tag range. Adding or reordering token cases changes
 		// these tags and needs the tables regenerated together with them.
-		return new Tables<AttParser.token>(AttParser._fsyacc_reductions(), 47, new AttParser.TokenTagRule(), new AttParser.TokenDataRule(), AttParser._fsyacc_actionTableElements, AttParser._fsyacc_actionTableRowOffsets, AttParser._fsyacc_reductionSymbolCounts, AttParser._fsyacc_immediateActions, AttParser._fsyacc_gotos, AttParser._fsyacc_sparseGotoTableRowOffsets, AttParser._fsyacc_stateToProdIdxsTableElements, AttParser._fsyacc_stateToProdIdxsTableRowOffsets, AttParser._fsyacc_productionToNonTerminalTable, new AttParser.ErrorReportRule(), 48, 45);
+		return new Tables<AttParser.token>(AttParser._fsyacc_reductions(), 47, new AttParser.TokenTagRule(), new AttParser.TokenDataRule(), AttParser._fsyacc_actionTableElements, AttParser._fsyacc_actionTableRowOffsets, AttParser._fsyacc_reductionSymbolCounts, AttParser._fsyacc_immediateActions, AttParser._fsyacc_gotos, AttParser._fsyacc_sparseGotoTableRowOffsets, AttParser._fsyacc_stateToProdIdxsTableElements, AttParser._fsyacc_stateToProdIdxsTableRowOffsets, AttParser._fsyacc_productionToNonTerminalTable, new AttParser.IgnoreParseError(), 48, 45);
 	}
 
 	[CompilationArgumentCounts(new int[]
