@@ -94,7 +94,7 @@ public static partial class Common
         Tuple<bool, string> tuple = new Tuple<bool, string>(builtinFSharpTypes_map.TryGetValue(t, out obj), obj);
         if (tuple.Item1)
             return FSharpOption<string>.Some(tuple.Item2);
-        return (FSharpOption<string>) null;
+        return null;
     }
     [CompilationMapping(SourceConstructFlags.Value)]
     public static FSharpList<Tuple<Type, string>> BuiltinFSharpTypeNames
@@ -200,8 +200,7 @@ public static partial class Common
                     PropertyInfo[] fields = unionCaseInfo.GetFields();
                     for (int index2 = 0; index2 < fields.Length; ++index2)
                     {
-                        PropertyInfo propertyInfo = fields[index2];
-                        Common.CollectReferencedTypes(set, propertyInfo.PropertyType);
+                        Common.CollectReferencedTypes(set, fields[index2].PropertyType);
                     }
                 }
                 // Unions and records return after their fields. Their own generic arguments are
@@ -213,8 +212,7 @@ public static partial class Common
                 PropertyInfo[] recordFields = FSharpType.GetRecordFields(t, (FSharpOption<BindingFlags>) null);
                 for (int index1 = 0; index1 < recordFields.Length; ++index1)
                 {
-                    PropertyInfo propertyInfo = recordFields[index1];
-                    Common.CollectReferencedTypes(set, propertyInfo.PropertyType);
+                    Common.CollectReferencedTypes(set, recordFields[index1].PropertyType);
                 }
                 return;
             }
@@ -230,8 +228,7 @@ public static partial class Common
         Type[] typeArguments = t.GetGenericArguments();
         for (int index = 0; index < typeArguments.Length; ++index)
         {
-            Type t1 = typeArguments[index];
-            Common.CollectReferencedTypes(set, t1);
+            Common.CollectReferencedTypes(set, typeArguments[index]);
         }
     }
 
@@ -429,8 +426,7 @@ public static partial class Common
                     PropertyInfo[] fields = unionCaseInfo.GetFields();
                     for (int index2 = 0; index2 < fields.Length; ++index2)
                     {
-                        PropertyInfo propertyInfo = fields[index2];
-                        Common.CollectReferencedTypesInternal(set, propertyInfo.PropertyType);
+                        Common.CollectReferencedTypesInternal(set, fields[index2].PropertyType);
                     }
                 }
                 return;
@@ -440,8 +436,7 @@ public static partial class Common
                 PropertyInfo[] recordFields = FSharpType.GetRecordFields(t, (FSharpOption<BindingFlags>) null);
                 for (int index = 0; index < recordFields.Length; ++index)
                 {
-                    PropertyInfo propertyInfo = recordFields[index];
-                    Common.CollectReferencedTypesInternal(set, propertyInfo.PropertyType);
+                    Common.CollectReferencedTypesInternal(set, recordFields[index].PropertyType);
                 }
                 return;
             }
@@ -454,8 +449,7 @@ public static partial class Common
         Type[] typeArguments = t.GetGenericArguments();
         for (int index = 0; index < typeArguments.Length; ++index)
         {
-            Type t1 = typeArguments[index];
-            Common.CollectReferencedTypesInternal(set, t1);
+            Common.CollectReferencedTypesInternal(set, typeArguments[index]);
         }
     }
     /// <summary>
@@ -463,7 +457,7 @@ public static partial class Common
     /// case passes. A union with no fields in any case passes, because ForAll over an empty array
     /// is true.
     /// </summary>
-    internal static bool ShouldIncludeType(Type mtype, FSharpFunc<PropertyInfo, bool> userFilter, FSharpMap<string, Type> newTypes, Type t)
+    internal static bool IsUnchangedByMapper(Type mtype, FSharpFunc<PropertyInfo, bool> userFilter, FSharpMap<string, Type> newTypes, Type t)
     {
         FSharpFunc<PropertyInfo, bool> check1 = (FSharpFunc<PropertyInfo, bool>)new PropertyTypeFilter(mtype, userFilter, newTypes, t);
         if (FSharpType.IsRecord(t, (FSharpOption<BindingFlags>) null))
@@ -482,7 +476,7 @@ public static partial class Common
     {
         while (true)
         {
-            FSharpMap<string, Type> fSharpMap = MapModule.Filter<string, Type>((FSharpFunc<string, FSharpFunc<Type, bool>>)new TypeFilterByName(mtype, userFilter, newTypes), newTypes);
+            FSharpMap<string, Type> fSharpMap = MapModule.Filter<string, Type>((FSharpFunc<string, FSharpFunc<Type, bool>>)new ChangedTypeFilter(mtype, userFilter, newTypes), newTypes);
             // MapModule.Filter can only keep or drop entries, so the count never grows. An equal
             // count means this pass changed nothing.
             if (fSharpMap.Count >= newTypes.Count)
@@ -572,8 +566,7 @@ public static partial class Common
 
     public override FSharpFunc<string, string> Invoke(string arg)
     {
-      FSharpFunc<string, string> fSharpFunc = this.curriedFunc.Invoke(arg);
-      return (FSharpFunc<string, string>) new ClosureStringFunc1(fSharpFunc);
+      return new ClosureStringFunc1(this.curriedFunc.Invoke(arg));
     }
   }
   [Serializable]
@@ -605,8 +598,7 @@ public static partial class Common
 
     public override FSharpFunc<string, string> Invoke(string arg)
     {
-      FSharpFunc<string, string> fSharpFunc = this.curriedFunc.Invoke(arg);
-      return (FSharpFunc<string, string>) new ClosureStringFunc2(fSharpFunc);
+      return new ClosureStringFunc2(this.curriedFunc.Invoke(arg));
     }
   }
   [Serializable]
@@ -650,8 +642,7 @@ public static partial class Common
 
     public override FSharpFunc<string, string> Invoke(string arg)
     {
-      FSharpFunc<string, string> fSharpFunc = this.curriedFunc.Invoke(arg);
-      return (FSharpFunc<string, string>) new ClosureStringFunc3(fSharpFunc);
+      return new ClosureStringFunc3(this.curriedFunc.Invoke(arg));
     }
   }
   [Serializable]
@@ -707,8 +698,7 @@ public static partial class Common
 
     public override FSharpFunc<string, string> Invoke(string arg)
     {
-      FSharpFunc<string, string> fSharpFunc = this.curriedFunc.Invoke(arg);
-      return (FSharpFunc<string, string>) new ClosureStringFunc4(fSharpFunc);
+      return new ClosureStringFunc4(this.curriedFunc.Invoke(arg));
     }
   }
   [Serializable]
@@ -764,7 +754,7 @@ public static partial class Common
       if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<Type>(type, this.t))
         return true;
       // A field of type mtype that userFilter accepts fails the check, which makes the whole
-      // owning type fail in ShouldIncludeType.
+      // owning type fail in IsUnchangedByMapper.
       if (Microsoft.FSharp.Core.LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<Type>(type, this.mtype) && this.userFilter.Invoke(f))
         return false;
       // Passes unless the field type has a different full name from t and that name is a key in
@@ -789,7 +779,7 @@ public static partial class Common
     }
   }
   [Serializable]
-  internal class TypeFilterByName : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<string, Type, bool>
+  internal class ChangedTypeFilter : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<string, Type, bool>
   {
     [DebuggerBrowsable(DebuggerBrowsableState.Never)]
     public Type mtype;
@@ -797,7 +787,7 @@ public static partial class Common
     public FSharpFunc<PropertyInfo, bool> userFilter;
     public FSharpMap<string, Type> newTypes;
 
-    internal TypeFilterByName(Type mtype, FSharpFunc<PropertyInfo, bool> userFilter, FSharpMap<string, Type> newTypes)
+    internal ChangedTypeFilter(Type mtype, FSharpFunc<PropertyInfo, bool> userFilter, FSharpMap<string, Type> newTypes)
     {
       this.mtype = mtype;
       this.userFilter = userFilter;
@@ -806,11 +796,11 @@ public static partial class Common
 
     /// <summary>
     /// The map key is ignored and only the Type is judged. Because of the negation, the map filter
-    /// keeps exactly the entries for which ShouldIncludeType is false.
+    /// keeps exactly the entries for which IsUnchangedByMapper is false.
     /// </summary>
     public override bool Invoke(string _arg1, Type t)
     {
-      return !Common.ShouldIncludeType(this.mtype, this.userFilter, this.newTypes, t);
+      return !Common.IsUnchangedByMapper(this.mtype, this.userFilter, this.newTypes, t);
     }
   }
   [Serializable]
