@@ -35,7 +35,7 @@ namespace CCompilerDriver
       CSourceExtensions = new string[]{".c", ".i"};
       AssemblySourceExtensions = new string[]{".S", ".s", ".sx"};
       // The combined array lists the C extensions before the assembly ones.
-      AllSourceExtensions = ArrayModule.Concat<string>(((IEnumerable<string[]>)(new string[][]{Nxcc.cFileExtensions, Nxcc.sFileExtensions})));
+      AllSourceExtensions = ArrayModule.Concat<string>(new string[][]{Nxcc.cFileExtensions, Nxcc.sFileExtensions});
       // Environment.GetCommandLineArgs puts the executable path first, so the list handed to main
       // starts with it rather than the first user argument.
       Nxcc.main<Unit>(ArrayModule.ToList<string>(System.Environment.GetCommandLineArgs()));

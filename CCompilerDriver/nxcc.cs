@@ -62,9 +62,7 @@ public static partial class Nxcc
                     return PrintfModule.PrintFormatToStringThen(new ThrowOnInvoke(), new PrintfFormat<FSharpFunc<string, FSharpList<Tuple<string, FSharpOption<string>>>>, Unit, string, FSharpList<Tuple<string, FSharpOption<string>>>, string>("missing argument to option '%s'")).Invoke(c);
                 }
 
-                string w = r.HeadOrDefault;
-
-                bag = FSharpList<Tuple<string, FSharpOption<string>>>.Cons(new Tuple<string, FSharpOption<string>>(c, FSharpOption<string>.Some(w)), bag);
+                bag = FSharpList<Tuple<string, FSharpOption<string>>>.Cons(new Tuple<string, FSharpOption<string>>(c, FSharpOption<string>.Some(r.HeadOrDefault)), bag);
 
                 _arg1 = r.TailOrNull;
             }
@@ -85,9 +83,7 @@ public static partial class Nxcc
     /// </summary>
     public static FSharpList<a> ccargs_of_ccopts<a>(FSharpList<Tuple<a, FSharpOption<a>>> x)
     {
-        FSharpList<FSharpList<a>> c = ListModule.Map<Tuple<a, FSharpOption<a>>, FSharpList<a>>(new CcOptionToArgs<a>(), x);
-
-        return ListModule.Concat<a>(c);
+        return ListModule.Concat<a>(ListModule.Map<Tuple<a, FSharpOption<a>>, FSharpList<a>>(new CcOptionToArgs<a>(), x));
     }
 
     public static string[] cFileExtensions
@@ -186,8 +182,6 @@ public static partial class Nxcc
     {
         int f;
 
-        IComparer r;
-
         switch (@this.Tag)
         {
             case 1:
@@ -236,13 +230,7 @@ public static partial class Nxcc
 
                 BuildStep.Obj2lib by = (BuildStep.Obj2lib)obj;
 
-                r = LanguagePrimitives.GenericComparer;
-
-                FSharpList<string> cc = @as.item1;
-
-                FSharpList<string> cd = by.item1;
-
-                f = cc.CompareTo(cd, r);
+                f = @as.item1.CompareTo(by.item1, LanguagePrimitives.GenericComparer);
 
                 if (f < 0)
                 {
@@ -329,11 +317,7 @@ public static partial class Nxcc
 
                 BuildStep.Obj2lib @as = (BuildStep.Obj2lib)objCast;
 
-                FSharpList<string> by = y.item1;
-
-                FSharpList<string> cc = @as.item1;
-
-                f = by.CompareTo(cc, comp);
+                f = y.item1.CompareTo(@as.item1, comp);
 
                 if (f < 0)
                 {
@@ -487,11 +471,7 @@ public static partial class Nxcc
 
                 BuildStep.Obj2lib y = (BuildStep.Obj2lib)that;
 
-                FSharpList<string> @as = x.item1;
-
-                FSharpList<string> by = y.item1;
-
-                if (@as.Equals(by, comp))
+                if (x.item1.Equals(y.item1, comp))
                 {
                     return string.Equals(x.item2, y.item2);
                 }
@@ -517,11 +497,7 @@ public static partial class Nxcc
     /// </summary>
     static bool EqualBuildSteps(BuildStep @this, BuildStep obj, Unit unitVar)
     {
-        int a = @this._tag;
-
-        int c = obj._tag;
-
-        if (a != c)
+        if (@this._tag != obj._tag)
         {
             return false;
         }
@@ -667,23 +643,17 @@ public static partial class Nxcc
 
         if ((a != null) && (a.Length == 1))
         {
-            string c = a[0];
-
-            FSharpList<string> f = ArrayModule.ToList<string>(c.Split(new string[] { " ", "\t" }, StringSplitOptions.RemoveEmptyEntries));
+            FSharpList<string> f = ArrayModule.ToList<string>(a[0].Split(new string[] { " ", "\t" }, StringSplitOptions.RemoveEmptyEntries));
 
             if (!f.IsEmpty)
             {
-                FSharpList<string> r = f;
-
-                if (string.Equals(r.HeadOrDefault, "0") && !r.TailOrNull.IsEmpty)
+                if (string.Equals(f.HeadOrDefault, "0") && !f.TailOrNull.IsEmpty)
                 {
-                    FSharpList<string> s = r.TailOrNull;
+                    FSharpList<string> s = f.TailOrNull;
 
                     if (string.Equals(s.HeadOrDefault, ".text") && !s.TailOrNull.IsEmpty)
                     {
-                        string w = s.TailOrNull.HeadOrDefault;
-
-                        return ConvertMisc.base16bigintconv.TryParse(w);
+                        return ConvertMisc.base16bigintconv.TryParse(s.TailOrNull.HeadOrDefault);
                     }
                 }
             }
@@ -792,15 +762,11 @@ public static partial class Nxcc
 
         if (cf != null && cg != null)
         {
-            BigInteger cj = cg.Value;
-
-            BigInteger ck = cf.Value;
-
             // The BigInteger-to-long conversion throws if a size exceeds the long range. Main then
             // treats the step as failed, like any other error.
-            long cl = (long)ck;
+            long cl = (long)cf.Value;
 
-            long cm = (long)cj;
+            long cm = (long)cg.Value;
 
             FSharpFunc<string, FSharpFunc<long, FSharpFunc<long, FSharpFunc<double, string>>>> co = PrintfModule.PrintFormatToStringThen<FSharpFunc<string, FSharpFunc<long, FSharpFunc<long, FSharpFunc<double, string>>>>>(new PrintfFormat<FSharpFunc<string, FSharpFunc<long, FSharpFunc<long, FSharpFunc<double, string>>>>, Unit, string, string, Tuple<string, long, long, double>>("%s: codesize %d => %d (%.2f %%)"));
 
@@ -853,15 +819,13 @@ public static partial class Nxcc
 
         string[] w = File.ReadAllLines(s);
 
-        FSharpFunc<string, bool> x = new IsVoidFunctionDecl();
-
         // The lines are already in memory, so both temporary files can go before filtering. If an
         // earlier step throws, they are left behind.
         File.Delete(r);
 
         File.Delete(s);
 
-        string[] @as = ArrayModule.Filter<string>(x, w);
+        string[] @as = ArrayModule.Filter<string>(new IsVoidFunctionDecl(), w);
 
         string[] y = new string[@as.Length];
 
@@ -895,9 +859,7 @@ public static partial class Nxcc
             case 1:
                 BuildStep.Asm2obj c = (BuildStep.Asm2obj)_arg1;
 
-                string f = c.item1;
-
-                AssembleTo(cc, ccargs, FSharpList<string>.Cons(f, FSharpList<string>.Empty), c.item2);
+                AssembleTo(cc, ccargs, FSharpList<string>.Cons(c.item1, FSharpList<string>.Empty), c.item2);
 
                 return;
             case 3:
@@ -934,13 +896,11 @@ public static partial class Nxcc
 
         FSharpList<Tuple<string, FSharpOption<string>>> w = c.Item2;
 
-        FSharpList<Tuple<string, FSharpOption<string>>> y = FSharpList<Tuple<string, FSharpOption<string>>>.Empty;
-
-        bool x = !s.Equals(y, LanguagePrimitives.GenericEqualityComparer);
+        bool x = !s.Equals(FSharpList<Tuple<string, FSharpOption<string>>>.Empty, LanguagePrimitives.GenericEqualityComparer);
 
         Tuple<FSharpList<Tuple<string, FSharpOption<string>>>, FSharpList<Tuple<string, FSharpOption<string>>>> @as = getSrcFiles(w);
 
-        y = @as.Item1;
+        FSharpList<Tuple<string, FSharpOption<string>>> y = @as.Item1;
 
         FSharpList<Tuple<string, FSharpOption<string>>> by = @as.Item2;
 
@@ -957,11 +917,9 @@ public static partial class Nxcc
 
         FSharpList<Tuple<string, FSharpOption<string>>> cf = cd.Item2;
 
-        FSharpList<Tuple<string, FSharpOption<string>>> cg = FSharpList<Tuple<string, FSharpOption<string>>>.Empty;
-
         FSharpOption<string> cy;
 
-        if (ce.Equals(cg, LanguagePrimitives.GenericEqualityComparer))
+        if (ce.Equals(FSharpList<Tuple<string, FSharpOption<string>>>.Empty, LanguagePrimitives.GenericEqualityComparer))
         {
             cy = null;
         }
@@ -973,14 +931,8 @@ public static partial class Nxcc
             cy = FSharpOption<string>.Some(OptionModule.GetValue<string>(ListModule.Head<Tuple<string, FSharpOption<string>>>(ListModule.Reverse<Tuple<string, FSharpOption<string>>>(ce)).Item2));
         }
 
-        f = cy;
-
-        FSharpOption<string> ch = null;
-
-        bool cz = x && !LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpOption<string>>(f, ch);
-
         // With -c, one -o name cannot serve several sources.
-        if (cz && y.Length > 1)
+        if (x && !LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpOption<string>>(cy, null) && y.Length > 1)
         {
             throw new Exception("cannot specify -o with -c or -S with multiple files");
         }
@@ -991,29 +943,17 @@ public static partial class Nxcc
 
         FSharpFunc<string, FSharpFunc<string, Unit>> ck = new AssembleOnlyPlanner(ci);
 
-        FSharpFunc<Tuple<string, FSharpOption<string>>, Unit> cl;
-
-        FSharpFunc<FSharpList<Tuple<string, FSharpOption<string>>>, FSharpList<string>> cm;
-
-        FSharpFunc<Tuple<string, FSharpOption<string>>, string> cn;
-
         FSharpFunc<FSharpList<Tuple<string, FSharpOption<string>>>, Unit> db;
 
         // With -c, each source becomes its own object, named by -o or after the source. Otherwise
         // each source gets a temporary object and one final link step is added.
         if (x)
         {
-            cl = MakeFileHandler<Unit>(cj, ck, new OutputNamer(f));
-
-            db = new ListIterator(cl);
+            db = new ListIterator(MakeFileHandler<Unit>(cj, ck, new OutputNamer(cy)));
         }
         else
         {
-            cn = MakeFileHandler<string>(cj, ck, new ObjectFileNamer());
-
-            cm = new ListMapper(cn);
-
-            db = new ObjLinkPlanner(f, ci, cm);
+            db = new ObjLinkPlanner(cy, ci, new ListMapper(MakeFileHandler<string>(cj, ck, new ObjectFileNamer())));
         }
 
         db.Invoke(y);
@@ -1031,11 +971,9 @@ public static partial class Nxcc
         // The trimmed include and define string is what EmbedCcArgs stores under CyteNiaCCargs.
         string cp = cr.ToString().Trim();
 
-        BuildStep[] cu = ci.ToArray();
-
         // Steps run in the order they were planned. Each step's output is the next step's input,
         // and the link step comes last.
-        foreach (BuildStep cw in cu)
+        foreach (BuildStep cw in ci.ToArray())
         {
             RunBuildStep(cc, nxynargs, co, cp, cw);
         }
@@ -1105,7 +1043,7 @@ public static partial class Nxcc
             {
                 if (r.Peek() == '"')
                 {
-                    int f = r.Read();
+                    r.Read();
 
                     w.Write('"');
                 }
@@ -1160,9 +1098,7 @@ public static partial class Nxcc
 
     static FSharpFunc<string, Unit> MakeArgExpander(List<string> all, FSharpList<string> preds)
     {
-        FSharpFunc<FSharpList<string>, FSharpFunc<FSharpList<string>, Unit>> a = new ArgExpanderLoop(all);
-
-        return new ParamFileReader(preds, a);
+        return new ParamFileReader(preds, new ArgExpanderLoop(all));
     }
 
     /// <summary>
@@ -1231,27 +1167,21 @@ public static partial class Nxcc
             }
             else
             {
-                int ce;
-
                 try
                 {
-                    ce = invoke_cc(x, by, cd);
+                    ci = invoke_cc(x, by, cd);
                 }
                 catch (Exception)
                 {
-                    ce = ProcessMisc.invoke_with_args(logfile.contents, x, cc);
+                    ci = ProcessMisc.invoke_with_args(logfile.contents, x, cc);
                 }
-
-                ci = ce;
             }
 
             // Exit ends the process, so the generic return value is never produced.
             return Operators.Exit<a>(ci);
         }
 
-        PrintfFormat<Unit, TextWriter, Unit, Unit> cg = new PrintfFormat<Unit, TextWriter, Unit, Unit, Unit>("usage: nxcc CC LOGFILE [CCargs]");
-
-        PrintfModule.PrintFormatLineToTextWriter<Unit>(Console.Error, cg);
+        PrintfModule.PrintFormatLineToTextWriter<Unit>(Console.Error, new PrintfFormat<Unit, TextWriter, Unit, Unit, Unit>("usage: nxcc CC LOGFILE [CCargs]"));
 
         // Fewer than three elements prints usage and exits with 1.
         return Operators.Exit<a>(1);
@@ -1287,22 +1217,18 @@ public static partial class Nxcc
 
             FSharpOption<a> f = tupledArg.Item2;
 
-            a s = c;
-
             FSharpList<a> w;
 
             if (f != null)
             {
-                FSharpOption<a> r = f;
-
-                w = FSharpList<a>.Cons(r.Value, FSharpList<a>.Empty);
+                w = FSharpList<a>.Cons(f.Value, FSharpList<a>.Empty);
             }
             else
             {
                 w = FSharpList<a>.Empty;
             }
 
-            return FSharpList<a>.Cons(s, w);
+            return FSharpList<a>.Cons(c, w);
         }
     }
 
@@ -1369,9 +1295,7 @@ public static partial class Nxcc
             // EmbedCcArgs passes "-x c" itself. The value "none" resets the language to no option.
             if (string.Equals(a, "-x") && c != null)
             {
-                string s = c.Value;
-
-                return new Tuple<FSharpOption<string>, FSharpList<Tuple<string, FSharpOption<string>>>, FSharpList<Tuple<string, FSharpOption<string>>>>(Nxcc.langOpt_of_string(s), srcs, opts);
+                return new Tuple<FSharpOption<string>, FSharpList<Tuple<string, FSharpOption<string>>>, FSharpList<Tuple<string, FSharpOption<string>>>>(Nxcc.langOpt_of_string(c.Value), srcs, opts);
             }
 
             // Standard input is recorded as "-" with the current language. It is checked in
@@ -1399,13 +1323,7 @@ public static partial class Nxcc
 
         public override FSharpFunc<Tuple<string, FSharpOption<string>>, Tuple<FSharpOption<string>, FSharpList<Tuple<string, FSharpOption<string>>>, FSharpList<Tuple<string, FSharpOption<string>>>>> Invoke(Tuple<FSharpOption<string>, FSharpList<Tuple<string, FSharpOption<string>>>, FSharpList<Tuple<string, FSharpOption<string>>>> tupledArg)
         {
-            FSharpOption<string> a = tupledArg.Item1;
-
-            FSharpList<Tuple<string, FSharpOption<string>>> c = tupledArg.Item2;
-
-            FSharpList<Tuple<string, FSharpOption<string>>> f = tupledArg.Item3;
-
-            return new CcOptionSplitter(a, c, f);
+            return new CcOptionSplitter(tupledArg.Item1, tupledArg.Item2, tupledArg.Item3);
         }
     }
 
@@ -2016,9 +1934,7 @@ public static partial class Nxcc
 
         public override bool Invoke(Tuple<string, FSharpOption<string>> tupledArg)
         {
-            string a = tupledArg.Item1;
-
-            return string.Equals(a, "-o");
+            return string.Equals(tupledArg.Item1, "-o");
         }
     }
 
@@ -2123,9 +2039,7 @@ public static partial class Nxcc
 
         public override FSharpFunc<FSharpOption<string>, a> Invoke(string arg10)
         {
-            FSharpFunc<FSharpOption<string>, a> c = clo1.Invoke(arg10);
-
-            return new PartialApplier<a>(c);
+            return new PartialApplier<a>(clo1.Invoke(arg10));
         }
     }
 
@@ -2277,9 +2191,7 @@ public static partial class Nxcc
         /// </summary>
         public override Unit Invoke(FSharpList<Tuple<string, FSharpOption<string>>> x)
         {
-            FSharpList<string> a = f.Invoke(x);
-
-            plan.Add(BuildStep.NewObj2lib(a, Operators.DefaultArg<string>(outputFileNameOption, "a.out")));
+            plan.Add(BuildStep.NewObj2lib(f.Invoke(x), Operators.DefaultArg<string>(outputFileNameOption, "a.out")));
 
             return null;
         }
@@ -2354,9 +2266,7 @@ public static partial class Nxcc
 
         public override FSharpFunc<double, string> Invoke(long arg30)
         {
-            FSharpFunc<double, string> a = clo3.Invoke(arg30);
-
-            return new FormatClosure(a);
+            return new FormatClosure(clo3.Invoke(arg30));
         }
     }
 
@@ -2373,9 +2283,7 @@ public static partial class Nxcc
 
         public override FSharpFunc<long, FSharpFunc<double, string>> Invoke(long arg20)
         {
-            FSharpFunc<long, FSharpFunc<double, string>> a = clo2.Invoke(arg20);
-
-            return new FormatClosureFactory(a);
+            return new FormatClosureFactory(clo2.Invoke(arg20));
         }
     }
 
@@ -2392,9 +2300,7 @@ public static partial class Nxcc
 
         public override FSharpFunc<long, FSharpFunc<long, FSharpFunc<double, string>>> Invoke(string arg10)
         {
-            FSharpFunc<long, FSharpFunc<long, FSharpFunc<double, string>>> a = clo1.Invoke(arg10);
-
-            return new FormatClosureFactory2(a);
+            return new FormatClosureFactory2(clo1.Invoke(arg10));
         }
     }
 
@@ -2442,17 +2348,11 @@ public static partial class Nxcc
 
                 if (!a.IsEmpty)
                 {
-                    FSharpList<string> c = a;
-
-                    if (!c.TailOrNull.IsEmpty)
+                    if (!a.TailOrNull.IsEmpty)
                     {
-                        FSharpList<string> f = c.TailOrNull;
-
-                        if (f.TailOrNull.IsEmpty)
+                        if (a.TailOrNull.TailOrNull.IsEmpty)
                         {
-                            string r = c.HeadOrDefault;
-
-                            return !r.Contains("*");
+                            return !a.HeadOrDefault.Contains("*");
                         }
                     }
                 }
@@ -2487,9 +2387,7 @@ public static partial class Nxcc
         {
             if (arg.StartsWith("@"))
             {
-                string a = arg.Substring(1);
-
-                return Nxcc.MakeArgExpander(all, preds).Invoke(a);
+                return Nxcc.MakeArgExpander(all, preds).Invoke(arg.Substring(1));
             }
 
             all.Add(arg);
@@ -2573,9 +2471,7 @@ public static partial class Nxcc
 
         public override FSharpFunc<FSharpList<string>, Unit> Invoke(string arg10)
         {
-            FSharpFunc<FSharpList<string>, Unit> a = clo1.Invoke(arg10);
-
-            return new UnitListApplier(a);
+            return new UnitListApplier(clo1.Invoke(arg10));
         }
     }
 
