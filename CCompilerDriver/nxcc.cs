@@ -44,27 +44,27 @@ public static partial class Nxcc
     {
         while (!_arg1.IsEmpty)
         {
-            string c = _arg1.HeadOrDefault;
+            string option = _arg1.HeadOrDefault;
 
-            if (!ListMisc.member_of<string>(c, ccoptsTakingArgument))
+            if (!ListMisc.member_of<string>(option, ccoptsTakingArgument))
             {
-                bag = FSharpList<Tuple<string, FSharpOption<string>>>.Cons(new Tuple<string, FSharpOption<string>>(c, null), bag);
+                bag = FSharpList<Tuple<string, FSharpOption<string>>>.Cons(new Tuple<string, FSharpOption<string>>(option, null), bag);
 
                 _arg1 = _arg1.TailOrNull;
             }
             else
             {
-                FSharpList<string> r = _arg1.TailOrNull;
+                FSharpList<string> rest = _arg1.TailOrNull;
 
-                if (r.IsEmpty)
+                if (rest.IsEmpty)
                 {
                     // The format continuation throws, so a missing argument aborts the parse.
-                    return PrintfModule.PrintFormatToStringThen(new ThrowOnInvoke(), new PrintfFormat<FSharpFunc<string, FSharpList<Tuple<string, FSharpOption<string>>>>, Unit, string, FSharpList<Tuple<string, FSharpOption<string>>>, string>("missing argument to option '%s'")).Invoke(c);
+                    return PrintfModule.PrintFormatToStringThen(new ThrowOnInvoke(), new PrintfFormat<FSharpFunc<string, FSharpList<Tuple<string, FSharpOption<string>>>>, Unit, string, FSharpList<Tuple<string, FSharpOption<string>>>, string>("missing argument to option '%s'")).Invoke(option);
                 }
 
-                bag = FSharpList<Tuple<string, FSharpOption<string>>>.Cons(new Tuple<string, FSharpOption<string>>(c, FSharpOption<string>.Some(r.HeadOrDefault)), bag);
+                bag = FSharpList<Tuple<string, FSharpOption<string>>>.Cons(new Tuple<string, FSharpOption<string>>(option, FSharpOption<string>.Some(rest.HeadOrDefault)), bag);
 
-                _arg1 = r.TailOrNull;
+                _arg1 = rest.TailOrNull;
             }
         }
 
@@ -163,15 +163,15 @@ public static partial class Nxcc
     /// </summary>
     public static Tuple<FSharpList<Tuple<string, FSharpOption<string>>>, FSharpList<Tuple<string, FSharpOption<string>>>> getSrcFiles(FSharpList<Tuple<string, FSharpOption<string>>> ccopts)
     {
-        FSharpFunc<Tuple<FSharpOption<string>, FSharpList<Tuple<string, FSharpOption<string>>>, FSharpList<Tuple<string, FSharpOption<string>>>>, FSharpFunc<Tuple<string, FSharpOption<string>>, Tuple<FSharpOption<string>, FSharpList<Tuple<string, FSharpOption<string>>>, FSharpList<Tuple<string, FSharpOption<string>>>>>> a = new CcOptionSplitterFactory();
+        FSharpFunc<Tuple<FSharpOption<string>, FSharpList<Tuple<string, FSharpOption<string>>>, FSharpList<Tuple<string, FSharpOption<string>>>>, FSharpFunc<Tuple<string, FSharpOption<string>>, Tuple<FSharpOption<string>, FSharpList<Tuple<string, FSharpOption<string>>>, FSharpList<Tuple<string, FSharpOption<string>>>>>> folder = new CcOptionSplitterFactory();
 
-        Tuple<FSharpOption<string>, FSharpList<Tuple<string, FSharpOption<string>>>, FSharpList<Tuple<string, FSharpOption<string>>>> c = ListModule.Fold<Tuple<string, FSharpOption<string>>, Tuple<FSharpOption<string>, FSharpList<Tuple<string, FSharpOption<string>>>, FSharpList<Tuple<string, FSharpOption<string>>>>>(a, new Tuple<FSharpOption<string>, FSharpList<Tuple<string, FSharpOption<string>>>, FSharpList<Tuple<string, FSharpOption<string>>>>(null, FSharpList<Tuple<string, FSharpOption<string>>>.Empty, FSharpList<Tuple<string, FSharpOption<string>>>.Empty), ccopts);
+        Tuple<FSharpOption<string>, FSharpList<Tuple<string, FSharpOption<string>>>, FSharpList<Tuple<string, FSharpOption<string>>>> folded = ListModule.Fold<Tuple<string, FSharpOption<string>>, Tuple<FSharpOption<string>, FSharpList<Tuple<string, FSharpOption<string>>>, FSharpList<Tuple<string, FSharpOption<string>>>>>(folder, new Tuple<FSharpOption<string>, FSharpList<Tuple<string, FSharpOption<string>>>, FSharpList<Tuple<string, FSharpOption<string>>>>(null, FSharpList<Tuple<string, FSharpOption<string>>>.Empty, FSharpList<Tuple<string, FSharpOption<string>>>.Empty), ccopts);
 
-        FSharpList<Tuple<string, FSharpOption<string>>> f = c.Item2;
+        FSharpList<Tuple<string, FSharpOption<string>>> srcs = folded.Item2;
 
-        FSharpList<Tuple<string, FSharpOption<string>>> r = c.Item3;
+        FSharpList<Tuple<string, FSharpOption<string>>> opts = folded.Item3;
 
-        return new Tuple<FSharpList<Tuple<string, FSharpOption<string>>>, FSharpList<Tuple<string, FSharpOption<string>>>>(ListModule.Reverse<Tuple<string, FSharpOption<string>>>(f), ListModule.Reverse<Tuple<string, FSharpOption<string>>>(r));
+        return new Tuple<FSharpList<Tuple<string, FSharpOption<string>>>, FSharpList<Tuple<string, FSharpOption<string>>>>(ListModule.Reverse<Tuple<string, FSharpOption<string>>>(srcs), ListModule.Reverse<Tuple<string, FSharpOption<string>>>(opts));
     }
 
     /// <summary>
@@ -180,176 +180,176 @@ public static partial class Nxcc
     /// </summary>
     static int CompareBuildSteps(BuildStep @this, BuildStep obj, Unit unitVar)
     {
-        int f;
+        int cmp;
 
         switch (@this.Tag)
         {
             case 1:
             {
-                BuildStep.Asm2obj s = (BuildStep.Asm2obj)@this;
+                BuildStep.Asm2obj thisAsm2obj = (BuildStep.Asm2obj)@this;
 
-                BuildStep.Asm2obj w = (BuildStep.Asm2obj)obj;
+                BuildStep.Asm2obj thatAsm2obj = (BuildStep.Asm2obj)obj;
 
-                f = string.CompareOrdinal(s.item1, w.item1);
+                cmp = string.CompareOrdinal(thisAsm2obj.item1, thatAsm2obj.item1);
 
-                if (f < 0)
+                if (cmp < 0)
                 {
-                    return f;
+                    return cmp;
                 }
 
-                if (f > 0)
+                if (cmp > 0)
                 {
-                    return f;
+                    return cmp;
                 }
 
-                return string.CompareOrdinal(s.item2, w.item2);
+                return string.CompareOrdinal(thisAsm2obj.item2, thatAsm2obj.item2);
             }
             case 2:
             {
-                BuildStep.Asm2asm x = (BuildStep.Asm2asm)@this;
+                BuildStep.Asm2asm thisAsm2asm = (BuildStep.Asm2asm)@this;
 
-                BuildStep.Asm2asm y = (BuildStep.Asm2asm)obj;
+                BuildStep.Asm2asm thatAsm2asm = (BuildStep.Asm2asm)obj;
 
-                f = string.CompareOrdinal(x.item1, y.item1);
+                cmp = string.CompareOrdinal(thisAsm2asm.item1, thatAsm2asm.item1);
 
-                if (f < 0)
+                if (cmp < 0)
                 {
-                    return f;
+                    return cmp;
                 }
 
-                if (f > 0)
+                if (cmp > 0)
                 {
-                    return f;
+                    return cmp;
                 }
 
-                return string.CompareOrdinal(x.item2, y.item2);
+                return string.CompareOrdinal(thisAsm2asm.item2, thatAsm2asm.item2);
             }
             case 3:
             {
-                BuildStep.Obj2lib @as = (BuildStep.Obj2lib)@this;
+                BuildStep.Obj2lib thisObj2lib = (BuildStep.Obj2lib)@this;
 
-                BuildStep.Obj2lib by = (BuildStep.Obj2lib)obj;
+                BuildStep.Obj2lib thatObj2lib = (BuildStep.Obj2lib)obj;
 
-                f = @as.item1.CompareTo(by.item1, LanguagePrimitives.GenericComparer);
+                cmp = thisObj2lib.item1.CompareTo(thatObj2lib.item1, LanguagePrimitives.GenericComparer);
 
-                if (f < 0)
+                if (cmp < 0)
                 {
-                    return f;
+                    return cmp;
                 }
 
-                if (f > 0)
+                if (cmp > 0)
                 {
-                    return f;
+                    return cmp;
                 }
 
-                return string.CompareOrdinal(@as.item2, by.item2);
+                return string.CompareOrdinal(thisObj2lib.item2, thatObj2lib.item2);
             }
         }
 
-        BuildStep.C2asm a = (BuildStep.C2asm)@this;
+        BuildStep.C2asm thisC2asm = (BuildStep.C2asm)@this;
 
-        BuildStep.C2asm c = (BuildStep.C2asm)obj;
+        BuildStep.C2asm thatC2asm = (BuildStep.C2asm)obj;
 
-        f = string.CompareOrdinal(a.item1, c.item1);
+        cmp = string.CompareOrdinal(thisC2asm.item1, thatC2asm.item1);
 
-        if (f < 0)
+        if (cmp < 0)
         {
-            return f;
+            return cmp;
         }
 
-        if (f > 0)
+        if (cmp > 0)
         {
-            return f;
+            return cmp;
         }
 
-        return string.CompareOrdinal(a.item2, c.item2);
+        return string.CompareOrdinal(thisC2asm.item2, thatC2asm.item2);
     }
 
     static int CompareBuildStepsWith(IComparer comp, BuildStep @this, BuildStep objCast, Unit unitVar)
     {
-        int f;
+        int cmp;
 
         switch (@this.Tag)
         {
             case 1:
             {
-                BuildStep.Asm2obj r = (BuildStep.Asm2obj)@this;
+                BuildStep.Asm2obj thisAsm2obj = (BuildStep.Asm2obj)@this;
 
-                BuildStep.Asm2obj s = (BuildStep.Asm2obj)objCast;
+                BuildStep.Asm2obj thatAsm2obj = (BuildStep.Asm2obj)objCast;
 
-                f = string.CompareOrdinal(r.item1, s.item1);
+                cmp = string.CompareOrdinal(thisAsm2obj.item1, thatAsm2obj.item1);
 
-                if (f < 0)
+                if (cmp < 0)
                 {
-                    return f;
+                    return cmp;
                 }
 
-                if (f > 0)
+                if (cmp > 0)
                 {
-                    return f;
+                    return cmp;
                 }
 
-                return string.CompareOrdinal(r.item2, s.item2);
+                return string.CompareOrdinal(thisAsm2obj.item2, thatAsm2obj.item2);
             }
             case 2:
             {
-                BuildStep.Asm2asm w = (BuildStep.Asm2asm)@this;
+                BuildStep.Asm2asm thisAsm2asm = (BuildStep.Asm2asm)@this;
 
-                BuildStep.Asm2asm x = (BuildStep.Asm2asm)objCast;
+                BuildStep.Asm2asm thatAsm2asm = (BuildStep.Asm2asm)objCast;
 
-                f = string.CompareOrdinal(w.item1, x.item1);
+                cmp = string.CompareOrdinal(thisAsm2asm.item1, thatAsm2asm.item1);
 
-                if (f < 0)
+                if (cmp < 0)
                 {
-                    return f;
+                    return cmp;
                 }
 
-                if (f > 0)
+                if (cmp > 0)
                 {
-                    return f;
+                    return cmp;
                 }
 
-                return string.CompareOrdinal(w.item2, x.item2);
+                return string.CompareOrdinal(thisAsm2asm.item2, thatAsm2asm.item2);
             }
             case 3:
             {
-                BuildStep.Obj2lib y = (BuildStep.Obj2lib)@this;
+                BuildStep.Obj2lib thisObj2lib = (BuildStep.Obj2lib)@this;
 
-                BuildStep.Obj2lib @as = (BuildStep.Obj2lib)objCast;
+                BuildStep.Obj2lib thatObj2lib = (BuildStep.Obj2lib)objCast;
 
-                f = y.item1.CompareTo(@as.item1, comp);
+                cmp = thisObj2lib.item1.CompareTo(thatObj2lib.item1, comp);
 
-                if (f < 0)
+                if (cmp < 0)
                 {
-                    return f;
+                    return cmp;
                 }
 
-                if (f > 0)
+                if (cmp > 0)
                 {
-                    return f;
+                    return cmp;
                 }
 
-                return string.CompareOrdinal(y.item2, @as.item2);
+                return string.CompareOrdinal(thisObj2lib.item2, thatObj2lib.item2);
             }
         }
 
-        BuildStep.C2asm a = (BuildStep.C2asm)@this;
+        BuildStep.C2asm thisC2asm = (BuildStep.C2asm)@this;
 
-        BuildStep.C2asm c = (BuildStep.C2asm)objCast;
+        BuildStep.C2asm thatC2asm = (BuildStep.C2asm)objCast;
 
-        f = string.CompareOrdinal(a.item1, c.item1);
+        cmp = string.CompareOrdinal(thisC2asm.item1, thatC2asm.item1);
 
-        if (f < 0)
+        if (cmp < 0)
         {
-            return f;
+            return cmp;
         }
 
-        if (f > 0)
+        if (cmp > 0)
         {
-            return f;
+            return cmp;
         }
 
-        return string.CompareOrdinal(a.item2, c.item2);
+        return string.CompareOrdinal(thisC2asm.item2, thatC2asm.item2);
     }
 
     /// <summary>
@@ -359,76 +359,76 @@ public static partial class Nxcc
     /// </summary>
     static int HashBuildStep(IEqualityComparer comp, BuildStep @this, Unit unitVar)
     {
-        int a;
+        int hash;
 
-        string f;
+        string field;
 
         switch (@this.Tag)
         {
             case 1:
             {
-                BuildStep.Asm2obj r = (BuildStep.Asm2obj)@this;
+                BuildStep.Asm2obj asm2obj = (BuildStep.Asm2obj)@this;
 
-                a = 1;
+                hash = 1;
 
-                f = r.item2;
+                field = asm2obj.item2;
 
                 // A null string contributes 0 rather than throwing.
-                a = -1640531527 + ((f != null ? f.GetHashCode() : 0) + ((a << 6) + (a >> 2)));
+                hash = -1640531527 + ((field != null ? field.GetHashCode() : 0) + ((hash << 6) + (hash >> 2)));
 
-                f = r.item1;
+                field = asm2obj.item1;
 
-                a = -1640531527 + ((f != null ? f.GetHashCode() : 0) + ((a << 6) + (a >> 2)));
+                hash = -1640531527 + ((field != null ? field.GetHashCode() : 0) + ((hash << 6) + (hash >> 2)));
 
-                return a;
+                return hash;
             }
             case 2:
             {
-                BuildStep.Asm2asm s = (BuildStep.Asm2asm)@this;
+                BuildStep.Asm2asm asm2asm = (BuildStep.Asm2asm)@this;
 
-                a = 2;
+                hash = 2;
 
-                f = s.item2;
+                field = asm2asm.item2;
 
-                a = -1640531527 + ((f != null ? f.GetHashCode() : 0) + ((a << 6) + (a >> 2)));
+                hash = -1640531527 + ((field != null ? field.GetHashCode() : 0) + ((hash << 6) + (hash >> 2)));
 
-                f = s.item1;
+                field = asm2asm.item1;
 
-                a = -1640531527 + ((f != null ? f.GetHashCode() : 0) + ((a << 6) + (a >> 2)));
+                hash = -1640531527 + ((field != null ? field.GetHashCode() : 0) + ((hash << 6) + (hash >> 2)));
 
-                return a;
+                return hash;
             }
             case 3:
             {
-                BuildStep.Obj2lib w = (BuildStep.Obj2lib)@this;
+                BuildStep.Obj2lib obj2lib = (BuildStep.Obj2lib)@this;
 
-                a = 3;
+                hash = 3;
 
-                f = w.item2;
+                field = obj2lib.item2;
 
-                a = -1640531527 + ((f != null ? f.GetHashCode() : 0) + ((a << 6) + (a >> 2)));
+                hash = -1640531527 + ((field != null ? field.GetHashCode() : 0) + ((hash << 6) + (hash >> 2)));
 
                 // The object list of Obj2lib is hashed through comp, the same comparer used for
                 // its equality.
-                a = -1640531527 + (w.item1.GetHashCode(comp) + ((a << 6) + (a >> 2)));
+                hash = -1640531527 + (obj2lib.item1.GetHashCode(comp) + ((hash << 6) + (hash >> 2)));
 
-                return a;
+                return hash;
             }
         }
 
-        BuildStep.C2asm c = (BuildStep.C2asm)@this;
+        BuildStep.C2asm c2asm = (BuildStep.C2asm)@this;
 
-        a = 0;
+        hash = 0;
 
-        f = c.item2;
+        field = c2asm.item2;
 
-        a = -1640531527 + ((f != null ? f.GetHashCode() : 0) + ((a << 6) + (a >> 2)));
+        hash = -1640531527 + ((field != null ? field.GetHashCode() : 0) + ((hash << 6) + (hash >> 2)));
 
-        f = c.item1;
+        field = c2asm.item1;
 
-        a = -1640531527 + ((f != null ? f.GetHashCode() : 0) + ((a << 6) + (a >> 2)));
+        hash = -1640531527 + ((field != null ? field.GetHashCode() : 0) + ((hash << 6) + (hash >> 2)));
 
-        return a;
+        return hash;
     }
 
     /// <summary>
@@ -441,52 +441,52 @@ public static partial class Nxcc
         {
             case 1:
             {
-                BuildStep.Asm2obj f = (BuildStep.Asm2obj)@this;
+                BuildStep.Asm2obj thisAsm2obj = (BuildStep.Asm2obj)@this;
 
-                BuildStep.Asm2obj r = (BuildStep.Asm2obj)that;
+                BuildStep.Asm2obj thatAsm2obj = (BuildStep.Asm2obj)that;
 
-                if (string.Equals(f.item1, r.item1))
+                if (string.Equals(thisAsm2obj.item1, thatAsm2obj.item1))
                 {
-                    return string.Equals(f.item2, r.item2);
+                    return string.Equals(thisAsm2obj.item2, thatAsm2obj.item2);
                 }
 
                 return false;
             }
             case 2:
             {
-                BuildStep.Asm2asm s = (BuildStep.Asm2asm)@this;
+                BuildStep.Asm2asm thisAsm2asm = (BuildStep.Asm2asm)@this;
 
-                BuildStep.Asm2asm w = (BuildStep.Asm2asm)that;
+                BuildStep.Asm2asm thatAsm2asm = (BuildStep.Asm2asm)that;
 
-                if (string.Equals(s.item1, w.item1))
+                if (string.Equals(thisAsm2asm.item1, thatAsm2asm.item1))
                 {
-                    return string.Equals(s.item2, w.item2);
+                    return string.Equals(thisAsm2asm.item2, thatAsm2asm.item2);
                 }
 
                 return false;
             }
             case 3:
             {
-                BuildStep.Obj2lib x = (BuildStep.Obj2lib)@this;
+                BuildStep.Obj2lib thisObj2lib = (BuildStep.Obj2lib)@this;
 
-                BuildStep.Obj2lib y = (BuildStep.Obj2lib)that;
+                BuildStep.Obj2lib thatObj2lib = (BuildStep.Obj2lib)that;
 
-                if (x.item1.Equals(y.item1, comp))
+                if (thisObj2lib.item1.Equals(thatObj2lib.item1, comp))
                 {
-                    return string.Equals(x.item2, y.item2);
+                    return string.Equals(thisObj2lib.item2, thatObj2lib.item2);
                 }
 
                 return false;
             }
         }
 
-        BuildStep.C2asm a = (BuildStep.C2asm)@this;
+        BuildStep.C2asm thisC2asm = (BuildStep.C2asm)@this;
 
-        BuildStep.C2asm c = (BuildStep.C2asm)that;
+        BuildStep.C2asm thatC2asm = (BuildStep.C2asm)that;
 
-        if (string.Equals(a.item1, c.item1))
+        if (string.Equals(thisC2asm.item1, thatC2asm.item1))
         {
-            return string.Equals(a.item2, c.item2);
+            return string.Equals(thisC2asm.item2, thatC2asm.item2);
         }
 
         return false;
@@ -506,52 +506,52 @@ public static partial class Nxcc
         {
             case 1:
             {
-                BuildStep.Asm2obj s = (BuildStep.Asm2obj)@this;
+                BuildStep.Asm2obj thisAsm2obj = (BuildStep.Asm2obj)@this;
 
-                BuildStep.Asm2obj w = (BuildStep.Asm2obj)obj;
+                BuildStep.Asm2obj thatAsm2obj = (BuildStep.Asm2obj)obj;
 
-                if (string.Equals(s.item1, w.item1))
+                if (string.Equals(thisAsm2obj.item1, thatAsm2obj.item1))
                 {
-                    return string.Equals(s.item2, w.item2);
+                    return string.Equals(thisAsm2obj.item2, thatAsm2obj.item2);
                 }
 
                 return false;
             }
             case 2:
             {
-                BuildStep.Asm2asm x = (BuildStep.Asm2asm)@this;
+                BuildStep.Asm2asm thisAsm2asm = (BuildStep.Asm2asm)@this;
 
-                BuildStep.Asm2asm y = (BuildStep.Asm2asm)obj;
+                BuildStep.Asm2asm thatAsm2asm = (BuildStep.Asm2asm)obj;
 
-                if (string.Equals(x.item1, y.item1))
+                if (string.Equals(thisAsm2asm.item1, thatAsm2asm.item1))
                 {
-                    return string.Equals(x.item2, y.item2);
+                    return string.Equals(thisAsm2asm.item2, thatAsm2asm.item2);
                 }
 
                 return false;
             }
             case 3:
             {
-                BuildStep.Obj2lib @as = (BuildStep.Obj2lib)@this;
+                BuildStep.Obj2lib thisObj2lib = (BuildStep.Obj2lib)@this;
 
-                BuildStep.Obj2lib by = (BuildStep.Obj2lib)obj;
+                BuildStep.Obj2lib thatObj2lib = (BuildStep.Obj2lib)obj;
 
-                if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpList<string>>(@as.item1, by.item1))
+                if (LanguagePrimitives.HashCompare.GenericEqualityERIntrinsic<FSharpList<string>>(thisObj2lib.item1, thatObj2lib.item1))
                 {
-                    return string.Equals(@as.item2, by.item2);
+                    return string.Equals(thisObj2lib.item2, thatObj2lib.item2);
                 }
 
                 return false;
             }
         }
 
-        BuildStep.C2asm f = (BuildStep.C2asm)@this;
+        BuildStep.C2asm thisC2asm = (BuildStep.C2asm)@this;
 
-        BuildStep.C2asm r = (BuildStep.C2asm)obj;
+        BuildStep.C2asm thatC2asm = (BuildStep.C2asm)obj;
 
-        if (string.Equals(f.item1, r.item1))
+        if (string.Equals(thisC2asm.item1, thatC2asm.item1))
         {
-            return string.Equals(f.item2, r.item2);
+            return string.Equals(thisC2asm.item2, thatC2asm.item2);
         }
 
         return false;
@@ -584,24 +584,24 @@ public static partial class Nxcc
     {
         while (!_arg1.IsEmpty)
         {
-            string f = _arg1.HeadOrDefault;
+            string arg = _arg1.HeadOrDefault;
 
             FSharpList<string> rest = _arg1.TailOrNull;
 
             // A trailing "-I" with nothing after it ends the scan. Nothing after it exists to
             // write.
-            if (string.Equals(f, "-I") && rest.IsEmpty)
+            if (string.Equals(arg, "-I") && rest.IsEmpty)
             {
                 return;
             }
 
-            if (f.StartsWith("-D") || f.StartsWith("-U"))
+            if (arg.StartsWith("-D") || arg.StartsWith("-U"))
             {
-                PrintfModule.PrintFormatToTextWriter<FSharpFunc<string, Unit>>(w, new PrintfFormat<FSharpFunc<string, Unit>, TextWriter, Unit, Unit, string>("%s ")).Invoke(f);
+                PrintfModule.PrintFormatToTextWriter<FSharpFunc<string, Unit>>(w, new PrintfFormat<FSharpFunc<string, Unit>, TextWriter, Unit, Unit, string>("%s ")).Invoke(arg);
 
                 _arg1 = rest;
             }
-            else if (string.Equals(f, "-I"))
+            else if (string.Equals(arg, "-I"))
             {
                 string dir = rest.HeadOrDefault;
 
@@ -610,9 +610,9 @@ public static partial class Nxcc
 
                 _arg1 = rest.TailOrNull;
             }
-            else if (f.StartsWith("-I"))
+            else if (arg.StartsWith("-I"))
             {
-                PrintfModule.PrintFormatToTextWriter<FSharpFunc<string, Unit>>(w, new PrintfFormat<FSharpFunc<string, Unit>, TextWriter, Unit, Unit, string>("-I%s ")).Invoke(Path.Combine(cwd, f.Substring("-I".Length).Trim()));
+                PrintfModule.PrintFormatToTextWriter<FSharpFunc<string, Unit>>(w, new PrintfFormat<FSharpFunc<string, Unit>, TextWriter, Unit, Unit, string>("-I%s ")).Invoke(Path.Combine(cwd, arg.Substring("-I".Length).Trim()));
 
                 _arg1 = rest;
             }
@@ -639,21 +639,21 @@ public static partial class Nxcc
     /// </summary>
     static FSharpOption<BigInteger> ParseTextSectionSize(string[] lines)
     {
-        string[] a = ArrayModule.Filter<string>(new IsTextSectionLine(), lines);
+        string[] textLines = ArrayModule.Filter<string>(new IsTextSectionLine(), lines);
 
-        if ((a != null) && (a.Length == 1))
+        if ((textLines != null) && (textLines.Length == 1))
         {
-            FSharpList<string> f = ArrayModule.ToList<string>(a[0].Split(new string[] { " ", "\t" }, StringSplitOptions.RemoveEmptyEntries));
+            FSharpList<string> tokens = ArrayModule.ToList<string>(textLines[0].Split(new string[] { " ", "\t" }, StringSplitOptions.RemoveEmptyEntries));
 
-            if (!f.IsEmpty)
+            if (!tokens.IsEmpty)
             {
-                if (string.Equals(f.HeadOrDefault, "0") && !f.TailOrNull.IsEmpty)
+                if (string.Equals(tokens.HeadOrDefault, "0") && !tokens.TailOrNull.IsEmpty)
                 {
-                    FSharpList<string> s = f.TailOrNull;
+                    FSharpList<string> afterZero = tokens.TailOrNull;
 
-                    if (string.Equals(s.HeadOrDefault, ".text") && !s.TailOrNull.IsEmpty)
+                    if (string.Equals(afterZero.HeadOrDefault, ".text") && !afterZero.TailOrNull.IsEmpty)
                     {
-                        return ConvertMisc.base16bigintconv.TryParse(s.TailOrNull.HeadOrDefault);
+                        return ConvertMisc.base16bigintconv.TryParse(afterZero.TailOrNull.HeadOrDefault);
                     }
                 }
             }
@@ -701,90 +701,90 @@ public static partial class Nxcc
     /// </summary>
     static void RunAsmPipeline(string cc, FSharpList<string> nxynargs, FSharpList<string> ccargs, BuildStep _arg1, Unit unitVar)
     {
-        BuildStep.Asm2asm a = (BuildStep.Asm2asm)_arg1;
+        BuildStep.Asm2asm step = (BuildStep.Asm2asm)_arg1;
 
-        string c = a.item2;
+        string output = step.item2;
 
-        string f = a.item1;
+        string input = step.item1;
 
-        // Every intermediate name is built from the input path f. When the input is an assembly
+        // Every intermediate name is built from the input path. When the input is an assembly
         // file given on the command line, the .json and .o files are written beside that file. The
-        // second header dump alone is named after the output c.
-        string r = String.Concat(f, ".jaltadex.json1");
+        // second header dump alone is named after the output.
+        string json1 = String.Concat(input, ".jaltadex.json1");
 
-        string s = String.Concat(f, ".jaltadex.json2");
+        string json2 = String.Concat(input, ".jaltadex.json2");
 
-        string w = String.Concat(f, ".jaltadex.1.o");
+        string obj1 = String.Concat(input, ".jaltadex.1.o");
 
-        string x = String.Concat(f, ".jaltadex.2.o");
+        string obj2 = String.Concat(input, ".jaltadex.2.o");
 
-        string y = String.Concat(f, ".jaltadex.1.objdump_hdr");
+        string hdr1 = String.Concat(input, ".jaltadex.1.objdump_hdr");
 
-        string @as = String.Concat(c, ".jaltadex.2.objdump_hdr");
+        string hdr2 = String.Concat(output, ".jaltadex.2.objdump_hdr");
 
         // The unoptimized input is assembled first only to measure its .text size for the log line
         // at the end.
-        AssembleTo(cc, ccargs, FSharpList<string>.Cons(f, FSharpList<string>.Empty), w);
+        AssembleTo(cc, ccargs, FSharpList<string>.Cons(input, FSharpList<string>.Empty), obj1);
 
-        int by = ProcessMisc.invoke_with_args(logfile.contents, "cytenia_objdumphdr", FSharpList<string>.Cons(w, FSharpList<string>.Cons(y, FSharpList<string>.Empty)));
+        int rc = ProcessMisc.invoke_with_args(logfile.contents, "cytenia_objdumphdr", FSharpList<string>.Cons(obj1, FSharpList<string>.Cons(hdr1, FSharpList<string>.Empty)));
 
         // AssertEqualTo throws "assertEQ" on any non-zero exit code. The exception propagates to
         // main, which reruns the plain compiler.
-        AssertEqualTo<int>(0).Invoke(by);
+        AssertEqualTo<int>(0).Invoke(rc);
 
-        by = ProcessMisc.invoke_with_args(logfile.contents, "jaltadex_parse", FSharpList<string>.Cons(logfile.contents, FSharpList<string>.Cons(f, FSharpList<string>.Cons(r, FSharpList<string>.Empty))));
+        rc = ProcessMisc.invoke_with_args(logfile.contents, "jaltadex_parse", FSharpList<string>.Cons(logfile.contents, FSharpList<string>.Cons(input, FSharpList<string>.Cons(json1, FSharpList<string>.Empty))));
 
-        AssertEqualTo<int>(0).Invoke(by);
+        AssertEqualTo<int>(0).Invoke(rc);
 
-        by = ProcessMisc.invoke_with_args(logfile.contents, "jaltadex_opt", ListModule.Append<string>(FSharpList<string>.Cons(logfile.contents, FSharpList<string>.Cons(r, FSharpList<string>.Cons(s, FSharpList<string>.Empty))), nxynargs));
+        rc = ProcessMisc.invoke_with_args(logfile.contents, "jaltadex_opt", ListModule.Append<string>(FSharpList<string>.Cons(logfile.contents, FSharpList<string>.Cons(json1, FSharpList<string>.Cons(json2, FSharpList<string>.Empty))), nxynargs));
 
-        AssertEqualTo<int>(0).Invoke(by);
+        AssertEqualTo<int>(0).Invoke(rc);
 
-        by = ProcessMisc.invoke_with_args(logfile.contents, "jaltadex_unparse", FSharpList<string>.Cons(logfile.contents, FSharpList<string>.Cons(s, FSharpList<string>.Cons(c, FSharpList<string>.Empty))));
+        rc = ProcessMisc.invoke_with_args(logfile.contents, "jaltadex_unparse", FSharpList<string>.Cons(logfile.contents, FSharpList<string>.Cons(json2, FSharpList<string>.Cons(output, FSharpList<string>.Empty))));
 
-        AssertEqualTo<int>(0).Invoke(by);
+        AssertEqualTo<int>(0).Invoke(rc);
 
-        AssembleTo(cc, ccargs, FSharpList<string>.Cons(c, FSharpList<string>.Empty), x);
+        AssembleTo(cc, ccargs, FSharpList<string>.Cons(output, FSharpList<string>.Empty), obj2);
 
-        by = ProcessMisc.invoke_with_args(logfile.contents, "cytenia_objdumphdr", FSharpList<string>.Cons(x, FSharpList<string>.Cons(@as, FSharpList<string>.Empty)));
+        rc = ProcessMisc.invoke_with_args(logfile.contents, "cytenia_objdumphdr", FSharpList<string>.Cons(obj2, FSharpList<string>.Cons(hdr2, FSharpList<string>.Empty)));
 
-        AssertEqualTo<int>(0).Invoke(by);
+        AssertEqualTo<int>(0).Invoke(rc);
 
-        string[] cd = File.ReadAllLines(y);
+        string[] hdrLines1 = File.ReadAllLines(hdr1);
 
-        string[] ce = File.ReadAllLines(@as);
+        string[] hdrLines2 = File.ReadAllLines(hdr2);
 
-        FSharpOption<BigInteger> cf = ParseTextSectionSize(cd);
+        FSharpOption<BigInteger> oldSize = ParseTextSectionSize(hdrLines1);
 
-        FSharpOption<BigInteger> cg = ParseTextSectionSize(ce);
+        FSharpOption<BigInteger> newSize = ParseTextSectionSize(hdrLines2);
 
-        string cn;
+        string logLine;
 
-        if (cf != null && cg != null)
+        if (oldSize != null && newSize != null)
         {
             // The BigInteger-to-long conversion throws if a size exceeds the long range. Main then
             // treats the step as failed, like any other error.
-            long cl = (long)cf.Value;
+            long oldBytes = (long)oldSize.Value;
 
-            long cm = (long)cg.Value;
+            long newBytes = (long)newSize.Value;
 
-            FSharpFunc<string, FSharpFunc<long, FSharpFunc<long, FSharpFunc<double, string>>>> co = PrintfModule.PrintFormatToStringThen<FSharpFunc<string, FSharpFunc<long, FSharpFunc<long, FSharpFunc<double, string>>>>>(new PrintfFormat<FSharpFunc<string, FSharpFunc<long, FSharpFunc<long, FSharpFunc<double, string>>>>, Unit, string, string, Tuple<string, long, long, double>>("%s: codesize %d => %d (%.2f %%)"));
+            FSharpFunc<string, FSharpFunc<long, FSharpFunc<long, FSharpFunc<double, string>>>> format = PrintfModule.PrintFormatToStringThen<FSharpFunc<string, FSharpFunc<long, FSharpFunc<long, FSharpFunc<double, string>>>>>(new PrintfFormat<FSharpFunc<string, FSharpFunc<long, FSharpFunc<long, FSharpFunc<double, string>>>>, Unit, string, string, Tuple<string, long, long, double>>("%s: codesize %d => %d (%.2f %%)"));
 
-            // Example: sizes 400 and 300 log "f: codesize 400 => 300 (75.00 %)". The division is
+            // Example: sizes 400 and 300 log "<input>: codesize 400 => 300 (75.00 %)". The division is
             // done in double, so an original size of 0 gives Infinity or NaN rather than an
             // exception.
-            cn = FSharpFunc<string, long>.InvokeFast<long, double, string>(new FormatClosureStarter(co), f, cl, cm, cm * 100.0 / cl);
+            logLine = FSharpFunc<string, long>.InvokeFast<long, double, string>(new FormatClosureStarter(format), input, oldBytes, newBytes, newBytes * 100.0 / oldBytes);
 
-            by = ProcessMisc.append_line_to_file(cn, logfile.contents);
+            rc = ProcessMisc.append_line_to_file(logLine, logfile.contents);
 
             return;
         }
 
         // When either header dump lacks a usable .text line, the step still succeeds and only logs
         // UNKNOWN.
-        cn = PrintfModule.PrintFormatToStringThen<FSharpFunc<string, string>>(new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("%s: codesize UNKNOWN!")).Invoke(f);
+        logLine = PrintfModule.PrintFormatToStringThen<FSharpFunc<string, string>>(new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("%s: codesize UNKNOWN!")).Invoke(input);
 
-        by = ProcessMisc.append_line_to_file(cn, logfile.contents);
+        rc = ProcessMisc.append_line_to_file(logLine, logfile.contents);
     }
 
     /// <summary>
@@ -793,56 +793,56 @@ public static partial class Nxcc
     /// </summary>
     static void EmbedCcArgs(string cc, FSharpList<string> ccargs, string d_i_args, BuildStep _arg1, Unit unitVar)
     {
-        BuildStep.C2asm a = (BuildStep.C2asm)_arg1;
+        BuildStep.C2asm step = (BuildStep.C2asm)_arg1;
 
-        string c = a.item2;
+        string asmFile = step.item2;
 
-        string f = a.item1;
+        string cFile = step.item1;
 
         // Compiles to assembly with the language forced to C, because any "-x" given by the user
         // was dropped in getSrcFiles.
-        InvokeCcWith(cc, ccargs, FSharpList<string>.Cons("-x", FSharpList<string>.Cons("c", FSharpList<string>.Cons("-S", FSharpList<string>.Empty))), FSharpList<string>.Cons(f, FSharpList<string>.Empty), c);
+        InvokeCcWith(cc, ccargs, FSharpList<string>.Cons("-x", FSharpList<string>.Cons("c", FSharpList<string>.Cons("-S", FSharpList<string>.Empty))), FSharpList<string>.Cons(cFile, FSharpList<string>.Empty), asmFile);
 
-        string r = IOMisc.GetBasedTempFileName(IOMisc.NXCCbaseDir, ".c", f);
+        string preprocessed = IOMisc.GetBasedTempFileName(IOMisc.NXCCbaseDir, ".c", cFile);
 
         // Removes whatever sits at the temporary path before the compiler writes there.
         // File.Delete does not throw when the file is absent.
-        File.Delete(r);
+        File.Delete(preprocessed);
 
         // -Wp,-P asks the preprocessor to omit line markers. As a result, each output line starts
         // with source text, which IsVoidFunctionDecl matches by prefix.
-        InvokeCcWith(cc, ccargs, FSharpList<string>.Cons("-E", FSharpList<string>.Cons("-Wp,-P", FSharpList<string>.Empty)), FSharpList<string>.Cons(f, FSharpList<string>.Empty), r);
+        InvokeCcWith(cc, ccargs, FSharpList<string>.Cons("-E", FSharpList<string>.Cons("-Wp,-P", FSharpList<string>.Empty)), FSharpList<string>.Cons(cFile, FSharpList<string>.Empty), preprocessed);
 
-        string s = IOMisc.GetBasedTempFileName(IOMisc.NXCCbaseDir, ".c", f);
+        string postprocessed = IOMisc.GetBasedTempFileName(IOMisc.NXCCbaseDir, ".c", cFile);
 
-        PostprocessSource(FSharpList<string>.Cons(r, FSharpList<string>.Empty), s);
+        PostprocessSource(FSharpList<string>.Cons(preprocessed, FSharpList<string>.Empty), postprocessed);
 
-        string[] w = File.ReadAllLines(s);
+        string[] lines = File.ReadAllLines(postprocessed);
 
         // The lines are already in memory, so both temporary files can go before filtering. If an
         // earlier step throws, they are left behind.
-        File.Delete(r);
+        File.Delete(preprocessed);
 
-        File.Delete(s);
+        File.Delete(postprocessed);
 
-        string[] @as = ArrayModule.Filter<string>(new IsVoidFunctionDecl(), w);
+        string[] protos = ArrayModule.Filter<string>(new IsVoidFunctionDecl(), lines);
 
-        string[] y = new string[@as.Length];
+        string[] asciiLines = new string[protos.Length];
 
-        for (int cf = 0; cf < @as.Length; cf++)
+        for (int i = 0; i < protos.Length; i++)
         {
             // Each selected source line is embedded inside quotes, with backslashes and quotes
             // escaped.
-            y[cf] = PrintfModule.PrintFormatToStringThen<FSharpFunc<string, string>>(new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("\t.ascii \"%s\"")).Invoke(EscapeAsciiString(@as[cf]));
+            asciiLines[i] = PrintfModule.PrintFormatToStringThen<FSharpFunc<string, string>>(new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("\t.ascii \"%s\"")).Invoke(EscapeAsciiString(protos[i]));
         }
 
         // The new lines go after the whole assembly output. They open section .rodata.CyteNia, put
         // the flag string under CyteNiaCCargs, then one .ascii line per prototype under
         // CyteNiaFunProtos. .ascii adds no terminating zero, so only the labels mark where each part
         // begins.
-        FSharpList<string[]> ch = FSharpList<string[]>.Cons(File.ReadAllLines(c), FSharpList<string[]>.Cons(new string[] { ".section .rodata.CyteNia" }, FSharpList<string[]>.Cons(new string[] { "CyteNiaCCargs:" }, FSharpList<string[]>.Cons(new string[] { PrintfModule.PrintFormatToStringThen<FSharpFunc<string, string>>(new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("\t.ascii \"%s\"")).Invoke(EscapeAsciiString(d_i_args)) }, FSharpList<string[]>.Cons(new string[] { "CyteNiaFunProtos:" }, FSharpList<string[]>.Cons(y, FSharpList<string[]>.Empty))))));
+        FSharpList<string[]> parts = FSharpList<string[]>.Cons(File.ReadAllLines(asmFile), FSharpList<string[]>.Cons(new string[] { ".section .rodata.CyteNia" }, FSharpList<string[]>.Cons(new string[] { "CyteNiaCCargs:" }, FSharpList<string[]>.Cons(new string[] { PrintfModule.PrintFormatToStringThen<FSharpFunc<string, string>>(new PrintfFormat<FSharpFunc<string, string>, Unit, string, string, string>("\t.ascii \"%s\"")).Invoke(EscapeAsciiString(d_i_args)) }, FSharpList<string[]>.Cons(new string[] { "CyteNiaFunProtos:" }, FSharpList<string[]>.Cons(asciiLines, FSharpList<string[]>.Empty))))));
 
-        File.WriteAllLines(c, ArrayModule.Concat<string>(ch));
+        File.WriteAllLines(asmFile, ArrayModule.Concat<string>(parts));
     }
 
     /// <summary>
@@ -857,16 +857,16 @@ public static partial class Nxcc
 
                 return;
             case 1:
-                BuildStep.Asm2obj c = (BuildStep.Asm2obj)_arg1;
+                BuildStep.Asm2obj asm2obj = (BuildStep.Asm2obj)_arg1;
 
-                AssembleTo(cc, ccargs, FSharpList<string>.Cons(c.item1, FSharpList<string>.Empty), c.item2);
+                AssembleTo(cc, ccargs, FSharpList<string>.Cons(asm2obj.item1, FSharpList<string>.Empty), asm2obj.item2);
 
                 return;
             case 3:
-                BuildStep.Obj2lib r = (BuildStep.Obj2lib)_arg1;
+                BuildStep.Obj2lib obj2lib = (BuildStep.Obj2lib)_arg1;
 
                 // Linking passes no mode flags of its own; the object list forms the inputs.
-                InvokeCcWith(cc, ccargs, FSharpList<string>.Empty, r.item1, r.item2);
+                InvokeCcWith(cc, ccargs, FSharpList<string>.Empty, obj2lib.item1, obj2lib.item2);
 
                 return;
             default:
@@ -882,100 +882,100 @@ public static partial class Nxcc
     /// </summary>
     public static int invoke_cc(string cc, FSharpList<string> nxynargs, FSharpList<string> ccargs)
     {
-        FSharpList<Tuple<string, FSharpOption<string>>> a = ccopts_of_ccargs(ccargs);
+        FSharpList<Tuple<string, FSharpOption<string>>> ccopts = ccopts_of_ccargs(ccargs);
 
-        FSharpOption<string> f = null;
+        FSharpOption<string> noValue = null;
 
-        Tuple<string, FSharpOption<string>> r = new Tuple<string, FSharpOption<string>>("-c", f);
+        Tuple<string, FSharpOption<string>> dashC = new Tuple<string, FSharpOption<string>>("-c", noValue);
 
         // Only a valueless "-c" is removed. Its presence selects compile-only mode, and it is not
         // passed to any later step.
-        Tuple<FSharpList<Tuple<string, FSharpOption<string>>>, FSharpList<Tuple<string, FSharpOption<string>>>> c = ListModule.Partition<Tuple<string, FSharpOption<string>>>(new IsDashCOption(f, r), a);
+        Tuple<FSharpList<Tuple<string, FSharpOption<string>>>, FSharpList<Tuple<string, FSharpOption<string>>>> dashCSplit = ListModule.Partition<Tuple<string, FSharpOption<string>>>(new IsDashCOption(noValue, dashC), ccopts);
 
-        FSharpList<Tuple<string, FSharpOption<string>>> s = c.Item1;
+        FSharpList<Tuple<string, FSharpOption<string>>> dashCs = dashCSplit.Item1;
 
-        FSharpList<Tuple<string, FSharpOption<string>>> w = c.Item2;
+        FSharpList<Tuple<string, FSharpOption<string>>> otherOpts = dashCSplit.Item2;
 
-        bool x = !s.Equals(FSharpList<Tuple<string, FSharpOption<string>>>.Empty, LanguagePrimitives.GenericEqualityComparer);
+        bool compileOnly = !dashCs.Equals(FSharpList<Tuple<string, FSharpOption<string>>>.Empty, LanguagePrimitives.GenericEqualityComparer);
 
-        Tuple<FSharpList<Tuple<string, FSharpOption<string>>>, FSharpList<Tuple<string, FSharpOption<string>>>> @as = getSrcFiles(w);
+        Tuple<FSharpList<Tuple<string, FSharpOption<string>>>, FSharpList<Tuple<string, FSharpOption<string>>>> srcSplit = getSrcFiles(otherOpts);
 
-        FSharpList<Tuple<string, FSharpOption<string>>> y = @as.Item1;
+        FSharpList<Tuple<string, FSharpOption<string>>> srcFiles = srcSplit.Item1;
 
-        FSharpList<Tuple<string, FSharpOption<string>>> by = @as.Item2;
+        FSharpList<Tuple<string, FSharpOption<string>>> nonSrcOpts = srcSplit.Item2;
 
         // Only ("-", None) matches here. If a "-x" came earlier, the entry carries Some language
         // and gets past this check.
-        if (ListMisc.member_of<Tuple<string, FSharpOption<string>>>(new Tuple<string, FSharpOption<string>>("-", null), y))
+        if (ListMisc.member_of<Tuple<string, FSharpOption<string>>>(new Tuple<string, FSharpOption<string>>("-", null), srcFiles))
         {
             throw new Exception("-E or -x required when input is from standard input");
         }
 
-        Tuple<FSharpList<Tuple<string, FSharpOption<string>>>, FSharpList<Tuple<string, FSharpOption<string>>>> cd = ListModule.Partition<Tuple<string, FSharpOption<string>>>(new IsDashOOption(), by);
+        Tuple<FSharpList<Tuple<string, FSharpOption<string>>>, FSharpList<Tuple<string, FSharpOption<string>>>> dashOSplit = ListModule.Partition<Tuple<string, FSharpOption<string>>>(new IsDashOOption(), nonSrcOpts);
 
-        FSharpList<Tuple<string, FSharpOption<string>>> ce = cd.Item1;
+        FSharpList<Tuple<string, FSharpOption<string>>> dashOs = dashOSplit.Item1;
 
-        FSharpList<Tuple<string, FSharpOption<string>>> cf = cd.Item2;
+        FSharpList<Tuple<string, FSharpOption<string>>> restOpts = dashOSplit.Item2;
 
-        FSharpOption<string> cy;
+        FSharpOption<string> outputFileNameOption;
 
-        if (ce.Equals(FSharpList<Tuple<string, FSharpOption<string>>>.Empty, LanguagePrimitives.GenericEqualityComparer))
+        if (dashOs.Equals(FSharpList<Tuple<string, FSharpOption<string>>>.Empty, LanguagePrimitives.GenericEqualityComparer))
         {
-            cy = null;
+            outputFileNameOption = null;
         }
         else
         {
             // When -o appears more than once, the last one wins. Its value is always present
             // because ParseCcOptions pairs every option listed in ccoptsTakingArgument with the
             // token after it.
-            cy = FSharpOption<string>.Some(OptionModule.GetValue<string>(ListModule.Head<Tuple<string, FSharpOption<string>>>(ListModule.Reverse<Tuple<string, FSharpOption<string>>>(ce)).Item2));
+            outputFileNameOption = FSharpOption<string>.Some(OptionModule.GetValue<string>(ListModule.Head<Tuple<string, FSharpOption<string>>>(ListModule.Reverse<Tuple<string, FSharpOption<string>>>(dashOs)).Item2));
         }
 
         // With -c, one -o name cannot serve several sources.
-        if (x && !LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpOption<string>>(cy, null) && y.Length > 1)
+        if (compileOnly && !LanguagePrimitives.HashCompare.GenericEqualityIntrinsic<FSharpOption<string>>(outputFileNameOption, null) && srcFiles.Length > 1)
         {
             throw new Exception("cannot specify -o with -c or -S with multiple files");
         }
 
-        List<BuildStep> ci = new List<BuildStep>();
+        List<BuildStep> plan = new List<BuildStep>();
 
-        FSharpFunc<string, FSharpFunc<string, Unit>> cj = new CompileAndAssemblePlanner(ci);
+        FSharpFunc<string, FSharpFunc<string, Unit>> compileTo = new CompileAndAssemblePlanner(plan);
 
-        FSharpFunc<string, FSharpFunc<string, Unit>> ck = new AssembleOnlyPlanner(ci);
+        FSharpFunc<string, FSharpFunc<string, Unit>> assembleTo = new AssembleOnlyPlanner(plan);
 
-        FSharpFunc<FSharpList<Tuple<string, FSharpOption<string>>>, Unit> db;
+        FSharpFunc<FSharpList<Tuple<string, FSharpOption<string>>>, Unit> planSources;
 
         // With -c, each source becomes its own object, named by -o or after the source. Otherwise
         // each source gets a temporary object and one final link step is added.
-        if (x)
+        if (compileOnly)
         {
-            db = new ListIterator(MakeFileHandler<Unit>(cj, ck, new OutputNamer(cy)));
+            planSources = new ListIterator(MakeFileHandler<Unit>(compileTo, assembleTo, new OutputNamer(outputFileNameOption)));
         }
         else
         {
-            db = new ObjLinkPlanner(cy, ci, new ListMapper(MakeFileHandler<string>(cj, ck, new ObjectFileNamer())));
+            planSources = new ObjLinkPlanner(outputFileNameOption, plan, new ListMapper(MakeFileHandler<string>(compileTo, assembleTo, new ObjectFileNamer())));
         }
 
-        db.Invoke(y);
+        planSources.Invoke(srcFiles);
 
         // These are the remaining options, with -c, -o, -x and sources removed. They are passed to
         // every step, including the link.
-        FSharpList<string> co = ccargs_of_ccopts<string>(cf);
+        FSharpList<string> stepArgs = ccargs_of_ccopts<string>(restOpts);
 
-        string cq = Environment.CurrentDirectory;
+        string cwd = Environment.CurrentDirectory;
 
-        StringWriter cr = new StringWriter();
+        StringWriter flagsWriter = new StringWriter();
 
-        AppendIncludeFlags(cq, cr, co);
+        AppendIncludeFlags(cwd, flagsWriter, stepArgs);
 
         // The trimmed include and define string is what EmbedCcArgs stores under CyteNiaCCargs.
-        string cp = cr.ToString().Trim();
+        string includeFlags = flagsWriter.ToString().Trim();
 
         // Steps run in the order they were planned. Each step's output is the next step's input,
         // and the link step comes last.
-        foreach (BuildStep cw in ci.ToArray())
+        foreach (BuildStep step in plan.ToArray())
         {
-            RunBuildStep(cc, nxynargs, co, cp, cw);
+            RunBuildStep(cc, nxynargs, stepArgs, includeFlags, step);
         }
 
         return 0;
@@ -1004,21 +1004,21 @@ public static partial class Nxcc
                 return;
             }
 
-            int a = r.Read();
+            int read = r.Read();
 
-            if (a < 0)
+            if (read < 0)
             {
                 return;
             }
 
-            char f = (char)a;
+            char next = (char)read;
 
-            if (char.IsWhiteSpace(f))
+            if (char.IsWhiteSpace(next))
             {
                 return;
             }
 
-            c = f;
+            c = next;
         }
     }
 
@@ -1026,14 +1026,14 @@ public static partial class Nxcc
     {
         while (true)
         {
-            int a = r.Read();
+            int read = r.Read();
 
-            if (a < 0)
+            if (read < 0)
             {
                 return;
             }
 
-            char c = (char)a;
+            char c = (char)read;
 
             w.Write(c);
 
@@ -1062,22 +1062,22 @@ public static partial class Nxcc
     {
         while (true)
         {
-            int a = r.Read();
+            int read = r.Read();
 
-            if (a < 0)
+            if (read < 0)
             {
                 break;
             }
 
-            char c = (char)a;
+            char c = (char)read;
 
             if (!char.IsWhiteSpace(c))
             {
-                StringWriter f = new StringWriter();
+                StringWriter token = new StringWriter();
 
-                ReadToken(r, f, c);
+                ReadToken(r, token, c);
 
-                args.Add(f.ToString());
+                args.Add(token.ToString());
             }
         }
     }
@@ -1133,52 +1133,52 @@ public static partial class Nxcc
     {
         if (!_arg1.IsEmpty && !_arg1.TailOrNull.IsEmpty && !_arg1.TailOrNull.TailOrNull.IsEmpty)
         {
-            FSharpList<string> f = _arg1.TailOrNull;
+            FSharpList<string> afterProgram = _arg1.TailOrNull;
 
-            FSharpList<string> r = f.TailOrNull;
+            FSharpList<string> afterCompiler = afterProgram.TailOrNull;
 
-            string w = r.HeadOrDefault;
+            string logPath = afterCompiler.HeadOrDefault;
 
-            string x = f.HeadOrDefault;
+            string compiler = afterProgram.HeadOrDefault;
 
-            FSharpList<string> y = r.TailOrNull;
+            FSharpList<string> userArgs = afterCompiler.TailOrNull;
 
             // Every later tool call reads the log path back from logfile.contents. It must be set
             // before anything is invoked.
-            logfile.contents = w;
+            logfile.contents = logPath;
 
             // Options starting with --cytenia are removed from what the compiler sees in every path,
             // including bypass and fallback.
-            Tuple<FSharpList<string>, FSharpList<string>> @as = ListModule.Partition<string>(new IsCyteniaOption(), y);
+            Tuple<FSharpList<string>, FSharpList<string>> cyteniaSplit = ListModule.Partition<string>(new IsCyteniaOption(), userArgs);
 
-            FSharpList<string> by = @as.Item1;
+            FSharpList<string> cyteniaArgs = cyteniaSplit.Item1;
 
-            FSharpList<string> cc = @as.Item2;
+            FSharpList<string> compilerArgs = cyteniaSplit.Item2;
 
-            FSharpList<string> cd = expandCommandLineArgs(cc);
+            FSharpList<string> expandedArgs = expandCommandLineArgs(compilerArgs);
 
-            int ci;
+            int exitCode;
 
-            if (doBypass(cd))
+            if (doBypass(expandedArgs))
             {
                 // Bypass and fallback pass the unexpanded arguments, so the real compiler handles
                 // any @ files itself.
-                ci = ProcessMisc.invoke_with_args(logfile.contents, x, cc);
+                exitCode = ProcessMisc.invoke_with_args(logfile.contents, compiler, compilerArgs);
             }
             else
             {
                 try
                 {
-                    ci = invoke_cc(x, by, cd);
+                    exitCode = invoke_cc(compiler, cyteniaArgs, expandedArgs);
                 }
                 catch (Exception)
                 {
-                    ci = ProcessMisc.invoke_with_args(logfile.contents, x, cc);
+                    exitCode = ProcessMisc.invoke_with_args(logfile.contents, compiler, compilerArgs);
                 }
             }
 
             // Exit ends the process, so the generic return value is never produced.
-            return Operators.Exit<a>(ci);
+            return Operators.Exit<a>(exitCode);
         }
 
         PrintfModule.PrintFormatLineToTextWriter<Unit>(Console.Error, new PrintfFormat<Unit, TextWriter, Unit, Unit, Unit>("usage: nxcc CC LOGFILE [CCargs]"));
@@ -1213,22 +1213,22 @@ public static partial class Nxcc
 
         public override FSharpList<a> Invoke(Tuple<a, FSharpOption<a>> tupledArg)
         {
-            a c = tupledArg.Item1;
+            a option = tupledArg.Item1;
 
-            FSharpOption<a> f = tupledArg.Item2;
+            FSharpOption<a> value = tupledArg.Item2;
 
-            FSharpList<a> w;
+            FSharpList<a> valueArgs;
 
-            if (f != null)
+            if (value != null)
             {
-                w = FSharpList<a>.Cons(f.Value, FSharpList<a>.Empty);
+                valueArgs = FSharpList<a>.Cons(value.Value, FSharpList<a>.Empty);
             }
             else
             {
-                w = FSharpList<a>.Empty;
+                valueArgs = FSharpList<a>.Empty;
             }
 
-            return FSharpList<a>.Cons(c, w);
+            return FSharpList<a>.Cons(option, valueArgs);
         }
     }
 
@@ -1284,33 +1284,33 @@ public static partial class Nxcc
 
         public override Tuple<FSharpOption<string>, FSharpList<Tuple<string, FSharpOption<string>>>, FSharpList<Tuple<string, FSharpOption<string>>>> Invoke(Tuple<string, FSharpOption<string>> tupledArg)
         {
-            string a = tupledArg.Item1;
+            string option = tupledArg.Item1;
 
-            FSharpOption<string> c = tupledArg.Item2;
+            FSharpOption<string> value = tupledArg.Item2;
 
-            Tuple<string, FSharpOption<string>> f = new Tuple<string, FSharpOption<string>>(a, c);
+            Tuple<string, FSharpOption<string>> pair = new Tuple<string, FSharpOption<string>>(option, value);
 
             // A "-x LANG" pair only sets the language for the source files that follow it. It is
             // added to neither list, so it never reaches any later compiler call. That is why
             // EmbedCcArgs passes "-x c" itself. The value "none" resets the language to no option.
-            if (string.Equals(a, "-x") && c != null)
+            if (string.Equals(option, "-x") && value != null)
             {
-                return new Tuple<FSharpOption<string>, FSharpList<Tuple<string, FSharpOption<string>>>, FSharpList<Tuple<string, FSharpOption<string>>>>(Nxcc.langOpt_of_string(c.Value), srcs, opts);
+                return new Tuple<FSharpOption<string>, FSharpList<Tuple<string, FSharpOption<string>>>, FSharpList<Tuple<string, FSharpOption<string>>>>(Nxcc.langOpt_of_string(value.Value), srcs, opts);
             }
 
             // Standard input is recorded as "-" with the current language. It is checked in
             // invoke_cc, where "-" with no language is rejected.
-            if (string.Equals(a, "-") && c == null)
+            if (string.Equals(option, "-") && value == null)
             {
                 return new Tuple<FSharpOption<string>, FSharpList<Tuple<string, FSharpOption<string>>>, FSharpList<Tuple<string, FSharpOption<string>>>>(langOpt, FSharpList<Tuple<string, FSharpOption<string>>>.Cons(new Tuple<string, FSharpOption<string>>("-", langOpt), srcs), opts);
             }
 
-            if (Nxcc.is_sourceFileName(a))
+            if (Nxcc.is_sourceFileName(option))
             {
-                return new Tuple<FSharpOption<string>, FSharpList<Tuple<string, FSharpOption<string>>>, FSharpList<Tuple<string, FSharpOption<string>>>>(langOpt, FSharpList<Tuple<string, FSharpOption<string>>>.Cons(new Tuple<string, FSharpOption<string>>(a, langOpt), srcs), opts);
+                return new Tuple<FSharpOption<string>, FSharpList<Tuple<string, FSharpOption<string>>>, FSharpList<Tuple<string, FSharpOption<string>>>>(langOpt, FSharpList<Tuple<string, FSharpOption<string>>>.Cons(new Tuple<string, FSharpOption<string>>(option, langOpt), srcs), opts);
             }
 
-            return new Tuple<FSharpOption<string>, FSharpList<Tuple<string, FSharpOption<string>>>, FSharpList<Tuple<string, FSharpOption<string>>>>(langOpt, srcs, FSharpList<Tuple<string, FSharpOption<string>>>.Cons(f, opts));
+            return new Tuple<FSharpOption<string>, FSharpList<Tuple<string, FSharpOption<string>>>, FSharpList<Tuple<string, FSharpOption<string>>>>(langOpt, srcs, FSharpList<Tuple<string, FSharpOption<string>>>.Cons(pair, opts));
         }
     }
 
@@ -1453,17 +1453,17 @@ public static partial class Nxcc
                 return 1;
             }
 
-            int a = _tag;
+            int thisTag = _tag;
 
-            int c = obj._tag;
+            int objTag = obj._tag;
 
-            if (a == c)
+            if (thisTag == objTag)
             {
                 return Nxcc.CompareBuildSteps(this, obj, null);
             }
 
             // Tags are 0 to 3, so the difference cannot overflow.
-            return a - c;
+            return thisTag - objTag;
         }
 
         public int CompareTo(object obj)
@@ -1473,11 +1473,11 @@ public static partial class Nxcc
 
         public int CompareTo(object obj, IComparer comp)
         {
-            BuildStep a = (BuildStep)obj;
+            BuildStep that = (BuildStep)obj;
 
             if (this == null)
             {
-                if (a == null)
+                if (that == null)
                 {
                     return 0;
                 }
@@ -1485,21 +1485,21 @@ public static partial class Nxcc
                 return -1;
             }
 
-            if (a == null)
+            if (that == null)
             {
                 return 1;
             }
 
-            int c = _tag;
+            int thisTag = _tag;
 
-            int f = a._tag;
+            int thatTag = that._tag;
 
-            if (c == f)
+            if (thisTag == thatTag)
             {
-                return Nxcc.CompareBuildStepsWith(comp, this, a, null);
+                return Nxcc.CompareBuildStepsWith(comp, this, that, null);
             }
 
-            return c - f;
+            return thisTag - thatTag;
         }
 
         public int GetHashCode(IEqualityComparer comp)
@@ -1523,17 +1523,17 @@ public static partial class Nxcc
         {
             if (this != null)
             {
-                BuildStep a = obj as BuildStep;
+                BuildStep that = obj as BuildStep;
 
-                if (a != null)
+                if (that != null)
                 {
-                    int c = _tag;
+                    int thisTag = _tag;
 
-                    int f = a._tag;
+                    int thatTag = that._tag;
 
-                    if (c == f)
+                    if (thisTag == thatTag)
                     {
-                        return Nxcc.EqualBuildStepsWith(this, a, comp, null);
+                        return Nxcc.EqualBuildStepsWith(this, that, comp, null);
                     }
 
                     return false;
@@ -1568,11 +1568,11 @@ public static partial class Nxcc
 
         public sealed override bool Equals(object obj)
         {
-            BuildStep a = obj as BuildStep;
+            BuildStep that = obj as BuildStep;
 
-            if (a != null)
+            if (that != null)
             {
-                return Equals(a);
+                return Equals(that);
             }
 
             return false;
@@ -1912,13 +1912,13 @@ public static partial class Nxcc
         /// </summary>
         public override bool Invoke(Tuple<string, FSharpOption<string>> y)
         {
-            string a = y.Item1;
+            string option = y.Item1;
 
-            FSharpOption<string> c = y.Item2;
+            FSharpOption<string> value = y.Item2;
 
-            if (string.Equals("-c", a))
+            if (string.Equals("-c", option))
             {
-                return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericEqualityComparer, x_1, c);
+                return LanguagePrimitives.HashCompare.GenericEqualityWithComparerIntrinsic<FSharpOption<string>>(LanguagePrimitives.GenericEqualityComparer, x_1, value);
             }
 
             return false;
@@ -1954,17 +1954,17 @@ public static partial class Nxcc
         /// </summary>
         public override Unit Invoke(string cFile, string oFile)
         {
-            string a = IOMisc.GetBasedTempFileName(IOMisc.NXCCbaseDir, ".S", cFile);
+            string asmFile = IOMisc.GetBasedTempFileName(IOMisc.NXCCbaseDir, ".S", cFile);
 
             // Both temporary names come from identical calls. The plan relies on them being
             // distinct: if they were the same, the Asm2asm step would read and write one file.
-            string c = IOMisc.GetBasedTempFileName(IOMisc.NXCCbaseDir, ".S", cFile);
+            string optAsmFile = IOMisc.GetBasedTempFileName(IOMisc.NXCCbaseDir, ".S", cFile);
 
-            plan.Add(BuildStep.NewC2asm(cFile, a));
+            plan.Add(BuildStep.NewC2asm(cFile, asmFile));
 
-            plan.Add(BuildStep.NewAsm2asm(a, c));
+            plan.Add(BuildStep.NewAsm2asm(asmFile, optAsmFile));
 
-            plan.Add(BuildStep.NewAsm2obj(c, oFile));
+            plan.Add(BuildStep.NewAsm2obj(optAsmFile, oFile));
 
             return null;
         }
@@ -1986,11 +1986,11 @@ public static partial class Nxcc
         /// </summary>
         public override Unit Invoke(string sFile1, string oFile)
         {
-            string a = IOMisc.GetBasedTempFileName(IOMisc.NXCCbaseDir, ".S", sFile1);
+            string optAsmFile = IOMisc.GetBasedTempFileName(IOMisc.NXCCbaseDir, ".S", sFile1);
 
-            plan.Add(BuildStep.NewAsm2asm(sFile1, a));
+            plan.Add(BuildStep.NewAsm2asm(sFile1, optAsmFile));
 
-            plan.Add(BuildStep.NewAsm2obj(a, oFile));
+            plan.Add(BuildStep.NewAsm2obj(optAsmFile, oFile));
 
             return null;
         }
@@ -2069,25 +2069,25 @@ public static partial class Nxcc
         /// </summary>
         public override a Invoke(Tuple<string, FSharpOption<string>> tupledArg)
         {
-            string c = tupledArg.Item1;
+            string file = tupledArg.Item1;
 
-            FSharpOption<string> f = tupledArg.Item2;
+            FSharpOption<string> langOpt = tupledArg.Item2;
 
-            if (Nxcc.isCsource(c, f))
+            if (Nxcc.isCsource(file, langOpt))
             {
-                return FSharpFunc<FSharpFunc<string, FSharpFunc<string, Unit>>, string>.InvokeFast<a>(do1, compileTo, c);
+                return FSharpFunc<FSharpFunc<string, FSharpFunc<string, Unit>>, string>.InvokeFast<a>(do1, compileTo, file);
             }
 
-            if (Nxcc.isSsource(c, f))
+            if (Nxcc.isSsource(file, langOpt))
             {
-                return FSharpFunc<FSharpFunc<string, FSharpFunc<string, Unit>>, string>.InvokeFast<a>(do1, assembleTo, c);
+                return FSharpFunc<FSharpFunc<string, FSharpFunc<string, Unit>>, string>.InvokeFast<a>(do1, assembleTo, file);
             }
 
             // The continuation throws, so any other file aborts planning despite the "ignoring"
             // wording. Main then falls back.
-            FSharpFunc<string, FSharpFunc<FSharpOption<string>, a>> r = PrintfModule.PrintFormatToStringThen<a, FSharpFunc<string, FSharpFunc<FSharpOption<string>, a>>>(new ThrowOnInvoke2<a>(), new PrintfFormat<FSharpFunc<string, FSharpFunc<FSharpOption<string>, a>>, Unit, string, a, Tuple<string, FSharpOption<string>>>("nxcc: ignoring file %s (%A)"));
+            FSharpFunc<string, FSharpFunc<FSharpOption<string>, a>> ignoreFormat = PrintfModule.PrintFormatToStringThen<a, FSharpFunc<string, FSharpFunc<FSharpOption<string>, a>>>(new ThrowOnInvoke2<a>(), new PrintfFormat<FSharpFunc<string, FSharpFunc<FSharpOption<string>, a>>, Unit, string, a, Tuple<string, FSharpOption<string>>>("nxcc: ignoring file %s (%A)"));
 
-            return FSharpFunc<string, FSharpOption<string>>.InvokeFast<a>(new CurriedApplier<a>(r), c, f);
+            return FSharpFunc<string, FSharpOption<string>>.InvokeFast<a>(new CurriedApplier<a>(ignoreFormat), file, langOpt);
         }
     }
 
@@ -2103,9 +2103,9 @@ public static partial class Nxcc
 
         public override Unit Invoke(FSharpFunc<string, FSharpFunc<string, Unit>> doWhat, string file)
         {
-            string a = ChooseOutputFile(outputFileNameOption, file);
+            string outputFile = ChooseOutputFile(outputFileNameOption, file);
 
-            return doWhat.Invoke(file).Invoke(a);
+            return doWhat.Invoke(file).Invoke(outputFile);
         }
     }
 
@@ -2141,11 +2141,11 @@ public static partial class Nxcc
         /// </summary>
         public override string Invoke(FSharpFunc<string, FSharpFunc<string, Unit>> doWhat, string file)
         {
-            string a = IOMisc.GetBasedTempFileName(IOMisc.NXCCbaseDir, ".o", file);
+            string objFile = IOMisc.GetBasedTempFileName(IOMisc.NXCCbaseDir, ".o", file);
 
-            FSharpFunc<string, string>.InvokeFast<Unit>(doWhat, file, a);
+            FSharpFunc<string, string>.InvokeFast<Unit>(doWhat, file, objFile);
 
-            return a;
+            return objFile;
         }
     }
 
@@ -2318,41 +2318,41 @@ public static partial class Nxcc
         /// </summary>
         public override bool Invoke(string line)
         {
-            bool w;
+            bool startsWithVoid;
 
             if (line.StartsWith("void"))
             {
-                w = true;
+                startsWithVoid = true;
             }
             else
             {
-                w = line.StartsWith("static void");
+                startsWithVoid = line.StartsWith("static void");
             }
 
-            bool x;
+            bool maybeDefinition;
 
-            if (w)
+            if (startsWithVoid)
             {
-                x = !line.EndsWith(";");
+                maybeDefinition = !line.EndsWith(";");
             }
             else
             {
-                x = false;
+                maybeDefinition = false;
             }
 
-            if (x)
+            if (maybeDefinition)
             {
                 // With RemoveEmptyEntries, a line such as "void(" splits into a single part and is
                 // rejected.
-                FSharpList<string> a = ArrayModule.ToList<string>(line.Split(new string[] { "(" }, StringSplitOptions.RemoveEmptyEntries));
+                FSharpList<string> parts = ArrayModule.ToList<string>(line.Split(new string[] { "(" }, StringSplitOptions.RemoveEmptyEntries));
 
-                if (!a.IsEmpty)
+                if (!parts.IsEmpty)
                 {
-                    if (!a.TailOrNull.IsEmpty)
+                    if (!parts.TailOrNull.IsEmpty)
                     {
-                        if (a.TailOrNull.TailOrNull.IsEmpty)
+                        if (parts.TailOrNull.TailOrNull.IsEmpty)
                         {
-                            return !a.HeadOrDefault.Contains("*");
+                            return !parts.HeadOrDefault.Contains("*");
                         }
                     }
                 }
@@ -2498,21 +2498,21 @@ public static partial class Nxcc
                 PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, Unit>>(new ThrowOnInvokeUnit(), new PrintfFormat<FSharpFunc<string, Unit>, Unit, string, Unit, string>("nxcc: param file '%s' not found")).Invoke(filename);
             }
 
-            FSharpFunc<string, FSharpFunc<FSharpList<string>, Unit>> a;
+            FSharpFunc<string, FSharpFunc<FSharpList<string>, Unit>> cycleFormat;
 
             // A file that is already in the chain is a cycle and throws. Comparison is by exact
             // string, so the same file reached through another spelling is not caught here.
             if (ListMisc.member_of<string>(filename, preds))
             {
-                a = PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, FSharpFunc<FSharpList<string>, Unit>>>(new ThrowOnInvokeUnitCycle(), new PrintfFormat<FSharpFunc<string, FSharpFunc<FSharpList<string>, Unit>>, Unit, string, Unit, Tuple<string, FSharpList<string>>>("nxcc: param file '%s' depends on %A (cycle)"));
+                cycleFormat = PrintfModule.PrintFormatToStringThen<Unit, FSharpFunc<string, FSharpFunc<FSharpList<string>, Unit>>>(new ThrowOnInvokeUnitCycle(), new PrintfFormat<FSharpFunc<string, FSharpFunc<FSharpList<string>, Unit>>, Unit, string, Unit, Tuple<string, FSharpList<string>>>("nxcc: param file '%s' depends on %A (cycle)"));
 
-                FSharpFunc<string, FSharpList<string>>.InvokeFast<Unit>(new UnitListCurryFactory(a), filename, preds);
+                FSharpFunc<string, FSharpList<string>>.InvokeFast<Unit>(new UnitListCurryFactory(cycleFormat), filename, preds);
             }
 
-            FSharpList<string> c = ArrayModule.ToList<string>(Nxcc.split(new StringReader(File.ReadAllText(filename))));
+            FSharpList<string> tokens = ArrayModule.ToList<string>(Nxcc.split(new StringReader(File.ReadAllText(filename))));
 
             // This file is pushed onto the chain before its own tokens are expanded.
-            return loop.Invoke(FSharpList<string>.Cons(filename, preds)).Invoke(c);
+            return loop.Invoke(FSharpList<string>.Cons(filename, preds)).Invoke(tokens);
         }
     }
 
