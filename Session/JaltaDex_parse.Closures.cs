@@ -55,10 +55,7 @@ public static partial class JaltaDex_parse
     }
 
     public override FSharpFunc<ELine, Tuple<string, FSharpList<Item>, List<ELine>>> Invoke(Tuple<string, FSharpList<Item>, List<ELine>> tupledArg) {
-      var name_1 = tupledArg.Item1;
-      var args_1 = tupledArg.Item2;
-      var curSection_1 = tupledArg.Item3;
-      return new SectionAccumulator(allSections, name_1, args_1, curSection_1);
+      return new SectionAccumulator(allSections, tupledArg.Item1, tupledArg.Item2, tupledArg.Item3);
     }
   }
 
@@ -83,8 +80,6 @@ public static partial class JaltaDex_parse
 
     public override bool Invoke(Tuple<string, FSharpList<Item>, ELine[]> tupledArg) {
       var name = tupledArg.Item1;
-      var args = tupledArg.Item2;
-      var lines = tupledArg.Item3;
       // The names must match exactly and are case-sensitive, so ".debug_line" with a suffix or
       // other debug sections are kept.
       if (string.Equals(name, ".eh_frame") == false) {
@@ -100,11 +95,8 @@ public static partial class JaltaDex_parse
     }
 
     public override bool Invoke(Tuple<string, FSharpList<Item>, ELine[]> tupledArg) {
-      var name = tupledArg.Item1;
-      var args = tupledArg.Item2;
-      var lines = tupledArg.Item3;
       // Only the name decides; the arguments and the line count are checked by main.
-      return string.Equals(name, ".text");
+      return string.Equals(tupledArg.Item1, ".text");
     }
   }
 
@@ -168,8 +160,7 @@ public static partial class JaltaDex_parse
     /// message for the given integer.
     /// </summary>
     public override FSharpFunc<Exception, string> Invoke(int arg10) {
-      FSharpFunc<Exception, string> tmp = clo1.Invoke(arg10);
-      return new ExceptionMessageFunc(tmp);
+      return new ExceptionMessageFunc(clo1.Invoke(arg10));
     }
   }
 

@@ -27,12 +27,9 @@ public static partial class JaltaDex_parse {
     var last = Microsoft.FSharp.Collections.ArrayModule.Fold<ELine, Tuple<string, FSharpList<Item>, List<ELine>>>(
         new SectionAccumulatorFactory(allSections),
         new Tuple<string, FSharpList<Item>, List<ELine>>(".text", FSharpList<Item>.Empty, new List<ELine>()), lines);
-    var name_3 = last.Item1;
-    var args_3 = last.Item2;
-    var curSection_3 = last.Item3;
     // Without this step the final section, or the whole input when there is no section directive,
     // would be lost. On empty input this yields one empty ".text" section.
-    allSections.Add(new Tuple<string, FSharpList<Item>, ELine[]>(name_3, args_3, curSection_3.ToArray()));
+    allSections.Add(new Tuple<string, FSharpList<Item>, ELine[]>(last.Item1, last.Item2, last.Item3.ToArray()));
     return allSections.ToArray();
   }
 
@@ -44,10 +41,7 @@ public static partial class JaltaDex_parse {
   /// arguments stay apart. Slices under one key keep their input order.
   /// </summary>
   internal static void AddSectionLines(Dictionary<Tuple<string, FSharpList<Item>>, List<ELine[]>> sDict, string name, FSharpList<Item> args, ELine[] lines) {
-    Tuple<bool, List<ELine[]>> tupledArg = new Tuple<bool, List<ELine[]>>(sDict.TryGetValue(new Tuple<string, FSharpList<Item>>(name, args), out var value), value);
-    bool flag = tupledArg.Item1;
-    value = tupledArg.Item2;
-    if (flag == true) {
+    if (sDict.TryGetValue(new Tuple<string, FSharpList<Item>>(name, args), out var value)) {
       value.Add(lines);
     }
     else {
@@ -62,14 +56,8 @@ public static partial class JaltaDex_parse {
   /// of 3 and 2 lines give one section of 5 lines.
   /// </summary>
   internal static Tuple<string, FSharpList<Item>, ELine[]> FlattenSection(KeyValuePair<Tuple<string, FSharpList<Item>>, List<ELine[]>> _arg3) {
-    var tupledArg = new Tuple<Tuple<string, FSharpList<Item>>, List<ELine[]>>(_arg3.Key, _arg3.Value);
-    var keyW2_KeyW1_1 = tupledArg.Item1.Item1;
-    var value = tupledArg.Item2;
-    var _arg5_1 = keyW2_KeyW1_1;
-    var data = tupledArg.Item1.Item2;
-    var arg0 = value.ToArray();
-    return new Tuple<string, FSharpList<Item>, ELine[]>(_arg5_1, data,
-      Microsoft.FSharp.Collections.ArrayModule.Concat(arg0));
+    return new Tuple<string, FSharpList<Item>, ELine[]>(_arg3.Key.Item1, _arg3.Key.Item2,
+      Microsoft.FSharp.Collections.ArrayModule.Concat(_arg3.Value.ToArray()));
   }
 
   /// <summary>
@@ -78,7 +66,7 @@ public static partial class JaltaDex_parse {
   /// </summary>
   internal static Tuple<string, FSharpList<Item>, ILine[]> ConvertToILines(string name, FSharpList<Item> args, ELine[] lines0) {
     var lines = new List<ILine>();
-    int iLine = Microsoft.FSharp.Collections.ArrayModule.Fold<ELine, int>(new LineCollector(lines), 1, lines0);
+    Microsoft.FSharp.Collections.ArrayModule.Fold<ELine, int>(new LineCollector(lines), 1, lines0);
     return new Tuple<string, FSharpList<Item>, ILine[]>(name, args, lines.ToArray());
   }
 
@@ -114,25 +102,23 @@ public static partial class JaltaDex_parse {
               "expected exactly one text section without any subsections %A"
           )).Invoke(textSections));
     }
-    var _arg6 = allMerged;
-    if (_arg6 == null) {
+    if (allMerged == null) {
       throw new System.ArgumentNullException("array");
     }
 
     // Converts every merged section, including non-text ones. This runs even after errors were
     // logged, so conversion errors are counted too.
-    int count = _arg6.Length;
+    int count = allMerged.Length;
     var resolvedArray = new Tuple<string, FSharpList<Item>, ILine[]>[count];
     int num = 0;
     int num2 = count - 1;
     if (num2 >= num) {
       do {
-        var tupledArg = _arg6[num];
+        var tupledArg = allMerged[num];
         resolvedArray[num] = ConvertToILines(tupledArg.Item1, tupledArg.Item2, tupledArg.Item3);
         num++;
       } while (num != num2 + 1);
     }
-    Tuple<string, FSharpList<Item>, ILine[]>[] tuple = resolvedArray;
     Microsoft.FSharp.Core.FSharpFunc<Tuple<string, FSharpList<Item>, ILine[]>[], Tuple<string, FSharpList<Item>, ILine[]>[]> tupledArg3;
     // With no errors the sections are returned as they are. Otherwise the result depends on what
     // LogError gives back for this function type.
@@ -146,7 +132,7 @@ public static partial class JaltaDex_parse {
                   "%d input lines were unknown or not supported"
               )).Invoke(nErrors.contents));
     }
-    return tupledArg3.Invoke(tuple);
+    return tupledArg3.Invoke(resolvedArray);
   }
 
   [CompilationMapping(SourceConstructFlags.Value)]
@@ -177,8 +163,7 @@ namespace Session {
       // Exactly four raw command-line values are expected, since the executable path comes first
       // before the three arguments in the usage text.
       if (JaltaDex_parse.ProgramArgs != null ? JaltaDex_parse.ProgramArgs.Length == 4 : false) {
-        var tupledArg = new JaltaDex_parse.StartupAction();
-        tupledArg.Invoke(null);
+        new JaltaDex_parse.StartupAction().Invoke(null);
       }
       else {
         var format = new Microsoft.FSharp.Core.PrintfFormat<Unit, System.IO.TextWriter, Unit, Unit, Unit>(

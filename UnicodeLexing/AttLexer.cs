@@ -482,8 +482,7 @@ public static class AttLexer
                     // A block comment yields no token. After it is consumed, scanning restarts
                     // from the token start state 44 in this same loop, so the parser sees the next
                     // real token.
-                    int nextState = 44;
-                    _fslex_state = nextState;
+                    _fslex_state = 44;
                     continue;
                 }
             case 133:
@@ -523,9 +522,9 @@ public static class AttLexer
                 return AttParser.token.NewID(LexBuffer<char>.LexemeString(lexbuf));
             case 140:
                 {
-                    // This rule returns nothing. The break leaves the switch, line 496 resets the
-                    // state to 44, and the loop scans the next lexeme, so the matched text is
-                    // dropped.
+                    // This rule returns nothing. The break leaves the switch, the statement after
+                    // it resets the state to 44, and the loop scans the next lexeme, so the
+                    // matched text is dropped.
                     break;
                 }
             case 141:
@@ -615,8 +614,7 @@ public static class AttLexer
                 break;
             case 1:
                 {
-                    string text = b.ToString();
-                    return AttParser.token.NewSTR(text);
+                    return AttParser.token.NewSTR(b.ToString());
                 }
             case 2:
                 // A string that is still open when the input ends is an error. No partial STR
@@ -624,15 +622,13 @@ public static class AttLexer
                 throw new System.Exception("CyteNia.JaltaDex.AttLexer: unexpected end-of-file in string");
             case 3:
                 {
-                    // StringBuilder.Append returns the builder it was called on, so b2 and b are
-                    // the same object. Text accumulates across iterations and is only turned into
-                    // a string when the closing quote is reached.
-                    System.Text.StringBuilder b2 = b.Append(LexBuffer<char>.LexemeString(lexbuf));
+                    // StringBuilder.Append returns the builder it was called on, so b stays the same
+                    // object. Text accumulates across iterations and is only turned into a string
+                    // when the closing quote is reached.
+                    b = b.Append(LexBuffer<char>.LexemeString(lexbuf));
                     // The state must be set back to 30 before looping, because Interpret needs the
                     // string start state again for the next piece of text.
-                    int nextState = 30;
-                    _fslex_state = nextState;
-                    b = b2;
+                    _fslex_state = 30;
                     break;
                 }
             default:
@@ -677,8 +673,7 @@ public static class AttLexer
             {
                 // The octal digits are parsed as a big integer and then cast to int and then to
                 // char. The char cast keeps only the low 16 bits, so a result of 65 appends 'A'.
-                char value = (char)(int)ConvertMisc.base8bigintconv.Parse(LexBuffer<char>.LexemeString(lexbuf));
-                b.Append(value);
+                b.Append((char)(int)ConvertMisc.base8bigintconv.Parse(LexBuffer<char>.LexemeString(lexbuf)));
                 return;
             }
         case 9:
@@ -687,9 +682,8 @@ public static class AttLexer
                 // the parser. The octal case above passes its whole lexeme. For example, a
                 // 3-character lexeme ending in "41" leaves "41", which is 0x41 = 65 and appends
                 // 'A'.
-                string value2 = LexBuffer<char>.LexemeString(lexbuf).Substring(1);
-                char c = (char)(int)ConvertMisc.base16bigintconv.Parse(value2);
-                b.Append(c);
+                string hexDigits = LexBuffer<char>.LexemeString(lexbuf).Substring(1);
+                b.Append((char)(int)ConvertMisc.base16bigintconv.Parse(hexDigits));
                 return;
             }
         case 10:
@@ -738,8 +732,7 @@ public static class AttLexer
                 {
                     // The text inside the comment is skipped and the comment start state 8 is
                     // resumed until its end or EOF is matched.
-                    int nextState = 8;
-                    _fslex_state = nextState;
+                    _fslex_state = 8;
                     break;
                 }
             default:
@@ -768,8 +761,7 @@ public static class AttLexer
                 {
                     // Characters of the line comment are skipped while the scanner stays in state
                     // 0 until a line end or EOF is found.
-                    int nextState = 0;
-                    _fslex_state = nextState;
+                    _fslex_state = 0;
                     break;
                 }
             default:

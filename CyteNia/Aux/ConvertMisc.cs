@@ -143,10 +143,9 @@ namespace CyteNia.Aux
 
         internal static char ValueToCharLower(BigIntConverter @this, int i)
         {
-            var a = @this;
             // Recovers the character for value i as the lowest char code mapping to i. That code
             // is always the digit or the uppercase letter, so ToLower yields output in lowercase.
-            return char.ToLower((char)ArrayModule.FindIndex(new IntEqualsPredicate(i), a.ValueOfCharCode));
+            return char.ToLower((char)ArrayModule.FindIndex(new IntEqualsPredicate(i), @this.ValueOfCharCode));
         }
 
         /// <summary>
@@ -157,8 +156,7 @@ namespace CyteNia.Aux
         {
             while (true)
             {
-                int length = s.Length;
-                if (!(i < length))
+                if (!(i < s.Length))
                 {
                     return FSharpOption<BigInteger>.Some(v);
                 }
@@ -168,14 +166,10 @@ namespace CyteNia.Aux
                 {
                     return null;
                 }
-                var @this_ = x;
-                var s_ = s;
                 // Horner step: for base 10, v=12 followed by '3' gives 123.
                 BigInteger next = v * x.Base + new BigInteger(x.ValueOfCharCode[(int)s[i]]);
                 i += 1;
                 v = next;
-                s = s_;
-                x = @this_;
             }
         }
 
@@ -190,21 +184,11 @@ namespace CyteNia.Aux
             {
                 if (!HashCompare.GenericEqualityIntrinsic(v, NumericLiteralI.FromZero<BigInteger>()))
                 {
-                    char[] charOfValue = x.CharOfValue;
-                    BigInteger @base = x.Base;
                     // The remainder is below Base, so the cast to int and the array index are in
                     // range.
-                    arr.Add(charOfValue[(int)(v % @base)]);
-                    var @this_ = x;
-                    var isNegative_ = isNegative;
-                    var arr_ = arr;
-                    @base = x.Base;
+                    arr.Add(x.CharOfValue[(int)(v % x.Base)]);
                     BigInteger remainder = new BigInteger(0);
-                    BigInteger quotient = BigInteger.DivRem(v, @base, out remainder);
-                    v = quotient;
-                    arr = arr_;
-                    isNegative = isNegative_;
-                    x = @this_;
+                    v = BigInteger.DivRem(v, x.Base, out remainder);
                 }
                 else
                 {
@@ -286,8 +270,7 @@ namespace CyteNia.Aux
 
             public override FSharpFunc<char, int> Invoke(int arg10)
             {
-                FSharpFunc<char, int> clo = this.ArgFunc.Invoke(arg10);
-                return new CharToIntAdapter(clo);
+                return new CharToIntAdapter(this.ArgFunc.Invoke(arg10));
             }
         }
 
@@ -307,15 +290,8 @@ namespace CyteNia.Aux
 
             public override int Invoke(char digit)
             {
-                var a = 0;
-                var
-                b =
-                this.ValueTable.Length;
-                var
-                c = (int)digit;
                 int found;
-                if (
-                !(b > c))
+                if (!(this.ValueTable.Length > (int)digit))
                 {
                     found = -1;
                 }
@@ -323,10 +299,9 @@ namespace CyteNia.Aux
                 {
                     found = this.ValueTable[(int)digit];
                 }
-                a = found;
-                if (a >= 0)
+                if (found >= 0)
                 {
-                    return a;
+                    return found;
                 }
                 FSharpFunc<int, FSharpFunc<char, int>> fail = PrintfModule.PrintFormatToStringThen<int, FSharpFunc<int, FSharpFunc<char, int>>>(new ThrowIntMessage(), new PrintfFormat<FSharpFunc<int, FSharpFunc<char, int>>, Unit, string, int, Tuple<int, char>>("value_of_digit(%d): invalid digit '%c'"));
                 return FSharpFunc<int, char>.InvokeFast<int>(new IntToCharFuncAdapter(fail), this.Radix, digit);
@@ -385,11 +360,9 @@ namespace CyteNia.Aux
                     }
                     while (from != to + 1);
                 }
-                var @this_ = this;
                 // CharOfValue must be filled after ValueOfCharCode, since ValueToCharLower
                 // searches that table.
                 var array = ArrayModule.ZeroCreate<char>(radix);
-                var @this__ = @this_;
                 var from_ = 0;
                 var to_ = radix - 1;
                 if (to_ >= from_)
@@ -401,7 +374,7 @@ namespace CyteNia.Aux
                     }
                     while (from_ != to_ + 1);
                 }
-                @this__.CharOfValue = array;
+                this.CharOfValue = array;
                 this.Base = new BigInteger(radix);
             }
             /// <summary>
@@ -417,8 +390,7 @@ namespace CyteNia.Aux
                 {
                     return null;
                 }
-                char c = s[0];
-                if (!(c == '-'))
+                if (!(s[0] == '-'))
                 {
                     // Starts at index 0 so the whole string is digits. A later '-' is simply an
                     // invalid digit.
@@ -433,8 +405,7 @@ namespace CyteNia.Aux
                 {
                     return null;
                 }
-                var value = magnitude.Value;
-                return FSharpOption<BigInteger>.Some(-value);
+                return FSharpOption<BigInteger>.Some(-magnitude.Value);
             }
             /// <summary>
             /// Same as TryParse but throws with the input and radix in the message instead of
@@ -448,8 +419,7 @@ namespace CyteNia.Aux
                 var parsed = TryParse(s);
                 if (parsed != null)
                 {
-                    var result = parsed.Value;
-                    return result;
+                    return parsed.Value;
                 }
                 FSharpFunc<string, FSharpFunc<int, BigInteger>> fail = PrintfModule.PrintFormatToStringThen<BigInteger, FSharpFunc<string, FSharpFunc<int, BigInteger>>>(new ThrowBigIntMessage(), new PrintfFormat<FSharpFunc<string, FSharpFunc<int, BigInteger>>, Unit, string, BigInteger, Tuple<string, int>>("ConvertMisc.BigIntConverter.Parse: cannot parse %s as base-%d integer"));
                 return FSharpFunc<string, int>.InvokeFast<BigInteger>(new StringToBigIntAdapter(fail), s, radix);
@@ -469,9 +439,8 @@ namespace CyteNia.Aux
                 {
                     return "0";
                 }
-                var flag = HashCompare.GenericLessThanIntrinsic(v, NumericLiteralI.FromZero<BigInteger>());
-                var arr = new List<char>();
-                return FormatDigits(this, flag, arr, BigInteger.Abs(v));
+                var isNegative = HashCompare.GenericLessThanIntrinsic(v, NumericLiteralI.FromZero<BigInteger>());
+                return FormatDigits(this, isNegative, new List<char>(), BigInteger.Abs(v));
             }
         }
 
@@ -575,8 +544,7 @@ namespace CyteNia.Aux
 
             public override FSharpFunc<int, BigInteger> Invoke(string arg10)
             {
-                FSharpFunc<int, BigInteger> clo = this.OuterFunc.Invoke(arg10);
-                return new IntToBigIntAdapter(clo);
+                return new IntToBigIntAdapter(this.OuterFunc.Invoke(arg10));
             }
         }
     }

@@ -15,8 +15,7 @@ namespace CyteNia.Aux
     public static FSharpOption<V> TryGet<K, V>(Dictionary<K, V> dict, K key)
     {
       V v = default(V);
-      Tuple<bool, V> tuple = new Tuple<bool, V>(dict.TryGetValue(key, out v), v);
-      return !tuple.Item1 ? null : FSharpOption<V>.Some(tuple.Item2);
+      return !dict.TryGetValue(key, out v) ? null : FSharpOption<V>.Some(v);
     }
   }
 }

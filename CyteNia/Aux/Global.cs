@@ -83,8 +83,7 @@ namespace CyteNia.Aux
 
       public override FSharpFunc<string, string> Invoke(string arg30)
       {
-        FSharpFunc<string, string> cloInvoke = this.Inner.Invoke(arg30);
-        return new PartialApplyString(cloInvoke);
+        return new PartialApplyString(this.Inner.Invoke(arg30));
       }
     }
 
@@ -101,8 +100,7 @@ namespace CyteNia.Aux
 
       public override FSharpFunc<string, FSharpFunc<string, string>> Invoke(string arg20)
       {
-        FSharpFunc<string, FSharpFunc<string, string>> cloInvoke = this.Inner.Invoke(arg20);
-        return new PartialApplyStringPair(cloInvoke);
+        return new PartialApplyStringPair(this.Inner.Invoke(arg20));
       }
     }
 
@@ -123,8 +121,7 @@ namespace CyteNia.Aux
 
       public override FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, string>>> Invoke(string arg10)
       {
-        FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, string>>> cloInvoke = this.Inner.Invoke(arg10);
-        return new PartialApplyStringTriple(cloInvoke);
+        return new PartialApplyStringTriple(this.Inner.Invoke(arg10));
       }
     }
 
@@ -158,8 +155,7 @@ namespace CyteNia.Aux
 
       public override FSharpFunc<string, string> Invoke(string arg30)
       {
-        FSharpFunc<string, string> cloInvoke = this.Inner.Invoke(arg30);
-        return new PartialApplyStringOuter(cloInvoke);
+        return new PartialApplyStringOuter(this.Inner.Invoke(arg30));
       }
     }
 
@@ -176,8 +172,7 @@ namespace CyteNia.Aux
 
       public override FSharpFunc<string, FSharpFunc<string, string>> Invoke(string arg20)
       {
-        FSharpFunc<string, FSharpFunc<string, string>> cloInvoke = this.Inner.Invoke(arg20);
-        return new PartialApplyStringPairOuter(cloInvoke);
+        return new PartialApplyStringPairOuter(this.Inner.Invoke(arg20));
       }
     }
 
@@ -197,8 +192,7 @@ namespace CyteNia.Aux
 
       public override FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, string>>> Invoke(string arg10)
       {
-        FSharpFunc<string, FSharpFunc<string, FSharpFunc<string, string>>> cloInvoke = this.Inner.Invoke(arg10);
-        return new PartialApplyStringTripleOuter(cloInvoke);
+        return new PartialApplyStringTripleOuter(this.Inner.Invoke(arg10));
       }
     }
   }

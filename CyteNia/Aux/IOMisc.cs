@@ -99,8 +99,7 @@ namespace CyteNia.Aux {
 			if (File.Exists(fileName))
 				return CreateUniqueTempFile(similar, extension, tempPath, n + 1);
 			// The empty file is created at once so that the name is taken before returning.
-			var fs = File.Create(fileName);
-			fs.Close();
+			File.Create(fileName).Close();
 			return fileName;
 		}
 

@@ -13,8 +13,7 @@ namespace CyteNia.Aux
     {
       while (true)
       {
-        long xMinus1 = x - 1L;
-        long res = x & xMinus1;
+        long res = x & (x - 1L);
         if (res == 0L)
           return x;
         else
@@ -51,11 +50,8 @@ namespace CyteNia.Aux
       {
         if ((i & 1) != 0)
           return n;
-        int num = n + 1;
-        int n1 = i >> 1;
-
-        i = n1;
-        n = num;
+        i = i >> 1;
+        n = n + 1;
       }
     }
   }

@@ -110,8 +110,7 @@ namespace CyteNia.Aux
 
       public override FSharpFunc<int, string> Invoke(int arg10)
       {
-        FSharpFunc<int, string> cloInvoke = this.Inner.Invoke(arg10);
-        return new PartialApplyIntString(cloInvoke);
+        return new PartialApplyIntString(this.Inner.Invoke(arg10));
       }
     }
   }

@@ -19,13 +19,10 @@ namespace CyteNia.Aux
             {
                 if (xs.TailOrNull != null)
                 {
-                    var cell = xs;
-                    var tail = cell.TailOrNull;
-                    a hd = cell.HeadOrDefault;
-                    var tl = tail;
-                    var ys_ = FSharpList<a>.Cons(hd, ys);
-                    xs = tl;
-                    ys = ys_;
+                    var tail = xs.TailOrNull;
+                    a hd = xs.HeadOrDefault;
+                    xs = tail;
+                    ys = FSharpList<a>.Cons(hd, ys);
                     continue;
                 }
                 result = ys;
@@ -55,23 +52,18 @@ namespace CyteNia.Aux
             {
                 if (_arg1.TailOrNull != null)
                 {
-                    var cell = _arg1;
-                    var tail = cell.TailOrNull;
-                    b hd = cell.HeadOrDefault;
-                    var tl = tail;
+                    var tail = _arg1.TailOrNull;
+                    b hd = _arg1.HeadOrDefault;
                     bool repeated = false;
-                    if (tl.TailOrNull != null)
+                    if (tail.TailOrNull != null)
                     {
-                        var rest = tl;
-                        b hd2 = rest.HeadOrDefault;
-                        if (HashCompare.GenericEqualityIntrinsic(hd, hd2))
+                        if (HashCompare.GenericEqualityIntrinsic(hd, tail.HeadOrDefault))
                         {
                             repeated = true;
                         }
                     }
-                    FSharpList<b> nextBag = repeated ? bag : FSharpList<b>.Cons(hd, bag);
-                    _arg1 = tl;
-                    bag = nextBag;
+                    _arg1 = tail;
+                    bag = repeated ? bag : FSharpList<b>.Cons(hd, bag);
                     continue;
                 }
                 return ListModule.Reverse(bag);
@@ -89,20 +81,15 @@ namespace CyteNia.Aux
             {
                 if (xxs.TailOrNull != null)
                 {
-                    var cell = xxs;
-                    var tail = cell.TailOrNull;
-                    a hd = cell.HeadOrDefault;
-                    var tl = tail;
+                    var tail = xxs.TailOrNull;
+                    a hd = xxs.HeadOrDefault;
                     if (p.Invoke(hd))
                     {
-                        result = FSharpOption<Tuple<FSharpList<a>, a, FSharpList<a>>>.Some(Tuple.Create(b, hd, tl));
+                        result = FSharpOption<Tuple<FSharpList<a>, a, FSharpList<a>>>.Some(Tuple.Create(b, hd, tail));
                         break;
                     }
-                    var p_ = p;
-                    var b_ = FSharpList<a>.Cons(hd, b);
-                    xxs = tl;
-                    b = b_;
-                    p = p_;
+                    xxs = tail;
+                    b = FSharpList<a>.Cons(hd, b);
                     continue;
                 }
                 result = null;
@@ -122,21 +109,16 @@ namespace CyteNia.Aux
             {
                 if (_arg1.TailOrNull != null)
                 {
-                    var cell = _arg1;
-                    var tail = cell.TailOrNull;
-                    c hd = cell.HeadOrDefault;
-                    var tl = tail;
-                    FSharpOption<d> picked = FSharpFunc<FSharpList<c>, c>.InvokeFast<FSharpList<c>, FSharpOption<d>>(f, a, hd, tl);
+                    var tail = _arg1.TailOrNull;
+                    c hd = _arg1.HeadOrDefault;
+                    FSharpOption<d> picked = FSharpFunc<FSharpList<c>, c>.InvokeFast<FSharpList<c>, FSharpOption<d>>(f, a, hd, tail);
                     if (picked != null)
                     {
                         result = picked;
                         break;
                     }
-                    var f_ = f;
-                    var a_ = FSharpList<c>.Cons(hd, a);
-                    _arg1 = tl;
-                    a = a_;
-                    f = f_;
+                    _arg1 = tail;
+                    a = FSharpList<c>.Cons(hd, a);
                     continue;
                 }
                 result = null;
@@ -155,14 +137,11 @@ namespace CyteNia.Aux
             {
                 if (_arg1.TailOrNull != null)
                 {
-                    var cell = _arg1;
-                    var tail = cell.TailOrNull;
-                    b hd = cell.HeadOrDefault;
-                    var tl = tail;
+                    var tail = _arg1.TailOrNull;
+                    b hd = _arg1.HeadOrDefault;
                     var newLs = FSharpList<b>.Cons(hd, rs);
-                    var newRs = ls;
-                    _arg1 = tl;
-                    rs = newRs;
+                    _arg1 = tail;
+                    rs = ls;
                     ls = newLs;
                     continue;
                 }

@@ -12,19 +12,11 @@ namespace CyteNia.Aux
     {
       while (i > 0 && !FSharpFunc<a, a>.InvokeFast<bool>(isOrdered, arr[i - 1], arr[i]))
       {
-        a local1 = arr[i - 1];
-        a local2 = arr[i];
-        int local5 = i - 1;
-        arr[local5] = local2;
-        int local6 = i;
-        arr[local6] = local1;
-        FSharpFunc<a, FSharpFunc<a, bool>> local7 = isOrdered;
-        System.Collections.Generic.List<a> local8 = arr;
-        int local9 = i - 1;
-
-        isOrdered = local7;
-        arr = local8;
-        i = local9;
+        a prev = arr[i - 1];
+        a current = arr[i];
+        arr[i - 1] = current;
+        arr[i] = prev;
+        i = i - 1;
       }
     }
   }

@@ -14,7 +14,7 @@ namespace CyteNia.Aux
     {
       FSharpRef<FSharpOption<a>> valueOption = new FSharpRef<FSharpOption<a>>(null);
       // The Exists result is ignored; the captured value in the ref cell carries the answer.
-      bool flag = SetModule.Exists<a>(new SetMisc.FirstMatchPredicate<a>(f, valueOption), set);
+      SetModule.Exists<a>(new SetMisc.FirstMatchPredicate<a>(f, valueOption), set);
       return valueOption.contents;
     }
 
@@ -26,7 +26,7 @@ namespace CyteNia.Aux
     public static FSharpOption<b> set_tryPick<a, b>(FSharpFunc<a, FSharpOption<b>> f, FSharpSet<a> set)
     {
       FSharpRef<FSharpOption<b>> valueOption = new FSharpRef<FSharpOption<b>>(null);
-      bool flag = SetModule.Exists<a>(new SetMisc.FirstPickPredicate<a, b>(f, valueOption), set);
+      SetModule.Exists<a>(new SetMisc.FirstPickPredicate<a, b>(f, valueOption), set);
       return valueOption.contents;
     }
 
@@ -73,11 +73,10 @@ namespace CyteNia.Aux
       /// </summary>
       public override bool Invoke(a el)
       {
-        FSharpOption<b> fSharpOption = this.Mapper.Invoke(el);
-        if (fSharpOption == null)
+        FSharpOption<b> picked = this.Mapper.Invoke(el);
+        if (picked == null)
           return false;
-        FSharpOption<b> fSharpOption1 = fSharpOption;
-        this.valueOption.contents = FSharpOption<b>.Some(fSharpOption1.Value);
+        this.valueOption.contents = FSharpOption<b>.Some(picked.Value);
         return true;
       }
     }

@@ -39,7 +39,7 @@ namespace CyteNia.Aux
       // Matches only the exact form --name, compared case-insensitively; a value suffix makes it
       // fail.
       if (s.StartsWith("--"))
-        return string.Compare(s.Substring(2), optionName, true) != 0 ? (FSharpOption<Unit>) null : FSharpOption<Unit>.Some(null);
+        return string.Compare(s.Substring(2), optionName, true) != 0 ? null : FSharpOption<Unit>.Some(null);
       return null;
     }
 
@@ -65,7 +65,7 @@ namespace CyteNia.Aux
       // Name sits between the leading dashes and the separator; the value may be empty.
       string substring = s.Substring(2, index - 2);
       string str = s.Substring(index + 1);
-      return string.Compare(substring, optionName, true) != 0 ? (FSharpOption<string>) null : FSharpOption<string>.Some(str);
+      return string.Compare(substring, optionName, true) != 0 ? null : FSharpOption<string>.Some(str);
     }
   }
 }
