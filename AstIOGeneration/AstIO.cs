@@ -80,7 +80,7 @@ internal class JsonUnparserWriter : FSharpFunc<StringWriter, Unit> { public Type
 internal class JsonParserWriter : FSharpFunc<StringWriter, Unit> { public Type TargetType; public JsonParserWriter(Type t) { this.TargetType=t;} public override Unit Invoke(StringWriter w) { M.JSONio.WriteParser("Program_of_JSONvalue", TargetType,w); return(null); }
     }
 
-internal class AcceptAllPropertyFilter : FSharpFunc<PropertyInfo,bool> { public override bool Invoke(PropertyInfo _arg1) => true;
+internal class AcceptAllPropertyFilter : FSharpFunc<PropertyInfo,bool> { public override bool Invoke(PropertyInfo property) => true;
     }
 
 internal class FoldWriter : FSharpFunc<StringWriter, Unit> { 
@@ -106,7 +106,7 @@ internal class FoldWriter : FSharpFunc<StringWriter, Unit> {
         }
     }
 
-internal class AcceptAllMapPropertyFilter : FSharpFunc<PropertyInfo,bool> { public override bool Invoke(PropertyInfo _arg2) => true;
+internal class AcceptAllMapPropertyFilter : FSharpFunc<PropertyInfo,bool> { public override bool Invoke(PropertyInfo property) => true;
     }
 
 internal class MapWriter : FSharpFunc<StringWriter, Unit> { 

@@ -55,9 +55,9 @@ public static partial class JaltaDex_parse {
   /// Joins a key's slices end to end in the order they were added. For example, two ".text" slices
   /// of 3 and 2 lines give one section of 5 lines.
   /// </summary>
-  internal static Tuple<string, FSharpList<Item>, ELine[]> FlattenSection(KeyValuePair<Tuple<string, FSharpList<Item>>, List<ELine[]>> _arg3) {
-    return new Tuple<string, FSharpList<Item>, ELine[]>(_arg3.Key.Item1, _arg3.Key.Item2,
-      Microsoft.FSharp.Collections.ArrayModule.Concat(_arg3.Value.ToArray()));
+  internal static Tuple<string, FSharpList<Item>, ELine[]> FlattenSection(KeyValuePair<Tuple<string, FSharpList<Item>>, List<ELine[]>> entry) {
+    return new Tuple<string, FSharpList<Item>, ELine[]>(entry.Key.Item1, entry.Key.Item2,
+      Microsoft.FSharp.Collections.ArrayModule.Concat(entry.Value.ToArray()));
   }
 
   /// <summary>
@@ -87,16 +87,16 @@ public static partial class JaltaDex_parse {
     // in the input.
     var allMerged = ArrayMisc.array_of_collection(sDict).Select(FlattenSection).ToArray();
     var textSections = Microsoft.FSharp.Collections.ArrayModule.Filter(new IsTextSection(), allMerged);
-    bool _arg3;
+    bool oneTextSection;
     if (textSections != null) {
-      _arg3 = textSections.Length == 1;
+      oneTextSection = textSections.Length == 1;
     }
     else
-      _arg3 = false;
+      oneTextSection = false;
     // An error is logged when there are zero or several ".text" groups, or when the only one is
     // empty. Because ".text" sections with different arguments merge separately, a ".text" with
     // arguments counts as a second text section.
-    if (_arg3 == true ? (textSections[0].Item3).Length <= 0 : true) {
+    if (oneTextSection == true ? (textSections[0].Item3).Length <= 0 : true) {
       Global.LogError<Unit>(PrintfModule.PrintFormatToStringThen(
           new PrintfFormat<FSharpFunc<Tuple<string, FSharpList<Item>, ELine[]>[], string>, Unit, string, string, Tuple<string, FSharpList<Item>, ELine[]>[]>(
               "expected exactly one text section without any subsections %A"
@@ -119,20 +119,20 @@ public static partial class JaltaDex_parse {
         num++;
       } while (num != num2 + 1);
     }
-    Microsoft.FSharp.Core.FSharpFunc<Tuple<string, FSharpList<Item>, ILine[]>[], Tuple<string, FSharpList<Item>, ILine[]>[]> tupledArg3;
+    Microsoft.FSharp.Core.FSharpFunc<Tuple<string, FSharpList<Item>, ILine[]>[], Tuple<string, FSharpList<Item>, ILine[]>[]> resultTransform;
     // With no errors the sections are returned as they are. Otherwise the result depends on what
     // LogError gives back for this function type.
     if (nErrors.contents == 0) {
-      tupledArg3 = new IdentityTransform();
+      resultTransform = new IdentityTransform();
     }
     else {
-      tupledArg3 = Global.LogError<FSharpFunc<Tuple<string, FSharpList<Item>, ILine[]>[], Tuple<string, FSharpList<Item>, ILine[]>[]>>(
+      resultTransform = Global.LogError<FSharpFunc<Tuple<string, FSharpList<Item>, ILine[]>[], Tuple<string, FSharpList<Item>, ILine[]>[]>>(
           PrintfModule.PrintFormatToStringThen(
               new PrintfFormat<FSharpFunc<int, string>, Unit, string, string, int>(
                   "%d input lines were unknown or not supported"
               )).Invoke(nErrors.contents));
     }
-    return tupledArg3.Invoke(resolvedArray);
+    return resultTransform.Invoke(resolvedArray);
   }
 
   [CompilationMapping(SourceConstructFlags.Value)]

@@ -692,17 +692,17 @@ public static class AttLexer
             throw new System.Exception("CyteNia.JaltaDex.AttLexer: unexpected end-of-file in string");
         case 11:
             {
-                string @string = LexBuffer<char>.LexemeString(lexbuf);
+                string escaped = LexBuffer<char>.LexemeString(lexbuf);
                 // An escape the scanner does not know is not an error. A warning goes to standard
                 // error and the escaped text is copied into the string as it is.
                 PrintfFormat<FSharpFunc<string, Unit>, System.IO.TextWriter, Unit, Unit, string> format = new PrintfFormat<FSharpFunc<string, Unit>, System.IO.TextWriter, Unit, Unit, string>("CyteNia.JaltaDex.AttLexer: ignored unexpected escaping of '%s'");
                 PrintfModule.PrintFormatLineToTextWriter<FSharpFunc<string, Unit>>(
                     System.Console.Error,
                     format)
-                    .Invoke(@string);
+                    .Invoke(escaped);
                 // The raw lexeme is appended unchanged, and the string then resumes in state 30
                 // like every other escape.
-                b.Append(@string);
+                b.Append(escaped);
                 return;
             }
         default:

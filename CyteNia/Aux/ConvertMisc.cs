@@ -141,11 +141,11 @@ namespace CyteNia.Aux
             return new DigitValueLookup(r, tbl);
         }
 
-        internal static char ValueToCharLower(BigIntConverter @this, int i)
+        internal static char ValueToCharLower(BigIntConverter converter, int i)
         {
             // Recovers the character for value i as the lowest char code mapping to i. That code
             // is always the digit or the uppercase letter, so ToLower yields output in lowercase.
-            return char.ToLower((char)ArrayModule.FindIndex(new IntEqualsPredicate(i), @this.ValueOfCharCode));
+            return char.ToLower((char)ArrayModule.FindIndex(new IntEqualsPredicate(i), converter.ValueOfCharCode));
         }
 
         /// <summary>

@@ -46,14 +46,14 @@ namespace CyteNia.Aux
         /// gives [1;2;1], so duplicates that are not adjacent stay. The bag is built reversed and
         /// flipped at the end.
         /// </summary>
-        internal static FSharpList<b> RemoveAdjacentDuplicates<b>(FSharpList<b> bag, FSharpList<b> _arg1)
+        internal static FSharpList<b> RemoveAdjacentDuplicates<b>(FSharpList<b> bag, FSharpList<b> xs)
         {
             while (true)
             {
-                if (_arg1.TailOrNull != null)
+                if (xs.TailOrNull != null)
                 {
-                    var tail = _arg1.TailOrNull;
-                    b hd = _arg1.HeadOrDefault;
+                    var tail = xs.TailOrNull;
+                    b hd = xs.HeadOrDefault;
                     bool repeated = false;
                     if (tail.TailOrNull != null)
                     {
@@ -62,7 +62,7 @@ namespace CyteNia.Aux
                             repeated = true;
                         }
                     }
-                    _arg1 = tail;
+                    xs = tail;
                     bag = repeated ? bag : FSharpList<b>.Cons(hd, bag);
                     continue;
                 }
@@ -74,7 +74,7 @@ namespace CyteNia.Aux
         /// Finds the first element matching p. It returns the elements before it in reversed order,
         /// then the element and the rest, or None if nothing matches.
         /// </summary>
-        internal static FSharpOption<Tuple<FSharpList<a>, a, FSharpList<a>>> SplitOnPredicate<a>(FSharpFunc<a, bool> p, FSharpList<a> b, FSharpList<a> xxs)
+        internal static FSharpOption<Tuple<FSharpList<a>, a, FSharpList<a>>> SplitOnPredicate<a>(FSharpFunc<a, bool> p, FSharpList<a> prefix, FSharpList<a> xxs)
         {
             FSharpOption<Tuple<FSharpList<a>, a, FSharpList<a>>> result;
             while (true)
@@ -85,11 +85,11 @@ namespace CyteNia.Aux
                     a hd = xxs.HeadOrDefault;
                     if (p.Invoke(hd))
                     {
-                        result = FSharpOption<Tuple<FSharpList<a>, a, FSharpList<a>>>.Some(Tuple.Create(b, hd, tail));
+                        result = FSharpOption<Tuple<FSharpList<a>, a, FSharpList<a>>>.Some(Tuple.Create(prefix, hd, tail));
                         break;
                     }
                     xxs = tail;
-                    b = FSharpList<a>.Cons(hd, b);
+                    prefix = FSharpList<a>.Cons(hd, prefix);
                     continue;
                 }
                 result = null;
@@ -102,23 +102,23 @@ namespace CyteNia.Aux
         /// Calls f with the reversed prefix, the current element and the rest, and returns the
         /// first Some it gets. Returns None for an empty list.
         /// </summary>
-        internal static FSharpOption<d> TryPickWithPrefix<c, d>(FSharpFunc<FSharpList<c>, FSharpFunc<c, FSharpFunc<FSharpList<c>, FSharpOption<d>>>> f, FSharpList<c> a, FSharpList<c> _arg1)
+        internal static FSharpOption<d> TryPickWithPrefix<c, d>(FSharpFunc<FSharpList<c>, FSharpFunc<c, FSharpFunc<FSharpList<c>, FSharpOption<d>>>> f, FSharpList<c> prefix, FSharpList<c> xs)
         {
             FSharpOption<d> result;
             while (true)
             {
-                if (_arg1.TailOrNull != null)
+                if (xs.TailOrNull != null)
                 {
-                    var tail = _arg1.TailOrNull;
-                    c hd = _arg1.HeadOrDefault;
-                    FSharpOption<d> picked = FSharpFunc<FSharpList<c>, c>.InvokeFast<FSharpList<c>, FSharpOption<d>>(f, a, hd, tail);
+                    var tail = xs.TailOrNull;
+                    c hd = xs.HeadOrDefault;
+                    FSharpOption<d> picked = FSharpFunc<FSharpList<c>, c>.InvokeFast<FSharpList<c>, FSharpOption<d>>(f, prefix, hd, tail);
                     if (picked != null)
                     {
                         result = picked;
                         break;
                     }
-                    _arg1 = tail;
-                    a = FSharpList<c>.Cons(hd, a);
+                    xs = tail;
+                    prefix = FSharpList<c>.Cons(hd, prefix);
                     continue;
                 }
                 result = null;
@@ -131,16 +131,16 @@ namespace CyteNia.Aux
         /// Alternates elements between the two lists by swapping them each step. Both results come
         /// out reversed: [1;2;3] with empty accumulators gives ([3;1], [2]).
         /// </summary>
-        internal static Tuple<FSharpList<b>, FSharpList<b>> PartitionReversed<b>(FSharpList<b> ls, FSharpList<b> rs, FSharpList<b> _arg1)
+        internal static Tuple<FSharpList<b>, FSharpList<b>> PartitionReversed<b>(FSharpList<b> ls, FSharpList<b> rs, FSharpList<b> xs)
         {
             while (true)
             {
-                if (_arg1.TailOrNull != null)
+                if (xs.TailOrNull != null)
                 {
-                    var tail = _arg1.TailOrNull;
-                    b hd = _arg1.HeadOrDefault;
+                    var tail = xs.TailOrNull;
+                    b hd = xs.HeadOrDefault;
                     var newLs = FSharpList<b>.Cons(hd, rs);
-                    _arg1 = tail;
+                    xs = tail;
                     rs = ls;
                     ls = newLs;
                     continue;

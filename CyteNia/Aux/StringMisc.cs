@@ -51,21 +51,21 @@ namespace CyteNia.Aux
         return null;
       // The separator is whichever of ':' or '=' comes first, so --out=a:b yields name out and
       // value a:b.
-      int num1 = s.IndexOf(":");
-      int num2 = s.IndexOf("=");
+      int colonIndex = s.IndexOf(":");
+      int equalsIndex = s.IndexOf("=");
       int index;
-      if (num1 < 0)
-        index = num2;
-      else if (num2 < 0)
-        index = num1;
+      if (colonIndex < 0)
+        index = equalsIndex;
+      else if (equalsIndex < 0)
+        index = colonIndex;
       else
-        index = num1 < num2 ? num1 : num2;
+        index = colonIndex < equalsIndex ? colonIndex : equalsIndex;
       if (index < 0)
         return null;
       // Name sits between the leading dashes and the separator; the value may be empty.
-      string substring = s.Substring(2, index - 2);
-      string str = s.Substring(index + 1);
-      return string.Compare(substring, optionName, true) != 0 ? null : FSharpOption<string>.Some(str);
+      string name = s.Substring(2, index - 2);
+      string value = s.Substring(index + 1);
+      return string.Compare(name, optionName, true) != 0 ? null : FSharpOption<string>.Some(value);
     }
   }
 }
