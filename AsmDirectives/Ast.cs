@@ -1024,7 +1024,7 @@ public static partial class Ast{
 			}
 		}
 		public int CompareTo(ELine obj){
-			return CompareTo((object)obj, LanguagePrimitives.GenericComparer);
+			return CompareTo(obj, LanguagePrimitives.GenericComparer);
 		}
 		public int CompareTo(object obj){
 			return CompareTo((ELine)obj);
