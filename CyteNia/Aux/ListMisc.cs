@@ -19,13 +19,10 @@ namespace CyteNia.Aux
             {
                 if (xs.TailOrNull != null)
                 {
-                    var cell = xs;
-                    var tail = cell.TailOrNull;
-                    a hd = cell.HeadOrDefault;
-                    var tl = tail;
-                    var ys_ = FSharpList<a>.Cons(hd, ys);
-                    xs = tl;
-                    ys = ys_;
+                    var tail = xs.TailOrNull;
+                    a hd = xs.HeadOrDefault;
+                    xs = tail;
+                    ys = FSharpList<a>.Cons(hd, ys);
                     continue;
                 }
                 result = ys;
@@ -49,29 +46,24 @@ namespace CyteNia.Aux
         /// gives [1;2;1], so duplicates that are not adjacent stay. The bag is built reversed and
         /// flipped at the end.
         /// </summary>
-        internal static FSharpList<b> RemoveAdjacentDuplicates<b>(FSharpList<b> bag, FSharpList<b> _arg1)
+        internal static FSharpList<b> RemoveAdjacentDuplicates<b>(FSharpList<b> bag, FSharpList<b> xs)
         {
             while (true)
             {
-                if (_arg1.TailOrNull != null)
+                if (xs.TailOrNull != null)
                 {
-                    var cell = _arg1;
-                    var tail = cell.TailOrNull;
-                    b hd = cell.HeadOrDefault;
-                    var tl = tail;
+                    var tail = xs.TailOrNull;
+                    b hd = xs.HeadOrDefault;
                     bool repeated = false;
-                    if (tl.TailOrNull != null)
+                    if (tail.TailOrNull != null)
                     {
-                        var rest = tl;
-                        b hd2 = rest.HeadOrDefault;
-                        if (HashCompare.GenericEqualityIntrinsic(hd, hd2))
+                        if (HashCompare.GenericEqualityIntrinsic(hd, tail.HeadOrDefault))
                         {
                             repeated = true;
                         }
                     }
-                    FSharpList<b> nextBag = repeated ? bag : FSharpList<b>.Cons(hd, bag);
-                    _arg1 = tl;
-                    bag = nextBag;
+                    xs = tail;
+                    bag = repeated ? bag : FSharpList<b>.Cons(hd, bag);
                     continue;
                 }
                 return ListModule.Reverse(bag);
@@ -82,27 +74,22 @@ namespace CyteNia.Aux
         /// Finds the first element matching p. It returns the elements before it in reversed order,
         /// then the element and the rest, or None if nothing matches.
         /// </summary>
-        internal static FSharpOption<Tuple<FSharpList<a>, a, FSharpList<a>>> SplitOnPredicate<a>(FSharpFunc<a, bool> p, FSharpList<a> b, FSharpList<a> xxs)
+        internal static FSharpOption<Tuple<FSharpList<a>, a, FSharpList<a>>> SplitOnPredicate<a>(FSharpFunc<a, bool> p, FSharpList<a> prefix, FSharpList<a> xxs)
         {
             FSharpOption<Tuple<FSharpList<a>, a, FSharpList<a>>> result;
             while (true)
             {
                 if (xxs.TailOrNull != null)
                 {
-                    var cell = xxs;
-                    var tail = cell.TailOrNull;
-                    a hd = cell.HeadOrDefault;
-                    var tl = tail;
+                    var tail = xxs.TailOrNull;
+                    a hd = xxs.HeadOrDefault;
                     if (p.Invoke(hd))
                     {
-                        result = FSharpOption<Tuple<FSharpList<a>, a, FSharpList<a>>>.Some(Tuple.Create(b, hd, tl));
+                        result = FSharpOption<Tuple<FSharpList<a>, a, FSharpList<a>>>.Some(Tuple.Create(prefix, hd, tail));
                         break;
                     }
-                    var p_ = p;
-                    var b_ = FSharpList<a>.Cons(hd, b);
-                    xxs = tl;
-                    b = b_;
-                    p = p_;
+                    xxs = tail;
+                    prefix = FSharpList<a>.Cons(hd, prefix);
                     continue;
                 }
                 result = null;
@@ -115,28 +102,23 @@ namespace CyteNia.Aux
         /// Calls f with the reversed prefix, the current element and the rest, and returns the
         /// first Some it gets. Returns None for an empty list.
         /// </summary>
-        internal static FSharpOption<d> TryPickWithPrefix<c, d>(FSharpFunc<FSharpList<c>, FSharpFunc<c, FSharpFunc<FSharpList<c>, FSharpOption<d>>>> f, FSharpList<c> a, FSharpList<c> _arg1)
+        internal static FSharpOption<d> TryPickWithPrefix<c, d>(FSharpFunc<FSharpList<c>, FSharpFunc<c, FSharpFunc<FSharpList<c>, FSharpOption<d>>>> f, FSharpList<c> prefix, FSharpList<c> xs)
         {
             FSharpOption<d> result;
             while (true)
             {
-                if (_arg1.TailOrNull != null)
+                if (xs.TailOrNull != null)
                 {
-                    var cell = _arg1;
-                    var tail = cell.TailOrNull;
-                    c hd = cell.HeadOrDefault;
-                    var tl = tail;
-                    FSharpOption<d> picked = FSharpFunc<FSharpList<c>, c>.InvokeFast<FSharpList<c>, FSharpOption<d>>(f, a, hd, tl);
+                    var tail = xs.TailOrNull;
+                    c hd = xs.HeadOrDefault;
+                    FSharpOption<d> picked = FSharpFunc<FSharpList<c>, c>.InvokeFast<FSharpList<c>, FSharpOption<d>>(f, prefix, hd, tail);
                     if (picked != null)
                     {
                         result = picked;
                         break;
                     }
-                    var f_ = f;
-                    var a_ = FSharpList<c>.Cons(hd, a);
-                    _arg1 = tl;
-                    a = a_;
-                    f = f_;
+                    xs = tail;
+                    prefix = FSharpList<c>.Cons(hd, prefix);
                     continue;
                 }
                 result = null;
@@ -149,20 +131,17 @@ namespace CyteNia.Aux
         /// Alternates elements between the two lists by swapping them each step. Both results come
         /// out reversed: [1;2;3] with empty accumulators gives ([3;1], [2]).
         /// </summary>
-        internal static Tuple<FSharpList<b>, FSharpList<b>> PartitionReversed<b>(FSharpList<b> ls, FSharpList<b> rs, FSharpList<b> _arg1)
+        internal static Tuple<FSharpList<b>, FSharpList<b>> PartitionReversed<b>(FSharpList<b> ls, FSharpList<b> rs, FSharpList<b> xs)
         {
             while (true)
             {
-                if (_arg1.TailOrNull != null)
+                if (xs.TailOrNull != null)
                 {
-                    var cell = _arg1;
-                    var tail = cell.TailOrNull;
-                    b hd = cell.HeadOrDefault;
-                    var tl = tail;
+                    var tail = xs.TailOrNull;
+                    b hd = xs.HeadOrDefault;
                     var newLs = FSharpList<b>.Cons(hd, rs);
-                    var newRs = ls;
-                    _arg1 = tl;
-                    rs = newRs;
+                    xs = tail;
+                    rs = ls;
                     ls = newLs;
                     continue;
                 }
