@@ -195,11 +195,11 @@ public static partial class AstIO
                 // Reaching this branch always ends in an exception: the formatter renders the
                 // message, then passes it to ParseErrorThrower2, which throws instead of returning
                 // a value.
-                FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Op16Mem16Reg>>>> formatter = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Op16Mem16Reg, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Op16Mem16Reg>>>>>((FSharpFunc<string, Op16Mem16Reg>)new ParseErrorThrower2(), (Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Op16Mem16Reg>>>>, Unit, string, Op16Mem16Reg>)new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Op16Mem16Reg>>>>, Unit, string, Op16Mem16Reg, Tuple<string, int, int, Value>>("parse error X64instr.I_M16sR16ds.%s: wrong arity: got %d expected %d (%A)"));
+                FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Op16Mem16Reg>>>> formatter = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Op16Mem16Reg, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Op16Mem16Reg>>>>>(new ParseErrorThrower2(), (Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Op16Mem16Reg>>>>, Unit, string, Op16Mem16Reg>)new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Op16Mem16Reg>>>>, Unit, string, Op16Mem16Reg, Tuple<string, int, int, Value>>("parse error X64instr.I_M16sR16ds.%s: wrong arity: got %d expected %d (%A)"));
                 // Arguments are applied in the order of the format's holes (%s name, %d got, %d
                 // expected, %A value), so x.Length must come before arity + 1. For example, arity
                 // 2 with a four-element array reports "got 4 expected 3".
-                return FSharpFunc<string, int>.InvokeFast<int, Value, Op16Mem16Reg>((FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Op16Mem16Reg>>>>)new NamedPartialApplier(formatter), caseName, x.Length, arity + 1, x);
+                return FSharpFunc<string, int>.InvokeFast<int, Value, Op16Mem16Reg>(new NamedPartialApplier(formatter), caseName, x.Length, arity + 1, x);
             }
         }
     }
@@ -637,10 +637,10 @@ public static partial class AstIO
             {
                 // This branch always throws through ParseError32Thrower once all four format
                 // arguments are applied.
-                FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Op32Mem32Reg>>>> formatter = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Op32Mem32Reg, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Op32Mem32Reg>>>>>((FSharpFunc<string, Op32Mem32Reg>)new ParseError32Thrower(), (Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Op32Mem32Reg>>>>, Unit, string, Op32Mem32Reg>)new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Op32Mem32Reg>>>>, Unit, string, Op32Mem32Reg, Tuple<string, int, int, Value>>("parse error X64instr.I_M32sR32ds.%s: wrong arity: got %d expected %d (%A)"));
+                FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Op32Mem32Reg>>>> formatter = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Op32Mem32Reg, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Op32Mem32Reg>>>>>(new ParseError32Thrower(), (Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Op32Mem32Reg>>>>, Unit, string, Op32Mem32Reg>)new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Op32Mem32Reg>>>>, Unit, string, Op32Mem32Reg, Tuple<string, int, int, Value>>("parse error X64instr.I_M32sR32ds.%s: wrong arity: got %d expected %d (%A)"));
                 // The argument order must follow the holes in the format string: name, got,
                 // expected, then the value.
-                return FSharpFunc<string, int>.InvokeFast<int, Value, Op32Mem32Reg>((FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Op32Mem32Reg>>>>)new NamedPartialApplier32(formatter), caseName, x.Length, arity + 1, x);
+                return FSharpFunc<string, int>.InvokeFast<int, Value, Op32Mem32Reg>(new NamedPartialApplier32(formatter), caseName, x.Length, arity + 1, x);
             }
         }
     }

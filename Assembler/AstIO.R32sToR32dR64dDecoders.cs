@@ -45,7 +45,7 @@ public static partial class AstIO
 		  public override FSharpFunc<Value,Instr16To64> Invoke(int arg30)
 		  {
 			FSharpFunc<Value,Instr16To64> e = this.Closure.Invoke(arg30);
-			return (FSharpFunc<Value,Instr16To64>)new R16sR64dBinder(e);
+			return new R16sR64dBinder(e);
 		  }
 		}
 
@@ -61,7 +61,7 @@ public static partial class AstIO
 		  public override FSharpFunc<int,FSharpFunc<Value,Instr16To64>> Invoke(int arg20)
 		  {
 			FSharpFunc<int,FSharpFunc<Value,Instr16To64>> e = this.Closure.Invoke(arg20);
-			return (FSharpFunc<int,FSharpFunc<Value,Instr16To64>>)new R16sR64dIntBinder(e);
+			return new R16sR64dIntBinder(e);
 		  }
 		}
 
@@ -83,7 +83,7 @@ public static partial class AstIO
 		  public override FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,Instr16To64>>> Invoke(string arg10)
 		  {
 			FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,Instr16To64>>> e = this.Closure.Invoke(arg10);
-			return (FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,Instr16To64>>>)new R16sR64dIntIntBinder(e);
+			return new R16sR64dIntIntBinder(e);
 		  }
 		}
 
@@ -116,7 +116,7 @@ public static partial class AstIO
 	      // example, an entry with m = 2 needs an array of length 3. Since && binds tighter than
 	      // ||, the string test only short-circuits when m is 0.
 	      return x.IsString && m == 0 || x.Length == m + 1 ? f.Invoke(x) :
-	       FSharpFunc<string,int>.InvokeFast<int,Value,Instr16To64>((FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,Instr16To64>>>>)new R16sR64dFormatBinder(PrintfModule.PrintFormatToStringThen<Instr16To64,FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,Instr16To64>>>>>((FSharpFunc<string,Instr16To64>)new ArityErrorThrowerR16ToR64(),new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,Instr16To64>>>>,Unit,string,Instr16To64,Tuple<string,int,int,Value>>("parse error X64instr.I_R16sR64d.%s: wrong arity: got %d expected %d (%A)"))),key,x.Length,m + 1,x);
+	       FSharpFunc<string,int>.InvokeFast<int,Value,Instr16To64>(new R16sR64dFormatBinder(PrintfModule.PrintFormatToStringThen<Instr16To64,FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,Instr16To64>>>>>(new ArityErrorThrowerR16ToR64(),new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,Instr16To64>>>>,Unit,string,Instr16To64,Tuple<string,int,int,Value>>("parse error X64instr.I_R16sR64d.%s: wrong arity: got %d expected %d (%A)"))),key,x.Length,m + 1,x);
 	    }
 	}
 
@@ -260,7 +260,7 @@ public static partial class AstIO
 		  public override FSharpFunc<Value,Instr32To32> Invoke(int arg30)
 		  {
 			FSharpFunc<Value,Instr32To32> e = this.Closure.Invoke(arg30);
-			return (FSharpFunc<Value,Instr32To32>)new R32sR32dBinder(e);
+			return new R32sR32dBinder(e);
 		  }
 		}
 
@@ -276,7 +276,7 @@ public static partial class AstIO
 		  public override FSharpFunc<int,FSharpFunc<Value,Instr32To32>> Invoke(int arg20)
 		  {
 			FSharpFunc<int,FSharpFunc<Value,Instr32To32>> e = this.Closure.Invoke(arg20);
-			return (FSharpFunc<int,FSharpFunc<Value,Instr32To32>>)new R32sR32dIntBinder(e);
+			return new R32sR32dIntBinder(e);
 		  }
 		}
 
@@ -296,7 +296,7 @@ public static partial class AstIO
 		  public override FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,Instr32To32>>> Invoke(string arg10)
 		  {
 			FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,Instr32To32>>> e = this.Closure.Invoke(arg10);
-			return (FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,Instr32To32>>>)new R32sR32dIntIntBinder(e);
+			return new R32sR32dIntIntBinder(e);
 		  }
 		}
 
@@ -325,7 +325,7 @@ public static partial class AstIO
 	      // expected m + 1 and the whole value, in that order. It then reaches
 	      // ParseErrorThrower32To32, so nothing is ever returned on this path.
 	      return x.IsString && m == 0 || x.Length == m + 1 ? f.Invoke(x) :
-	       FSharpFunc<string,int>.InvokeFast<int,Value,Instr32To32>((FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,Instr32To32>>>>)new R32sR32dFormatBinder(PrintfModule.PrintFormatToStringThen<Instr32To32,FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,Instr32To32>>>>>((FSharpFunc<string,Instr32To32>)new ParseErrorThrower32To32(),new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,Instr32To32>>>>,Unit,string,Instr32To32,Tuple<string,int,int,Value>>("parse error X64instr.I_R32sR32d.%s: wrong arity: got %d expected %d (%A)"))),key,x.Length,m + 1,x);
+	       FSharpFunc<string,int>.InvokeFast<int,Value,Instr32To32>(new R32sR32dFormatBinder(PrintfModule.PrintFormatToStringThen<Instr32To32,FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,Instr32To32>>>>>(new ParseErrorThrower32To32(),new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,Instr32To32>>>>,Unit,string,Instr32To32,Tuple<string,int,int,Value>>("parse error X64instr.I_R32sR32d.%s: wrong arity: got %d expected %d (%A)"))),key,x.Length,m + 1,x);
 	    }
 	}
 
@@ -401,7 +401,7 @@ public static partial class AstIO
 		  public override FSharpFunc<Value,Instr32To64> Invoke(int arg30)
 		  {
 			FSharpFunc<Value,Instr32To64> e = this.Closure.Invoke(arg30);
-			return (FSharpFunc<Value,Instr32To64>)new R32sR64dBinder(e);
+			return new R32sR64dBinder(e);
 		  }
 		}
 
@@ -417,7 +417,7 @@ public static partial class AstIO
 		  public override FSharpFunc<int,FSharpFunc<Value,Instr32To64>> Invoke(int arg20)
 		  {
 			FSharpFunc<int,FSharpFunc<Value,Instr32To64>> e = this.Closure.Invoke(arg20);
-			return (FSharpFunc<int,FSharpFunc<Value,Instr32To64>>)new R32sR64dIntBinder(e);
+			return new R32sR64dIntBinder(e);
 		  }
 		}
 
@@ -437,7 +437,7 @@ public static partial class AstIO
 		  public override FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,Instr32To64>>> Invoke(string arg10)
 		  {
 			FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,Instr32To64>>> e = this.Closure.Invoke(arg10);
-			return (FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,Instr32To64>>>)new R32sR64dIntIntBinder(e);
+			return new R32sR64dIntIntBinder(e);
 		  }
 		}
 

@@ -121,8 +121,7 @@ public static partial class AstIO
             {
                 tag = x[0];
             }
-            DataFormats.JSON.Value tagValue = tag;
-            string caseName = DataFormats.JSON.String_of_Value(tagValue);
+            string caseName = DataFormats.JSON.String_of_Value(tag);
             // The dictionary indexer throws KeyNotFoundException for an unknown tag, so an
             // unrecognised instruction name never reaches the arity check or the formatted error
             // below.

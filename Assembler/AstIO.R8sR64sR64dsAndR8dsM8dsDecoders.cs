@@ -82,8 +82,7 @@ public static partial class AstIO
       {
         // The whole value x is passed on, tag included, so each case reader finds its operands by
         // position after element 0.
-        var st = v.Invoke(x);
-        return st;
+        return v.Invoke(x);
       }
       else
       {
@@ -294,8 +293,7 @@ public static partial class AstIO
       // With nargs 1, the value must be a two-element array: the tag and one operand object.
       if (ok || (x.Length == nargs + 1))
       {
-        var st = v.Invoke(x);
-        return st;
+        return v.Invoke(x);
       }
       else
       {
@@ -485,8 +483,7 @@ public static partial class AstIO
         ok = false;
       if (ok || (x.Length == nargs + 1))
       {
-        var st = v.Invoke(x);
-        return st;
+        return v.Invoke(x);
       }
       else
       {

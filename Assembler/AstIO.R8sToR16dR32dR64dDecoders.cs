@@ -31,7 +31,7 @@ public static partial class AstIO
       // must hold the opcode name plus exactly that many operands, so length must be arity+1. For
       // example, arity 2 needs an array of length 3. Any other shape raises the wrong-arity parse
       // error.
-      string e = String_of_Value(z); var i = M100_UCdict[e]; var m = i.Item1; var s = i.Item2; var as1 = x.IsString ? m == 0 : false; var by = as1 ? true : x.Length == m+1; if (by) { return s.Invoke(x); } else { var w = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Instr8To8, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Instr8To8>>>>>(new ThrowR8ParseError(), new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Instr8To8>>>>, Unit, string, Instr8To8, Tuple<string, int, int, Value>>("parse error X64instr.I_R8sR8d.%s: wrong arity: got %d expected %d (%A)")); return FSharpFunc<string, int>.InvokeFast<int, Value, Instr8To8>(new PartialApplyStringIntIntR8(w), e, x.Length, m+1, x); }
+      string e = String_of_Value(z); var i = M100_UCdict[e]; var m = i.Item1; var s = i.Item2; if ((x.IsString && m == 0) || x.Length == m+1) { return s.Invoke(x); } else { var w = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Instr8To8, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Instr8To8>>>>>(new ThrowR8ParseError(), new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Instr8To8>>>>, Unit, string, Instr8To8, Tuple<string, int, int, Value>>("parse error X64instr.I_R8sR8d.%s: wrong arity: got %d expected %d (%A)")); return FSharpFunc<string, int>.InvokeFast<int, Value, Instr8To8>(new PartialApplyStringIntIntR8(w), e, x.Length, m+1, x); }
     }
 
   }
@@ -183,7 +183,7 @@ public static partial class AstIO
       // The arity rule: a bare string passes only when the entry's arity is 0; otherwise the array
       // must be the name plus arity operands, e.g. arity 1 needs length 2. A mismatch raises the
       // wrong-arity parse error.
-      string e = String_of_Value(z); var i = M102_UCdict[e]; var m = i.Item1; var s = i.Item2; var as1 = x.IsString ? m == 0 : false; var by = as1 ? true : x.Length == m+1; if (by) { return s.Invoke(x); } else { var w = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Instr8To16, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Instr8To16>>>>>(new ParseErrorRaiser16(), new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Instr8To16>>>>, Unit, string, Instr8To16, Tuple<string, int, int, Value>>("parse error X64instr.I_R8sR16d.%s: wrong arity: got %d expected %d (%A)")); return FSharpFunc<string, int>.InvokeFast<int, Value, Instr8To16>(new PartialBinder16Level1(w), e, x.Length, m+1, x); }
+      string e = String_of_Value(z); var i = M102_UCdict[e]; var m = i.Item1; var s = i.Item2; if ((x.IsString && m == 0) || x.Length == m+1) { return s.Invoke(x); } else { var w = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Instr8To16, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Instr8To16>>>>>(new ParseErrorRaiser16(), new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Instr8To16>>>>, Unit, string, Instr8To16, Tuple<string, int, int, Value>>("parse error X64instr.I_R8sR16d.%s: wrong arity: got %d expected %d (%A)")); return FSharpFunc<string, int>.InvokeFast<int, Value, Instr8To16>(new PartialBinder16Level1(w), e, x.Length, m+1, x); }
     }
 
   }
@@ -333,7 +333,7 @@ public static partial class AstIO
       // The arity rule: a bare string passes only when the entry's arity is 0; otherwise the array
       // length must equal arity+1. An unknown name throws from the dictionary lookup before this
       // check.
-      string e = String_of_Value(z); var i = M104_UCdict[e]; var m = i.Item1; var s = i.Item2; var as1 = x.IsString ? m == 0 : false; var by = as1 ? true : x.Length == m+1; if (by) { return s.Invoke(x); } else { var w = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Instr8To32, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Instr8To32>>>>>(new ParseErrorRaiser32(), new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Instr8To32>>>>, Unit, string, Instr8To32, Tuple<string, int, int, Value>>("parse error X64instr.I_R8sR32d.%s: wrong arity: got %d expected %d (%A)")); return FSharpFunc<string, int>.InvokeFast<int, Value, Instr8To32>(new PartialBinder32Level1(w), e, x.Length, m+1, x); }
+      string e = String_of_Value(z); var i = M104_UCdict[e]; var m = i.Item1; var s = i.Item2; if ((x.IsString && m == 0) || x.Length == m+1) { return s.Invoke(x); } else { var w = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Instr8To32, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Instr8To32>>>>>(new ParseErrorRaiser32(), new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Instr8To32>>>>, Unit, string, Instr8To32, Tuple<string, int, int, Value>>("parse error X64instr.I_R8sR32d.%s: wrong arity: got %d expected %d (%A)")); return FSharpFunc<string, int>.InvokeFast<int, Value, Instr8To32>(new PartialBinder32Level1(w), e, x.Length, m+1, x); }
     }
 
   }
