@@ -1601,7 +1601,7 @@ public static partial class AstIO {
     d_p96.Add("Shrq", Tuple.Create(1, (FSharpFunc<Value, I_R64ds>)new AstIO.ShrqParser(p162)));
     d_p96.Add("Subq", Tuple.Create(1, (FSharpFunc<Value, I_R64ds>)new AstIO.SubqParser(p162)));
     d_p96.Add("Xorq", Tuple.Create(1, (FSharpFunc<Value, I_R64ds>)new AstIO.XorqParser(p162)));
-    d_p98.Add("Xaddq", Tuple.Create(0, (FSharpFunc<Value, I_R64dsR64ds>)new AstIO.AddqOpcode()));
+    d_p98.Add("Xaddq", Tuple.Create(0, (FSharpFunc<Value, I_R64dsR64ds>)new AstIO.XaddqOpcode()));
     d_p98.Add("Xchgq", Tuple.Create(0, (FSharpFunc<Value, I_R64dsR64ds>)new AstIO.XchgqOpcode()));
     d_p59.Add("Adcb", Tuple.Create(0, (FSharpFunc<Value, I_M8sR8ds>)new AstIO.AdcbOpcode()));
     d_p59.Add("Addb", Tuple.Create(0, (FSharpFunc<Value, I_M8sR8ds>)new AstIO.AddbOpcode()));
@@ -1702,9 +1702,9 @@ public static partial class AstIO {
     d_p173.Add("W", Tuple.Create(1, (FSharpFunc<Value, R16>)new AstIO.WordOperandBuilder()));
     d_p174.Add("L", Tuple.Create(1, (FSharpFunc<Value, R32>)new AstIO.LongOperandBuilder()));
     d_p175.Add("Q", Tuple.Create(1, (FSharpFunc<Value, R64>)new AstIO.QuadOperandBuilder()));
-    d_p68.Add("Xaddw", Tuple.Create(0, (FSharpFunc<Value, I_R16dsR16ds>)new AstIO.R16AddwConst()));
+    d_p68.Add("Xaddw", Tuple.Create(0, (FSharpFunc<Value, I_R16dsR16ds>)new AstIO.R16XaddwConst()));
     d_p68.Add("Xchgw", Tuple.Create(0, (FSharpFunc<Value, I_R16dsR16ds>)new AstIO.R16XchgwConst()));
-    d_p83.Add("Xaddl", Tuple.Create(0, (FSharpFunc<Value, I_R32dsR32ds>)new AstIO.R32AddlConst()));
+    d_p83.Add("Xaddl", Tuple.Create(0, (FSharpFunc<Value, I_R32dsR32ds>)new AstIO.R32XaddlConst()));
     d_p83.Add("Xchgl", Tuple.Create(0, (FSharpFunc<Value, I_R32dsR32ds>)new AstIO.R32XchglConst()));
     d_p122.Add("Rcll", Tuple.Create(0, (FSharpFunc<Value, I_R8sR32ds>)new AstIO.RotateCarryLeft32Parser()));
     d_p122.Add("Rcrl", Tuple.Create(0, (FSharpFunc<Value, I_R8sR32ds>)new AstIO.RotateCarryRight32Parser()));
@@ -1727,7 +1727,7 @@ public static partial class AstIO {
     d_p111.Add("Xaddb", Tuple.Create(0, (FSharpFunc<Value, I_R8dsM8ds>)new AstIO.XaddbSelector()));
     d_p111.Add("Xchgb", Tuple.Create(0, (FSharpFunc<Value, I_R8dsM8ds>)new AstIO.XchgbSelector()));
     d_p67.Add("Xaddw", Tuple.Create(0, (FSharpFunc<Value, I_R16dsM16ds>)new AstIO.XaddwSelector()));
-    d_p67.Add("Xchgw", Tuple.Create(0, (FSharpFunc<Value, I_R16dsM16ds>)new AstIO.WordSelectorStub()));
+    d_p67.Add("Xchgw", Tuple.Create(0, (FSharpFunc<Value, I_R16dsM16ds>)new AstIO.XchgwSelector()));
     d_p130.Add("Adcb", Tuple.Create(0, (FSharpFunc<Value, I_R8sR8ds>)new AstIO.AdcbParser2()));
     d_p130.Add("Addb", Tuple.Create(0, (FSharpFunc<Value, I_R8sR8ds>)new AstIO.AddbParser2()));
     d_p130.Add("Andb", Tuple.Create(0, (FSharpFunc<Value, I_R8sR8ds>)new AstIO.AndbParser2()));

@@ -70,9 +70,9 @@ public static partial class AstIO
         }
 
         [Serializable]
-        internal class AddqOpcode : FSharpFunc<Value, I_R64dsR64ds>
+        internal class XaddqOpcode : FSharpFunc<Value, I_R64dsR64ds>
         {
-                internal AddqOpcode()
+                internal XaddqOpcode()
                 {
                 }
 

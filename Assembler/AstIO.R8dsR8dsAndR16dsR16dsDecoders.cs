@@ -159,8 +159,8 @@ public static partial class AstIO {
     /// Parser for an operandless entry. It ignores its input and always returns Xaddw, which fits
     /// an arity-0 entry where the checker passes the value through without operands.
     /// </summary>
-    internal class R16AddwConst : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16dsR16ds> {
-        internal R16AddwConst() {}
+    internal class R16XaddwConst : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16dsR16ds> {
+        internal R16XaddwConst() {}
         public override X64instr.I_R16dsR16ds Invoke(DataFormats.JSON.Value x) {
             return X64instr.I_R16dsR16ds.Xaddw;
         }
@@ -312,8 +312,8 @@ public static partial class AstIO {
     /// <summary>
     /// Ignores its input and always returns Xaddl.
     /// </summary>
-    internal class R32AddlConst : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32dsR32ds> {
-        internal R32AddlConst() {}
+    internal class R32XaddlConst : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32dsR32ds> {
+        internal R32XaddlConst() {}
         public override X64instr.I_R32dsR32ds Invoke(DataFormats.JSON.Value x) {
             return X64instr.I_R32dsR32ds.Xaddl;
         }

@@ -548,9 +548,9 @@ public static partial class AstIO
     }
   }
   [Serializable]
-  internal partial class WordSelectorStub : FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16dsM16ds>
+  internal partial class XchgwSelector : FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16dsM16ds>
   {
-    internal WordSelectorStub()
+    internal XchgwSelector()
     {
     }
     public override X64instr.I_R16dsM16ds Invoke(DataFormats.JSON.Value x)
