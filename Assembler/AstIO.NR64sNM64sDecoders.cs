@@ -489,11 +489,11 @@ public static partial class AstIO {
     }
 
     [Serializable]
-    internal partial class R8Partial2 : FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, R8sInstr>>> {
+    internal partial class R8PartialApply3 : FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, R8sInstr>>> {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, R8sInstr>>> Inner;
 
-        internal R8Partial2(FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, R8sInstr>>> Inner) {
+        internal R8PartialApply3(FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, R8sInstr>>> Inner) {
             this.Inner = Inner;
         }
     }

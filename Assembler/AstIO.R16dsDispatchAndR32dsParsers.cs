@@ -734,9 +734,9 @@ public static partial class AstIO
   }
 
   [Serializable]
-  internal partial class LongFallbackParser : FSharpFunc<string, X64instr.I_R32ds>
+  internal partial class R32dsArityErrorThrower : FSharpFunc<string, X64instr.I_R32ds>
   {
-    internal LongFallbackParser()
+    internal R32dsArityErrorThrower()
     {
     }
   }

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 
 public static partial class AstIO
 {
-    internal partial class R8Partial2 : Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8s>>> {
+    internal partial class R8PartialApply3 : Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8s>>> {
         /// <summary>
         /// The second curried step of the 8-bit error path consumes the received length.
         /// </summary>
@@ -18,11 +18,11 @@ public static partial class AstIO
         internal R8ErrorFormatter(Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8s>>>> Inner) { this.Inner = Inner; }
         /// <summary>
         /// This is the first step of the curried error path. It takes the case name for %s, then
-        /// hands back R8Partial2 for the two counts. The order of wrappers must match the
+        /// hands back R8PartialApply3 for the two counts. The order of wrappers must match the
         /// placeholder order %s, %d, %d, %A in the format string.
         /// </summary>
         public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8s>>> Invoke(string arg10) {
-            Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8s>>> res = Inner.Invoke(arg10); return new R8Partial2(res);
+            Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8s>>> res = Inner.Invoke(arg10); return new R8PartialApply3(res);
         }
     }
     [System.Serializable]

@@ -42,12 +42,12 @@ public static partial class AstIO
     }
 
     [Serializable]
-    internal class R16sParserFactory : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_R16sR16s>>>>
+    internal class R16sArityErrorNameStage : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_R16sR16s>>>>
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_R16sR16s>>>> Inner;
 
-        internal R16sParserFactory(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_R16sR16s>>>> inner)
+        internal R16sArityErrorNameStage(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_R16sR16s>>>> inner)
         {
             this.Inner = inner;
         }
@@ -104,7 +104,7 @@ public static partial class AstIO
             // The expected count is arity + 1 because the tag counts in the length. Arity 2 given
             // ["Btl", a] reports "got 2 expected 3". The thrower raises, so this return never
             // yields a value.
-            return FSharpFunc<string, int>.InvokeFast<int, JSON.Value, X64instr.I_R16sR16s>(new AstIO.R16sParserFactory(format), caseName, x.Length, arity + 1, x);
+            return FSharpFunc<string, int>.InvokeFast<int, JSON.Value, X64instr.I_R16sR16s>(new AstIO.R16sArityErrorNameStage(format), caseName, x.Length, arity + 1, x);
         }
     }
 
@@ -255,12 +255,12 @@ public static partial class AstIO
     }
 
     [Serializable]
-    internal class R32ParserFactory : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_R32sR32s>>>>
+    internal class R32ArityErrorNameStage : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_R32sR32s>>>>
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_R32sR32s>>>> Inner;
 
-        internal R32ParserFactory(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_R32sR32s>>>> inner)
+        internal R32ArityErrorNameStage(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_R32sR32s>>>> inner)
         {
             this.Inner = inner;
         }
@@ -311,7 +311,7 @@ public static partial class AstIO
                     new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_R32sR32s>>>>, Unit, string, X64instr.I_R32sR32s, Tuple<string, int, int, JSON.Value>>("parse error X64instr.I_R32sR32s.%s: wrong arity: got %d expected %d (%A)"));
             // The value passed as got is x.Length and the value passed as expected is arity + 1,
             // so both counts include the tag.
-            return FSharpFunc<string, int>.InvokeFast<int, JSON.Value, X64instr.I_R32sR32s>(new AstIO.R32ParserFactory(format), caseName, x.Length, arity + 1, x);
+            return FSharpFunc<string, int>.InvokeFast<int, JSON.Value, X64instr.I_R32sR32s>(new AstIO.R32ArityErrorNameStage(format), caseName, x.Length, arity + 1, x);
         }
     }
 
@@ -460,12 +460,12 @@ public static partial class AstIO
     }
 
     [Serializable]
-    internal class R64ParserFactory : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_R64sR64s>>>>
+    internal class R64ArityErrorNameStage : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_R64sR64s>>>>
     {
         [DebuggerBrowsable(DebuggerBrowsableState.Never)]
         public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_R64sR64s>>>> Inner;
 
-        internal R64ParserFactory(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_R64sR64s>>>> inner)
+        internal R64ArityErrorNameStage(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_R64sR64s>>>> inner)
         {
             this.Inner = inner;
         }
@@ -513,7 +513,7 @@ public static partial class AstIO
                     new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_R64sR64s>>>>, Unit, string, X64instr.I_R64sR64s, Tuple<string, int, int, JSON.Value>>("parse error X64instr.I_R64sR64s.%s: wrong arity: got %d expected %d (%A)"));
             // This path always ends in R64ArityErrorThrower raising an Exception, so no I_R64sR64s
             // is ever returned from it.
-            return FSharpFunc<string, int>.InvokeFast<int, JSON.Value, X64instr.I_R64sR64s>(new AstIO.R64ParserFactory(format), caseName, x.Length, arity + 1, x);
+            return FSharpFunc<string, int>.InvokeFast<int, JSON.Value, X64instr.I_R64sR64s>(new AstIO.R64ArityErrorNameStage(format), caseName, x.Length, arity + 1, x);
         }
     }
 
