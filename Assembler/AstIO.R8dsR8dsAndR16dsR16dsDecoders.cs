@@ -131,11 +131,11 @@ public static partial class AstIO {
             // Uses the F# printf machinery with R8ErrorFunc as the continuation, so the formatted
             // message is thrown as an Exception and never becomes a value. The format takes four
             // arguments in order: name, actual length, expected length, and the whole JSON value.
-            Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsR8ds>>>> formatter = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<X64instr.I_R8dsR8ds, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsR8ds>>>>>((Microsoft.FSharp.Core.FSharpFunc<string, X64instr.I_R8dsR8ds>) new AstIO.R8ErrorFunc(), (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsR8ds>>>>, Microsoft.FSharp.Core.Unit, string, X64instr.I_R8dsR8ds>) (new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsR8ds>>>>, Microsoft.FSharp.Core.Unit, string, X64instr.I_R8dsR8ds, System.Tuple<string, int, int, DataFormats.JSON.Value>>("parse error X64instr.I_R8dsR8ds.%s: wrong arity: got %d expected %d (%A)")));
+            Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsR8ds>>>> formatter = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<X64instr.I_R8dsR8ds, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsR8ds>>>>>(new AstIO.R8ErrorFunc(), (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsR8ds>>>>, Microsoft.FSharp.Core.Unit, string, X64instr.I_R8dsR8ds>) (new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsR8ds>>>>, Microsoft.FSharp.Core.Unit, string, X64instr.I_R8dsR8ds, System.Tuple<string, int, int, DataFormats.JSON.Value>>("parse error X64instr.I_R8dsR8ds.%s: wrong arity: got %d expected %d (%A)")));
             // Arguments match the format order. The expected count is arity + 1 because the name
             // takes the first slot. This return is reached only through R8ErrorFunc, which always
             // throws, so no Instr8RegReg value is ever returned from here.
-            return Microsoft.FSharp.Core.FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.I_R8dsR8ds>((Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R8dsR8ds>>>>) new AstIO.R8Partial3(formatter), name, x.Length, arity + 1, x);
+            return Microsoft.FSharp.Core.FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.I_R8dsR8ds>(new AstIO.R8Partial3(formatter), name, x.Length, arity + 1, x);
         }
     }
     
@@ -159,8 +159,8 @@ public static partial class AstIO {
     /// Parser for an operandless entry. It ignores its input and always returns Xaddw, which fits
     /// an arity-0 entry where the checker passes the value through without operands.
     /// </summary>
-    internal class R16AddwConst : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16dsR16ds> {
-        internal R16AddwConst() {}
+    internal class R16XaddwConst : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16dsR16ds> {
+        internal R16XaddwConst() {}
         public override X64instr.I_R16dsR16ds Invoke(DataFormats.JSON.Value x) {
             return X64instr.I_R16dsR16ds.Xaddw;
         }
@@ -286,10 +286,10 @@ public static partial class AstIO {
             }
             // Same error path as the byte form. R16ErrorFunc always throws the formatted message,
             // with the name, actual length, expected length and value filled in that order.
-            Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16dsR16ds>>>> formatter = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<X64instr.I_R16dsR16ds, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16dsR16ds>>>>>((Microsoft.FSharp.Core.FSharpFunc<string, X64instr.I_R16dsR16ds>) new AstIO.R16ErrorFunc(), (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16dsR16ds>>>>, Microsoft.FSharp.Core.Unit, string, X64instr.I_R16dsR16ds>) (new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16dsR16ds>>>>, Microsoft.FSharp.Core.Unit, string, X64instr.I_R16dsR16ds, System.Tuple<string, int, int, DataFormats.JSON.Value>>("parse error X64instr.I_R16dsR16ds.%s: wrong arity: got %d expected %d (%A)")));
+            Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16dsR16ds>>>> formatter = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<X64instr.I_R16dsR16ds, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16dsR16ds>>>>>(new AstIO.R16ErrorFunc(), (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16dsR16ds>>>>, Microsoft.FSharp.Core.Unit, string, X64instr.I_R16dsR16ds>) (new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16dsR16ds>>>>, Microsoft.FSharp.Core.Unit, string, X64instr.I_R16dsR16ds, System.Tuple<string, int, int, DataFormats.JSON.Value>>("parse error X64instr.I_R16dsR16ds.%s: wrong arity: got %d expected %d (%A)")));
             // Expected length is arity + 1 for the leading name. This call never returns normally
             // because the continuation throws.
-            return Microsoft.FSharp.Core.FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.I_R16dsR16ds>((Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16dsR16ds>>>>) new AstIO.R16Partial3(formatter), name, x.Length, arity + 1, x);
+            return Microsoft.FSharp.Core.FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.I_R16dsR16ds>(new AstIO.R16Partial3(formatter), name, x.Length, arity + 1, x);
         }
     }
     
@@ -312,8 +312,8 @@ public static partial class AstIO {
     /// <summary>
     /// Ignores its input and always returns Xaddl.
     /// </summary>
-    internal class R32AddlConst : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32dsR32ds> {
-        internal R32AddlConst() {}
+    internal class R32XaddlConst : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32dsR32ds> {
+        internal R32XaddlConst() {}
         public override X64instr.I_R32dsR32ds Invoke(DataFormats.JSON.Value x) {
             return X64instr.I_R32dsR32ds.Xaddl;
         }
