@@ -19,8 +19,7 @@ public static partial class AstIO {
         /// IntPartialM64.
         /// </summary>
         public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXd>> Invoke(int value) {
-            FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXd>> res = IntStage.Invoke(value);
-            return new IntPartialM64(res);
+            return new IntPartialM64(IntStage.Invoke(value));
         }
     }
 
@@ -39,8 +38,7 @@ public static partial class AstIO {
         /// Applies the name and wraps the rest so the two int arguments go through IntArgClosure2.
         /// </summary>
         public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXd>>> Invoke(string name) {
-            FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXd>>> res = StringStage.Invoke(name);
-            return new IntArgClosure2(res);
+            return new IntArgClosure2(StringStage.Invoke(name));
         }
     }
 
@@ -217,10 +215,9 @@ public static partial class AstIO {
         public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x) {
             // Index 1 holds the first operand after the case name. This matches the arity + 1
             // layout the table dispatcher checks.
-            DataFormats.JSON.Value f_ast = x[1];
             // The immediate stays an unevaluated Iexpr inside Literal2, so its value is never
             // range-checked here.
-            return X64instr.I_M128sXd.NewPshufd(new X64instr.Lit(ImmediateParser.Invoke(f_ast["K"])));
+            return X64instr.I_M128sXd.NewPshufd(new X64instr.Lit(ImmediateParser.Invoke(x[1]["K"])));
         }
     }
 
@@ -231,8 +228,7 @@ public static partial class AstIO {
             this.ImmediateParser = ImmediateParser;
         }
         public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x) {
-            DataFormats.JSON.Value f_ast = x[1];
-            return X64instr.I_M128sXd.NewPshufhw(new X64instr.Lit(ImmediateParser.Invoke(f_ast["K"])));
+            return X64instr.I_M128sXd.NewPshufhw(new X64instr.Lit(ImmediateParser.Invoke(x[1]["K"])));
         }
     }
 
@@ -243,8 +239,7 @@ public static partial class AstIO {
             this.ImmediateParser = ImmediateParser;
         }
         public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x) {
-            DataFormats.JSON.Value f_ast = x[1];
-            return X64instr.I_M128sXd.NewPshuflw(new X64instr.Lit(ImmediateParser.Invoke(f_ast["K"])));
+            return X64instr.I_M128sXd.NewPshuflw(new X64instr.Lit(ImmediateParser.Invoke(x[1]["K"])));
         }
     }
 
@@ -293,8 +288,7 @@ public static partial class AstIO {
             this.ImmediateParser = ImmediateParser;
         }
         public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x) {
-            DataFormats.JSON.Value f_ast = x[1];
-            return X64instr.I_M128sXd.NewAeskeygenassist(new X64instr.Lit(ImmediateParser.Invoke(f_ast["K"])));
+            return X64instr.I_M128sXd.NewAeskeygenassist(new X64instr.Lit(ImmediateParser.Invoke(x[1]["K"])));
         }
     }
 
@@ -442,8 +436,7 @@ public static partial class AstIO {
             this.ImmediateParser = ImmediateParser;
         }
         public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x) {
-            DataFormats.JSON.Value f_ast = x[1];
-            return X64instr.I_M128sXd.NewVpshufd(new X64instr.Lit(ImmediateParser.Invoke(f_ast["K"])));
+            return X64instr.I_M128sXd.NewVpshufd(new X64instr.Lit(ImmediateParser.Invoke(x[1]["K"])));
         }
     }
 
@@ -454,8 +447,7 @@ public static partial class AstIO {
             this.ImmediateParser = ImmediateParser;
         }
         public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x) {
-            DataFormats.JSON.Value f_ast = x[1];
-            return X64instr.I_M128sXd.NewVpshufhw(new X64instr.Lit(ImmediateParser.Invoke(f_ast["K"])));
+            return X64instr.I_M128sXd.NewVpshufhw(new X64instr.Lit(ImmediateParser.Invoke(x[1]["K"])));
         }
     }
 
@@ -466,8 +458,7 @@ public static partial class AstIO {
             this.ImmediateParser = ImmediateParser;
         }
         public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x) {
-            DataFormats.JSON.Value f_ast = x[1];
-            return X64instr.I_M128sXd.NewVpshuflw(new X64instr.Lit(ImmediateParser.Invoke(f_ast["K"])));
+            return X64instr.I_M128sXd.NewVpshuflw(new X64instr.Lit(ImmediateParser.Invoke(x[1]["K"])));
         }
     }
 
@@ -489,8 +480,7 @@ public static partial class AstIO {
             this.ImmediateParser = ImmediateParser;
         }
         public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x) {
-            DataFormats.JSON.Value f_ast = x[1];
-            return X64instr.I_M128sXd.NewVroundpd(new X64instr.Lit(ImmediateParser.Invoke(f_ast["K"])));
+            return X64instr.I_M128sXd.NewVroundpd(new X64instr.Lit(ImmediateParser.Invoke(x[1]["K"])));
         }
     }
 
@@ -501,8 +491,7 @@ public static partial class AstIO {
             this.ImmediateParser = ImmediateParser;
         }
         public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x) {
-            DataFormats.JSON.Value f_ast = x[1];
-            return X64instr.I_M128sXd.NewVroundps(new X64instr.Lit(ImmediateParser.Invoke(f_ast["K"])));
+            return X64instr.I_M128sXd.NewVroundps(new X64instr.Lit(ImmediateParser.Invoke(x[1]["K"])));
         }
     }
 
@@ -541,8 +530,7 @@ public static partial class AstIO {
             this.ImmediateParser = ImmediateParser;
         }
         public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x) {
-            DataFormats.JSON.Value f_ast = x[1];
-            return X64instr.I_M128sXd.NewVaeskeygenassist(new X64instr.Lit(ImmediateParser.Invoke(f_ast["K"])));
+            return X64instr.I_M128sXd.NewVaeskeygenassist(new X64instr.Lit(ImmediateParser.Invoke(x[1]["K"])));
         }
     }
 
@@ -567,8 +555,7 @@ public static partial class AstIO {
             this.ImmediateParser = ImmediateParser;
         }
         public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x) {
-            DataFormats.JSON.Value f_ast = x[1];
-            return X64instr.I_M128sXd.NewRoundpd(new X64instr.Lit(ImmediateParser.Invoke(f_ast["K"])));
+            return X64instr.I_M128sXd.NewRoundpd(new X64instr.Lit(ImmediateParser.Invoke(x[1]["K"])));
         }
     }
 

@@ -18,8 +18,7 @@ public static partial class AstIO
         /// </summary>
         public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x)
         {
-            var e = x[1];
-            return X64instr.I_M128sXd.NewRoundps(new X64instr.Lit(ExprParser.Invoke(e["K"])));
+            return X64instr.I_M128sXd.NewRoundps(new X64instr.Lit(ExprParser.Invoke(x[1]["K"])));
         }
     }
 
@@ -330,8 +329,7 @@ public static partial class AstIO
         /// </summary>
         public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x)
         {
-            var e = x[1];
-            return X64instr.I_M128sXd.NewVprotb(new X64instr.Lit(ExprParser.Invoke(e["K"])));
+            return X64instr.I_M128sXd.NewVprotb(new X64instr.Lit(ExprParser.Invoke(x[1]["K"])));
         }
     }
 
@@ -350,8 +348,7 @@ public static partial class AstIO
         /// </summary>
         public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x)
         {
-            var e = x[1];
-            return X64instr.I_M128sXd.NewVprotd(new X64instr.Lit(ExprParser.Invoke(e["K"])));
+            return X64instr.I_M128sXd.NewVprotd(new X64instr.Lit(ExprParser.Invoke(x[1]["K"])));
         }
     }
 
@@ -370,8 +367,7 @@ public static partial class AstIO
         /// </summary>
         public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x)
         {
-            var e = x[1];
-            return X64instr.I_M128sXd.NewVprotq(new X64instr.Lit(ExprParser.Invoke(e["K"])));
+            return X64instr.I_M128sXd.NewVprotq(new X64instr.Lit(ExprParser.Invoke(x[1]["K"])));
         }
     }
 
@@ -390,8 +386,7 @@ public static partial class AstIO
         /// </summary>
         public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x)
         {
-            var e = x[1];
-            return X64instr.I_M128sXd.NewVprotw(new X64instr.Lit(ExprParser.Invoke(e["K"])));
+            return X64instr.I_M128sXd.NewVprotw(new X64instr.Lit(ExprParser.Invoke(x[1]["K"])));
         }
     }
 
@@ -447,8 +442,7 @@ public static partial class AstIO
         /// </summary>
         public override FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd> Invoke(int expected)
         {
-            FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd> e = this.Inner.Invoke(expected);
-            return new ParserWrapper2(e);
+            return new ParserWrapper2(this.Inner.Invoke(expected));
         }
     }
 
@@ -467,8 +461,7 @@ public static partial class AstIO
         /// </summary>
         public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>> Invoke(int actual)
         {
-            FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>> e = this.Inner.Invoke(actual);
-            return new CurriedParserOneArg(e);
+            return new CurriedParserOneArg(this.Inner.Invoke(actual));
         }
     }
 
@@ -487,8 +480,7 @@ public static partial class AstIO
         /// </summary>
         public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>>> Invoke(string name)
         {
-            FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>>> e = this.Inner.Invoke(name);
-            return new CurriedParserTwoArgs(e);
+            return new CurriedParserTwoArgs(this.Inner.Invoke(name));
         }
     }
 
@@ -578,8 +570,7 @@ public static partial class AstIO
         /// </summary>
         public override X64instr.I_XsM8d Invoke(DataFormats.JSON.Value x)
         {
-            var e = x[1];
-            return X64instr.I_XsM8d.NewPextrb(new X64instr.Lit(ExprParser.Invoke(e["K"])));
+            return X64instr.I_XsM8d.NewPextrb(new X64instr.Lit(ExprParser.Invoke(x[1]["K"])));
         }
     }
 
@@ -598,8 +589,7 @@ public static partial class AstIO
         /// </summary>
         public override X64instr.I_XsM8d Invoke(DataFormats.JSON.Value x)
         {
-            var e = x[1];
-            return X64instr.I_XsM8d.NewVpextrb(new X64instr.Lit(ExprParser.Invoke(e["K"])));
+            return X64instr.I_XsM8d.NewVpextrb(new X64instr.Lit(ExprParser.Invoke(x[1]["K"])));
         }
     }
 
@@ -650,8 +640,7 @@ public static partial class AstIO
         /// </summary>
         public override FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM8d> Invoke(int expected)
         {
-            FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM8d> e = this.Inner.Invoke(expected);
-            return new ExtractWrapper(e);
+            return new ExtractWrapper(this.Inner.Invoke(expected));
         }
     }
 
@@ -670,8 +659,7 @@ public static partial class AstIO
         /// </summary>
         public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM8d>> Invoke(int actual)
         {
-            FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM8d>> e = this.Inner.Invoke(actual);
-            return new CurriedExtractParserOneArg(e);
+            return new CurriedExtractParserOneArg(this.Inner.Invoke(actual));
         }
     }
 
@@ -690,8 +678,7 @@ public static partial class AstIO
         /// </summary>
         public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM8d>>> Invoke(string name)
         {
-            FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM8d>>> e = this.Inner.Invoke(name);
-            return new CurriedExtractParserTwoArgs(e);
+            return new CurriedExtractParserTwoArgs(this.Inner.Invoke(name));
         }
     }
 

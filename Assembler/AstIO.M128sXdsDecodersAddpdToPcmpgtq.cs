@@ -19,8 +19,7 @@ public static partial class AstIO
     }
     public override FSharpFunc<int,FSharpFunc<Value,DoubleScalarInstr>> Invoke(int arg20)
     {
-      FSharpFunc<int,FSharpFunc<Value,DoubleScalarInstr>> next = this.InnerFunc.Invoke(arg20);
-      return new Arity64Partial1(next);
+      return new Arity64Partial1(this.InnerFunc.Invoke(arg20));
     }
   }
   [Serializable]
@@ -34,10 +33,9 @@ public static partial class AstIO
     }
     public override FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,DoubleScalarInstr>>> Invoke(string arg10)
     {
-      FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,DoubleScalarInstr>>> next = this.Parser.Invoke(arg10);
       // Wraps the rest of the chain so each further application returns a wrapper for the step
       // after it.
-      return new Arity64Partial2(next);
+      return new Arity64Partial2(this.Parser.Invoke(arg10));
     }
   }
   [Serializable]
@@ -56,7 +54,7 @@ public static partial class AstIO
     public override DoubleScalarInstr Invoke(Value x)
     {
       Value caseValue;
-      if (((bool)(x.IsString)))
+      if (x.IsString)
       {
         caseValue = x;
       }
@@ -64,51 +62,51 @@ public static partial class AstIO
       {
         // A non-string value is read as an array whose first element names the case, so an empty
         // array or a non-array value fails here before any arity check.
-        caseValue = x[(int)(0U)];
+        caseValue = x[0];
       }
-      string caseName = ((string)(JSON.String_of_Value(caseValue)));
+      string caseName = JSON.String_of_Value(caseValue);
       // An unknown case name is not caught here; the dictionary lookup throws KeyNotFoundException
       // rather than producing the formatted parse error.
-      Tuple<int,FSharpFunc<Value,DoubleScalarInstr>> entry = ((Tuple<int,FSharpFunc<Value,DoubleScalarInstr>>)(this.CaseTable[(string)(caseName)]));
-      int arity = ((int)(entry.Item1));
-      FSharpFunc<Value,DoubleScalarInstr> parser = ((FSharpFunc<Value,DoubleScalarInstr>)(entry.Item2));
+      Tuple<int,FSharpFunc<Value,DoubleScalarInstr>> entry = this.CaseTable[caseName];
+      int arity = entry.Item1;
+      FSharpFunc<Value,DoubleScalarInstr> parser = entry.Item2;
       bool nullaryMatch;
       // Only a bare string may stand for a case with no operands; an array such as ["X"] is never
       // treated as nullary and must still pass the length check.
-      if (((bool)(x.IsString)))
+      if (x.IsString)
       {
         nullaryMatch = 0 == arity;
       }
       else
       {
-        nullaryMatch = ((bool)(false));
+        nullaryMatch = false;
       }
       bool arityMatches;
-      if (((bool)(nullaryMatch)))
+      if (nullaryMatch)
       {
-        arityMatches = ((bool)(true));
+        arityMatches = true;
       }
       else
       {
         // An array case must hold the name plus exactly one element per operand; a bare string
         // with nonzero arity lands here too and is checked against its own Length rather than
         // accepted.
-        arityMatches = ((int)(x.Length)) == arity + 1;
+        arityMatches = x.Length == arity + 1;
       }
       if (arityMatches)
       {
-        return ((DoubleScalarInstr)(parser.Invoke(x)));
+        return parser.Invoke(x);
       }
       else
       {
         // The message template takes four arguments in order: case name, actual element count,
         // expected element count and the whole value; the formatter is curried one argument per
         // step and ends by handing the finished text to Error64Thrower.
-        FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,DoubleScalarInstr>>>> formatter = ((FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,DoubleScalarInstr>>>>)(Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<DoubleScalarInstr,FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,DoubleScalarInstr>>>>>(((FSharpFunc<string,DoubleScalarInstr>)(new Error64Thrower())),((Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,DoubleScalarInstr>>>>,Microsoft.FSharp.Core.Unit,string,DoubleScalarInstr>)(new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,DoubleScalarInstr>>>>,Microsoft.FSharp.Core.Unit,string,DoubleScalarInstr,System.Tuple<string,int,int,Value>>("parse error X64instr.I_M64sXds.%s: wrong arity: got %d expected %d (%A)"))))));
+        FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,DoubleScalarInstr>>>> formatter = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<DoubleScalarInstr,FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,DoubleScalarInstr>>>>>(new Error64Thrower(),new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,DoubleScalarInstr>>>>,Microsoft.FSharp.Core.Unit,string,DoubleScalarInstr,System.Tuple<string,int,int,Value>>("parse error X64instr.I_M64sXds.%s: wrong arity: got %d expected %d (%A)"));
         // Reports the expected count as arity + 1 because the array form holds the case name
         // before the operands, so a one-operand case with two elements total is correct; for
         // example ["X", a, b] against arity 1 reports "got 3 expected 2".
-        return ((DoubleScalarInstr)(Microsoft.FSharp.Core.FSharpFunc<string,int>.InvokeFast<int,Value,DoubleScalarInstr>(new CurriedStringParser(formatter),caseName,((int)(x.Length)),arity + 1,x)));
+        return Microsoft.FSharp.Core.FSharpFunc<string,int>.InvokeFast<int,Value,DoubleScalarInstr>(new CurriedStringParser(formatter),caseName,x.Length,arity + 1,x);
       }
     }
   }
@@ -250,10 +248,9 @@ public static partial class AstIO
       // The immediate sits in the object at element 1 under "K", so the array must have the name
       // at 0 and that object at 1; the same layout holds for every parser below that takes an
       // ImmediateParser.
-      Value e = x[1];
       // The parsed immediate expression is wrapped in Literal2 before it is stored in the
       // instruction case.
-      return M128SXdsInstruction.NewBlendpd(new Literal2(((Iexpr)(this.ImmediateParser.Invoke(e["K"])))));
+      return M128SXdsInstruction.NewBlendpd(new Literal2(this.ImmediateParser.Invoke(x[1]["K"])));
     }
   }
   [Serializable]
@@ -266,8 +263,7 @@ public static partial class AstIO
     }
     public override M128SXdsInstruction Invoke(Value x)
     {
-      Value e = x[1];
-      return M128SXdsInstruction.NewBlendps(new Literal2(((Iexpr)(this.ImmediateParser.Invoke(e["K"])))));
+      return M128SXdsInstruction.NewBlendps(new Literal2(this.ImmediateParser.Invoke(x[1]["K"])));
     }
   }
   [Serializable]
@@ -298,8 +294,7 @@ public static partial class AstIO
     }
     public override M128SXdsInstruction Invoke(Value x)
     {
-      Value e = x[1];
-      return M128SXdsInstruction.NewCmppd(new Literal2(((Iexpr)(this.ImmediateParser.Invoke(e["K"])))));
+      return M128SXdsInstruction.NewCmppd(new Literal2(this.ImmediateParser.Invoke(x[1]["K"])));
     }
   }
   [Serializable]
@@ -312,8 +307,7 @@ public static partial class AstIO
     }
     public override M128SXdsInstruction Invoke(Value x)
     {
-      Value e = x[1];
-      return M128SXdsInstruction.NewCmpps(new Literal2(((Iexpr)(this.ImmediateParser.Invoke(e["K"])))));
+      return M128SXdsInstruction.NewCmpps(new Literal2(this.ImmediateParser.Invoke(x[1]["K"])));
     }
   }
   [Serializable]
@@ -344,8 +338,7 @@ public static partial class AstIO
     }
     public override M128SXdsInstruction Invoke(Value x)
     {
-      Value e = x[1];
-      return M128SXdsInstruction.NewDppd(new Literal2(((Iexpr)(this.ImmediateParser.Invoke(e["K"])))));
+      return M128SXdsInstruction.NewDppd(new Literal2(this.ImmediateParser.Invoke(x[1]["K"])));
     }
   }
   [Serializable]
@@ -358,8 +351,7 @@ public static partial class AstIO
     }
     public override M128SXdsInstruction Invoke(Value x)
     {
-      Value e = x[1];
-      return M128SXdsInstruction.NewDpps(new Literal2(((Iexpr)(this.ImmediateParser.Invoke(e["K"])))));
+      return M128SXdsInstruction.NewDpps(new Literal2(this.ImmediateParser.Invoke(x[1]["K"])));
     }
   }
   [Serializable]
@@ -444,8 +436,7 @@ public static partial class AstIO
     }
     public override M128SXdsInstruction Invoke(Value x)
     {
-      Value e = x[1];
-      return M128SXdsInstruction.NewMpsadbw(new Literal2(((Iexpr)(this.ImmediateParser.Invoke(e["K"])))));
+      return M128SXdsInstruction.NewMpsadbw(new Literal2(this.ImmediateParser.Invoke(x[1]["K"])));
     }
   }
   [Serializable]
@@ -647,8 +638,7 @@ public static partial class AstIO
     }
     public override M128SXdsInstruction Invoke(Value x)
     {
-      Value e = x[1];
-      return M128SXdsInstruction.NewPblendw(new Literal2(((Iexpr)(this.ImmediateParser.Invoke(e["K"])))));
+      return M128SXdsInstruction.NewPblendw(new Literal2(this.ImmediateParser.Invoke(x[1]["K"])));
     }
   }
   [Serializable]
@@ -661,8 +651,7 @@ public static partial class AstIO
     }
     public override M128SXdsInstruction Invoke(Value x)
     {
-      Value e = x[1];
-      return M128SXdsInstruction.NewPclmulqdq(new Literal2(((Iexpr)(this.ImmediateParser.Invoke(e["K"])))));
+      return M128SXdsInstruction.NewPclmulqdq(new Literal2(this.ImmediateParser.Invoke(x[1]["K"])));
     }
   }
   [Serializable]

@@ -903,8 +903,7 @@ public static partial class AstIO
 		/// </summary>
 		public override M128SXdsInstruction Invoke(string message)
 		{
-			System.Exception exception = new System.Exception(message);
-			throw exception;
+			throw new System.Exception(message);
 		}
 	}
 	/// <summary>
@@ -923,8 +922,7 @@ public static partial class AstIO
 		public override M128SXdsInstruction Invoke(DataFormats.JSON.Value value)
 		{
 			// Exceptions from Func pass through unchanged. Nothing is caught or translated here.
-			M128SXdsInstruction result = Func.Invoke(value);
-			return result;
+			return Func.Invoke(value);
 		}
 	}
 	/// <summary>
@@ -945,9 +943,7 @@ public static partial class AstIO
 		/// </summary>
 		public override FSharpFunc<DataFormats.JSON.Value, M128SXdsInstruction> Invoke(int second)
 		{
-			FSharpFunc<DataFormats.JSON.Value, M128SXdsInstruction> func = Inner.Invoke(second);
-			AstIO.WrapperFunc wrapper = new AstIO.WrapperFunc(func);
-			return wrapper;
+			return new AstIO.WrapperFunc(Inner.Invoke(second));
 		}
 	}
 	/// <summary>
@@ -965,9 +961,7 @@ public static partial class AstIO
 		}
 		public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, M128SXdsInstruction>> Invoke(int first)
 		{
-			FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, M128SXdsInstruction>> inner = Outer.Invoke(first);
-			AstIO.CurriedWrapper12 wrapper = new AstIO.CurriedWrapper12(inner);
-			return wrapper;
+			return new AstIO.CurriedWrapper12(Outer.Invoke(first));
 		}
 	}
 	/// <summary>
@@ -990,9 +984,7 @@ public static partial class AstIO
 		/// </summary>
 		public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, M128SXdsInstruction>>> Invoke(string name)
 		{
-			FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, M128SXdsInstruction>>> outer = Outermost.Invoke(name);
-			AstIO.CurriedWrapper22 wrapper = new AstIO.CurriedWrapper22(outer);
-			return wrapper;
+			return new AstIO.CurriedWrapper22(Outermost.Invoke(name));
 		}
 	}
 	[Serializable]

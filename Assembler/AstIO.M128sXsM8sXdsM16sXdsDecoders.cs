@@ -211,8 +211,7 @@ public static partial class AstIO
         }
         public override X64instr.I_M8sXds Invoke(Value x) {
             // Element 0 is the mnemonic, so operands start at index 1.
-            Value y = x[1];
-            return X64instr.I_M8sXds.NewPinsrb(new X64instr.Lit(ExprParser.Invoke(y["K"])));
+            return X64instr.I_M8sXds.NewPinsrb(new X64instr.Lit(ExprParser.Invoke(x[1]["K"])));
         }
     }
     
@@ -379,8 +378,7 @@ public static partial class AstIO
             this.ExprParser = exprParser;
         }
         public override X64instr.I_M16sXds Invoke(Value x) {
-            Value y = x[1];
-            return X64instr.I_M16sXds.NewPinsrw(new X64instr.Lit(ExprParser.Invoke(y["K"])));
+            return X64instr.I_M16sXds.NewPinsrw(new X64instr.Lit(ExprParser.Invoke(x[1]["K"])));
         }
     }
     

@@ -13,9 +13,7 @@ using Microsoft.FSharp.Core;
 	    /// applied next.
 	    /// </summary>
 	    public override  FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXsXd> Invoke(int arg30) {
-	        FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXsXd> inner =  this.IntFunction.Invoke(arg30);
-	        FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXsXd> result =  new AstIO.ArgWrapper64(inner);
-	        return result;
+	        return new AstIO.ArgWrapper64(this.IntFunction.Invoke(arg30));
 	    }
 	}
 	
@@ -31,9 +29,7 @@ using Microsoft.FSharp.Core;
 	} public override  FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXsXd>> Invoke(int arg20) {
 	        // Each link has to wrap the result of its partial application. If it did not, the next
 	        // argument's type would not line up with the printf continuation.
-	        FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXsXd>> inner =  this.TwoIntFunction.Invoke(arg20);
-	        FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXsXd>> result =  new AstIO.IntArgWrapper64(inner);
-	        return result;
+	        return new AstIO.IntArgWrapper64(this.TwoIntFunction.Invoke(arg20));
 	    }
 	}
 	
@@ -47,9 +43,7 @@ using Microsoft.FSharp.Core;
 		public FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXsXd>>>> StringFunction;internal PartialStringArg(FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXsXd>>>> StringFunction) {
 			this.StringFunction = StringFunction;
 	} public override  FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXsXd>>> Invoke(string arg10) {
-	        FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXsXd>>> inner =  this.StringFunction.Invoke(arg10);
-	        FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXsXd>>> result =  new AstIO.PartialTwoIntArgs(inner);
-	        return result;
+	        return new AstIO.PartialTwoIntArgs(this.StringFunction.Invoke(arg10));
 	    }
 	}
 	
@@ -83,7 +77,7 @@ using Microsoft.FSharp.Core;
 	        return ((input.IsString && arity == 0 || input.Length == arity + 1) ?
 	                parser.Invoke(input) : FSharpFunc<string,int>.InvokeFast<int,DataFormats.JSON.Value,X64instr.I_M64sXsXd>(
 	                    new AstIO.PartialStringArg(PrintfModule.PrintFormatToStringThen<X64instr.I_M64sXsXd,FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXsXd>>>>>(
-	                    ((FSharpFunc<string,X64instr.I_M64sXsXd>)(new AstIO.FailingParser64())),
+	                    new AstIO.FailingParser64(),
 	                    new PrintfFormat<FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_M64sXsXd>>>>,Unit,string,X64instr.I_M64sXsXd,Tuple<string,int,int,DataFormats.JSON.Value>>(
 	                      "parse error X64instr.I_M64sXsXd.%s: wrong arity: got %d expected %d (%A)"))),
 	                    name, input.Length, arity + 1, input));
@@ -223,10 +217,9 @@ using Microsoft.FSharp.Core;
 	} public override  X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value input) {
 	        // Element 1 is the first operand after the name. Its "K" field holds the immediate
 	        // expression.
-	        DataFormats.JSON.Value value =  input[1];
 	        // The parsed expression is wrapped in Literal2 before it is stored in the opcode case,
 	        // and the other immediate-taking factories do the same.
-	        return X64instr.I_M128sXsXd.NewVblendpd(new X64instr.Lit(this.ParseImmediate.Invoke(value["K"])));
+	        return X64instr.I_M128sXsXd.NewVblendpd(new X64instr.Lit(this.ParseImmediate.Invoke(input[1]["K"])));
 	    }
 	}
 	
@@ -235,8 +228,7 @@ using Microsoft.FSharp.Core;
 		public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ParseImmediate;internal VblendpsFactory(FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ParseImmediate) {
 			this.ParseImmediate = ParseImmediate;
 	} public override  X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value input) {
-	        DataFormats.JSON.Value value =  input[1];
-	        return X64instr.I_M128sXsXd.NewVblendps(new X64instr.Lit(this.ParseImmediate.Invoke(value["K"])));
+	        return X64instr.I_M128sXsXd.NewVblendps(new X64instr.Lit(this.ParseImmediate.Invoke(input[1]["K"])));
 	    }
 	}
 	
@@ -249,8 +241,7 @@ using Microsoft.FSharp.Core;
 		public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ParseImmediate;internal VcmppdFactory(FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ParseImmediate) {
 			this.ParseImmediate = ParseImmediate;
 	} public override  X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value input) {
-	        DataFormats.JSON.Value value =  input[1];
-	        return X64instr.I_M128sXsXd.NewVcmppd(new X64instr.Lit(this.ParseImmediate.Invoke(value["K"])));
+	        return X64instr.I_M128sXsXd.NewVcmppd(new X64instr.Lit(this.ParseImmediate.Invoke(input[1]["K"])));
 	    }
 	}
 	
@@ -259,8 +250,7 @@ using Microsoft.FSharp.Core;
 		public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ParseImmediate;internal VcmppsFactory(FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ParseImmediate) {
 			this.ParseImmediate = ParseImmediate;
 	} public override  X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value input) {
-	        DataFormats.JSON.Value value =  input[1];
-	        return X64instr.I_M128sXsXd.NewVcmpps(new X64instr.Lit(this.ParseImmediate.Invoke(value["K"])));
+	        return X64instr.I_M128sXsXd.NewVcmpps(new X64instr.Lit(this.ParseImmediate.Invoke(input[1]["K"])));
 	    }
 	}
 	
@@ -288,8 +278,7 @@ using Microsoft.FSharp.Core;
 		public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ParseImmediate;internal VdppdFactory(FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ParseImmediate) {
 			this.ParseImmediate = ParseImmediate;
 	} public override  X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value input) {
-	        DataFormats.JSON.Value value =  input[1];
-	        return X64instr.I_M128sXsXd.NewVdppd(new X64instr.Lit(this.ParseImmediate.Invoke(value["K"])));
+	        return X64instr.I_M128sXsXd.NewVdppd(new X64instr.Lit(this.ParseImmediate.Invoke(input[1]["K"])));
 	    }
 	}
 	
@@ -298,8 +287,7 @@ using Microsoft.FSharp.Core;
 		public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ParseImmediate;internal VdppsFactory(FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ParseImmediate) {
 			this.ParseImmediate = ParseImmediate;
 	} public override  X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value input) {
-	        DataFormats.JSON.Value value =  input[1];
-	        return X64instr.I_M128sXsXd.NewVdpps(new X64instr.Lit(this.ParseImmediate.Invoke(value["K"])));
+	        return X64instr.I_M128sXsXd.NewVdpps(new X64instr.Lit(this.ParseImmediate.Invoke(input[1]["K"])));
 	    }
 	}
 	
@@ -391,8 +379,7 @@ using Microsoft.FSharp.Core;
 		public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ParseImmediate;internal VmpsadbwFactory(FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ParseImmediate) {
 			this.ParseImmediate = ParseImmediate;
 	} public override  X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value input) {
-	        DataFormats.JSON.Value value =  input[1];
-	        return X64instr.I_M128sXsXd.NewVmpsadbw(new X64instr.Lit(this.ParseImmediate.Invoke(value["K"])));
+	        return X64instr.I_M128sXsXd.NewVmpsadbw(new X64instr.Lit(this.ParseImmediate.Invoke(input[1]["K"])));
 	    }
 	}
 	
@@ -532,8 +519,7 @@ using Microsoft.FSharp.Core;
 		public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ParseImmediate;internal VpalignrFactory(FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ParseImmediate) {
 			this.ParseImmediate = ParseImmediate;
 	} public override  X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value input) {
-	        DataFormats.JSON.Value value =  input[1];
-	        return X64instr.I_M128sXsXd.NewVpalignr(new X64instr.Lit(this.ParseImmediate.Invoke(value["K"])));
+	        return X64instr.I_M128sXsXd.NewVpalignr(new X64instr.Lit(this.ParseImmediate.Invoke(input[1]["K"])));
 	    }
 	}
 	
@@ -578,8 +564,7 @@ using Microsoft.FSharp.Core;
 		public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ParseImmediate;internal VpclmulqdqFactory(FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ParseImmediate) {
 			this.ParseImmediate = ParseImmediate;
 	} public override  X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value input) {
-	        DataFormats.JSON.Value value =  input[1];
-	        return X64instr.I_M128sXsXd.NewVpclmulqdq(new X64instr.Lit(this.ParseImmediate.Invoke(value["K"])));
+	        return X64instr.I_M128sXsXd.NewVpclmulqdq(new X64instr.Lit(this.ParseImmediate.Invoke(input[1]["K"])));
 	    }
 	}
 	

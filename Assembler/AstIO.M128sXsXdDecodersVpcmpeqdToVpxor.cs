@@ -123,11 +123,10 @@ public static partial class AstIO
         public override X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value x)
         {
             // Element 0 is not read here. Only element 1, the payload, matters for this opcode.
-            DataFormats.JSON.Value e = x[1];
             // The immediate is read from element 1 of the tagged JSON value, so the input must
             // hold at least two elements and element 1 must carry a "K" member. The converted
             // expression is wrapped in Literal2 before it becomes the operand of NewVpcomb.
-            return Opcode128.NewVpcomb(new X64instr.Lit(LiteralConverter.Invoke(e["K"])));
+            return Opcode128.NewVpcomb(new X64instr.Lit(LiteralConverter.Invoke(x[1]["K"])));
         }
     }
     [Serializable]
@@ -140,10 +139,9 @@ public static partial class AstIO
         }
         public override X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value x)
         {
-            DataFormats.JSON.Value e = x[1];
             // This follows the same rule as the other immediate forms: element 1 must carry "K",
             // and its converted value is wrapped in Literal2 for NewVpcomd.
-            return Opcode128.NewVpcomd(new X64instr.Lit(LiteralConverter.Invoke(e["K"])));
+            return Opcode128.NewVpcomd(new X64instr.Lit(LiteralConverter.Invoke(x[1]["K"])));
         }
     }
     [Serializable]
@@ -156,10 +154,9 @@ public static partial class AstIO
         }
         public override X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value x)
         {
-            DataFormats.JSON.Value e = x[1];
             // Element 1's "K" member becomes the Literal2 immediate of NewVpcomq. An input with
             // fewer than two elements fails at the indexer before any opcode is built.
-            return Opcode128.NewVpcomq(new X64instr.Lit(LiteralConverter.Invoke(e["K"])));
+            return Opcode128.NewVpcomq(new X64instr.Lit(LiteralConverter.Invoke(x[1]["K"])));
         }
     }
     [Serializable]
@@ -172,10 +169,9 @@ public static partial class AstIO
         }
         public override X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value x)
         {
-            DataFormats.JSON.Value e = x[1];
             // Element 1's "K" member becomes the Literal2 immediate of NewVpcomub, using the same
             // layout as the signed byte form.
-            return Opcode128.NewVpcomub(new X64instr.Lit(LiteralConverter.Invoke(e["K"])));
+            return Opcode128.NewVpcomub(new X64instr.Lit(LiteralConverter.Invoke(x[1]["K"])));
         }
     }
     [Serializable]
@@ -188,9 +184,8 @@ public static partial class AstIO
         }
         public override X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value x)
         {
-            DataFormats.JSON.Value e = x[1];
             // Element 1's "K" member becomes the Literal2 immediate of NewVpcomud.
-            return Opcode128.NewVpcomud(new X64instr.Lit(LiteralConverter.Invoke(e["K"])));
+            return Opcode128.NewVpcomud(new X64instr.Lit(LiteralConverter.Invoke(x[1]["K"])));
         }
     }
     [Serializable]
@@ -203,9 +198,8 @@ public static partial class AstIO
         }
         public override X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value x)
         {
-            DataFormats.JSON.Value e = x[1];
             // Element 1's "K" member becomes the Literal2 immediate of NewVpcomuq.
-            return Opcode128.NewVpcomuq(new X64instr.Lit(LiteralConverter.Invoke(e["K"])));
+            return Opcode128.NewVpcomuq(new X64instr.Lit(LiteralConverter.Invoke(x[1]["K"])));
         }
     }
     [Serializable]
@@ -218,9 +212,8 @@ public static partial class AstIO
         }
         public override X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value x)
         {
-            DataFormats.JSON.Value e = x[1];
             // Element 1's "K" member becomes the Literal2 immediate of NewVpcomuw.
-            return Opcode128.NewVpcomuw(new X64instr.Lit(LiteralConverter.Invoke(e["K"])));
+            return Opcode128.NewVpcomuw(new X64instr.Lit(LiteralConverter.Invoke(x[1]["K"])));
         }
     }
     [Serializable]
@@ -233,9 +226,8 @@ public static partial class AstIO
         }
         public override X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value x)
         {
-            DataFormats.JSON.Value e = x[1];
             // Element 1's "K" member becomes the Literal2 immediate of NewVpcomw.
-            return Opcode128.NewVpcomw(new X64instr.Lit(LiteralConverter.Invoke(e["K"])));
+            return Opcode128.NewVpcomw(new X64instr.Lit(LiteralConverter.Invoke(x[1]["K"])));
         }
     }
     /// <summary>

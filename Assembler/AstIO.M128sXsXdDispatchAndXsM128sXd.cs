@@ -6,9 +6,8 @@ public static partial class AstIO {
         public override X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value x) {
             // Reads the argument object from index 1 of the entry array. This relies on the arity
             // check having already confirmed that the array has that element.
-            DataFormats.JSON.Value args = x[1];
             // The immediate under key "K" is wrapped in Literal2 and carried by the Vshufpd case.
-            return X64instr.I_M128sXsXd.NewVshufpd(new X64instr.Lit(this.ImmediateConverter.Invoke(args["K"])));
+            return X64instr.I_M128sXsXd.NewVshufpd(new X64instr.Lit(this.ImmediateConverter.Invoke(x[1]["K"])));
         }
     }
 
@@ -22,10 +21,9 @@ public static partial class AstIO {
 
         public override X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value x) {
             // Reads the argument object from index 1, the same layout that Vshufpd uses.
-            DataFormats.JSON.Value args = x[1];
             // Vshufps reads the immediate under key "K" through its own converter field, not
             // through the one used by Vshufpd.
-            return X64instr.I_M128sXsXd.NewVshufps(new X64instr.Lit(this.ImmediateConverterPs.Invoke(args["K"])));
+            return X64instr.I_M128sXsXd.NewVshufps(new X64instr.Lit(this.ImmediateConverterPs.Invoke(x[1]["K"])));
         }
     }
 
@@ -221,8 +219,7 @@ public static partial class AstIO {
         /// The int taken here is the third format argument, which is the expected count, arity + 1.
         /// </summary>
         public override FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd> Invoke(int expectedArity) {
-            FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd> next = this.CapturedPartialOne.Invoke(expectedArity);
-            return new AstIO.CapturedParserHolder(next);
+            return new AstIO.CapturedParserHolder(this.CapturedPartialOne.Invoke(expectedArity));
         }
     }
 
@@ -240,8 +237,7 @@ public static partial class AstIO {
         /// passed by the caller.
         /// </summary>
         public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd>> Invoke(int actualArity) {
-            FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd>> next = this.CapturedPartialTwo.Invoke(actualArity);
-            return new AstIO.SecondArgPartial(next);
+            return new AstIO.SecondArgPartial(this.CapturedPartialTwo.Invoke(actualArity));
         }
     }
 
@@ -260,8 +256,7 @@ public static partial class AstIO {
         /// the JSON value.
         /// </summary>
         public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd>>> Invoke(string caseName) {
-            FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd>>> next = this.CapturedArityPartial.Invoke(caseName);
-            return new AstIO.FirstArgPartial(next);
+            return new AstIO.FirstArgPartial(this.CapturedArityPartial.Invoke(caseName));
         }
     }
 
@@ -486,8 +481,7 @@ public static partial class AstIO {
         }
 
         public override FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM128sXd> Invoke(int expectedArity) {
-            FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM128sXd> next = this.CapturedPartialOneXs.Invoke(expectedArity);
-            return new AstIO.CapturedParserHolderXs(next);
+            return new AstIO.CapturedParserHolderXs(this.CapturedPartialOneXs.Invoke(expectedArity));
         }
     }
 
@@ -501,8 +495,7 @@ public static partial class AstIO {
         }
 
         public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM128sXd>> Invoke(int actualArity) {
-            FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM128sXd>> next = this.CapturedPartialTwoXs.Invoke(actualArity);
-            return new AstIO.SecondArgPartialXs(next);
+            return new AstIO.SecondArgPartialXs(this.CapturedPartialTwoXs.Invoke(actualArity));
         }
     }
 
@@ -516,8 +509,7 @@ public static partial class AstIO {
         }
 
         public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM128sXd>>> Invoke(string caseName) {
-            FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM128sXd>>> next = this.CapturedArityPartialXs.Invoke(caseName);
-            return new AstIO.FirstArgPartialXs(next);
+            return new AstIO.FirstArgPartialXs(this.CapturedArityPartialXs.Invoke(caseName));
         }
     }
 

@@ -40,8 +40,7 @@ public static partial class AstIO
     }
     public override FSharpFunc<Value, IOp128Instr> Invoke(int arg)
     {
-      FSharpFunc<Value, IOp128Instr> inner = this.WrappedFunc.Invoke(arg);
-       return (new AstIO.Op128ClosureWrapper(inner)); }
+       return (new AstIO.Op128ClosureWrapper(this.WrappedFunc.Invoke(arg))); }
   }
   [Serializable]
   internal class Op128TwoIntCurry : FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IOp128Instr>>>
@@ -54,8 +53,7 @@ public static partial class AstIO
     }
     public override FSharpFunc<int, FSharpFunc<Value, IOp128Instr>> Invoke(int arg)
     {
-      FSharpFunc<int, FSharpFunc<Value, IOp128Instr>> inner = this.WrappedFunc.Invoke(arg);
-       return (new AstIO.Op128OneIntCurry(inner)); }
+       return (new AstIO.Op128OneIntCurry(this.WrappedFunc.Invoke(arg))); }
   }
   [Serializable]
   internal class Op128NamedCurry : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IOp128Instr>>>>
@@ -68,8 +66,7 @@ public static partial class AstIO
     }
     public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IOp128Instr>>> Invoke(string arg)
     {
-      FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IOp128Instr>>> inner = this.WrappedFunc.Invoke(arg);
-       return (new AstIO.Op128TwoIntCurry(inner)); }
+       return (new AstIO.Op128TwoIntCurry(this.WrappedFunc.Invoke(arg))); }
   }
   [Serializable]
   internal class Op128TaggedParser : FSharpFunc<Value, IOp128Instr>
@@ -253,8 +250,7 @@ public static partial class AstIO
     {
       // Index 1 skips the tag at index 0; the tagged parser has already ensured the array has
       // exactly two elements.
-      Value value = x[1];
-       return IOp256Instr.NewVroundpd(new Literal2(this.LitExprParser.Invoke(value["K"]))); }
+       return IOp256Instr.NewVroundpd(new Literal2(this.LitExprParser.Invoke(x[1]["K"]))); }
   }
   [Serializable]
   internal class RoundpsLitParser : FSharpFunc<Value, IOp256Instr>
@@ -266,8 +262,7 @@ public static partial class AstIO
     }
     public override IOp256Instr Invoke(Value x)
     {
-      Value value = x[1];
-       return IOp256Instr.NewVroundps(new Literal2(this.LitExprParser.Invoke(value["K"]))); }
+       return IOp256Instr.NewVroundps(new Literal2(this.LitExprParser.Invoke(x[1]["K"]))); }
   }
   [Serializable]
   internal class RsqrtpsParser2 : FSharpFunc<Value, IOp256Instr>
@@ -290,8 +285,7 @@ public static partial class AstIO
     }
     public override IOp256Instr Invoke(Value x)
     {
-      Value value = x[1];
-       return IOp256Instr.NewVpermilpd(new Literal2(this.LitExprParser.Invoke(value["K"]))); }
+       return IOp256Instr.NewVpermilpd(new Literal2(this.LitExprParser.Invoke(x[1]["K"]))); }
   }
   [Serializable]
   internal class PermilpsLitParser : FSharpFunc<Value, IOp256Instr>
@@ -303,8 +297,7 @@ public static partial class AstIO
     }
     public override IOp256Instr Invoke(Value x)
     {
-      Value value = x[1];
-       return IOp256Instr.NewVpermilps(new Literal2(this.LitExprParser.Invoke(value["K"]))); }
+       return IOp256Instr.NewVpermilps(new Literal2(this.LitExprParser.Invoke(x[1]["K"]))); }
   }
   [Serializable]
   internal class ThrowParseError : FSharpFunc<string, IOp256Instr>
@@ -341,8 +334,7 @@ public static partial class AstIO
     }
     public override FSharpFunc<Value, IOp256Instr> Invoke(int arg)
     {
-      FSharpFunc<Value, IOp256Instr> item = this.WrappedFunc.Invoke(arg);
-       return new AstIO.Op256ClosureWrapper(item); }
+       return new AstIO.Op256ClosureWrapper(this.WrappedFunc.Invoke(arg)); }
   }
   [Serializable]
   internal class Op256TwoIntCurry : FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IOp256Instr>>>
@@ -355,8 +347,7 @@ public static partial class AstIO
     }
     public override FSharpFunc<int, FSharpFunc<Value, IOp256Instr>> Invoke(int arg)
     {
-      FSharpFunc<int, FSharpFunc<Value, IOp256Instr>> item = this.WrappedFunc.Invoke(arg);
-       return new AstIO.Op256OneIntCurry(item); }
+       return new AstIO.Op256OneIntCurry(this.WrappedFunc.Invoke(arg)); }
   }
   [Serializable]
   internal class Op256NamedCurry : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IOp256Instr>>>>
@@ -369,8 +360,7 @@ public static partial class AstIO
     }
     public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IOp256Instr>>> Invoke(string arg)
     {
-      FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IOp256Instr>>> item = this.WrappedFunc.Invoke(arg);
-       return new AstIO.Op256TwoIntCurry(item); }
+       return new AstIO.Op256TwoIntCurry(this.WrappedFunc.Invoke(arg)); }
   }
   [Serializable]
   internal class Op256TaggedParser : FSharpFunc<Value, IOp256Instr>
@@ -445,8 +435,7 @@ public static partial class AstIO
     public override Operand256 Invoke(Value x)
     {
       // Index 0 is the tag, so the operand starts at index 1.
-      Value value = x[1];
-       return Operand256.NewS(this.OperandParser.Invoke(value)); }
+       return Operand256.NewS(this.OperandParser.Invoke(x[1])); }
   }
   [Serializable]
   internal class ThrowOperand256ParseError : FSharpFunc<string, Operand256>
@@ -483,8 +472,7 @@ public static partial class AstIO
     }
     public override FSharpFunc<Value, Operand256> Invoke(int arg)
     {
-      FSharpFunc<Value, Operand256> item = this.WrappedFunc.Invoke(arg);
-       return new AstIO.Operand256ClosureWrapper(item); }
+       return new AstIO.Operand256ClosureWrapper(this.WrappedFunc.Invoke(arg)); }
   }
   [Serializable]
   internal class Operand256TwoIntCurry : FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Operand256>>>
@@ -497,7 +485,6 @@ public static partial class AstIO
     }
     public override FSharpFunc<int, FSharpFunc<Value, Operand256>> Invoke(int arg)
     {
-      FSharpFunc<int, FSharpFunc<Value, Operand256>> item = this.WrappedFunc.Invoke(arg);
-       return new AstIO.Operand256OneIntCurry(item); }
+       return new AstIO.Operand256OneIntCurry(this.WrappedFunc.Invoke(arg)); }
   }
 }

@@ -15,8 +15,7 @@ using static DataFormats.JSON;
     /// that element 1 exists.
     /// </summary>
     public override X64instr.I_M256sYsYd Invoke(Value x) {
-      var operands = x[1];
-      return X64instr.I_M256sYsYd.NewVblendps(new X64instr.Lit(ExprParser.Invoke(operands["K"])));
+      return X64instr.I_M256sYsYd.NewVblendps(new X64instr.Lit(ExprParser.Invoke(x[1]["K"])));
     }
   }
   internal class VcmppdBuilder : FSharpFunc<Value, X64instr.I_M256sYsYd> {
@@ -29,8 +28,7 @@ using static DataFormats.JSON;
     /// the value is read.
     /// </summary>
     public override X64instr.I_M256sYsYd Invoke(Value x) {
-      var operands = x[1];
-      return X64instr.I_M256sYsYd.NewVcmppd(new X64instr.Lit(ExprParser.Invoke(operands["K"])));
+      return X64instr.I_M256sYsYd.NewVcmppd(new X64instr.Lit(ExprParser.Invoke(x[1]["K"])));
     }
   }
   internal class VcmppsBuilder : FSharpFunc<Value, X64instr.I_M256sYsYd> {
@@ -39,8 +37,7 @@ using static DataFormats.JSON;
       this.ExprParser = exprParser;
     }
     public override X64instr.I_M256sYsYd Invoke(Value x) {
-      var operands = x[1];
-      return X64instr.I_M256sYsYd.NewVcmpps(new X64instr.Lit(ExprParser.Invoke(operands["K"])));
+      return X64instr.I_M256sYsYd.NewVcmpps(new X64instr.Lit(ExprParser.Invoke(x[1]["K"])));
     }
   }
   /// <summary>
@@ -67,8 +64,7 @@ using static DataFormats.JSON;
       this.ExprParser = exprParser;
     }
     public override X64instr.I_M256sYsYd Invoke(Value x) {
-      var operands = x[1];
-      return X64instr.I_M256sYsYd.NewVdppd(new X64instr.Lit(ExprParser.Invoke(operands["K"])));
+      return X64instr.I_M256sYsYd.NewVdppd(new X64instr.Lit(ExprParser.Invoke(x[1]["K"])));
     }
   }
   internal class VdppsBuilder : FSharpFunc<Value, X64instr.I_M256sYsYd> {
@@ -77,8 +73,7 @@ using static DataFormats.JSON;
       this.ExprParser = exprParser;
     }
     public override X64instr.I_M256sYsYd Invoke(Value x) {
-      var operands = x[1];
-      return X64instr.I_M256sYsYd.NewVdpps(new X64instr.Lit(ExprParser.Invoke(operands["K"])));
+      return X64instr.I_M256sYsYd.NewVdpps(new X64instr.Lit(ExprParser.Invoke(x[1]["K"])));
     }
   }
   internal class VhaddpdConstant : FSharpFunc<Value, X64instr.I_M256sYsYd> {
@@ -171,8 +166,7 @@ using static DataFormats.JSON;
       this.ExprParser = exprParser;
     }
     public override X64instr.I_M256sYsYd Invoke(Value x) {
-      var operands = x[1];
-      return X64instr.I_M256sYsYd.NewVshufpd(new X64instr.Lit(ExprParser.Invoke(operands["K"])));
+      return X64instr.I_M256sYsYd.NewVshufpd(new X64instr.Lit(ExprParser.Invoke(x[1]["K"])));
     }
   }
   internal class VshufpsBuilder : FSharpFunc<Value, X64instr.I_M256sYsYd> {
@@ -181,8 +175,7 @@ using static DataFormats.JSON;
       this.ExprParser = exprParser;
     }
     public override X64instr.I_M256sYsYd Invoke(Value x) {
-      var operands = x[1];
-      return X64instr.I_M256sYsYd.NewVshufps(new X64instr.Lit(ExprParser.Invoke(operands["K"])));
+      return X64instr.I_M256sYsYd.NewVshufps(new X64instr.Lit(ExprParser.Invoke(x[1]["K"])));
     }
   }
   internal class VsubpdConstant : FSharpFunc<Value, X64instr.I_M256sYsYd> {
@@ -276,8 +269,7 @@ using static DataFormats.JSON;
       this.InnerParser = innerParser;
     }
     public override FSharpFunc<Value, X64instr.I_M256sYsYd> Invoke(int expected) {
-      var parser = InnerParser;
-      return new AstIO.ParserForwarder(parser.Invoke(expected));
+      return new AstIO.ParserForwarder(InnerParser.Invoke(expected));
     }
 
   }
@@ -291,8 +283,7 @@ using static DataFormats.JSON;
       this.InnerParser = innerParser;
     }
     public override FSharpFunc<int, FSharpFunc<Value, X64instr.I_M256sYsYd>> Invoke(int got) {
-      var parser = InnerParser;
-      return new AstIO.ThirdArgApplier(parser.Invoke(got));
+      return new AstIO.ThirdArgApplier(InnerParser.Invoke(got));
     }
 
   }
@@ -306,8 +297,7 @@ using static DataFormats.JSON;
       this.InnerParser = innerParser;
     }
     public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M256sYsYd>>> Invoke(string name) {
-      var parser = InnerParser;
-      return new AstIO.SecondArgApplier(parser.Invoke(name));
+      return new AstIO.SecondArgApplier(InnerParser.Invoke(name));
     }
 
   }
@@ -384,8 +374,7 @@ using static DataFormats.JSON;
       this.ExprParser = exprParser;
     }
     public override X64instr.I_XsYsYd Invoke(Value x) {
-      var operands = x[1];
-      return X64instr.I_XsYsYd.NewVinsertf128(new X64instr.Lit(ExprParser.Invoke(operands["K"])));
+      return X64instr.I_XsYsYd.NewVinsertf128(new X64instr.Lit(ExprParser.Invoke(x[1]["K"])));
     }
   }
   /// <summary>
@@ -417,8 +406,7 @@ using static DataFormats.JSON;
       this.InnerParser = innerParser;
     }
     public override FSharpFunc<Value, X64instr.I_XsYsYd> Invoke(int expected) {
-      var parser = InnerParser;
-      return new AstIO.XParserForwarder(parser.Invoke(expected));
+      return new AstIO.XParserForwarder(InnerParser.Invoke(expected));
     }
 
   }
@@ -428,8 +416,7 @@ using static DataFormats.JSON;
       this.InnerParser = innerParser;
     }
     public override FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsYsYd>> Invoke(int got) {
-      var parser = InnerParser;
-      return new AstIO.XThirdArgApplier(parser.Invoke(got));
+      return new AstIO.XThirdArgApplier(InnerParser.Invoke(got));
     }
 
   }
@@ -439,8 +426,7 @@ using static DataFormats.JSON;
       this.InnerParser = innerParser;
     }
     public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsYsYd>>> Invoke(string name) {
-      var parser = InnerParser;
-      return new AstIO.XSecondArgApplier(parser.Invoke(name));
+      return new AstIO.XSecondArgApplier(InnerParser.Invoke(name));
     }
 
   }

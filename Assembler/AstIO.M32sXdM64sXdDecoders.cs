@@ -12,8 +12,7 @@ public static partial class AstIO
         }
         public override FSharpFunc<int,FSharpFunc<Value,X64instr.I_M16sXd>> Invoke(int argument)
         {
-			FSharpFunc<int,FSharpFunc<Value,X64instr.I_M16sXd>> next = InnerFunc.Invoke(argument);
-			return new AstIO.IntPartialM16(next);
+			return new AstIO.IntPartialM16(InnerFunc.Invoke(argument));
         }
     }
     [global::System.Serializable]
@@ -31,8 +30,7 @@ public static partial class AstIO
         /// </summary>
         public override FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,X64instr.I_M16sXd>>> Invoke(string argument)
         {
-			FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,X64instr.I_M16sXd>>> next = InnerFunc.Invoke(argument);
-			return new AstIO.IntIntPartialM16(next);
+			return new AstIO.IntIntPartialM16(InnerFunc.Invoke(argument));
         }
     }
     [global::System.Serializable]
@@ -297,8 +295,7 @@ public static partial class AstIO
         /// </summary>
         public override FSharpFunc<Value,X64instr.I_M32sXd> Invoke(int argument)
         {
-			FSharpFunc<Value,X64instr.I_M32sXd> next = InnerFunc.Invoke(argument);
-			return new AstIO.ArgForwarderM32(next);
+			return new AstIO.ArgForwarderM32(InnerFunc.Invoke(argument));
         }
     }
     [global::System.Serializable]
@@ -315,8 +312,7 @@ public static partial class AstIO
         /// </summary>
         public override FSharpFunc<int,FSharpFunc<Value,X64instr.I_M32sXd>> Invoke(int argument)
         {
-			FSharpFunc<int,FSharpFunc<Value,X64instr.I_M32sXd>> next = InnerFunc.Invoke(argument);
-			return new AstIO.IntPartialM32(next);
+			return new AstIO.IntPartialM32(InnerFunc.Invoke(argument));
         }
     }
     [global::System.Serializable]
@@ -334,8 +330,7 @@ public static partial class AstIO
         /// </summary>
         public override FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,X64instr.I_M32sXd>>> Invoke(string argument)
         {
-			FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,X64instr.I_M32sXd>>> next = InnerFunc.Invoke(argument);
-			return new AstIO.IntIntPartialM32(next);
+			return new AstIO.IntIntPartialM32(InnerFunc.Invoke(argument));
         }
     }
     [global::System.Serializable]
@@ -647,8 +642,7 @@ public static partial class AstIO
         /// </summary>
         public override FSharpFunc<Value,X64instr.I_M64sXd> Invoke(int argument)
         {
-			FSharpFunc<Value,X64instr.I_M64sXd> next = InnerFunc.Invoke(argument);
-			return new AstIO.ArgForwarderM642(next);
+			return new AstIO.ArgForwarderM642(InnerFunc.Invoke(argument));
         }
     }
 }

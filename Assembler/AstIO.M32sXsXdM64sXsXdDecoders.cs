@@ -249,8 +249,7 @@ public static partial class AstIO {
     public override FSharpFunc<Value, ScalarSingleOp> Invoke(int arg) {
       // Applies one int argument and wraps the remaining function so the chain keeps its expected
       // shape.
-      FSharpFunc<Value, ScalarSingleOp> inner = Target.Invoke(arg);
-      return new ArgWrapper32(inner);
+      return new ArgWrapper32(Target.Invoke(arg));
     }
   }
 
@@ -265,8 +264,7 @@ public static partial class AstIO {
 
     public override FSharpFunc<int, FSharpFunc<Value, ScalarSingleOp>> Invoke(int arg) {
       // Applies the first int (got length) and then hands off to the wrapper for the second int.
-      FSharpFunc<int, FSharpFunc<Value, ScalarSingleOp>> inner = Target.Invoke(arg);
-      return new IntArgWrapper32(inner);
+      return new IntArgWrapper32(Target.Invoke(arg));
     }
   }
 
@@ -281,8 +279,7 @@ public static partial class AstIO {
 
     public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, ScalarSingleOp>>> Invoke(string arg) {
       // Entry point of the wrapper chain; it consumes the tag string first.
-      FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, ScalarSingleOp>>> inner = Target.Invoke(arg);
-      return new TwoIntArgWrapper32(inner);
+      return new TwoIntArgWrapper32(Target.Invoke(arg));
     }
   }
 

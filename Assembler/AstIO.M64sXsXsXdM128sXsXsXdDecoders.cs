@@ -24,8 +24,7 @@ public static partial class AstIO
         /// </summary>
         public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sXsXsXd>> Invoke(int got)
         {
-            FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sXsXsXd>> applied = Inner.Invoke(got);
-            return new AstIO.M32IntCurryStage(applied);
+            return new AstIO.M32IntCurryStage(Inner.Invoke(got));
         }
     }
     /// <summary>
@@ -43,8 +42,7 @@ public static partial class AstIO
         }
         public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sXsXsXd>>> Invoke(string caseName)
         {
-            FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32sXsXsXd>>> applied = Inner.Invoke(caseName);
-            return new AstIO.IntPartial32(applied);
+            return new AstIO.IntPartial32(Inner.Invoke(caseName));
         }
     }
     [Serializable]
@@ -237,8 +235,7 @@ public static partial class AstIO
         }
         public override FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXsXsXd> Invoke(int expected)
         {
-            FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXsXsXd> applied = Inner.Invoke(expected);
-            return new AstIO.Apply64Closure(applied);
+            return new AstIO.Apply64Closure(Inner.Invoke(expected));
         }
     }
     /// <summary>
@@ -255,8 +252,7 @@ public static partial class AstIO
         }
         public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXsXsXd>> Invoke(int got)
         {
-            FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXsXsXd>> applied = Inner.Invoke(got);
-            return new AstIO.IntPartial64(applied);
+            return new AstIO.IntPartial64(Inner.Invoke(got));
         }
     }
     /// <summary>
@@ -274,8 +270,7 @@ public static partial class AstIO
         }
         public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXsXsXd>>> Invoke(string caseName)
         {
-            FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64sXsXsXd>>> applied = Inner.Invoke(caseName);
-            return new AstIO.IntPartial64Pair(applied);
+            return new AstIO.IntPartial64Pair(Inner.Invoke(caseName));
         }
     }
     [Serializable]
@@ -519,9 +514,7 @@ public static partial class AstIO
             // Slot 0 holds the case name, so the argument object is at slot 1; the parser's arity
             // check has already ensured the slot exists when this case is declared with one
             // argument.
-            DataFormats.JSON.Value argument = x[1];
-            X64instr.Iexpr key = ToExpr.Invoke(argument["K"]);
-            return X64instr.I_M128sXsXsXd.NewVpermil2pd(new X64instr.Lit(key));
+            return X64instr.I_M128sXsXsXd.NewVpermil2pd(new X64instr.Lit(ToExpr.Invoke(x[1]["K"])));
         }
     }
     [Serializable]
@@ -538,9 +531,7 @@ public static partial class AstIO
         /// </summary>
         public override X64instr.I_M128sXsXsXd Invoke(DataFormats.JSON.Value x)
         {
-            DataFormats.JSON.Value argument = x[1];
-            X64instr.Iexpr key = ToExpr.Invoke(argument["K"]);
-            return X64instr.I_M128sXsXsXd.NewVpermil2ps(new X64instr.Lit(key));
+            return X64instr.I_M128sXsXsXd.NewVpermil2ps(new X64instr.Lit(ToExpr.Invoke(x[1]["K"])));
         }
     }
     [Serializable]
@@ -598,8 +589,7 @@ public static partial class AstIO
         }
         public override FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXsXd> Invoke(int expected)
         {
-            FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXsXd> applied = Inner.Invoke(expected);
-            return new AstIO.Apply128Closure(applied);
+            return new AstIO.Apply128Closure(Inner.Invoke(expected));
         }
     }
     [Serializable]
@@ -613,8 +603,7 @@ public static partial class AstIO
         }
         public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXsXd>> Invoke(int got)
         {
-            FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXsXd>> applied = Inner.Invoke(got);
-            return new AstIO.IntPartial128(applied);
+            return new AstIO.IntPartial128(Inner.Invoke(got));
         }
     }
 }

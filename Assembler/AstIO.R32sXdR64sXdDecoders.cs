@@ -135,8 +135,7 @@ public static partial class AstIO {
     /// left.
     /// </summary>
     public override FSharpFunc<DataFormats.JSON.Value,X64instr.I_R32sXd> Invoke(int arg30) {
-      FSharpFunc<DataFormats.JSON.Value,X64instr.I_R32sXd> i = this.innerR32Partial1.Invoke(arg30);
-      return new R32ArgWrapper(i);
+      return new R32ArgWrapper(this.innerR32Partial1.Invoke(arg30));
     }
   }
   [System.Serializable]
@@ -151,8 +150,7 @@ public static partial class AstIO {
     /// string.
     /// </summary>
     public override FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_R32sXd>> Invoke(int arg20) {
-      FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_R32sXd>> i = this.innerR32Partial2.Invoke(arg20);
-      return new R32PartialApply1(i);
+      return new R32PartialApply1(this.innerR32Partial2.Invoke(arg20));
     }
   }
   [System.Serializable]
@@ -175,8 +173,7 @@ public static partial class AstIO {
     /// </summary>
     public override FSharpFunc<int,FSharpFunc<int
                                 ,FSharpFunc<DataFormats.JSON.Value,X64instr.I_R32sXd>>> Invoke(string arg10) {
-      FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_R32sXd>>> i = this.innerR32Partial3.Invoke(arg10);
-      return new R32PartialApply2(i);
+      return new R32PartialApply2(this.innerR32Partial3.Invoke(arg10));
     }
   }
   [System.Serializable]
@@ -324,8 +321,7 @@ public static partial class AstIO {
     /// Applies the expected count and wraps the rest.
     /// </summary>
     public override FSharpFunc<DataFormats.JSON.Value,X64instr.I_R64sXd> Invoke(int arg30) {
-      FSharpFunc<DataFormats.JSON.Value,X64instr.I_R64sXd> i = this.innerR64Partial1.Invoke(arg30);
-      return new R64ArgWrapper(i);
+      return new R64ArgWrapper(this.innerR64Partial1.Invoke(arg30));
     }
   }
   [System.Serializable]
@@ -339,8 +335,7 @@ public static partial class AstIO {
     /// Applies the actual length and wraps the rest.
     /// </summary>
     public override FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_R64sXd>> Invoke(int arg20) {
-      FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_R64sXd>> i = this.innerR64Partial2.Invoke(arg20);
-      return new R64PartialApply1(i);
+      return new R64PartialApply1(this.innerR64Partial2.Invoke(arg20));
     }
   }
   [System.Serializable]
@@ -362,8 +357,7 @@ public static partial class AstIO {
     /// </summary>
     public override FSharpFunc<int,FSharpFunc<int
                                 ,FSharpFunc<DataFormats.JSON.Value,X64instr.I_R64sXd>>> Invoke(string arg10) {
-      FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_R64sXd>>> i = this.innerR64Partial3.Invoke(arg10);
-      return new R64PartialApply2(i);
+      return new R64PartialApply2(this.innerR64Partial3.Invoke(arg10));
     }
   }
   [System.Serializable]
@@ -504,8 +498,7 @@ public static partial class AstIO {
     /// Applies the expected count and wraps the rest.
     /// </summary>
     public override FSharpFunc<DataFormats.JSON.Value,X64instr.I_M16sXd> Invoke(int arg30) {
-      FSharpFunc<DataFormats.JSON.Value,X64instr.I_M16sXd> i = this.innerM16Partial1.Invoke(arg30);
-      return new M16ArgWrapper(i);
+      return new M16ArgWrapper(this.innerM16Partial1.Invoke(arg30));
     }
   }
   [System.Serializable]

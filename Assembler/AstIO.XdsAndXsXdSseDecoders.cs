@@ -341,8 +341,7 @@ public static partial class AstIO
 
         public override FSharpFunc<JSON.Value, VectorShiftInstr> Invoke(int expected)
         {
-            FSharpFunc<JSON.Value, VectorShiftInstr> next = this.Inner.Invoke(expected);
-            return new ForwardingParser(next);
+            return new ForwardingParser(this.Inner.Invoke(expected));
         }
     }
 
@@ -361,8 +360,7 @@ public static partial class AstIO
 
         public override FSharpFunc<int, FSharpFunc<JSON.Value, VectorShiftInstr>> Invoke(int got)
         {
-            FSharpFunc<int, FSharpFunc<JSON.Value, VectorShiftInstr>> next = this.Inner.Invoke(got);
-            return new PartialApplication1(next);
+            return new PartialApplication1(this.Inner.Invoke(got));
         }
     }
 
@@ -382,8 +380,7 @@ public static partial class AstIO
 
         public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, VectorShiftInstr>>> Invoke(string caseName)
         {
-            FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, VectorShiftInstr>>> next = this.Inner.Invoke(caseName);
-            return new PartialApplication2(next);
+            return new PartialApplication2(this.Inner.Invoke(caseName));
         }
     }
 

@@ -136,8 +136,7 @@ public static partial class AstIO{
           /// </summary>
           public override X64instr.I_XsM128sXsXd Invoke(DataFormats.JSON.Value x){
 		
-			var operand=x[1];
-			return X64instr.I_XsM128sXsXd.NewVpblendw(new X64instr.Lit(this.ExpressionParser.Invoke(operand["K"])));
+			return X64instr.I_XsM128sXsXd.NewVpblendw(new X64instr.Lit(this.ExpressionParser.Invoke(x[1]["K"])));
 }
 	public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ExpressionParser ;
  public VpblendwLiteralParser(FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ExpressionParser){
@@ -158,8 +157,7 @@ public static partial class AstIO{
           /// </summary>
           public override X64instr.I_XsM128sXsXd Invoke(DataFormats.JSON.Value x){
 		
-			var operand=x[1];
-			return X64instr.I_XsM128sXsXd.NewVpermil2pd(new X64instr.Lit(this.ExpressionParser.Invoke(operand["K"])));
+			return X64instr.I_XsM128sXsXd.NewVpermil2pd(new X64instr.Lit(this.ExpressionParser.Invoke(x[1]["K"])));
 }
 	public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ExpressionParser ;
  public Vpermil2pdLiteralParser(FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ExpressionParser){
@@ -173,8 +171,7 @@ public static partial class AstIO{
           /// </summary>
           public override X64instr.I_XsM128sXsXd Invoke(DataFormats.JSON.Value x){
 		
-			var operand=x[1];
-			return X64instr.I_XsM128sXsXd.NewVpermil2ps(new X64instr.Lit(this.ExpressionParser.Invoke(operand["K"])));
+			return X64instr.I_XsM128sXsXd.NewVpermil2ps(new X64instr.Lit(this.ExpressionParser.Invoke(x[1]["K"])));
 }
 	public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ExpressionParser ;
  public Vpermil2psLiteralParser(FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ExpressionParser){
@@ -295,8 +292,7 @@ public static partial class AstIO{
 	internal class ArityOneCurry : FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsM128sXsXd>>{
           public override FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsM128sXsXd> Invoke(int expected){
 		
-			var next=this.Wrapped.Invoke(expected);
-			return new AstIO.WrappedParser(next);
+			return new AstIO.WrappedParser(this.Wrapped.Invoke(expected));
 }
 	[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 	public FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsM128sXsXd>> Wrapped ;
@@ -308,8 +304,7 @@ public static partial class AstIO{
 	internal class ArityTwoCurry : FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsM128sXsXd>>>{
           public override FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsM128sXsXd>> Invoke(int actual){
 		
-			var next=this.Wrapped.Invoke(actual);
-			return new AstIO.ArityOneCurry(next);
+			return new AstIO.ArityOneCurry(this.Wrapped.Invoke(actual));
 }
 	[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 	public FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsM128sXsXd>>> Wrapped ;
@@ -321,8 +316,7 @@ public static partial class AstIO{
 	internal class ArityThreeCurry : FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsM128sXsXd>>>>{
           public override FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsM128sXsXd>>> Invoke(string caseName){
 		
-			var next=this.Wrapped.Invoke(caseName);
-			return new AstIO.ArityTwoCurry(next);
+			return new AstIO.ArityTwoCurry(this.Wrapped.Invoke(caseName));
 }
 	[System.Diagnostics.DebuggerBrowsableAttribute(System.Diagnostics.DebuggerBrowsableState.Never)]
 	public FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsM128sXsXd>>>> Wrapped ;
@@ -499,8 +493,7 @@ this.MemoryOperandParser=MemoryOperandParser;
           /// </summary>
           public override X64instr.I_YsYd Invoke(DataFormats.JSON.Value x){
 		
-			var operand=x[1];
-			return X64instr.I_YsYd.NewVroundpd(new X64instr.Lit(this.ExpressionParser.Invoke(operand["K"])));
+			return X64instr.I_YsYd.NewVroundpd(new X64instr.Lit(this.ExpressionParser.Invoke(x[1]["K"])));
 }
 	public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ExpressionParser ;
  public VroundpdLiteralParser(FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ExpressionParser){
@@ -514,8 +507,7 @@ this.MemoryOperandParser=MemoryOperandParser;
           /// </summary>
           public override X64instr.I_YsYd Invoke(DataFormats.JSON.Value x){
 		
-			var operand=x[1];
-			return X64instr.I_YsYd.NewVroundps(new X64instr.Lit(this.ExpressionParser.Invoke(operand["K"])));
+			return X64instr.I_YsYd.NewVroundps(new X64instr.Lit(this.ExpressionParser.Invoke(x[1]["K"])));
 }
 	public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ExpressionParser ;
  public VroundpsLiteralParser(FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ExpressionParser){
@@ -536,8 +528,7 @@ this.MemoryOperandParser=MemoryOperandParser;
           /// </summary>
           public override X64instr.I_YsYd Invoke(DataFormats.JSON.Value x){
 		
-			var operand=x[1];
-			return X64instr.I_YsYd.NewVpermilpd(new X64instr.Lit(this.ExpressionParser.Invoke(operand["K"])));
+			return X64instr.I_YsYd.NewVpermilpd(new X64instr.Lit(this.ExpressionParser.Invoke(x[1]["K"])));
 }
 	public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ExpressionParser ;
  public VpermilpdLiteralParser(FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ExpressionParser){
@@ -551,8 +542,7 @@ this.MemoryOperandParser=MemoryOperandParser;
           /// </summary>
           public override X64instr.I_YsYd Invoke(DataFormats.JSON.Value x){
 		
-			var operand=x[1];
-			return X64instr.I_YsYd.NewVpermilps(new X64instr.Lit(this.ExpressionParser.Invoke(operand["K"])));
+			return X64instr.I_YsYd.NewVpermilps(new X64instr.Lit(this.ExpressionParser.Invoke(x[1]["K"])));
 }
 	public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ExpressionParser ;
  public VpermilpsLiteralParser(FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ExpressionParser){

@@ -78,10 +78,9 @@ public static partial class AstIO
         /// </summary>
         public override X64instr.I_XsM16d Invoke(Value x)
         {
-            Value args = x[1];
             // The parsed key expression is wrapped as a Literal2 so the instruction carries it as
             // an immediate rather than a register operand.
-            return X64instr.I_XsM16d.NewPextrw(new X64instr.Lit(keyParser.Invoke(args["K"])));
+            return X64instr.I_XsM16d.NewPextrw(new X64instr.Lit(keyParser.Invoke(x[1]["K"])));
         }
     }
 
@@ -97,8 +96,7 @@ public static partial class AstIO
 
         public override X64instr.I_XsM16d Invoke(Value x)
         {
-            Value args = x[1];
-            return X64instr.I_XsM16d.NewVpextrw(new X64instr.Lit(keyParser.Invoke(args["K"])));
+            return X64instr.I_XsM16d.NewVpextrw(new X64instr.Lit(keyParser.Invoke(x[1]["K"])));
         }
     }
 
@@ -156,8 +154,7 @@ public static partial class AstIO
         /// </summary>
         public override FSharpFunc<Value, X64instr.I_XsM16d> Invoke(int expected)
         {
-            FSharpFunc<Value, X64instr.I_XsM16d> next = innerCurried.Invoke(expected);
-            return new ArgumentWrapper16(next);
+            return new ArgumentWrapper16(innerCurried.Invoke(expected));
         }
     }
 
@@ -173,8 +170,7 @@ public static partial class AstIO
 
         public override FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM16d>> Invoke(int got)
         {
-            FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM16d>> next = innerCurried.Invoke(got);
-            return new Partial16Arg3(next);
+            return new Partial16Arg3(innerCurried.Invoke(got));
         }
     }
 
@@ -190,8 +186,7 @@ public static partial class AstIO
 
         public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM16d>>> Invoke(string caseName)
         {
-            FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM16d>>> next = innerCurried.Invoke(caseName);
-            return new Partial16Arg2(next);
+            return new Partial16Arg2(innerCurried.Invoke(caseName));
         }
     }
 
@@ -258,8 +253,7 @@ public static partial class AstIO
 
         public override X64instr.I_XsM32d Invoke(Value x)
         {
-            Value args = x[1];
-            return X64instr.I_XsM32d.NewExtractps(new X64instr.Lit(keyParser.Invoke(args["K"])));
+            return X64instr.I_XsM32d.NewExtractps(new X64instr.Lit(keyParser.Invoke(x[1]["K"])));
         }
     }
 
@@ -275,8 +269,7 @@ public static partial class AstIO
 
         public override X64instr.I_XsM32d Invoke(Value x)
         {
-            Value args = x[1];
-            return X64instr.I_XsM32d.NewVextractps(new X64instr.Lit(keyParser.Invoke(args["K"])));
+            return X64instr.I_XsM32d.NewVextractps(new X64instr.Lit(keyParser.Invoke(x[1]["K"])));
         }
     }
 
@@ -365,8 +358,7 @@ public static partial class AstIO
         /// </summary>
         public override X64instr.I_XsM32d Invoke(Value x)
         {
-            Value args = x[1];
-            return X64instr.I_XsM32d.NewPextrd(new X64instr.Lit(keyParser.Invoke(args["K"])));
+            return X64instr.I_XsM32d.NewPextrd(new X64instr.Lit(keyParser.Invoke(x[1]["K"])));
         }
     }
 
@@ -382,8 +374,7 @@ public static partial class AstIO
 
         public override X64instr.I_XsM32d Invoke(Value x)
         {
-            Value args = x[1];
-            return X64instr.I_XsM32d.NewVpextrd(new X64instr.Lit(keyParser.Invoke(args["K"])));
+            return X64instr.I_XsM32d.NewVpextrd(new X64instr.Lit(keyParser.Invoke(x[1]["K"])));
         }
     }
 
@@ -431,8 +422,7 @@ public static partial class AstIO
 
         public override FSharpFunc<Value, X64instr.I_XsM32d> Invoke(int expected)
         {
-            FSharpFunc<Value, X64instr.I_XsM32d> next = innerCurried.Invoke(expected);
-            return new ArgumentWrapper32(next);
+            return new ArgumentWrapper32(innerCurried.Invoke(expected));
         }
     }
 
@@ -448,8 +438,7 @@ public static partial class AstIO
 
         public override FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM32d>> Invoke(int got)
         {
-            FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM32d>> next = innerCurried.Invoke(got);
-            return new Partial32Arg3(next);
+            return new Partial32Arg3(innerCurried.Invoke(got));
         }
     }
 
@@ -465,8 +454,7 @@ public static partial class AstIO
 
         public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM32d>>> Invoke(string caseName)
         {
-            FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM32d>>> next = innerCurried.Invoke(caseName);
-            return new Partial32Arg2(next);
+            return new Partial32Arg2(innerCurried.Invoke(caseName));
         }
     }
 

@@ -20,8 +20,7 @@ public static partial class AstIO
 
     public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_M128sXsXsXd>>> Invoke(string tag)
     {
-        FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_M128sXsXsXd>>> next = this.Parser.Invoke(tag);
-        return new AstIO.IntPartial128Pair(next);
+        return new AstIO.IntPartial128Pair(this.Parser.Invoke(tag));
     }
   }
   [Serializable]
@@ -44,7 +43,7 @@ public static partial class AstIO
         // The tag is either the whole value, when the JSON is a plain string, or the first element
         // of an array.
         JSON.Value tagValue = x.IsString ? x : x[0];
-        string tag = ((string) (JSON.String_of_Value (tagValue)));
+        string tag = JSON.String_of_Value (tagValue);
         // An unknown tag is not reported as a parse error; the dictionary indexer throws
         // KeyNotFoundException before any arity check runs.
         Tuple<int, FSharpFunc<JSON.Value, X64instr.I_M128sXsXsXd>> entry = this.Cases[tag];
@@ -190,8 +189,7 @@ public static partial class AstIO
 
     public override FSharpFunc<JSON.Value, X64instr.I_XsM32sXsXd> Invoke(int expected)
     {
-        FSharpFunc<JSON.Value, X64instr.I_XsM32sXsXd> next = this.Inner.Invoke(expected);
-        return new AstIO.ArityOneWrapperXsM32(next);
+        return new AstIO.ArityOneWrapperXsM32(this.Inner.Invoke(expected));
     }
   }
   [Serializable]
@@ -208,8 +206,7 @@ public static partial class AstIO
 
     public override FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_XsM32sXsXd>> Invoke(int actual)
     {
-        FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_XsM32sXsXd>> next = this.Inner.Invoke(actual);
-        return new AstIO.CurryStepXsM32(next);
+        return new AstIO.CurryStepXsM32(this.Inner.Invoke(actual));
     }
   }
   [Serializable]
@@ -226,8 +223,7 @@ public static partial class AstIO
 
     public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_XsM32sXsXd>>> Invoke(string tag)
     {
-        FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_XsM32sXsXd>>> next = this.Inner.Invoke(tag);
-        return new AstIO.CurryStep2XsM32(next);
+        return new AstIO.CurryStep2XsM32(this.Inner.Invoke(tag));
     }
   }
   [Serializable]
@@ -244,7 +240,7 @@ public static partial class AstIO
     public override X64instr.I_XsM32sXsXd Invoke(JSON.Value x)
     {
         JSON.Value tagValue = x.IsString ? x : x[0];
-        string tag = ((string) (JSON.String_of_Value (tagValue)));
+        string tag = JSON.String_of_Value (tagValue);
         Tuple<int, FSharpFunc<JSON.Value, X64instr.I_XsM32sXsXd>> entry = this.Cases[tag];
         int arity = entry.Item1;
         FSharpFunc<JSON.Value, X64instr.I_XsM32sXsXd> parser = entry.Item2;
@@ -381,8 +377,7 @@ public static partial class AstIO
 
     public override FSharpFunc<JSON.Value, X64instr.I_XsM64sXsXd> Invoke(int expected)
     {
-        FSharpFunc<JSON.Value, X64instr.I_XsM64sXsXd> next = this.Inner.Invoke(expected);
-        return new AstIO.ArityOneWrapperXsM64(next);
+        return new AstIO.ArityOneWrapperXsM64(this.Inner.Invoke(expected));
     }
   }
   [Serializable]
@@ -399,8 +394,7 @@ public static partial class AstIO
 
     public override FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_XsM64sXsXd>> Invoke(int actual)
     {
-        FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_XsM64sXsXd>> next = this.Inner.Invoke(actual);
-        return new AstIO.CurryStepXsM64(next);
+        return new AstIO.CurryStepXsM64(this.Inner.Invoke(actual));
     }
   }
   [Serializable]
@@ -417,8 +411,7 @@ public static partial class AstIO
 
     public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_XsM64sXsXd>>> Invoke(string tag)
     {
-        FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_XsM64sXsXd>>> next = this.Inner.Invoke(tag);
-        return new AstIO.CurryStep2XsM64(next);
+        return new AstIO.CurryStep2XsM64(this.Inner.Invoke(tag));
     }
   }
   [Serializable]
@@ -435,7 +428,7 @@ public static partial class AstIO
     public override X64instr.I_XsM64sXsXd Invoke(JSON.Value x)
     {
         JSON.Value tagValue = x.IsString ? x : x[0];
-        string tag = ((string) (JSON.String_of_Value (tagValue)));
+        string tag = JSON.String_of_Value (tagValue);
         Tuple<int, FSharpFunc<JSON.Value, X64instr.I_XsM64sXsXd>> entry = this.Cases[tag];
         int arity = entry.Item1;
         FSharpFunc<JSON.Value, X64instr.I_XsM64sXsXd> parser = entry.Item2;

@@ -190,12 +190,9 @@ public static partial class AstIO
         {
             // Element 1 is the first argument; element 0 holds the tag, which ArityChecker has
             // already matched.
-            Value e = x[1];
-            
       // The expression decoder must be supplied at construction, because the immediate may be any
       // Iexpr rather than a plain number.
-      X64instr.Iexpr I = ExprParser.Invoke(e["K"]);
-      return X64instr.I_XsM64d.NewPextrq(new X64instr.Lit(I));
+      return X64instr.I_XsM64d.NewPextrq(new X64instr.Lit(ExprParser.Invoke(x[1]["K"])));
         }
     }
 
@@ -215,10 +212,7 @@ public static partial class AstIO
 
         public override X64instr.I_XsM64d Invoke(Value x)
         {
-            Value e = x[1];
-            
-      X64instr.Iexpr I = ExprParser.Invoke(e["K"]);
-      return X64instr.I_XsM64d.NewVpextrq(new X64instr.Lit(I));
+      return X64instr.I_XsM64d.NewVpextrq(new X64instr.Lit(ExprParser.Invoke(x[1]["K"])));
         }
     }
 
@@ -282,8 +276,7 @@ public static partial class AstIO
 
         public override FSharpFunc<Value, X64instr.I_XsM64d> Invoke(int arg30)
         {
-            FSharpFunc<Value, X64instr.I_XsM64d> lastArg = this.Inner.Invoke(arg30);
-            return new AstIO.ForwardingFunc(lastArg);
+            return new AstIO.ForwardingFunc(this.Inner.Invoke(arg30));
         }
     }
 
@@ -303,8 +296,7 @@ public static partial class AstIO
 
         public override FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM64d>> Invoke(int arg20)
         {
-            FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM64d>> lastArg = this.Inner.Invoke(arg20);
-            return new AstIO.IntArgApplier(lastArg);
+            return new AstIO.IntArgApplier(this.Inner.Invoke(arg20));
         }
     }
 
@@ -779,8 +771,7 @@ public static partial class AstIO
 
         public override FSharpFunc<Value, X64instr.I_XsM128d> Invoke(int arg30)
         {
-            FSharpFunc<Value, X64instr.I_XsM128d> lastArg = this.Inner.Invoke(arg30);
-            return new AstIO.ForwardingFunc128(lastArg);
+            return new AstIO.ForwardingFunc128(this.Inner.Invoke(arg30));
         }
     }
 
@@ -801,8 +792,7 @@ public static partial class AstIO
 
         public override FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM128d>> Invoke(int arg20)
         {
-            FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsM128d>> lastArg = this.Inner.Invoke(arg20);
-            return new AstIO.IntArgApplier128(lastArg);
+            return new AstIO.IntArgApplier128(this.Inner.Invoke(arg20));
         }
     }
 

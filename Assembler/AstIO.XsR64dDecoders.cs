@@ -60,8 +60,7 @@ public static partial class AstIO
     
     public override FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsR32d> Invoke(int expected)
     {
-      FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsR32d> next = this.Parser.Invoke(expected);
-      return new OneArgBoundParser(next);
+      return new OneArgBoundParser(this.Parser.Invoke(expected));
     }
   }
   
@@ -78,8 +77,7 @@ public static partial class AstIO
     
     public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsR32d>> Invoke(int actual)
     {
-      FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsR32d>> next = this.Parser.Invoke(actual);
-      return new IntBoundParser(next);
+      return new IntBoundParser(this.Parser.Invoke(actual));
     }
   }
   
@@ -96,8 +94,7 @@ public static partial class AstIO
     
     public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsR32d>>> Invoke(string name)
     {
-      FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsR32d>>> next = this.Parser.Invoke(name);
-      return new TwoIntBoundParser(next);
+      return new TwoIntBoundParser(this.Parser.Invoke(name));
     }
   }
   
@@ -366,8 +363,7 @@ public static partial class AstIO
       // Element 1 is the first operand, after the tag. Its presence relies on the dispatcher's
       // arity check having required at least two elements. The literal is read from the "K" field
       // of that operand object.
-      DataFormats.JSON.Value operand = x[1];
-      return (X64instr.I_XsR64d.NewExtractpsq(new X64instr.Lit(this.LiteralParser.Invoke(operand["K"]))));
+      return (X64instr.I_XsR64d.NewExtractpsq(new X64instr.Lit(this.LiteralParser.Invoke(x[1]["K"]))));
     }
   }
   
@@ -383,8 +379,7 @@ public static partial class AstIO
     
     public override X64instr.I_XsR64d Invoke(DataFormats.JSON.Value x)
     {
-      DataFormats.JSON.Value operand = x[1];
-      return (X64instr.I_XsR64d.NewVextractpsq(new X64instr.Lit(this.LiteralParser.Invoke(operand["K"]))));
+      return (X64instr.I_XsR64d.NewVextractpsq(new X64instr.Lit(this.LiteralParser.Invoke(x[1]["K"]))));
     }
   }
   
@@ -452,8 +447,7 @@ public static partial class AstIO
     
     public override X64instr.I_XsR64d Invoke(DataFormats.JSON.Value x)
     {
-      DataFormats.JSON.Value operand = x[1];
-      return (X64instr.I_XsR64d.NewPextrb(new X64instr.Lit(this.LiteralParser.Invoke(operand["K"]))));
+      return (X64instr.I_XsR64d.NewPextrb(new X64instr.Lit(this.LiteralParser.Invoke(x[1]["K"]))));
     }
   }
   
@@ -469,8 +463,7 @@ public static partial class AstIO
     
     public override X64instr.I_XsR64d Invoke(DataFormats.JSON.Value x)
     {
-      DataFormats.JSON.Value operand = x[1];
-      return (X64instr.I_XsR64d.NewPextrq(new X64instr.Lit(this.LiteralParser.Invoke(operand["K"]))));
+      return (X64instr.I_XsR64d.NewPextrq(new X64instr.Lit(this.LiteralParser.Invoke(x[1]["K"]))));
     }
   }
   
@@ -486,8 +479,7 @@ public static partial class AstIO
     
     public override X64instr.I_XsR64d Invoke(DataFormats.JSON.Value x)
     {
-      DataFormats.JSON.Value operand = x[1];
-      return (X64instr.I_XsR64d.NewPextrw(new X64instr.Lit(this.LiteralParser.Invoke(operand["K"]))));
+      return (X64instr.I_XsR64d.NewPextrw(new X64instr.Lit(this.LiteralParser.Invoke(x[1]["K"]))));
     }
   }
   
@@ -503,8 +495,7 @@ public static partial class AstIO
     
     public override X64instr.I_XsR64d Invoke(DataFormats.JSON.Value x)
     {
-      DataFormats.JSON.Value operand = x[1];
-      return (X64instr.I_XsR64d.NewVpextrb(new X64instr.Lit(this.LiteralParser.Invoke(operand["K"]))));
+      return (X64instr.I_XsR64d.NewVpextrb(new X64instr.Lit(this.LiteralParser.Invoke(x[1]["K"]))));
     }
   }
   
@@ -520,8 +511,7 @@ public static partial class AstIO
     
     public override X64instr.I_XsR64d Invoke(DataFormats.JSON.Value x)
     {
-      DataFormats.JSON.Value operand = x[1];
-      return (X64instr.I_XsR64d.NewVpextrq(new X64instr.Lit(this.LiteralParser.Invoke(operand["K"]))));
+      return (X64instr.I_XsR64d.NewVpextrq(new X64instr.Lit(this.LiteralParser.Invoke(x[1]["K"]))));
     }
   }
   
@@ -537,8 +527,7 @@ public static partial class AstIO
     
     public override X64instr.I_XsR64d Invoke(DataFormats.JSON.Value x)
     {
-      DataFormats.JSON.Value operand = x[1];
-      return (X64instr.I_XsR64d.NewVpextrw(new X64instr.Lit(this.LiteralParser.Invoke(operand["K"]))));
+      return (X64instr.I_XsR64d.NewVpextrw(new X64instr.Lit(this.LiteralParser.Invoke(x[1]["K"]))));
     }
   }
   
@@ -611,8 +600,7 @@ public static partial class AstIO
     
     public override FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsR64d> Invoke(int expected)
     {
-      FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsR64d> next = this.Parser.Invoke(expected);
-      return new OneArgBoundParser64(next);
+      return new OneArgBoundParser64(this.Parser.Invoke(expected));
     }
   }
   
@@ -629,8 +617,7 @@ public static partial class AstIO
     
     public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsR64d>> Invoke(int actual)
     {
-      FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsR64d>> next = this.Parser.Invoke(actual);
-      return new IntBoundParser64(next);
+      return new IntBoundParser64(this.Parser.Invoke(actual));
     }
   }
   
@@ -647,8 +634,7 @@ public static partial class AstIO
     
     public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsR64d>>> Invoke(string name)
     {
-      FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsR64d>>> next = this.Parser.Invoke(name);
-      return new TwoIntBoundParser64(next);
+      return new TwoIntBoundParser64(this.Parser.Invoke(name));
     }
   }
   

@@ -255,11 +255,9 @@ public static partial class AstIO
     {
       // Every immediate mapper indexes position 1, so the JSON must be an indexable value with at
       // least two elements; a scalar or one-element value cannot produce an instruction.
-      JSON m1 = x[1];
-
       // Only element 1 of the incoming JSON is read; element 0 is ignored. The immediate is taken
       // from field "K" of that element, and a missing index or field fails here, not later.
-      return X64Instruction.NewVpermilpd(new Literal2(Immediate.Invoke(m1["K"])));
+      return X64Instruction.NewVpermilpd(new Literal2(Immediate.Invoke(x[1]["K"])));
     }
   }
 
@@ -275,9 +273,7 @@ public static partial class AstIO
 
     public override X64Instruction Invoke(JSON x)
     {
-      JSON m1 = x[1];
-
-      return X64Instruction.NewVpermilps(new Literal2(Immediate.Invoke(m1["K"])));
+      return X64Instruction.NewVpermilps(new Literal2(Immediate.Invoke(x[1]["K"])));
     }
   }
 
@@ -423,12 +419,10 @@ public static partial class AstIO
 
     public override X64Instruction Invoke(JSON x)
     {
-      JSON m1 = x[1];
-
       // The Iexpr is wrapped in Literal2 before it reaches the union case, so the instruction
       // carries a literal operand and not a bare expression. The other immediate mappers follow
       // the same shape.
-      return X64Instruction.NewVpshufd(new Literal2(Immediate.Invoke(m1["K"])));
+      return X64Instruction.NewVpshufd(new Literal2(Immediate.Invoke(x[1]["K"])));
     }
   }
 
@@ -444,9 +438,7 @@ public static partial class AstIO
 
     public override X64Instruction Invoke(JSON x)
     {
-      JSON m1 = x[1];
-
-      return X64Instruction.NewVpshufhw(new Literal2(Immediate.Invoke(m1["K"])));
+      return X64Instruction.NewVpshufhw(new Literal2(Immediate.Invoke(x[1]["K"])));
     }
   }
 
@@ -462,9 +454,7 @@ public static partial class AstIO
 
     public override X64Instruction Invoke(JSON x)
     {
-      JSON m1 = x[1];
-
-      return X64Instruction.NewVpshuflw(new Literal2(Immediate.Invoke(m1["K"])));
+      return X64Instruction.NewVpshuflw(new Literal2(Immediate.Invoke(x[1]["K"])));
     }
   }
 
@@ -480,11 +470,9 @@ public static partial class AstIO
 
     public override X64Instruction Invoke(JSON x)
     {
-      JSON m1 = x[1];
-
       // Shift mappers such as this one pass "K" through without checking its range; whatever the
       // converter returns becomes the shift count.
-      return X64Instruction.NewVpslld(new Literal2(Immediate.Invoke(m1["K"])));
+      return X64Instruction.NewVpslld(new Literal2(Immediate.Invoke(x[1]["K"])));
     }
   }
 
@@ -500,9 +488,7 @@ public static partial class AstIO
 
     public override X64Instruction Invoke(JSON x)
     {
-      JSON m1 = x[1];
-
-      return X64Instruction.NewVpslldq(new Literal2(Immediate.Invoke(m1["K"])));
+      return X64Instruction.NewVpslldq(new Literal2(Immediate.Invoke(x[1]["K"])));
     }
   }
 
@@ -518,9 +504,7 @@ public static partial class AstIO
 
     public override X64Instruction Invoke(JSON x)
     {
-      JSON m1 = x[1];
-
-      return X64Instruction.NewVpsllq(new Literal2(Immediate.Invoke(m1["K"])));
+      return X64Instruction.NewVpsllq(new Literal2(Immediate.Invoke(x[1]["K"])));
     }
   }
 
@@ -536,9 +520,7 @@ public static partial class AstIO
 
     public override X64Instruction Invoke(JSON x)
     {
-      JSON m1 = x[1];
-
-      return X64Instruction.NewVpsllw(new Literal2(Immediate.Invoke(m1["K"])));
+      return X64Instruction.NewVpsllw(new Literal2(Immediate.Invoke(x[1]["K"])));
     }
   }
 
@@ -554,9 +536,7 @@ public static partial class AstIO
 
     public override X64Instruction Invoke(JSON x)
     {
-      JSON m1 = x[1];
-
-      return X64Instruction.NewVpsrad(new Literal2(Immediate.Invoke(m1["K"])));
+      return X64Instruction.NewVpsrad(new Literal2(Immediate.Invoke(x[1]["K"])));
     }
   }
 
@@ -572,9 +552,7 @@ public static partial class AstIO
 
     public override X64Instruction Invoke(JSON x)
     {
-      JSON m1 = x[1];
-
-      return X64Instruction.NewVpsraw(new Literal2(Immediate.Invoke(m1["K"])));
+      return X64Instruction.NewVpsraw(new Literal2(Immediate.Invoke(x[1]["K"])));
     }
   }
 
@@ -590,9 +568,7 @@ public static partial class AstIO
 
     public override X64Instruction Invoke(JSON x)
     {
-      JSON m1 = x[1];
-
-      return X64Instruction.NewVpsrld(new Literal2(Immediate.Invoke(m1["K"])));
+      return X64Instruction.NewVpsrld(new Literal2(Immediate.Invoke(x[1]["K"])));
     }
   }
 
@@ -608,9 +584,7 @@ public static partial class AstIO
 
     public override X64Instruction Invoke(JSON x)
     {
-      JSON m1 = x[1];
-
-      return X64Instruction.NewVpsrldq(new Literal2(Immediate.Invoke(m1["K"])));
+      return X64Instruction.NewVpsrldq(new Literal2(Immediate.Invoke(x[1]["K"])));
     }
   }
 
@@ -626,9 +600,7 @@ public static partial class AstIO
 
     public override X64Instruction Invoke(JSON x)
     {
-      JSON m1 = x[1];
-
-      return X64Instruction.NewVpsrlq(new Literal2(Immediate.Invoke(m1["K"])));
+      return X64Instruction.NewVpsrlq(new Literal2(Immediate.Invoke(x[1]["K"])));
     }
   }
 
@@ -644,9 +616,7 @@ public static partial class AstIO
 
     public override X64Instruction Invoke(JSON x)
     {
-      JSON m1 = x[1];
-
-      return X64Instruction.NewVpsrlw(new Literal2(Immediate.Invoke(m1["K"])));
+      return X64Instruction.NewVpsrlw(new Literal2(Immediate.Invoke(x[1]["K"])));
     }
   }
 
@@ -672,11 +642,9 @@ public static partial class AstIO
 
     public override X64Instruction Invoke(JSON x)
     {
-      JSON m1 = x[1];
-
       // The rounding-mode immediate is taken unchanged from "K"; no mode bits are checked or
       // masked here.
-      return X64Instruction.NewVroundpd(new Literal2(Immediate.Invoke(m1["K"])));
+      return X64Instruction.NewVroundpd(new Literal2(Immediate.Invoke(x[1]["K"])));
     }
   }
 
@@ -692,9 +660,7 @@ public static partial class AstIO
 
     public override X64Instruction Invoke(JSON x)
     {
-      JSON m1 = x[1];
-
-      return X64Instruction.NewVroundps(new Literal2(Immediate.Invoke(m1["K"])));
+      return X64Instruction.NewVroundps(new Literal2(Immediate.Invoke(x[1]["K"])));
     }
   }
 
@@ -750,11 +716,9 @@ public static partial class AstIO
 
     public override X64Instruction Invoke(JSON x)
     {
-      JSON m1 = x[1];
-
       // The key-generation opcode reads its round constant the same way as the shuffles, from
       // field "K" of element 1 via Literal2.
-      return X64Instruction.NewVaeskeygenassist(new Literal2(Immediate.Invoke(m1["K"])));
+      return X64Instruction.NewVaeskeygenassist(new Literal2(Immediate.Invoke(x[1]["K"])));
     }
   }
 

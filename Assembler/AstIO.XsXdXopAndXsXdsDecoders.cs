@@ -11,8 +11,7 @@ public static partial class AstIO {
     /// with the arity message. This mapper always yields Roundpd.
     /// </summary>
     public override X64instr.I_XsXd Invoke(DataFormats.JSON.Value x) {
-      DataFormats.JSON.Value e = x[1];
-      return X64instr.I_XsXd.NewRoundpd(new X64instr.Lit(this.ConstantParser.Invoke(e["K"])));
+      return X64instr.I_XsXd.NewRoundpd(new X64instr.Lit(this.ConstantParser.Invoke(x[1]["K"])));
     }
   }
 
@@ -26,8 +25,7 @@ public static partial class AstIO {
     /// constant parser and wrapped as a Literal2 operand.
     /// </summary>
     public override X64instr.I_XsXd Invoke(DataFormats.JSON.Value x) {
-      DataFormats.JSON.Value e = x[1];
-      return X64instr.I_XsXd.NewRoundps(new X64instr.Lit(this.ConstantParser.Invoke(e["K"])));
+      return X64instr.I_XsXd.NewRoundps(new X64instr.Lit(this.ConstantParser.Invoke(x[1]["K"])));
     }
     public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ConstantParser;
   }
@@ -226,8 +224,7 @@ public static partial class AstIO {
     /// the rotate count expression.
     /// </summary>
     public override X64instr.I_XsXd Invoke(DataFormats.JSON.Value x) {
-      DataFormats.JSON.Value e = x[1];
-      return X64instr.I_XsXd.NewVprotb(new X64instr.Lit(this.ConstantParser.Invoke(e["K"])));
+      return X64instr.I_XsXd.NewVprotb(new X64instr.Lit(this.ConstantParser.Invoke(x[1]["K"])));
     }
     public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ConstantParser;
   }
@@ -242,8 +239,7 @@ public static partial class AstIO {
     /// the rotate count expression.
     /// </summary>
     public override X64instr.I_XsXd Invoke(DataFormats.JSON.Value x) {
-      DataFormats.JSON.Value e = x[1];
-      return X64instr.I_XsXd.NewVprotd(new X64instr.Lit(this.ConstantParser.Invoke(e["K"])));
+      return X64instr.I_XsXd.NewVprotd(new X64instr.Lit(this.ConstantParser.Invoke(x[1]["K"])));
     }
     public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ConstantParser;
   }
@@ -258,8 +254,7 @@ public static partial class AstIO {
     /// the rotate count expression.
     /// </summary>
     public override X64instr.I_XsXd Invoke(DataFormats.JSON.Value x) {
-      DataFormats.JSON.Value e = x[1];
-      return X64instr.I_XsXd.NewVprotq(new X64instr.Lit(this.ConstantParser.Invoke(e["K"])));
+      return X64instr.I_XsXd.NewVprotq(new X64instr.Lit(this.ConstantParser.Invoke(x[1]["K"])));
     }
     public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ConstantParser;
   }
@@ -274,8 +269,7 @@ public static partial class AstIO {
     /// the rotate count expression.
     /// </summary>
     public override X64instr.I_XsXd Invoke(DataFormats.JSON.Value x) {
-      DataFormats.JSON.Value e = x[1];
-      return X64instr.I_XsXd.NewVprotw(new X64instr.Lit(this.ConstantParser.Invoke(e["K"])));
+      return X64instr.I_XsXd.NewVprotw(new X64instr.Lit(this.ConstantParser.Invoke(x[1]["K"])));
     }
     public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ConstantParser;
   }
@@ -310,8 +304,7 @@ public static partial class AstIO {
       this.Inner = inner;
     }
     public override FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsXd> Invoke(int expected) {
-      FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsXd> inner = this.Inner.Invoke(expected);
-      return new AstIO.BoundParser(inner);
+      return new AstIO.BoundParser(this.Inner.Invoke(expected));
     }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsXd>> Inner;
@@ -323,8 +316,7 @@ public static partial class AstIO {
       this.Inner = inner;
     }
     public override FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsXd>> Invoke(int actual) {
-      FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsXd>> inner = this.Inner.Invoke(actual);
-      return new AstIO.IntArgBinder2(inner);
+      return new AstIO.IntArgBinder2(this.Inner.Invoke(actual));
     }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsXd>>> Inner;
@@ -336,8 +328,7 @@ public static partial class AstIO {
       this.Inner = inner;
     }
     public override FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsXd>>> Invoke(string name) {
-      FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsXd>>> inner = this.Inner.Invoke(name);
-      return new AstIO.IntPairBinder2(inner);
+      return new AstIO.IntPairBinder2(this.Inner.Invoke(name));
     }
     [System.Diagnostics.DebuggerBrowsable(System.Diagnostics.DebuggerBrowsableState.Never)]
     public FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsXd>>>> Inner;
@@ -504,8 +495,7 @@ public static partial class AstIO {
     /// an unevaluated expression inside Literal2.
     /// </summary>
     public override X64instr.I_XsXds Invoke(DataFormats.JSON.Value x) {
-      DataFormats.JSON.Value e = x[1];
-      return X64instr.I_XsXds.NewCmppd(new X64instr.Lit(this.ConstantParser.Invoke(e["K"])));
+      return X64instr.I_XsXds.NewCmppd(new X64instr.Lit(this.ConstantParser.Invoke(x[1]["K"])));
     }
     public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ConstantParser;
   }
@@ -520,8 +510,7 @@ public static partial class AstIO {
     /// an unevaluated expression inside Literal2.
     /// </summary>
     public override X64instr.I_XsXds Invoke(DataFormats.JSON.Value x) {
-      DataFormats.JSON.Value e = x[1];
-      return X64instr.I_XsXds.NewCmpps(new X64instr.Lit(this.ConstantParser.Invoke(e["K"])));
+      return X64instr.I_XsXds.NewCmpps(new X64instr.Lit(this.ConstantParser.Invoke(x[1]["K"])));
     }
     public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ConstantParser;
   }
@@ -536,8 +525,7 @@ public static partial class AstIO {
     /// an unevaluated expression inside Literal2.
     /// </summary>
     public override X64instr.I_XsXds Invoke(DataFormats.JSON.Value x) {
-      DataFormats.JSON.Value e = x[1];
-      return X64instr.I_XsXds.NewCmpsd(new X64instr.Lit(this.ConstantParser.Invoke(e["K"])));
+      return X64instr.I_XsXds.NewCmpsd(new X64instr.Lit(this.ConstantParser.Invoke(x[1]["K"])));
     }
     public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ConstantParser;
   }
@@ -552,8 +540,7 @@ public static partial class AstIO {
     /// an unevaluated expression inside Literal2.
     /// </summary>
     public override X64instr.I_XsXds Invoke(DataFormats.JSON.Value x) {
-      DataFormats.JSON.Value e = x[1];
-      return X64instr.I_XsXds.NewCmpss(new X64instr.Lit(this.ConstantParser.Invoke(e["K"])));
+      return X64instr.I_XsXds.NewCmpss(new X64instr.Lit(this.ConstantParser.Invoke(x[1]["K"])));
     }
     public FSharpFunc<DataFormats.JSON.Value,X64instr.Iexpr> ConstantParser;
   }

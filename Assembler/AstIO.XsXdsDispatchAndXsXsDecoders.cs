@@ -44,8 +44,7 @@ public static partial class AstIO {
       // Element 0 is the opcode tag, so the immediate is at index 1. This relies on the dispatcher
       // having checked that the array length is 2, which needs arity 1 in the table. The "K"
       // member holds the expression for the immediate.
-      Value e = x[1];
-      return SseOperation.NewBlendpd(new Literal2(ExprParser.Invoke(e["K"])));
+      return SseOperation.NewBlendpd(new Literal2(ExprParser.Invoke(x[1]["K"])));
     }
   }
 
@@ -56,8 +55,7 @@ public static partial class AstIO {
       ExprParser = exprParser;
     }
     public override SseOperation Invoke(Value x) {
-      Value e = x[1];
-      return SseOperation.NewBlendps(new Literal2(ExprParser.Invoke(e["K"])));
+      return SseOperation.NewBlendps(new Literal2(ExprParser.Invoke(x[1]["K"])));
     }
   }
 
@@ -68,8 +66,7 @@ public static partial class AstIO {
       ExprParser = exprParser;
     }
     public override SseOperation Invoke(Value x) {
-      Value e = x[1];
-      return SseOperation.NewDppd(new Literal2(ExprParser.Invoke(e["K"])));
+      return SseOperation.NewDppd(new Literal2(ExprParser.Invoke(x[1]["K"])));
     }
   }
 
@@ -80,8 +77,7 @@ public static partial class AstIO {
       ExprParser = exprParser;
     }
     public override SseOperation Invoke(Value x) {
-      Value e = x[1];
-      return SseOperation.NewDpps(new Literal2(ExprParser.Invoke(e["K"])));
+      return SseOperation.NewDpps(new Literal2(ExprParser.Invoke(x[1]["K"])));
     }
   }
 
@@ -92,8 +88,7 @@ public static partial class AstIO {
       ExprParser = exprParser;
     }
     public override SseOperation Invoke(Value x) {
-      Value e = x[1];
-      return SseOperation.NewInsertps(new Literal2(ExprParser.Invoke(e["K"])));
+      return SseOperation.NewInsertps(new Literal2(ExprParser.Invoke(x[1]["K"])));
     }
   }
 
@@ -104,8 +99,7 @@ public static partial class AstIO {
       ExprParser = exprParser;
     }
     public override SseOperation Invoke(Value x) {
-      Value e = x[1];
-      return SseOperation.NewMpsadbw(new Literal2(ExprParser.Invoke(e["K"])));
+      return SseOperation.NewMpsadbw(new Literal2(ExprParser.Invoke(x[1]["K"])));
     }
   }
 
@@ -124,8 +118,7 @@ public static partial class AstIO {
       ExprParser = exprParser;
     }
     public override SseOperation Invoke(Value x) {
-      Value e = x[1];
-      return SseOperation.NewPblendw(new Literal2(ExprParser.Invoke(e["K"])));
+      return SseOperation.NewPblendw(new Literal2(ExprParser.Invoke(x[1]["K"])));
     }
   }
 
@@ -224,8 +217,7 @@ public static partial class AstIO {
       ExprParser = exprParser;
     }
     public override SseOperation Invoke(Value x) {
-      Value e = x[1];
-      return SseOperation.NewRoundsd(new Literal2(ExprParser.Invoke(e["K"])));
+      return SseOperation.NewRoundsd(new Literal2(ExprParser.Invoke(x[1]["K"])));
     }
   }
 
@@ -236,8 +228,7 @@ public static partial class AstIO {
       ExprParser = exprParser;
     }
     public override SseOperation Invoke(Value x) {
-      Value e = x[1];
-      return SseOperation.NewRoundss(new Literal2(ExprParser.Invoke(e["K"])));
+      return SseOperation.NewRoundss(new Literal2(ExprParser.Invoke(x[1]["K"])));
     }
   }
 
@@ -316,8 +307,7 @@ public static partial class AstIO {
       ExprParser = exprParser;
     }
     public override SseOperation Invoke(Value x) {
-      Value e = x[1];
-      return SseOperation.NewPalignr(new Literal2(ExprParser.Invoke(e["K"])));
+      return SseOperation.NewPalignr(new Literal2(ExprParser.Invoke(x[1]["K"])));
     }
   }
 

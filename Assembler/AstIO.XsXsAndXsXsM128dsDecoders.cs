@@ -199,8 +199,7 @@ public static partial class AstIO
 
         public override FSharpFunc<JSON.Value, X64instr.I_XsXs> Invoke(int arg30)
         {
-            FSharpFunc<JSON.Value, X64instr.I_XsXs> inner = Target.Invoke(arg30);
-            return new ParseValueWrapper(inner);
+            return new ParseValueWrapper(Target.Invoke(arg30));
         }
 
     }
@@ -219,8 +218,7 @@ public static partial class AstIO
 
         public override FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_XsXs>> Invoke(int arg20)
         {
-            FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_XsXs>> inner = Target.Invoke(arg20);
-            return new IntToValueClosure(inner);
+            return new IntToValueClosure(Target.Invoke(arg20));
         }
 
     }
@@ -238,8 +236,7 @@ public static partial class AstIO
 
         public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_XsXs>>> Invoke(string arg10)
         {
-            FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_XsXs>>> inner = Target.Invoke(arg10);
-            return new IntPairClosure(inner);
+            return new IntPairClosure(Target.Invoke(arg10));
         }
 
     }
@@ -406,8 +403,7 @@ public static partial class AstIO
 
         public override FSharpFunc<JSON.Value, X64instr.I_XsXsM128ds> Invoke(int arg30)
         {
-            FSharpFunc<JSON.Value, X64instr.I_XsXsM128ds> inner = Target.Invoke(arg30);
-            return new M128ParseWrapper(inner);
+            return new M128ParseWrapper(Target.Invoke(arg30));
         }
 
     }
@@ -425,8 +421,7 @@ public static partial class AstIO
 
         public override FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_XsXsM128ds>> Invoke(int arg20)
         {
-            FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_XsXsM128ds>> inner = Target.Invoke(arg20);
-            return new M128IntClosure(inner);
+            return new M128IntClosure(Target.Invoke(arg20));
         }
 
     }
@@ -444,8 +439,7 @@ public static partial class AstIO
 
         public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_XsXsM128ds>>> Invoke(string arg10)
         {
-            FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_XsXsM128ds>>> inner = Target.Invoke(arg10);
-            return new M128IntPairClosure(inner);
+            return new M128IntPairClosure(Target.Invoke(arg10));
         }
 
     }
@@ -659,8 +653,7 @@ public static partial class AstIO
         /// </summary>
         public override X64instr.I_XsXsXd Invoke(JSON.Value x)
         {
-            JSON.Value operand = x[1];
-            return X64instr.I_XsXsXd.NewVblendpd(new X64instr.Lit((this.ExprParser).Invoke(operand["K"])));
+            return X64instr.I_XsXsXd.NewVblendpd(new X64instr.Lit((this.ExprParser).Invoke(x[1]["K"])));
         }
 
     }
@@ -679,8 +672,7 @@ public static partial class AstIO
         /// </summary>
         public override X64instr.I_XsXsXd Invoke(JSON.Value x)
         {
-            JSON.Value operand = x[1];
-            return X64instr.I_XsXsXd.NewVblendps(new X64instr.Lit((this.ExprParser).Invoke(operand["K"])));
+            return X64instr.I_XsXsXd.NewVblendps(new X64instr.Lit((this.ExprParser).Invoke(x[1]["K"])));
         }
 
     }
@@ -699,8 +691,7 @@ public static partial class AstIO
         /// </summary>
         public override X64instr.I_XsXsXd Invoke(JSON.Value x)
         {
-            JSON.Value operand = x[1];
-            return X64instr.I_XsXsXd.NewVcmppd(new X64instr.Lit((this.ExprParser).Invoke(operand["K"])));
+            return X64instr.I_XsXsXd.NewVcmppd(new X64instr.Lit((this.ExprParser).Invoke(x[1]["K"])));
         }
 
     }

@@ -26,12 +26,11 @@ public static partial class AstIO {
       // The payload is read from position 1 of the incoming value, not from the value itself.
       // Position 0 is never read here, so whatever sits there has no effect on the result. Every
       // immediate-carrying converter in this class uses this same two-step lookup.
-      var e = x[1];
       // The immediate comes from the "K" entry of the payload, is passed through ImmediateSource,
       // and the resulting expression is wrapped in Literal2 before it becomes the instruction's
       // operand. Changing the key, or dropping the wrapper, changes what every caller must supply
       // or expect.
-      return X64instr.I_XsXsXd.NewVcmpps(new X64instr.Lit(ImmediateSource.Invoke(e["K"]))); }
+      return X64instr.I_XsXsXd.NewVcmpps(new X64instr.Lit(ImmediateSource.Invoke(x[1]["K"]))); }
     }
 
   [Serializable]
@@ -43,8 +42,7 @@ public static partial class AstIO {
     public override X64instr.I_XsXsXd Invoke(Value x) {
       // Same lookup as the packed compare: payload at position 1, immediate under "K". Only the
       // instruction kind built around the Literal2 differs.
-      var e = x[1];
-      return X64instr.I_XsXsXd.NewVcmpsd(new X64instr.Lit(ImmediateSource.Invoke(e["K"]))); }
+      return X64instr.I_XsXsXd.NewVcmpsd(new X64instr.Lit(ImmediateSource.Invoke(x[1]["K"]))); }
     }
 
   [Serializable]
@@ -56,8 +54,7 @@ public static partial class AstIO {
     public override X64instr.I_XsXsXd Invoke(Value x) {
       // Same lookup as the other compare converters. The scalar single variant shares the key "K",
       // so one JSON shape serves all three compare kinds.
-      var e = x[1];
-      return X64instr.I_XsXsXd.NewVcmpss(new X64instr.Lit(ImmediateSource.Invoke(e["K"]))); }
+      return X64instr.I_XsXsXd.NewVcmpss(new X64instr.Lit(ImmediateSource.Invoke(x[1]["K"]))); }
     }
 
   [Serializable]
@@ -108,8 +105,7 @@ public static partial class AstIO {
 
     public override X64instr.I_XsXsXd Invoke(Value x) {
       // The payload is taken from position 1, and "K" inside it holds the immediate.
-      var e = x[1];
-      return X64instr.I_XsXsXd.NewVdppd(new X64instr.Lit(ImmediateSource.Invoke(e["K"]))); }
+      return X64instr.I_XsXsXd.NewVdppd(new X64instr.Lit(ImmediateSource.Invoke(x[1]["K"]))); }
     }
 
   [Serializable]
@@ -119,8 +115,7 @@ public static partial class AstIO {
       this.ImmediateSource=ImmediateSource; }
 
     public override X64instr.I_XsXsXd Invoke(Value x) {
-      var e = x[1];
-      return X64instr.I_XsXsXd.NewVdpps(new X64instr.Lit(ImmediateSource.Invoke(e["K"]))); }
+      return X64instr.I_XsXsXd.NewVdpps(new X64instr.Lit(ImmediateSource.Invoke(x[1]["K"]))); }
     }
 
   [Serializable]
@@ -155,8 +150,7 @@ public static partial class AstIO {
 
     public override X64instr.I_XsXsXd Invoke(Value x) {
       // The payload is at position 1, and the immediate is under "K".
-      var e = x[1];
-      return X64instr.I_XsXsXd.NewVinsertps(new X64instr.Lit(ImmediateSource.Invoke(e["K"]))); }
+      return X64instr.I_XsXsXd.NewVinsertps(new X64instr.Lit(ImmediateSource.Invoke(x[1]["K"]))); }
     }
 
   [Serializable]
@@ -239,8 +233,7 @@ public static partial class AstIO {
 
     public override X64instr.I_XsXsXd Invoke(Value x) {
       // The payload is at position 1, and the immediate is under "K".
-      var e = x[1];
-      return X64instr.I_XsXsXd.NewVmpsadbw(new X64instr.Lit(ImmediateSource.Invoke(e["K"]))); }
+      return X64instr.I_XsXsXd.NewVmpsadbw(new X64instr.Lit(ImmediateSource.Invoke(x[1]["K"]))); }
     }
 
   [Serializable]
@@ -359,8 +352,7 @@ public static partial class AstIO {
 
     public override X64instr.I_XsXsXd Invoke(Value x) {
       // The payload is at position 1, and the immediate is under "K".
-      var e = x[1];
-      return X64instr.I_XsXsXd.NewVpalignr(new X64instr.Lit(ImmediateSource.Invoke(e["K"]))); }
+      return X64instr.I_XsXsXd.NewVpalignr(new X64instr.Lit(ImmediateSource.Invoke(x[1]["K"]))); }
     }
 
   [Serializable]

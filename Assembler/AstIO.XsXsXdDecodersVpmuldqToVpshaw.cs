@@ -486,11 +486,10 @@ public static partial class AstIO
             // The node is an array whose element at index 1 holds the immediate object. A node
             // without that element, or without a "K" key, fails here rather than giving a default
             // immediate.
-            var e = x[1];
             // The Iexpr is wrapped in Literal2 before going into the Vroundsd case, so the
             // instruction always carries its immediate as a literal and never as a bare
             // expression.
-            return AvxInstruction.NewVroundsd(new Literal2(ImmediateExpr.Invoke(e["K"])));
+            return AvxInstruction.NewVroundsd(new Literal2(ImmediateExpr.Invoke(x[1]["K"])));
         }
     }
     [Serializable]
@@ -505,8 +504,7 @@ public static partial class AstIO
         {
             // This reads index 1 and then key "K", the same layout as Vroundsd. A change to the
             // JSON shape has to be made in every ImmOp class at once.
-            var e = x[1];
-            return AvxInstruction.NewVroundss(new Literal2(ImmediateExpr.Invoke(e["K"])));
+            return AvxInstruction.NewVroundss(new Literal2(ImmediateExpr.Invoke(x[1]["K"])));
         }
     }
     [Serializable]
@@ -532,8 +530,7 @@ public static partial class AstIO
         {
             // The immediate comes from the same place as in the other ImmOp classes: element 1,
             // key "K".
-            var e = x[1];
-            return AvxInstruction.NewVshufpd(new Literal2(ImmediateExpr.Invoke(e["K"])));
+            return AvxInstruction.NewVshufpd(new Literal2(ImmediateExpr.Invoke(x[1]["K"])));
         }
     }
     [Serializable]
@@ -548,8 +545,7 @@ public static partial class AstIO
         {
             // The immediate comes from the same place as in the other ImmOp classes: element 1,
             // key "K".
-            var e = x[1];
-            return AvxInstruction.NewVshufps(new Literal2(ImmediateExpr.Invoke(e["K"])));
+            return AvxInstruction.NewVshufps(new Literal2(ImmediateExpr.Invoke(x[1]["K"])));
         }
     }
     [Serializable]
@@ -746,8 +742,7 @@ public static partial class AstIO
         {
             // The immediate is required here as well. A node written without element 1 cannot be
             // read back as Vpclmulqdq.
-            var e = x[1];
-            return AvxInstruction.NewVpclmulqdq(new Literal2(ImmediateExpr.Invoke(e["K"])));
+            return AvxInstruction.NewVpclmulqdq(new Literal2(ImmediateExpr.Invoke(x[1]["K"])));
         }
     }
     [Serializable]
@@ -762,8 +757,7 @@ public static partial class AstIO
         {
             // The Vpcom* family, for b, d, q, ub, ud, uq, uw and w, all take the immediate from
             // x[1]["K"]. Only the union case they build differs.
-            var e = x[1];
-            return AvxInstruction.NewVpcomb(new Literal2(ImmediateExpr.Invoke(e["K"])));
+            return AvxInstruction.NewVpcomb(new Literal2(ImmediateExpr.Invoke(x[1]["K"])));
         }
     }
     [Serializable]
@@ -778,8 +772,7 @@ public static partial class AstIO
         {
             // This is the same layout as VpcomImmOp for bytes, with the immediate taken from
             // x[1]["K"].
-            var e = x[1];
-            return AvxInstruction.NewVpcomd(new Literal2(ImmediateExpr.Invoke(e["K"])));
+            return AvxInstruction.NewVpcomd(new Literal2(ImmediateExpr.Invoke(x[1]["K"])));
         }
     }
     [Serializable]
@@ -794,8 +787,7 @@ public static partial class AstIO
         {
             // This is the same layout as VpcomImmOp for bytes, with the immediate taken from
             // x[1]["K"].
-            var e = x[1];
-            return AvxInstruction.NewVpcomq(new Literal2(ImmediateExpr.Invoke(e["K"])));
+            return AvxInstruction.NewVpcomq(new Literal2(ImmediateExpr.Invoke(x[1]["K"])));
         }
     }
     [Serializable]
@@ -810,8 +802,7 @@ public static partial class AstIO
         {
             // This is the same layout as VpcomImmOp for bytes, with the immediate taken from
             // x[1]["K"].
-            var e = x[1];
-            return AvxInstruction.NewVpcomub(new Literal2(ImmediateExpr.Invoke(e["K"])));
+            return AvxInstruction.NewVpcomub(new Literal2(ImmediateExpr.Invoke(x[1]["K"])));
         }
     }
     [Serializable]
@@ -826,8 +817,7 @@ public static partial class AstIO
         {
             // This is the same layout as VpcomImmOp for bytes, with the immediate taken from
             // x[1]["K"].
-            var e = x[1];
-            return AvxInstruction.NewVpcomud(new Literal2(ImmediateExpr.Invoke(e["K"])));
+            return AvxInstruction.NewVpcomud(new Literal2(ImmediateExpr.Invoke(x[1]["K"])));
         }
     }
     [Serializable]
@@ -842,8 +832,7 @@ public static partial class AstIO
         {
             // This is the same layout as VpcomImmOp for bytes, with the immediate taken from
             // x[1]["K"].
-            var e = x[1];
-            return AvxInstruction.NewVpcomuq(new Literal2(ImmediateExpr.Invoke(e["K"])));
+            return AvxInstruction.NewVpcomuq(new Literal2(ImmediateExpr.Invoke(x[1]["K"])));
         }
     }
     [Serializable]
@@ -858,8 +847,7 @@ public static partial class AstIO
         {
             // This is the same layout as VpcomImmOp for bytes, with the immediate taken from
             // x[1]["K"].
-            var e = x[1];
-            return AvxInstruction.NewVpcomuw(new Literal2(ImmediateExpr.Invoke(e["K"])));
+            return AvxInstruction.NewVpcomuw(new Literal2(ImmediateExpr.Invoke(x[1]["K"])));
         }
     }
     [Serializable]
@@ -874,8 +862,7 @@ public static partial class AstIO
         {
             // This is the same layout as VpcomImmOp for bytes, with the immediate taken from
             // x[1]["K"].
-            var e = x[1];
-            return AvxInstruction.NewVpcomw(new Literal2(ImmediateExpr.Invoke(e["K"])));
+            return AvxInstruction.NewVpcomw(new Literal2(ImmediateExpr.Invoke(x[1]["K"])));
         }
     }
     /// <summary>

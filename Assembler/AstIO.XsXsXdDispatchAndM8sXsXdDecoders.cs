@@ -104,8 +104,7 @@ public static partial class AstIO {
     /// Wraps each partial application so the next argument goes through the same chain of binders.
     /// </summary>
     public override FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXsXd> Invoke(int arg30) {
-      FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXsXd> next = this.Inner.Invoke(arg30);
-      return new AstIO.BoundParser2(next);
+      return new AstIO.BoundParser2(this.Inner.Invoke(arg30));
     }
     
   }
@@ -121,8 +120,7 @@ public static partial class AstIO {
     }
     
     public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXsXd>> Invoke(int arg20) {
-      FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXsXd>> next = this.Inner.Invoke(arg20);
-      return new AstIO.PartialIntBinder(next);
+      return new AstIO.PartialIntBinder(this.Inner.Invoke(arg20));
     }
     
   }
@@ -142,8 +140,7 @@ public static partial class AstIO {
     /// and value.
     /// </summary>
     public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXsXd>>> Invoke(string arg10) {
-      FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXsXd>>> next = this.Inner.Invoke(arg10);
-      return new AstIO.PartialIntPairBinder(next);
+      return new AstIO.PartialIntPairBinder(this.Inner.Invoke(arg10));
     }
     
   }
@@ -243,8 +240,7 @@ public static partial class AstIO {
     public override X64instr.I_M8sXsXd Invoke(DataFormats.JSON.Value x) {
       // Element 0 is the mnemonic, so the first operand sits at index 1; the literal is read from
       // its "K" field. The dispatcher has already checked the list length before this runs.
-      DataFormats.JSON.Value literal = x[1];
-      return X64instr.I_M8sXsXd.NewVpinsrb(new X64instr.Lit(this.ExprParser.Invoke(literal["K"])));
+      return X64instr.I_M8sXsXd.NewVpinsrb(new X64instr.Lit(this.ExprParser.Invoke(x[1]["K"])));
     }
     
   }
@@ -292,8 +288,7 @@ public static partial class AstIO {
     }
     
     public override FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sXsXd> Invoke(int arg30) {
-      FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sXsXd> next = this.Inner.Invoke(arg30);
-      return new AstIO.BoundM8sParser(next);
+      return new AstIO.BoundM8sParser(this.Inner.Invoke(arg30));
     }
     
   }
@@ -309,8 +304,7 @@ public static partial class AstIO {
     }
     
     public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sXsXd>> Invoke(int arg20) {
-      FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sXsXd>> next = this.Inner.Invoke(arg20);
-      return new AstIO.PartialIntM8sBinder(next);
+      return new AstIO.PartialIntM8sBinder(this.Inner.Invoke(arg20));
     }
     
   }
@@ -326,8 +320,7 @@ public static partial class AstIO {
     }
     
     public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sXsXd>>> Invoke(string arg10) {
-      FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8sXsXd>>> next = this.Inner.Invoke(arg10);
-      return new AstIO.PartialIntPairM8sBinder(next);
+      return new AstIO.PartialIntPairM8sBinder(this.Inner.Invoke(arg10));
     }
     
   }
@@ -413,8 +406,7 @@ public static partial class AstIO {
     public override X64instr.I_M16sXsXd Invoke(DataFormats.JSON.Value x) {
       // As for the byte form: index 1 is the first operand after the mnemonic, and its "K" field
       // holds the literal.
-      DataFormats.JSON.Value literal = x[1];
-      return X64instr.I_M16sXsXd.NewVpinsrw(new X64instr.Lit(this.ExprParser.Invoke(literal["K"])));
+      return X64instr.I_M16sXsXd.NewVpinsrw(new X64instr.Lit(this.ExprParser.Invoke(x[1]["K"])));
     }
     
   }
@@ -462,8 +454,7 @@ public static partial class AstIO {
     }
     
     public override FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16sXsXd> Invoke(int arg30) {
-      FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16sXsXd> next = this.Inner.Invoke(arg30);
-      return new AstIO.BoundM16sParser(next);
+      return new AstIO.BoundM16sParser(this.Inner.Invoke(arg30));
     }
     
   }
@@ -479,8 +470,7 @@ public static partial class AstIO {
     }
     
     public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16sXsXd>> Invoke(int arg20) {
-      FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16sXsXd>> next = this.Inner.Invoke(arg20);
-      return new AstIO.PartialIntM16sBinder(next);
+      return new AstIO.PartialIntM16sBinder(this.Inner.Invoke(arg20));
     }
     
   }
@@ -496,8 +486,7 @@ public static partial class AstIO {
     }
     
     public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16sXsXd>>> Invoke(string arg10) {
-      FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16sXsXd>>> next = this.Inner.Invoke(arg10);
-      return new AstIO.PartialIntPairM16sBinder(next);
+      return new AstIO.PartialIntPairM16sBinder(this.Inner.Invoke(arg10));
     }
     
   }

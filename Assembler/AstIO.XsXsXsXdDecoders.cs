@@ -99,10 +99,9 @@ public static partial class AstIO
         ) {
             // Index 1 is the first field, after the name at index 0. The arity check in
             // ArityCheckedParser3 makes sure the array has exactly two elements before this runs.
-            Value E = x[1];
             // Only key K is read and wrapped as Literal2, and other keys in the object are
             // ignored. A missing K fails in the JSON indexer.
-            return FourOperandFormat.NewVpblendw(new Literal2(ExprParser.Invoke(E["K"])));
+            return FourOperandFormat.NewVpblendw(new Literal2(ExprParser.Invoke(x[1]["K"])));
         }
     }
 
@@ -398,8 +397,7 @@ public static partial class AstIO
         public override FourOperandFormat Invoke(
           Value x
         ) {
-            Value E = x[1];
-            return FourOperandFormat.NewVpermil2pd(new Literal2(ExprParser.Invoke(E["K"])));
+            return FourOperandFormat.NewVpermil2pd(new Literal2(ExprParser.Invoke(x[1]["K"])));
         }
     }
 
@@ -418,8 +416,7 @@ public static partial class AstIO
         public override FourOperandFormat Invoke(
           Value x
         ) {
-            Value E = x[1];
-            return FourOperandFormat.NewVpermil2ps(new Literal2(ExprParser.Invoke(E["K"])));
+            return FourOperandFormat.NewVpermil2ps(new Literal2(ExprParser.Invoke(x[1]["K"])));
         }
     }
 
@@ -650,8 +647,7 @@ public static partial class AstIO
         public override FSharpFunc<Value, FourOperandFormat> Invoke(
           int arg
         ) {
-            FSharpFunc<Value, FourOperandFormat> next = this.Inner.Invoke(arg);
-            return new AstIO.ParserWrapper3(next);
+            return new AstIO.ParserWrapper3(this.Inner.Invoke(arg));
         }
     }
 
@@ -671,8 +667,7 @@ public static partial class AstIO
         public override FSharpFunc<int, FSharpFunc<Value, FourOperandFormat>> Invoke(
           int arg
         ) {
-            FSharpFunc<int, FSharpFunc<Value, FourOperandFormat>> next = this.Inner.Invoke(arg);
-            return new AstIO.IntCurryStage1(next);
+            return new AstIO.IntCurryStage1(this.Inner.Invoke(arg));
         }
     }
 
@@ -693,8 +688,7 @@ public static partial class AstIO
         public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, FourOperandFormat>>> Invoke(
           string arg
         ) {
-            FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, FourOperandFormat>>> next = this.Inner.Invoke(arg);
-            return new AstIO.IntCurryStage2(next);
+            return new AstIO.IntCurryStage2(this.Inner.Invoke(arg));
         }
     }
 
@@ -874,8 +868,7 @@ public static partial class AstIO
         public override FSharpFunc<Value, Instruction32> Invoke(
           int arg
         ) {
-            FSharpFunc<Value, Instruction32> next = this.Inner.Invoke(arg);
-            return new AstIO.M32ParserWrapper(next);
+            return new AstIO.M32ParserWrapper(this.Inner.Invoke(arg));
         }
     }
 }

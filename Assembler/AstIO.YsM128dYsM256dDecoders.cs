@@ -33,8 +33,7 @@ public static partial class AstIO
         /// </summary>
         public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Operand256>>> Invoke(string opcode)
         {
-            FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Operand256>>> next = Inner.Invoke(opcode);
-            return new AstIO.Operand256TwoIntCurry(next);
+            return new AstIO.Operand256TwoIntCurry(Inner.Invoke(opcode));
         }
     }
 
@@ -74,7 +73,7 @@ public static partial class AstIO
                 new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Operand256>>>>, Unit, string, Operand256, Tuple<string, int, int, Value>>(
                     "parse error X64instr.M256.%s: wrong arity: got %d expected %d (%A)");
             FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Operand256>>>> report =
-                PrintfModule.PrintFormatToStringThen((FSharpFunc<string, Operand256>)new AstIO.ThrowOperand256ParseError(), format);
+                PrintfModule.PrintFormatToStringThen(new AstIO.ThrowOperand256ParseError(), format);
             // Supplies the four format holes in order: opcode name, actual length, expected length
             // (arity plus one, counting the name slot) and the raw value for %A. Completing the
             // format calls ThrowOperand256ParseError, so this return never yields a value.
@@ -96,10 +95,9 @@ public static partial class AstIO
         {
             // The arguments object sits at index 1, after the opcode name; the dispatcher's arity
             // check guarantees it exists for arity 1.
-            Value operand = x[1];
             // The immediate is read from the "K" field and wrapped as Literal2 before building the
             // extract instruction.
-            return Instr128d.NewVextractf128(new Literal2(KOperandParser.Invoke(operand["K"])));
+            return Instr128d.NewVextractf128(new Literal2(KOperandParser.Invoke(x[1]["K"])));
         }
     }
 
@@ -150,8 +148,7 @@ public static partial class AstIO
 
         public override FSharpFunc<Value, Instr128d> Invoke(int expected)
         {
-            FSharpFunc<Value, Instr128d> next = Inner.Invoke(expected);
-            return new AstIO.ValueClosure128d(next);
+            return new AstIO.ValueClosure128d(Inner.Invoke(expected));
         }
     }
 
@@ -167,8 +164,7 @@ public static partial class AstIO
 
         public override FSharpFunc<int, FSharpFunc<Value, Instr128d>> Invoke(int got)
         {
-            FSharpFunc<int, FSharpFunc<Value, Instr128d>> next = Inner.Invoke(got);
-            return new AstIO.IntClosure128d(next);
+            return new AstIO.IntClosure128d(Inner.Invoke(got));
         }
     }
 
@@ -184,8 +180,7 @@ public static partial class AstIO
 
         public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Instr128d>>> Invoke(string opcode)
         {
-            FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Instr128d>>> next = Inner.Invoke(opcode);
-            return new AstIO.IntIntClosure128d(next);
+            return new AstIO.IntIntClosure128d(Inner.Invoke(opcode));
         }
     }
 
@@ -218,7 +213,7 @@ public static partial class AstIO
                 new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Instr128d>>>>, Unit, string, Instr128d, Tuple<string, int, int, Value>>(
                     "parse error X64instr.I_YsM128d.%s: wrong arity: got %d expected %d (%A)");
             FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Instr128d>>>> report =
-                PrintfModule.PrintFormatToStringThen((FSharpFunc<string, Instr128d>)new AstIO.ThrowingFailure128d(), format);
+                PrintfModule.PrintFormatToStringThen(new AstIO.ThrowingFailure128d(), format);
             // Reports got x.Length against expected arity plus one, then throws through
             // ThrowingFailure128d; the Instr128d return type exists only to satisfy the signature.
             return FSharpFunc<string, int>.InvokeFast<int, Value, Instr128d>(new AstIO.OpcodeNameClosure128d(report), opcode, x.Length, arity + 1, x);
@@ -411,8 +406,7 @@ public static partial class AstIO
 
         public override FSharpFunc<Value, Instr256d> Invoke(int expected)
         {
-            FSharpFunc<Value, Instr256d> next = Inner.Invoke(expected);
-            return new AstIO.ValueClosure256d(next);
+            return new AstIO.ValueClosure256d(Inner.Invoke(expected));
         }
     }
 
@@ -428,8 +422,7 @@ public static partial class AstIO
 
         public override FSharpFunc<int, FSharpFunc<Value, Instr256d>> Invoke(int got)
         {
-            FSharpFunc<int, FSharpFunc<Value, Instr256d>> next = Inner.Invoke(got);
-            return new AstIO.IntClosure256d(next);
+            return new AstIO.IntClosure256d(Inner.Invoke(got));
         }
     }
 
@@ -445,8 +438,7 @@ public static partial class AstIO
 
         public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Instr256d>>> Invoke(string opcode)
         {
-            FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Instr256d>>> next = Inner.Invoke(opcode);
-            return new AstIO.IntIntClosure256d(next);
+            return new AstIO.IntIntClosure256d(Inner.Invoke(opcode));
         }
     }
 
@@ -479,7 +471,7 @@ public static partial class AstIO
                 new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Instr256d>>>>, Unit, string, Instr256d, Tuple<string, int, int, Value>>(
                     "parse error X64instr.I_YsM256d.%s: wrong arity: got %d expected %d (%A)");
             FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Instr256d>>>> report =
-                PrintfModule.PrintFormatToStringThen((FSharpFunc<string, Instr256d>)new AstIO.ThrowingFailure256d(), format);
+                PrintfModule.PrintFormatToStringThen(new AstIO.ThrowingFailure256d(), format);
             // Always throws through ThrowingFailure256d once the message is formatted.
             return FSharpFunc<string, int>.InvokeFast<int, Value, Instr256d>(new AstIO.OpcodeNameClosure256d(report), opcode, x.Length, arity + 1, x);
         }
@@ -519,8 +511,7 @@ public static partial class AstIO
         public override AvxXmmOpcode Invoke(Value x)
         {
             // Index 1 holds the arguments object; the permute selector comes from its "K" field.
-            Value operand = x[1];
-            return AvxXmmOpcode.NewVperm2f128(new Literal2(KOperandParser.Invoke(operand["K"])));
+            return AvxXmmOpcode.NewVperm2f128(new Literal2(KOperandParser.Invoke(x[1]["K"])));
         }
     }
 

@@ -17,8 +17,7 @@ public static partial class AstIO {
     /// lengths and the record.
     /// </summary>
     public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Lst.Value, X64instr.I_YsR64d>>> Invoke(string arg10) {
-        FSharpFunc<int, FSharpFunc<int, FSharpFunc<Lst.Value, X64instr.I_YsR64d>>> e = this.Inner.Invoke(arg10);
-        return new AstIO.R64dIntIntValueFuncWrapper(e);
+        return new AstIO.R64dIntIntValueFuncWrapper(this.Inner.Invoke(arg10));
     }
   }
 
@@ -43,8 +42,7 @@ public static partial class AstIO {
         FSharpFunc<Lst.Value, X64instr.I_YsR64d> s = tuple.Item2;
         // Item1 counts operands only, so an array record must have Item1 + 1 elements; for
         // example, two operands means length 3.
-        bool tmp = ((x.IsString) && (m == 0));
-        if ((tmp) || ((x.Length == (m + 1)))) { return s.Invoke(x); }
+        if ((x.IsString && m == 0) || x.Length == m + 1) { return s.Invoke(x); }
         FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Lst.Value, X64instr.I_YsR64d>>>> w = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<X64instr.I_YsR64d, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Lst.Value, X64instr.I_YsR64d>>>>>(new AstIO.R64dParseErrorThrower(), new Microsoft.FSharp.Core.PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Lst.Value, X64instr.I_YsR64d>>>>, Microsoft.FSharp.Core.Unit, string, X64instr.I_YsR64d, Tuple<string, int, int, Lst.Value>>("parse error X64instr.I_YsR64d.%s: wrong arity: got %d expected %d (%A)"));
 		// The error message gets the name, the actual length, the expected length (m + 1) and the
 		// whole record, in the order the format string expects.

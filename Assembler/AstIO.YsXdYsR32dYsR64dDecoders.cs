@@ -206,9 +206,7 @@ public static partial class AstIO
     /// </summary>
     public override Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd> Invoke(int expectedArity)
     {
-      Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd> clo;
-      clo = new AstIO.ValueFuncWrapper(this.InnerFunc.Invoke(expectedArity));
-      return clo;
+      return new AstIO.ValueFuncWrapper(this.InnerFunc.Invoke(expectedArity));
     }
   }
 
@@ -231,9 +229,7 @@ public static partial class AstIO
     /// </summary>
     public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd>> Invoke(int actualArity)
     {
-      Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd>> clo;
-      clo = new AstIO.IntValueFuncWrapper(this.InnerFunc.Invoke(actualArity));
-      return clo;
+      return new AstIO.IntValueFuncWrapper(this.InnerFunc.Invoke(actualArity));
     }
   }
 
@@ -254,9 +250,7 @@ public static partial class AstIO
 
     public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd>>> Invoke(string caseName)
     {
-      Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd>>> clo;
-      clo = new AstIO.IntIntValueFuncWrapper(this.InnerFunc.Invoke(caseName));
-      return clo;
+      return new AstIO.IntIntValueFuncWrapper(this.InnerFunc.Invoke(caseName));
     }
   }
 
@@ -448,9 +442,7 @@ public static partial class AstIO
 
     public override Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d> Invoke(int expectedArity)
     {
-      Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d> clo;
-      clo = new AstIO.R32dValueFuncWrapper(this.InnerFunc.Invoke(expectedArity));
-      return clo;
+      return new AstIO.R32dValueFuncWrapper(this.InnerFunc.Invoke(expectedArity));
     }
   }
 
@@ -470,9 +462,7 @@ public static partial class AstIO
 
     public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d>> Invoke(int actualArity)
     {
-      Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d>> clo;
-      clo = new AstIO.R32dIntValueFuncWrapper(this.InnerFunc.Invoke(actualArity));
-      return clo;
+      return new AstIO.R32dIntValueFuncWrapper(this.InnerFunc.Invoke(actualArity));
     }
   }
 
@@ -492,9 +482,7 @@ public static partial class AstIO
 
     public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d>>> Invoke(string caseName)
     {
-      Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d>>> clo;
-      clo = new AstIO.R32dIntIntValueFuncWrapper(this.InnerFunc.Invoke(caseName));
-      return clo;
+      return new AstIO.R32dIntIntValueFuncWrapper(this.InnerFunc.Invoke(caseName));
     }
   }
 
@@ -680,9 +668,7 @@ public static partial class AstIO
 
     public override Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR64d> Invoke(int expectedArity)
     {
-      Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR64d> clo;
-      clo = new AstIO.R64dValueFuncWrapper(this.InnerFunc.Invoke(expectedArity));
-      return clo;
+      return new AstIO.R64dValueFuncWrapper(this.InnerFunc.Invoke(expectedArity));
     }
   }
 
@@ -702,9 +688,7 @@ public static partial class AstIO
 
     public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR64d>> Invoke(int actualArity)
     {
-      Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR64d>> clo;
-      clo = new AstIO.R64dIntValueFuncWrapper(this.InnerFunc.Invoke(actualArity));
-      return clo;
+      return new AstIO.R64dIntValueFuncWrapper(this.InnerFunc.Invoke(actualArity));
     }
   }
 }

@@ -90,10 +90,9 @@ static public partial class AstIO
     {
       // Element 1 must be an object holding the immediate under key "K". Any further array
       // elements are not read here.
-      DataFormats.JSON.Value operands = x[1];
       // The immediate is kept as an expression wrapped in Literal2 rather than as a number, so its
       // value is not range-checked at this point.
-      return X64instr.I_YsYsYd.NewVblendpd(new X64instr.Lit(ImmediateParser.Invoke(operands["K"])));
+      return X64instr.I_YsYsYd.NewVblendpd(new X64instr.Lit(ImmediateParser.Invoke(x[1]["K"])));
     }
   }
   [Serializable]
@@ -108,8 +107,7 @@ static public partial class AstIO
     {
       // Same layout as the other immediate forms: the operand object sits at index 1 and the
       // immediate under "K".
-      DataFormats.JSON.Value operands = x[1];
-      return X64instr.I_YsYsYd.NewVblendps(new X64instr.Lit(ImmediateParser.Invoke(operands["K"])));
+      return X64instr.I_YsYsYd.NewVblendps(new X64instr.Lit(ImmediateParser.Invoke(x[1]["K"])));
     }
   }
   [Serializable]
@@ -124,8 +122,7 @@ static public partial class AstIO
     {
       // The comparison predicate arrives as an immediate expression under "K" and is stored
       // unevaluated.
-      DataFormats.JSON.Value operands = x[1];
-      return X64instr.I_YsYsYd.NewVcmppd(new X64instr.Lit(ImmediateParser.Invoke(operands["K"])));
+      return X64instr.I_YsYsYd.NewVcmppd(new X64instr.Lit(ImmediateParser.Invoke(x[1]["K"])));
     }
   }
   [Serializable]
@@ -139,8 +136,7 @@ static public partial class AstIO
     public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
       // Same layout as the pd form: the predicate sits under "K" in element 1.
-      DataFormats.JSON.Value operands = x[1];
-      return X64instr.I_YsYsYd.NewVcmpps(new X64instr.Lit(ImmediateParser.Invoke(operands["K"])));
+      return X64instr.I_YsYsYd.NewVcmpps(new X64instr.Lit(ImmediateParser.Invoke(x[1]["K"])));
     }
   }
   [Serializable]
@@ -170,8 +166,7 @@ static public partial class AstIO
     public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
       // The immediate mask is read from "K" and wrapped without evaluation.
-      DataFormats.JSON.Value operands = x[1];
-      return X64instr.I_YsYsYd.NewVdppd(new X64instr.Lit(ImmediateParser.Invoke(operands["K"])));
+      return X64instr.I_YsYsYd.NewVdppd(new X64instr.Lit(ImmediateParser.Invoke(x[1]["K"])));
     }
   }
   [Serializable]
@@ -185,8 +180,7 @@ static public partial class AstIO
     public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
       // Same "K" layout as the pd form.
-      DataFormats.JSON.Value operands = x[1];
-      return X64instr.I_YsYsYd.NewVdpps(new X64instr.Lit(ImmediateParser.Invoke(operands["K"])));
+      return X64instr.I_YsYsYd.NewVdpps(new X64instr.Lit(ImmediateParser.Invoke(x[1]["K"])));
     }
   }
   [Serializable]
@@ -296,8 +290,7 @@ static public partial class AstIO
     public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
       // The shuffle selector is read from "K" in element 1.
-      DataFormats.JSON.Value operands = x[1];
-      return X64instr.I_YsYsYd.NewVshufpd(new X64instr.Lit(ImmediateParser.Invoke(operands["K"])));
+      return X64instr.I_YsYsYd.NewVshufpd(new X64instr.Lit(ImmediateParser.Invoke(x[1]["K"])));
     }
   }
   [Serializable]
@@ -311,8 +304,7 @@ static public partial class AstIO
     public override X64instr.I_YsYsYd Invoke(DataFormats.JSON.Value x)
     {
       // Same "K" layout as the pd form.
-      DataFormats.JSON.Value operands = x[1];
-      return X64instr.I_YsYsYd.NewVshufps(new X64instr.Lit(ImmediateParser.Invoke(operands["K"])));
+      return X64instr.I_YsYsYd.NewVshufps(new X64instr.Lit(ImmediateParser.Invoke(x[1]["K"])));
     }
   }
   [Serializable]
@@ -418,8 +410,7 @@ static public partial class AstIO
     /// </summary>
     public override FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd> Invoke(int expected)
     {
-      FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd> next = this.Inner.Invoke(expected);
-      return new ArgForwarder2(next);
+      return new ArgForwarder2(this.Inner.Invoke(expected));
     }
   }
   [Serializable]
@@ -433,8 +424,7 @@ static public partial class AstIO
     /// </summary>
     public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>> Invoke(int got)
     {
-      FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>> next = this.Inner.Invoke(got);
-      return new SecondArgCurry(next);
+      return new SecondArgCurry(this.Inner.Invoke(got));
     }
   }
   [Serializable]
@@ -449,8 +439,7 @@ static public partial class AstIO
     /// </summary>
     public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>>> Invoke(string mnemonic)
     {
-      FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>>> next = this.Inner.Invoke(mnemonic);
-      return new ThirdArgCurry(next);
+      return new ThirdArgCurry(this.Inner.Invoke(mnemonic));
     }
   }
   [Serializable]
@@ -523,7 +512,7 @@ static public partial class AstIO
       // Reports "got" as the actual length and "expected" as arity + 1, both counting the name
       // element. For example, an arity-1 entry given a 3-element array yields "got 3 expected 2".
       // The return statement only satisfies the signature, because the call always throws.
-      return FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.I_YsYsYd>((FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>>>>)new MnemonicCurry(formatter), mnemonic, x.Length, arity + 1, x);
+      return FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.I_YsYsYd>(new MnemonicCurry(formatter), mnemonic, x.Length, arity + 1, x);
     }
   }
   [Serializable]
@@ -555,8 +544,7 @@ static public partial class AstIO
     {
       // The lane-select immediate comes from "K" in element 1 and is wrapped in Literal2 like the
       // XMM forms.
-      DataFormats.JSON.Value operands = x[1];
-      return X64instr.I_M256sYsYd.NewVperm2f128(new X64instr.Lit(ImmediateParser.Invoke(operands["K"])));
+      return X64instr.I_M256sYsYd.NewVperm2f128(new X64instr.Lit(ImmediateParser.Invoke(x[1]["K"])));
     }
   }
   [Serializable]
@@ -651,8 +639,7 @@ static public partial class AstIO
     public override X64instr.I_M256sYsYd Invoke(DataFormats.JSON.Value x)
     {
       // Same "K" layout as the XMM blend parsers.
-      DataFormats.JSON.Value operands = x[1];
-      return X64instr.I_M256sYsYd.NewVblendpd(new X64instr.Lit(ImmediateParser.Invoke(operands["K"])));
+      return X64instr.I_M256sYsYd.NewVblendpd(new X64instr.Lit(ImmediateParser.Invoke(x[1]["K"])));
     }
   }
   [Serializable]
