@@ -994,14 +994,14 @@ public static partial class AstIO
 		/// This table maps a string key to a pair: an int and the parser for that key. The int
 		/// travels with each parser, and its meaning is not shown in this class.
 		/// </summary>
-		public Dictionary<string, System.Tuple<int, FSharpFunc<DataFormats.JSON.Value, M128SXdsInstruction>>> M286_UCdict;
+		public Dictionary<string, System.Tuple<int, FSharpFunc<DataFormats.JSON.Value, M128SXdsInstruction>>> CaseTable;
 		/// <summary>
 		/// The dictionary reference is stored as given, so later changes the caller makes to it are
 		/// seen through this field.
 		/// </summary>
-		internal M128SXdsParser(Dictionary<string, System.Tuple<int, FSharpFunc<DataFormats.JSON.Value, M128SXdsInstruction>>> M286_UCdict)
+		internal M128SXdsParser(Dictionary<string, System.Tuple<int, FSharpFunc<DataFormats.JSON.Value, M128SXdsInstruction>>> caseTable)
 		{
-			this.M286_UCdict = M286_UCdict;
+			this.CaseTable = caseTable;
 		}
 	}
 }

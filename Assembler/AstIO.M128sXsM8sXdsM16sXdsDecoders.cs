@@ -460,9 +460,9 @@ public static partial class AstIO
         /// Maps each mnemonic to its expected operand count and its parser, as CaseTable does in
         /// the other dispatchers.
         /// </summary>
-        public Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.I_M16sXds>>> M280_UCdict;
-        internal Instr16Dispatcher(Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.I_M16sXds>>> M280_UCdict) {
-            this.M280_UCdict = M280_UCdict;
+        public Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.I_M16sXds>>> CaseTable;
+        internal Instr16Dispatcher(Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.I_M16sXds>>> caseTable) {
+            this.CaseTable = caseTable;
         }
     }
 }

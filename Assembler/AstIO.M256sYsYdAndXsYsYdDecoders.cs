@@ -311,9 +311,9 @@ using static DataFormats.JSON;
     /// Keys are case names as they appear in the JSON tag. Item1 is the operand count, excluding
     /// the tag, and Item2 receives the whole value, tag included.
     /// </summary>
-    public Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.I_M256sYsYd>>> M343_UCdict;
+    public Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.I_M256sYsYd>>> CaseTable;
     internal ArityCheckedParser4(Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.I_M256sYsYd>>> caseTable) {
-      this.M343_UCdict = caseTable;
+      this.CaseTable = caseTable;
     }
     public override X64instr.I_M256sYsYd Invoke(Value x) {
       // A case with no operands may appear as a bare string. Any other case is an array whose
@@ -322,7 +322,7 @@ using static DataFormats.JSON;
       var name = String_of_Value(tag);
       // An unknown case name fails here with the dictionary's KeyNotFoundException, before any
       // arity check, so it never produces the descriptive parse error below.
-      var entry = M343_UCdict[name];
+      var entry = CaseTable[name];
       var arity = entry.Item1;
       var parser = entry.Item2;
       var nullary = x.IsString ? arity == 0 : false;
@@ -435,9 +435,9 @@ using static DataFormats.JSON;
     /// Case table for InsertF128Instr, with the same shape as the AvxYmmOpcode table: operand count
     /// excluding the tag, paired with the case parser.
     /// </summary>
-    public Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.I_XsYsYd>>> M345_UCdict;
+    public Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.I_XsYsYd>>> CaseTable;
     internal XArityCheckedParser(Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.I_XsYsYd>>> caseTable) {
-      this.M345_UCdict = caseTable;
+      this.CaseTable = caseTable;
     }
   }
 }

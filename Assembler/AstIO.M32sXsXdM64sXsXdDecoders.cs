@@ -289,7 +289,7 @@ public static partial class AstIO {
     /// Maps each tag to its argument count and the parser for that case; the count excludes the tag
     /// itself.
     /// </summary>
-    public Dictionary<string, Tuple<int, FSharpFunc<Value, ScalarSingleOp>>> M304_UCdict;
+    public Dictionary<string, Tuple<int, FSharpFunc<Value, ScalarSingleOp>>> CaseTable;
 
     public override ScalarSingleOp Invoke(Value x) {
       Value value;
@@ -303,7 +303,7 @@ public static partial class AstIO {
       }
       string tag = DataFormats.JSON.String_of_Value(value);
       // A tag missing from the table throws KeyNotFoundException here, not the arity message.
-      Tuple<int, FSharpFunc<Value, ScalarSingleOp>> tuple = this.M304_UCdict[tag];
+      Tuple<int, FSharpFunc<Value, ScalarSingleOp>> tuple = this.CaseTable[tag];
       int item = tuple.Item1;
       FSharpFunc<Value, ScalarSingleOp> item2 = tuple.Item2;
       // Same arity rule as the 16-bit dispatcher: a string only when the registered count is 0,
@@ -325,8 +325,8 @@ public static partial class AstIO {
     /// <summary>
     /// The table is stored as given, so later changes to the dictionary are seen by this parser.
     /// </summary>
-    internal OpTableParser32(Dictionary<string, Tuple<int, FSharpFunc<Value, ScalarSingleOp>>> M304_UCdict) {
-      this.M304_UCdict = M304_UCdict;
+    internal OpTableParser32(Dictionary<string, Tuple<int, FSharpFunc<Value, ScalarSingleOp>>> caseTable) {
+      this.CaseTable = caseTable;
     }
   }
 

@@ -3,8 +3,8 @@ using Microsoft.FSharp.Core;
 public static partial class AstIO {
   internal partial class KeyedOperandParser64 : FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsR64d> {
     /// <summary>
-    /// Same dispatch rule as R32Dispatcher, but it reads the shared static table M248_UCdict
-    /// instead of a table passed to a constructor.
+    /// Same dispatch rule as R32Dispatcher. Like it, this reads the case table CaseTable that the
+    /// constructor receives.
     /// </summary>
     public override X64instr.I_XsR64d Invoke(DataFormats.JSON.Value x) {
       DataFormats.JSON.Value i;
@@ -16,7 +16,7 @@ public static partial class AstIO {
       string s = DataFormats.JSON.String_of_Value(i);
       // Unknown names are not reported as arity errors. The Dictionary indexer throws
       // KeyNotFoundException here, before any count is checked.
-      System.Tuple<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsR64d>> j = M248_UCdict[s];
+      System.Tuple<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_XsR64d>> j = CaseTable[s];
       bool k;
       // A bare string such as "Name" is accepted only for a case whose table arity is 0. An array
       // form never takes this shortcut and always goes through the length check.

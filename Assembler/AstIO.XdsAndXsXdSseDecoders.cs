@@ -33,7 +33,7 @@ public static partial class AstIO
             string caseName = JSON.String_of_Value(tag);
             // An unknown case name is not reported through the arity message; the dictionary
             // indexer throws KeyNotFoundException before any arity check runs.
-            Tuple<int, FSharpFunc<JSON.Value, M128SXdsInstruction>> entry = M286_UCdict[caseName];
+            Tuple<int, FSharpFunc<JSON.Value, M128SXdsInstruction>> entry = CaseTable[caseName];
             int arity = entry.Item1;
             FSharpFunc<JSON.Value, M128SXdsInstruction> parser = entry.Item2;
             bool isNullary;

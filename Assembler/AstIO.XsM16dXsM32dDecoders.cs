@@ -193,11 +193,11 @@ public static partial class AstIO
     [Serializable]
     internal class OpcodeDispatch16 : FSharpFunc<Value, X64instr.I_XsM16d>
     {
-        public Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.I_XsM16d>>> M264_UCdict;
+        public Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.I_XsM16d>>> CaseTable;
 
-        internal OpcodeDispatch16(Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.I_XsM16d>>> M264_UCdict)
+        internal OpcodeDispatch16(Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.I_XsM16d>>> caseTable)
         {
-            this.M264_UCdict = M264_UCdict;
+            this.CaseTable = caseTable;
         }
 
         /// <summary>
@@ -208,7 +208,7 @@ public static partial class AstIO
         {
             Value ctag = x.IsString ? x : x[0];
             string sub_ctag = DataFormats.JSON.String_of_Value(ctag);
-            Tuple<int, FSharpFunc<Value, X64instr.I_XsM16d>> entry = M264_UCdict[sub_ctag];
+            Tuple<int, FSharpFunc<Value, X64instr.I_XsM16d>> entry = CaseTable[sub_ctag];
             int arity = entry.Item1;
             FSharpFunc<Value, X64instr.I_XsM16d> func = entry.Item2;
             if ((x.IsString && arity == 0) || x.Length == arity + 1)
@@ -461,11 +461,11 @@ public static partial class AstIO
     [Serializable]
     internal class OpcodeDispatch32 : FSharpFunc<Value, X64instr.I_XsM32d>
     {
-        public Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.I_XsM32d>>> M266_UCdict;
+        public Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.I_XsM32d>>> CaseTable;
 
-        internal OpcodeDispatch32(Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.I_XsM32d>>> M266_UCdict)
+        internal OpcodeDispatch32(Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.I_XsM32d>>> caseTable)
         {
-            this.M266_UCdict = M266_UCdict;
+            this.CaseTable = caseTable;
         }
 
         /// <summary>
@@ -476,7 +476,7 @@ public static partial class AstIO
         {
             Value ctag = x.IsString ? x : x[0];
             string sub_ctag = DataFormats.JSON.String_of_Value(ctag);
-            Tuple<int, FSharpFunc<Value, X64instr.I_XsM32d>> entry = M266_UCdict[sub_ctag];
+            Tuple<int, FSharpFunc<Value, X64instr.I_XsM32d>> entry = CaseTable[sub_ctag];
             int arity = entry.Item1;
             FSharpFunc<Value, X64instr.I_XsM32d> func = entry.Item2;
             if ((x.IsString && arity == 0) || x.Length == arity + 1)

@@ -641,11 +641,11 @@ public static partial class AstIO
   [Serializable]
   internal partial class KeyedOperandParser64 : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsR64d>
   {
-    public Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsR64d>>> M248_UCdict;
+    public Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsR64d>>> CaseTable;
     
-    internal KeyedOperandParser64(Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsR64d>>> M248_UCdict)
+    internal KeyedOperandParser64(Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsR64d>>> caseTable)
     {
-      this.M248_UCdict = M248_UCdict;
+      this.CaseTable = caseTable;
     }
   }
 }

@@ -28,7 +28,7 @@ public static partial class AstIO
       System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsYsYd>> entry;
       // An unknown variant name fails here with the dictionary's KeyNotFoundException, before any
       // arity check. The descriptive arity message covers only names that are in the table.
-      entry = this.M345_UCdict[caseName];
+      entry = this.CaseTable[caseName];
       int arity;
       arity = entry.Item1;
       Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsYsYd> caseParser;

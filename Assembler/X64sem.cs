@@ -27,7 +27,7 @@ tagValue = x[0];
 var caseName = DataFormats.JSON.String_of_Value(tagValue);
 // The Dictionary indexer throws KeyNotFoundException for an unknown tag, so unknown names fail
 // here rather than with the arity message.
-var entry = this.M280_UCdict[caseName];
+var entry = this.CaseTable[caseName];
 var arity = entry.Item1;
 var parser = entry.Item2;
 bool isBareTag;
