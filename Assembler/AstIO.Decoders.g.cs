@@ -771,7 +771,7 @@ public static partial class AstIO {
     d_p4.Add("Vfrczpd", Tuple.Create(0, (FSharpFunc<Value, I_M128sXd>)new AstIO.VfrczpdParser()));
     d_p4.Add("Vfrczps", Tuple.Create(0, (FSharpFunc<Value, I_M128sXd>)new AstIO.VfrczpsParser()));
     d_p4.Add("Vfrczsd", Tuple.Create(0, (FSharpFunc<Value, I_M128sXd>)new AstIO.VfrczsdParser()));
-    d_p4.Add("Vfrczss", Tuple.Create(0, (FSharpFunc<Value, I_M128sXd>)new AstIO.VfrcsszParser()));
+    d_p4.Add("Vfrczss", Tuple.Create(0, (FSharpFunc<Value, I_M128sXd>)new AstIO.VfrczssM128Parser()));
     d_p4.Add("Vphaddbd", Tuple.Create(0, (FSharpFunc<Value, I_M128sXd>)new AstIO.VphaddbdParser()));
     d_p4.Add("Vphaddbq", Tuple.Create(0, (FSharpFunc<Value, I_M128sXd>)new AstIO.VphaddbqParser()));
     d_p4.Add("Vphaddbw", Tuple.Create(0, (FSharpFunc<Value, I_M128sXd>)new AstIO.VphaddbwParser()));
@@ -1316,7 +1316,7 @@ public static partial class AstIO {
     d_p8.Add("Vfnmsubps", Tuple.Create(0, (FSharpFunc<Value, I_M128sXsXsXd>)new AstIO.VfnmsubpsReturner()));
     d_p8.Add("Vpermil2pd", Tuple.Create(1, (FSharpFunc<Value, I_M128sXsXsXd>)new AstIO.Vpermil2pdBuilder(p162)));
     d_p8.Add("Vpermil2ps", Tuple.Create(1, (FSharpFunc<Value, I_M128sXsXsXd>)new AstIO.Vpermil2psBuilder(p162)));
-    d_p8.Add("Vpperm", Tuple.Create(0, (FSharpFunc<Value, I_M128sXsXsXd>)new AstIO.VpermReturner()));
+    d_p8.Add("Vpperm", Tuple.Create(0, (FSharpFunc<Value, I_M128sXsXsXd>)new AstIO.VppermReturner()));
     d_p10.Add("Movw", Tuple.Create(1, (FSharpFunc<Value, I_M16d>)new AstIO.MovwOperandParser(p162)));
     d_p10.Add("Popw", Tuple.Create(0, (FSharpFunc<Value, I_M16d>)new AstIO.PopwParser()));
     d_p168.Add("S", Tuple.Create(1, (FSharpFunc<Value, M16>)new AstIO.NsParser(p166)));
@@ -2350,7 +2350,7 @@ public static partial class AstIO {
     d_p152.Add("Vpmacsww", Tuple.Create(0, (FSharpFunc<Value, I_XsXsXsXd>)new AstIO.VpmacswwParser()));
     d_p152.Add("Vpmadcsswd", Tuple.Create(0, (FSharpFunc<Value, I_XsXsXsXd>)new AstIO.VpmadcsswdParser()));
     d_p152.Add("Vpmadcswd", Tuple.Create(0, (FSharpFunc<Value, I_XsXsXsXd>)new AstIO.VpmadcswdParser()));
-    d_p152.Add("Vpperm", Tuple.Create(0, (FSharpFunc<Value, I_XsXsXsXd>)new AstIO.VpermParser()));
+    d_p152.Add("Vpperm", Tuple.Create(0, (FSharpFunc<Value, I_XsXsXsXd>)new AstIO.VppermParser()));
     d_p36.Add("Vfmaddss", Tuple.Create(0, (FSharpFunc<Value, I_M32sXsXsXd>)new AstIO.VfmaddssM32Parser()));
     d_p36.Add("Vfmsubss", Tuple.Create(0, (FSharpFunc<Value, I_M32sXsXsXd>)new AstIO.VfmsubssM32Parser()));
     d_p36.Add("Vfnmaddss", Tuple.Create(0, (FSharpFunc<Value, I_M32sXsXsXd>)new AstIO.VfnmaddssM32Parser()));

@@ -105,15 +105,15 @@ public static partial class AstIO
     }
 
     [Serializable]
-    internal class VfrcsszParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>
+    internal class VfrczssM128Parser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>
     {
-        internal VfrcsszParser()
+        internal VfrczssM128Parser()
         {
         }
 
         public override X64instr.I_M128sXd Invoke(DataFormats.JSON.Value x)
         {
-            // Despite the class name, this always yields the Vfrczss case.
+            // The memory-source (I_M128sXd) form of Vfrczss; VfrczssParser builds the I_XsXd form.
             return X64instr.I_M128sXd.Vfrczss;
         }
     }

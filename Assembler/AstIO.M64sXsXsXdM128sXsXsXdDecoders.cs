@@ -535,9 +535,9 @@ public static partial class AstIO
         }
     }
     [Serializable]
-    internal class VpermReturner : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXsXd>
+    internal class VppermReturner : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXsXd>
     {
-        internal VpermReturner()
+        internal VppermReturner()
         {
         }
         public override X64instr.I_M128sXsXsXd Invoke(DataFormats.JSON.Value x)

@@ -577,13 +577,12 @@ public static partial class AstIO
     }
 
     /// <summary>
-    /// The class name differs from the case it returns, Vpperm. The table entry, not the class
-    /// name, decides which mnemonic maps here.
+    /// Returns the Vpperm case; the input is not read.
     /// </summary>
     [Serializable]
-    internal class VpermParser : FSharpFunc<Value, FourOperandFormat>
+    internal class VppermParser : FSharpFunc<Value, FourOperandFormat>
     {
-        internal VpermParser(
+        internal VppermParser(
         ) : base() {
         }
         public override FourOperandFormat Invoke(
