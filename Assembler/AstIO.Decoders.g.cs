@@ -288,7 +288,7 @@ public static partial class AstIO {
     var d_p136 = new Dictionary<string, Tuple<int, FSharpFunc<Value, I_XsM128d>>>();
     FSharpFunc<Value, I_XsM128d> p136 = new AstIO.ArityTable128(d_p136);
     var d_p137 = new Dictionary<string, Tuple<int, FSharpFunc<Value, I_XsM128sXd>>>();
-    FSharpFunc<Value, I_XsM128sXd> p137 = new AstIO.M128sXsXdParserXs(d_p137);
+    FSharpFunc<Value, I_XsM128sXd> p137 = new AstIO.XsM128sXdParser(d_p137);
     var d_p138 = new Dictionary<string, Tuple<int, FSharpFunc<Value, I_XsM128sXsXd>>>();
     FSharpFunc<Value, I_XsM128sXsXd> p138 = new AstIO.OpcodeDispatchParser(d_p138);
     var d_p139 = new Dictionary<string, Tuple<int, FSharpFunc<Value, I_XsM16d>>>();
@@ -352,7 +352,7 @@ public static partial class AstIO {
     var d_p168 = new Dictionary<string, Tuple<int, FSharpFunc<Value, M16>>>();
     FSharpFunc<Value, M16> p168 = new AstIO.Instr16TableParser(d_p168);
     var d_p169 = new Dictionary<string, Tuple<int, FSharpFunc<Value, M256>>>();
-    FSharpFunc<Value, M256> p169 = new AstIO.M256OpcodeDispatcher(d_p169);
+    FSharpFunc<Value, M256> p169 = new AstIO.M256OperandDispatcher(d_p169);
     var d_p170 = new Dictionary<string, Tuple<int, FSharpFunc<Value, M32>>>();
     FSharpFunc<Value, M32> p170 = new AstIO.TaggedM32Parser(d_p170);
     var d_p171 = new Dictionary<string, Tuple<int, FSharpFunc<Value, M64>>>();
@@ -764,7 +764,7 @@ public static partial class AstIO {
     d_p4.Add("Lddqu", Tuple.Create(0, (FSharpFunc<Value, I_M128sXd>)new AstIO.ParseLddqu()));
     d_p4.Add("Phminposuw", Tuple.Create(0, (FSharpFunc<Value, I_M128sXd>)new AstIO.ParsePhminposuw()));
     d_p4.Add("Roundpd", Tuple.Create(1, (FSharpFunc<Value, I_M128sXd>)new AstIO.ParseRoundpdOperand(p162)));
-    d_p4.Add("Roundps", Tuple.Create(1, (FSharpFunc<Value, I_M128sXd>)new AstIO.ImmediateOperand(p162)));
+    d_p4.Add("Roundps", Tuple.Create(1, (FSharpFunc<Value, I_M128sXd>)new AstIO.ParseRoundpsOperand(p162)));
     d_p4.Add("Pabsb", Tuple.Create(0, (FSharpFunc<Value, I_M128sXd>)new AstIO.PabsbParser()));
     d_p4.Add("Pabsd", Tuple.Create(0, (FSharpFunc<Value, I_M128sXd>)new AstIO.PabsdParser()));
     d_p4.Add("Pabsw", Tuple.Create(0, (FSharpFunc<Value, I_M128sXd>)new AstIO.PabswParser()));
@@ -911,7 +911,7 @@ public static partial class AstIO {
     d_p7.Add("Vpavgw", Tuple.Create(0, (FSharpFunc<Value, I_M128sXsXd>)new AstIO.VpavgwFactory()));
     d_p7.Add("Vpclmulqdq", Tuple.Create(1, (FSharpFunc<Value, I_M128sXsXd>)new AstIO.VpclmulqdqFactory(p162)));
     d_p7.Add("Vpcmpeqb", Tuple.Create(0, (FSharpFunc<Value, I_M128sXsXd>)new AstIO.VpcmpeqbFactory()));
-    d_p7.Add("Vpcmpeqd", Tuple.Create(0, (FSharpFunc<Value, I_M128sXsXd>)new AstIO.FallbackOpcodeFactory()));
+    d_p7.Add("Vpcmpeqd", Tuple.Create(0, (FSharpFunc<Value, I_M128sXsXd>)new AstIO.VpcmpeqdFactory()));
     d_p7.Add("Vpcmpeqq", Tuple.Create(0, (FSharpFunc<Value, I_M128sXsXd>)new AstIO.VpcmpeqqProvider()));
     d_p7.Add("Vpcmpeqw", Tuple.Create(0, (FSharpFunc<Value, I_M128sXsXd>)new AstIO.VpcmpeqwProvider()));
     d_p7.Add("Vpcmpgtb", Tuple.Create(0, (FSharpFunc<Value, I_M128sXsXd>)new AstIO.VpcmpgtbProvider()));
@@ -990,7 +990,7 @@ public static partial class AstIO {
     d_p7.Add("Vpunpcklqdq", Tuple.Create(0, (FSharpFunc<Value, I_M128sXsXd>)new AstIO.VpunpcklqdqProvider()));
     d_p7.Add("Vpunpcklwd", Tuple.Create(0, (FSharpFunc<Value, I_M128sXsXd>)new AstIO.VpunpcklwdProvider()));
     d_p7.Add("Vpxor", Tuple.Create(0, (FSharpFunc<Value, I_M128sXsXd>)new AstIO.VpxorProvider()));
-    d_p7.Add("Vshufpd", Tuple.Create(1, (FSharpFunc<Value, I_M128sXsXd>)new AstIO.LiteralConverterHolder(p162)));
+    d_p7.Add("Vshufpd", Tuple.Create(1, (FSharpFunc<Value, I_M128sXsXd>)new AstIO.VshufpdDecoder(p162)));
     d_p7.Add("Vshufps", Tuple.Create(1, (FSharpFunc<Value, I_M128sXsXd>)new AstIO.VshufpsDecoder(p162)));
     d_p7.Add("Vsubpd", Tuple.Create(0, (FSharpFunc<Value, I_M128sXsXd>)new AstIO.VsubpdDecoder()));
     d_p7.Add("Vsubps", Tuple.Create(0, (FSharpFunc<Value, I_M128sXsXd>)new AstIO.VsubpsDecoder()));
@@ -1967,7 +1967,7 @@ public static partial class AstIO {
     d_p136.Add("Vmovntps", Tuple.Create(0, (FSharpFunc<Value, I_XsM128d>)new AstIO.VmovntpsMapper()));
     d_p136.Add("Vmovupd", Tuple.Create(0, (FSharpFunc<Value, I_XsM128d>)new AstIO.VmovupdMapper()));
     d_p136.Add("Vmovups", Tuple.Create(0, (FSharpFunc<Value, I_XsM128d>)new AstIO.VmovupsMapper()));
-    d_p145.Add("Vpmovmskbl", Tuple.Create(0, (FSharpFunc<Value, I_XsR32d>)new AstIO.EmptyR32dParser()));
+    d_p145.Add("Vpmovmskbl", Tuple.Create(0, (FSharpFunc<Value, I_XsR32d>)new AstIO.VpmovmskblMapper()));
     d_p146.Add("Movd", Tuple.Create(0, (FSharpFunc<Value, I_XsR64d>)new AstIO.MovdParser()));
     d_p146.Add("Movq", Tuple.Create(0, (FSharpFunc<Value, I_XsR64d>)new AstIO.MovqParser2()));
     d_p146.Add("Vmovd", Tuple.Create(0, (FSharpFunc<Value, I_XsR64d>)new AstIO.VmovdParser()));
@@ -2012,7 +2012,7 @@ public static partial class AstIO {
     d_p147.Add("Vroundpd", Tuple.Create(1, (FSharpFunc<Value, I_XsXd>)new AstIO.VroundpdImmMapper(p162)));
     d_p147.Add("Vroundps", Tuple.Create(1, (FSharpFunc<Value, I_XsXd>)new AstIO.VroundpsImmMapper(p162)));
     d_p147.Add("Vaeskeygenassist", Tuple.Create(1, (FSharpFunc<Value, I_XsXd>)new AstIO.VaeskeygenassistImmMapper(p162)));
-    d_p147.Add("Roundpd", Tuple.Create(1, (FSharpFunc<Value, I_XsXd>)new AstIO.ImmediateOpcodeMapper(p162)));
+    d_p147.Add("Roundpd", Tuple.Create(1, (FSharpFunc<Value, I_XsXd>)new AstIO.RoundpdImmParser(p162)));
     d_p147.Add("Roundps", Tuple.Create(1, (FSharpFunc<Value, I_XsXd>)new AstIO.RoundpsImmParser(p162)));
     d_p147.Add("Pabsb", Tuple.Create(0, (FSharpFunc<Value, I_XsXd>)new AstIO.PabsbParser2()));
     d_p147.Add("Pabsd", Tuple.Create(0, (FSharpFunc<Value, I_XsXd>)new AstIO.PabsdParser2()));
@@ -2417,7 +2417,7 @@ public static partial class AstIO {
     d_p156.Add("Vmovmskpdl", Tuple.Create(0, (FSharpFunc<Value, I_YsR32d>)new AstIO.VmovmskpdlReader()));
     d_p157.Add("Vmovmskpdq", Tuple.Create(0, (FSharpFunc<Value, I_YsR64d>)new AstIO.VmovmskpdqReader()));
     d_p157.Add("Vmovmskpsq", Tuple.Create(0, (FSharpFunc<Value, I_YsR64d>)new AstIO.VmovmskpsqReader()));
-    d_p160.Add("Vaddpd", Tuple.Create(0, (FSharpFunc<Value, I_YsYsYd>)new AstIO.EmptyParser()));
+    d_p160.Add("Vaddpd", Tuple.Create(0, (FSharpFunc<Value, I_YsYsYd>)new AstIO.VaddpdParser()));
     d_p160.Add("Vaddps", Tuple.Create(0, (FSharpFunc<Value, I_YsYsYd>)new AstIO.VaddpsParser()));
     d_p160.Add("Vaddsubpd", Tuple.Create(0, (FSharpFunc<Value, I_YsYsYd>)new AstIO.VaddsubpdParser()));
     d_p160.Add("Vaddsubps", Tuple.Create(0, (FSharpFunc<Value, I_YsYsYd>)new AstIO.VaddsubpsParser()));

@@ -560,7 +560,7 @@ public static partial class AstIO {
     }
 
     [Serializable()]
-    internal partial class ImmediateOperand : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd> {
+    internal partial class ParseRoundpsOperand : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd> {
         public FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> ExprParser;
     }
 }

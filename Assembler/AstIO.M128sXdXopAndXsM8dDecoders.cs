@@ -4,9 +4,9 @@ using System.Collections.Generic;
 
 public static partial class AstIO
 {
-    internal partial class ImmediateOperand : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>
+    internal partial class ParseRoundpsOperand : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXd>
     {
-        internal ImmediateOperand(FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> exprParser)
+        internal ParseRoundpsOperand(FSharpFunc<DataFormats.JSON.Value, X64instr.Iexpr> exprParser)
         {
             this.ExprParser = exprParser;
         }

@@ -577,8 +577,8 @@ using Microsoft.FSharp.Core;
 	}
 	
 	[Serializable()]
-	  internal partial class FallbackOpcodeFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.I_M128sXsXd> {
-		internal FallbackOpcodeFactory() {
+	  internal partial class VpcmpeqdFactory : FSharpFunc<DataFormats.JSON.Value,X64instr.I_M128sXsXd> {
+		internal VpcmpeqdFactory() {
 	}
 	}
 }

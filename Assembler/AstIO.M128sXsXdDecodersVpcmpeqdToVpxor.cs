@@ -8,7 +8,7 @@ using Opcode128 = X64instr.I_M128sXsXd;
 
 public static partial class AstIO
 {
-    internal partial class FallbackOpcodeFactory : FSharpFunc<Value, X64instr.I_M128sXsXd>
+    internal partial class VpcmpeqdFactory : FSharpFunc<Value, X64instr.I_M128sXsXd>
     {
         /// <summary>
         /// The JSON value is ignored, so any input, including a malformed payload, yields the same
@@ -954,14 +954,14 @@ public static partial class AstIO
         }
     }
     [Serializable]
-    internal partial class LiteralConverterHolder : FSharpFunc<Value, X64instr.I_M128sXsXd>
+    internal partial class VshufpdDecoder : FSharpFunc<Value, X64instr.I_M128sXsXd>
     {
         /// <summary>
         /// This holds the converter used to turn a JSON immediate into an Iexpr. It is kept as a
         /// field so the closure can be serialized together with the function it wraps.
         /// </summary>
         public FSharpFunc<Value, X64instr.Iexpr> ImmediateConverter;
-        internal LiteralConverterHolder(FSharpFunc<Value, X64instr.Iexpr> ImmediateConverter)
+        internal VshufpdDecoder(FSharpFunc<Value, X64instr.Iexpr> ImmediateConverter)
         {
             // The converter is captured as given, and nothing here checks it for null.
             this.ImmediateConverter = ImmediateConverter;

@@ -2,7 +2,7 @@ using System;
 using Microsoft.FSharp.Core;
 
 public static partial class AstIO {
-    internal partial class LiteralConverterHolder : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd> {
+    internal partial class VshufpdDecoder : FSharpFunc<DataFormats.JSON.Value, X64instr.I_M128sXsXd> {
         public override X64instr.I_M128sXsXd Invoke(DataFormats.JSON.Value x) {
             // Reads the argument object from index 1 of the entry array. This relies on the arity
             // check having already confirmed that the array has that element.
@@ -514,10 +514,10 @@ public static partial class AstIO {
     }
 
     [Serializable]
-    internal class M128sXsXdParserXs : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM128sXd> {
+    internal class XsM128sXdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM128sXd> {
         public System.Collections.Generic.Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM128sXd>>> CaseTable;
 
-        internal M128sXsXdParserXs(System.Collections.Generic.Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM128sXd>>> CaseTable) {
+        internal XsM128sXdParser(System.Collections.Generic.Dictionary<string, Tuple<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsM128sXd>>> CaseTable) {
             this.CaseTable = CaseTable;
         }
 

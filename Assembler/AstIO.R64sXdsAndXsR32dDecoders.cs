@@ -697,9 +697,9 @@ public static partial class AstIO
         }
     }
     [Serializable]
-    internal partial class EmptyR32dParser : FSharpFunc<Value, XmmToR32Instr>
+    internal partial class VpmovmskblMapper : FSharpFunc<Value, XmmToR32Instr>
     {
-        internal EmptyR32dParser()
+        internal VpmovmskblMapper()
         {
         }
     }

@@ -5,7 +5,7 @@ using Microsoft.FSharp.Core;
 
 public static partial class AstIO
 {
-  internal partial class EmptyR32dParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsR32d>
+  internal partial class VpmovmskblMapper : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsR32d>
   {
     /// <summary>
     /// The input is ignored, since this case has no operands. Only the name lookup and arity check

@@ -891,7 +891,7 @@ public static partial class AstIO
   }
 
   [Serializable]
-  internal partial class ImmediateOpcodeMapper : FSharpFunc<JSON, X64Instruction>
+  internal partial class RoundpdImmParser : FSharpFunc<JSON, X64Instruction>
   {
     /// <summary>
     /// The same JSON-to-Iexpr converter used by the other immediate mappers; it is held here so the
@@ -899,7 +899,7 @@ public static partial class AstIO
     /// </summary>
     public FSharpFunc<JSON, Iexpr> ConstantParser;
 
-    internal ImmediateOpcodeMapper(FSharpFunc<JSON, Iexpr> ConstantParser)
+    internal RoundpdImmParser(FSharpFunc<JSON, Iexpr> ConstantParser)
     {
       this.ConstantParser = ConstantParser;
     }

@@ -4,7 +4,7 @@ using Microsoft.FSharp.Core;
 
 public static partial class AstIO {
 
-  internal partial class ImmediateOpcodeMapper : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXd> {
+  internal partial class RoundpdImmParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsXd> {
     /// <summary>
     /// Reads the immediate from the object at element 1, under key "K"; the arity check has already
     /// guaranteed that element exists. A missing "K" key fails inside the JSON indexer rather than

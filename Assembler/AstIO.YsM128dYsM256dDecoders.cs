@@ -14,15 +14,15 @@ using Operand256 = X64instr.M256;
 public static partial class AstIO
 {
     /// <summary>
-    /// Curried wrapper around a formatted parse-error reporter; it takes the opcode name first and
-    /// hands back the stage that takes the counts.
+    /// Curried wrapper around the formatted M256 parse-error reporter; it takes the case name first
+    /// and hands back the stage that takes the counts.
     /// </summary>
     [Serializable]
-    internal class OpcodeNameClosure : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Operand256>>>>
+    internal class Operand256NamedCurry : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Operand256>>>>
     {
         public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Operand256>>>> Inner;
 
-        internal OpcodeNameClosure(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Operand256>>>> inner)
+        internal Operand256NamedCurry(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Operand256>>>> inner)
         {
             this.Inner = inner;
         }
@@ -38,15 +38,15 @@ public static partial class AstIO
     }
 
     /// <summary>
-    /// Maps a JSON instruction to Operand256 by looking up its opcode, checking argument count, and
-    /// running the entry's parser on the whole value.
+    /// Maps the JSON form of an M256 memory operand to Operand256 by looking up its case name,
+    /// checking argument count, and running the entry's parser on the whole value.
     /// </summary>
     [Serializable]
-    internal class M256OpcodeDispatcher : FSharpFunc<Value, Operand256>
+    internal class M256OperandDispatcher : FSharpFunc<Value, Operand256>
     {
         public Dictionary<string, Tuple<int, FSharpFunc<Value, Operand256>>> OpcodeTable;
 
-        internal M256OpcodeDispatcher(Dictionary<string, Tuple<int, FSharpFunc<Value, Operand256>>> opcodeTable)
+        internal M256OperandDispatcher(Dictionary<string, Tuple<int, FSharpFunc<Value, Operand256>>> opcodeTable)
         {
             this.OpcodeTable = opcodeTable;
         }
@@ -77,7 +77,7 @@ public static partial class AstIO
             // Supplies the four format holes in order: opcode name, actual length, expected length
             // (arity plus one, counting the name slot) and the raw value for %A. Completing the
             // format calls ThrowOperand256ParseError, so this return never yields a value.
-            return FSharpFunc<string, int>.InvokeFast<int, Value, Operand256>(new AstIO.OpcodeNameClosure(report), opcode, x.Length, arity + 1, x);
+            return FSharpFunc<string, int>.InvokeFast<int, Value, Operand256>(new AstIO.Operand256NamedCurry(report), opcode, x.Length, arity + 1, x);
         }
     }
 
@@ -546,9 +546,9 @@ public static partial class AstIO
     }
 
     [Serializable]
-    internal partial class EmptyParser : FSharpFunc<Value, AvxXmmOpcode>
+    internal partial class VaddpdParser : FSharpFunc<Value, AvxXmmOpcode>
     {
-        internal EmptyParser()
+        internal VaddpdParser()
         {
         }
     }

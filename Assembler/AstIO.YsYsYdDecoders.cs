@@ -4,7 +4,7 @@ using Microsoft.FSharp.Core;
 
 static public partial class AstIO
 {
-  internal partial class EmptyParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
+  internal partial class VaddpdParser : FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsYsYd>
   {
     /// <summary>
     /// Ignores its input and always yields Vaddpd.
