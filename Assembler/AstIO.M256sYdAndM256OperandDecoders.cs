@@ -141,9 +141,9 @@ public static partial class AstIO
        return new Iargs_S_D<Mem128Operand, DestOperand>(this.SourceParser128.Invoke(x["S"]), this.DestParser.Invoke(x["D"])); }
   }
   [Serializable]
-  internal class LddquParser : FSharpFunc<Value, IOp256Instr>
+  internal class VlddquParser : FSharpFunc<Value, IOp256Instr>
   {
-    internal LddquParser()
+    internal VlddquParser()
     {
     }
     public override IOp256Instr Invoke(Value x)
@@ -151,9 +151,9 @@ public static partial class AstIO
        return IOp256Instr.Vlddqu; }
   }
   [Serializable]
-  internal class MovapdParser2 : FSharpFunc<Value, IOp256Instr>
+  internal class VmovapdParser2 : FSharpFunc<Value, IOp256Instr>
   {
-    internal MovapdParser2()
+    internal VmovapdParser2()
     {
 
     }
@@ -162,9 +162,9 @@ public static partial class AstIO
        return IOp256Instr.Vmovapd; }
   }
   [Serializable]
-  internal class MovapsParser2 : FSharpFunc<Value, IOp256Instr>
+  internal class VmovapsParser2 : FSharpFunc<Value, IOp256Instr>
   {
-    internal MovapsParser2()
+    internal VmovapsParser2()
     {
 
     }
@@ -173,9 +173,9 @@ public static partial class AstIO
        return IOp256Instr.Vmovaps; }
   }
   [Serializable]
-  internal class MovdqaParser2 : FSharpFunc<Value, IOp256Instr>
+  internal class VmovdqaParser2 : FSharpFunc<Value, IOp256Instr>
   {
-    internal MovdqaParser2()
+    internal VmovdqaParser2()
     {
 
     }
@@ -184,9 +184,9 @@ public static partial class AstIO
        return IOp256Instr.Vmovdqa; }
   }
   [Serializable]
-  internal class MovdquParser2 : FSharpFunc<Value, IOp256Instr>
+  internal class VmovdquParser2 : FSharpFunc<Value, IOp256Instr>
   {
-    internal MovdquParser2()
+    internal VmovdquParser2()
     {
 
     }
@@ -195,9 +195,9 @@ public static partial class AstIO
        return IOp256Instr.Vmovdqu; }
   }
   [Serializable]
-  internal class MovupdParser2 : FSharpFunc<Value, IOp256Instr>
+  internal class VmovupdParser2 : FSharpFunc<Value, IOp256Instr>
   {
-    internal MovupdParser2()
+    internal VmovupdParser2()
     {
 
     }
@@ -206,9 +206,9 @@ public static partial class AstIO
        return IOp256Instr.Vmovupd; }
   }
   [Serializable]
-  internal class MovupsParser2 : FSharpFunc<Value, IOp256Instr>
+  internal class VmovupsParser2 : FSharpFunc<Value, IOp256Instr>
   {
-    internal MovupsParser2()
+    internal VmovupsParser2()
     {
 
     }
@@ -217,9 +217,9 @@ public static partial class AstIO
        return IOp256Instr.Vmovups; }
   }
   [Serializable]
-  internal class MovddupParser : FSharpFunc<Value, IOp256Instr>
+  internal class VmovddupParser : FSharpFunc<Value, IOp256Instr>
   {
-    internal MovddupParser()
+    internal VmovddupParser()
     {
 
     }
@@ -228,9 +228,9 @@ public static partial class AstIO
        return IOp256Instr.Vmovddup; }
   }
   [Serializable]
-  internal class RcppsParser2 : FSharpFunc<Value, IOp256Instr>
+  internal class VrcppsParser2 : FSharpFunc<Value, IOp256Instr>
   {
-    internal RcppsParser2()
+    internal VrcppsParser2()
     {
 
     }
@@ -239,10 +239,10 @@ public static partial class AstIO
        return IOp256Instr.Vrcpps; }
   }
   [Serializable]
-  internal class RoundpdLitParser : FSharpFunc<Value, IOp256Instr>
+  internal class VroundpdLitParser : FSharpFunc<Value, IOp256Instr>
   {
     public FSharpFunc<Value, Iexpr> LitExprParser;
-    internal RoundpdLitParser(FSharpFunc<Value, Iexpr> LitExprParser)
+    internal VroundpdLitParser(FSharpFunc<Value, Iexpr> LitExprParser)
     {
         this.LitExprParser = LitExprParser;
     }
@@ -253,10 +253,10 @@ public static partial class AstIO
        return IOp256Instr.NewVroundpd(new Literal2(this.LitExprParser.Invoke(x[1]["K"]))); }
   }
   [Serializable]
-  internal class RoundpsLitParser : FSharpFunc<Value, IOp256Instr>
+  internal class VroundpsLitParser : FSharpFunc<Value, IOp256Instr>
   {
     public FSharpFunc<Value, Iexpr> LitExprParser;
-    internal RoundpsLitParser(FSharpFunc<Value, Iexpr> LitExprParser)
+    internal VroundpsLitParser(FSharpFunc<Value, Iexpr> LitExprParser)
     {
         this.LitExprParser = LitExprParser;
     }
@@ -265,9 +265,9 @@ public static partial class AstIO
        return IOp256Instr.NewVroundps(new Literal2(this.LitExprParser.Invoke(x[1]["K"]))); }
   }
   [Serializable]
-  internal class RsqrtpsParser2 : FSharpFunc<Value, IOp256Instr>
+  internal class VrsqrtpsParser2 : FSharpFunc<Value, IOp256Instr>
   {
-    internal RsqrtpsParser2()
+    internal VrsqrtpsParser2()
     {
 
     }
@@ -276,10 +276,10 @@ public static partial class AstIO
        return IOp256Instr.Vrsqrtps; }
   }
   [Serializable]
-  internal class PermilpdLitParser : FSharpFunc<Value, IOp256Instr>
+  internal class VpermilpdLitParser : FSharpFunc<Value, IOp256Instr>
   {
     public FSharpFunc<Value, Iexpr> LitExprParser;
-    internal PermilpdLitParser(FSharpFunc<Value, Iexpr> LitExprParser)
+    internal VpermilpdLitParser(FSharpFunc<Value, Iexpr> LitExprParser)
     {
         this.LitExprParser = LitExprParser;
     }
@@ -288,10 +288,10 @@ public static partial class AstIO
        return IOp256Instr.NewVpermilpd(new Literal2(this.LitExprParser.Invoke(x[1]["K"]))); }
   }
   [Serializable]
-  internal class PermilpsLitParser : FSharpFunc<Value, IOp256Instr>
+  internal class VpermilpsLitParser : FSharpFunc<Value, IOp256Instr>
   {
     public FSharpFunc<Value, Iexpr> LitExprParser;
-    internal PermilpsLitParser(FSharpFunc<Value, Iexpr> LitExprParser)
+    internal VpermilpsLitParser(FSharpFunc<Value, Iexpr> LitExprParser)
     {
         this.LitExprParser = LitExprParser;
     }

@@ -94,10 +94,10 @@ public static partial class AstIO
     }
   }
   [Serializable]
-  internal class FmaddssFactory : FSharpFunc<JSON.Value, X64instr.I_XsM32sXsXd>
+  internal class VfmaddssFactory : FSharpFunc<JSON.Value, X64instr.I_XsM32sXsXd>
   {
     
-    internal FmaddssFactory()
+    internal VfmaddssFactory()
     {
     }
 
@@ -107,10 +107,10 @@ public static partial class AstIO
     }
   }
   [Serializable]
-  internal class FmsubssFactory : FSharpFunc<JSON.Value, X64instr.I_XsM32sXsXd>
+  internal class VfmsubssFactory : FSharpFunc<JSON.Value, X64instr.I_XsM32sXsXd>
   {
     
-    internal FmsubssFactory()
+    internal VfmsubssFactory()
     {
     }
 
@@ -120,10 +120,10 @@ public static partial class AstIO
     }
   }
   [Serializable]
-  internal class FnmaddssFactory : FSharpFunc<JSON.Value, X64instr.I_XsM32sXsXd>
+  internal class VfnmaddssFactory : FSharpFunc<JSON.Value, X64instr.I_XsM32sXsXd>
   {
     
-    internal FnmaddssFactory()
+    internal VfnmaddssFactory()
     {
     }
 
@@ -133,10 +133,10 @@ public static partial class AstIO
     }
   }
   [Serializable]
-  internal class FnmsubssFactory : FSharpFunc<JSON.Value, X64instr.I_XsM32sXsXd>
+  internal class VfnmsubssFactory : FSharpFunc<JSON.Value, X64instr.I_XsM32sXsXd>
   {
     
-    internal FnmsubssFactory()
+    internal VfnmsubssFactory()
     {
     }
 
