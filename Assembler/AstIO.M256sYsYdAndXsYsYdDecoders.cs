@@ -350,18 +350,18 @@ using static DataFormats.JSON;
   /// D both go through the DestOperand parser.
   /// </summary>
   internal class OperandsParser : FSharpFunc<Value, X64instr.Iargs_S_S_D<X64instr.M256, X64instr.Y, X64instr.Y>> {
-    public FSharpFunc<Value, X64instr.Y> ScalarParser;
-    public FSharpFunc<Value, X64instr.M256> VectorParser;
-    internal OperandsParser(FSharpFunc<Value, X64instr.Y> scalarParser, FSharpFunc<Value, X64instr.M256> vectorParser) {
-      this.ScalarParser = scalarParser;
-      this.VectorParser = vectorParser;
+    public FSharpFunc<Value, X64instr.Y> YmmParser;
+    public FSharpFunc<Value, X64instr.M256> M256Parser;
+    internal OperandsParser(FSharpFunc<Value, X64instr.Y> ymmParser, FSharpFunc<Value, X64instr.M256> m256Parser) {
+      this.YmmParser = ymmParser;
+      this.M256Parser = m256Parser;
     }
     /// <summary>
     /// The fields are parsed in the order S1, S2, D, so a malformed or missing field is reported
     /// for the first one reached.
     /// </summary>
     public override X64instr.Iargs_S_S_D<X64instr.M256, X64instr.Y, X64instr.Y> Invoke(Value x) {
-      return new X64instr.Iargs_S_S_D<X64instr.M256, X64instr.Y, X64instr.Y>(VectorParser.Invoke(x["S1"]), ScalarParser.Invoke(x["S2"]), ScalarParser.Invoke(x["D"]));
+      return new X64instr.Iargs_S_S_D<X64instr.M256, X64instr.Y, X64instr.Y>(M256Parser.Invoke(x["S1"]), YmmParser.Invoke(x["S2"]), YmmParser.Invoke(x["D"]));
     }
   }
   /// <summary>
