@@ -6,7 +6,7 @@ using Iexpr=X64instr.Iexpr;
 using Literal2=X64instr.Lit;
 using Operand2=X64instr.X;
 using Mem128Operand=X64instr.M128;
-using X64Instruction=X64instr.I_XsXd;
+using XsXdInstruction=X64instr.I_XsXd;
 using VectorShiftInstr=X64instr.I_Xds;
 using M128SXdsInstruction=X64instr.I_M128sXds;
 
@@ -473,197 +473,197 @@ public static partial class AstIO
     /// one-element array.
     /// </summary>
     [Serializable()]
-    internal class Cvtdq2pdParser : FSharpFunc<JSON.Value, X64Instruction>
+    internal class Cvtdq2pdParser : FSharpFunc<JSON.Value, XsXdInstruction>
     {
         internal Cvtdq2pdParser()
         {
         }
 
-        public override X64Instruction Invoke(JSON.Value x)
+        public override XsXdInstruction Invoke(JSON.Value x)
         {
-            return X64Instruction.Cvtdq2pd;
+            return XsXdInstruction.Cvtdq2pd;
         }
     }
 
     [Serializable()]
-    internal class Cvtdq2psParser : FSharpFunc<JSON.Value, X64Instruction>
+    internal class Cvtdq2psParser : FSharpFunc<JSON.Value, XsXdInstruction>
     {
         internal Cvtdq2psParser()
         {
         }
 
-        public override X64Instruction Invoke(JSON.Value x)
+        public override XsXdInstruction Invoke(JSON.Value x)
         {
-            return X64Instruction.Cvtdq2ps;
+            return XsXdInstruction.Cvtdq2ps;
         }
     }
 
     [Serializable()]
-    internal class Cvtpd2dqParser : FSharpFunc<JSON.Value, X64Instruction>
+    internal class Cvtpd2dqParser : FSharpFunc<JSON.Value, XsXdInstruction>
     {
         internal Cvtpd2dqParser()
         {
         }
 
-        public override X64Instruction Invoke(JSON.Value x)
+        public override XsXdInstruction Invoke(JSON.Value x)
         {
-            return X64Instruction.Cvtpd2dq;
+            return XsXdInstruction.Cvtpd2dq;
         }
     }
 
     [Serializable()]
-    internal class Cvtpd2psParser : FSharpFunc<JSON.Value, X64Instruction>
+    internal class Cvtpd2psParser : FSharpFunc<JSON.Value, XsXdInstruction>
     {
         internal Cvtpd2psParser()
         {
         }
 
-        public override X64Instruction Invoke(JSON.Value x)
+        public override XsXdInstruction Invoke(JSON.Value x)
         {
-            return X64Instruction.Cvtpd2ps;
+            return XsXdInstruction.Cvtpd2ps;
         }
     }
 
     [Serializable()]
-    internal class Cvtps2dqParser : FSharpFunc<JSON.Value, X64Instruction>
+    internal class Cvtps2dqParser : FSharpFunc<JSON.Value, XsXdInstruction>
     {
         internal Cvtps2dqParser()
         {
         }
 
-        public override X64Instruction Invoke(JSON.Value x)
+        public override XsXdInstruction Invoke(JSON.Value x)
         {
-            return X64Instruction.Cvtps2dq;
+            return XsXdInstruction.Cvtps2dq;
         }
     }
 
     [Serializable()]
-    internal class Cvtps2pdParser : FSharpFunc<JSON.Value, X64Instruction>
+    internal class Cvtps2pdParser : FSharpFunc<JSON.Value, XsXdInstruction>
     {
         internal Cvtps2pdParser()
         {
         }
 
-        public override X64Instruction Invoke(JSON.Value x)
+        public override XsXdInstruction Invoke(JSON.Value x)
         {
-            return X64Instruction.Cvtps2pd;
+            return XsXdInstruction.Cvtps2pd;
         }
     }
 
     [Serializable()]
-    internal class Cvttpd2dqParser : FSharpFunc<JSON.Value, X64Instruction>
+    internal class Cvttpd2dqParser : FSharpFunc<JSON.Value, XsXdInstruction>
     {
         internal Cvttpd2dqParser()
         {
         }
 
-        public override X64Instruction Invoke(JSON.Value x)
+        public override XsXdInstruction Invoke(JSON.Value x)
         {
-            return X64Instruction.Cvttpd2dq;
+            return XsXdInstruction.Cvttpd2dq;
         }
     }
 
     [Serializable()]
-    internal class Cvttps2dqParser : FSharpFunc<JSON.Value, X64Instruction>
+    internal class Cvttps2dqParser : FSharpFunc<JSON.Value, XsXdInstruction>
     {
         internal Cvttps2dqParser()
         {
         }
 
-        public override X64Instruction Invoke(JSON.Value x)
+        public override XsXdInstruction Invoke(JSON.Value x)
         {
-            return X64Instruction.Cvttps2dq;
+            return XsXdInstruction.Cvttps2dq;
         }
     }
 
     [Serializable()]
-    internal class MovapdParser : FSharpFunc<JSON.Value, X64Instruction>
+    internal class MovapdParser : FSharpFunc<JSON.Value, XsXdInstruction>
     {
         internal MovapdParser()
         {
         }
 
-        public override X64Instruction Invoke(JSON.Value x)
+        public override XsXdInstruction Invoke(JSON.Value x)
         {
-            return X64Instruction.Movapd;
+            return XsXdInstruction.Movapd;
         }
     }
 
     [Serializable()]
-    internal class MovapsParser : FSharpFunc<JSON.Value, X64Instruction>
+    internal class MovapsParser : FSharpFunc<JSON.Value, XsXdInstruction>
     {
         internal MovapsParser()
         {
         }
 
-        public override X64Instruction Invoke(JSON.Value x)
+        public override XsXdInstruction Invoke(JSON.Value x)
         {
-            return X64Instruction.Movaps;
+            return XsXdInstruction.Movaps;
         }
     }
 
     [Serializable()]
-    internal class MovdqaParser : FSharpFunc<JSON.Value, X64Instruction>
+    internal class MovdqaParser : FSharpFunc<JSON.Value, XsXdInstruction>
     {
         internal MovdqaParser()
         {
         }
 
-        public override X64Instruction Invoke(JSON.Value x)
+        public override XsXdInstruction Invoke(JSON.Value x)
         {
-            return X64Instruction.Movdqa;
+            return XsXdInstruction.Movdqa;
         }
     }
 
     [Serializable()]
-    internal class MovdquParser : FSharpFunc<JSON.Value, X64Instruction>
+    internal class MovdquParser : FSharpFunc<JSON.Value, XsXdInstruction>
     {
         internal MovdquParser()
         {
         }
 
-        public override X64Instruction Invoke(JSON.Value x)
+        public override XsXdInstruction Invoke(JSON.Value x)
         {
-            return X64Instruction.Movdqu;
+            return XsXdInstruction.Movdqu;
         }
     }
 
     [Serializable()]
-    internal class MovqParser3 : FSharpFunc<JSON.Value, X64Instruction>
+    internal class MovqParser3 : FSharpFunc<JSON.Value, XsXdInstruction>
     {
         internal MovqParser3()
         {
         }
 
-        public override X64Instruction Invoke(JSON.Value x)
+        public override XsXdInstruction Invoke(JSON.Value x)
         {
-            return X64Instruction.Movq;
+            return XsXdInstruction.Movq;
         }
     }
 
     [Serializable()]
-    internal class MovupdParser : FSharpFunc<JSON.Value, X64Instruction>
+    internal class MovupdParser : FSharpFunc<JSON.Value, XsXdInstruction>
     {
         internal MovupdParser()
         {
         }
 
-        public override X64Instruction Invoke(JSON.Value x)
+        public override XsXdInstruction Invoke(JSON.Value x)
         {
-            return X64Instruction.Movupd;
+            return XsXdInstruction.Movupd;
         }
     }
 
     [Serializable()]
-    internal class MovupsParser : FSharpFunc<JSON.Value, X64Instruction>
+    internal class MovupsParser : FSharpFunc<JSON.Value, XsXdInstruction>
     {
         internal MovupsParser()
         {
         }
 
-        public override X64Instruction Invoke(JSON.Value x)
+        public override XsXdInstruction Invoke(JSON.Value x)
         {
-            return X64Instruction.Movups;
+            return XsXdInstruction.Movups;
         }
     }
 
@@ -672,7 +672,7 @@ public static partial class AstIO
     /// of 1 in whatever table registers them.
     /// </summary>
     [Serializable()]
-    internal class PshufdParser : FSharpFunc<JSON.Value, X64Instruction>
+    internal class PshufdParser : FSharpFunc<JSON.Value, XsXdInstruction>
     {
         public FSharpFunc<JSON.Value, Iexpr> ExprParser;
 
@@ -681,14 +681,14 @@ public static partial class AstIO
             this.ExprParser = exprParser;
         }
 
-        public override X64Instruction Invoke(JSON.Value x)
+        public override XsXdInstruction Invoke(JSON.Value x)
         {
-            return X64Instruction.NewPshufd(new Literal2(this.ExprParser.Invoke(x[1]["K"])));
+            return XsXdInstruction.NewPshufd(new Literal2(this.ExprParser.Invoke(x[1]["K"])));
         }
     }
 
     [Serializable()]
-    internal class PshufhwParser : FSharpFunc<JSON.Value, X64Instruction>
+    internal class PshufhwParser : FSharpFunc<JSON.Value, XsXdInstruction>
     {
         public FSharpFunc<JSON.Value, Iexpr> ExprParser;
 
@@ -697,14 +697,14 @@ public static partial class AstIO
             this.ExprParser = exprParser;
         }
 
-        public override X64Instruction Invoke(JSON.Value x)
+        public override XsXdInstruction Invoke(JSON.Value x)
         {
-            return X64Instruction.NewPshufhw(new Literal2(this.ExprParser.Invoke(x[1]["K"])));
+            return XsXdInstruction.NewPshufhw(new Literal2(this.ExprParser.Invoke(x[1]["K"])));
         }
     }
 
     [Serializable()]
-    internal class PshuflwParser : FSharpFunc<JSON.Value, X64Instruction>
+    internal class PshuflwParser : FSharpFunc<JSON.Value, XsXdInstruction>
     {
         public FSharpFunc<JSON.Value, Iexpr> ExprParser;
 
@@ -713,74 +713,74 @@ public static partial class AstIO
             this.ExprParser = exprParser;
         }
 
-        public override X64Instruction Invoke(JSON.Value x)
+        public override XsXdInstruction Invoke(JSON.Value x)
         {
-            return X64Instruction.NewPshuflw(new Literal2(this.ExprParser.Invoke(x[1]["K"])));
+            return XsXdInstruction.NewPshuflw(new Literal2(this.ExprParser.Invoke(x[1]["K"])));
         }
     }
 
     [Serializable()]
-    internal class RcppsParser : FSharpFunc<JSON.Value, X64Instruction>
+    internal class RcppsParser : FSharpFunc<JSON.Value, XsXdInstruction>
     {
         internal RcppsParser()
         {
         }
 
-        public override X64Instruction Invoke(JSON.Value x)
+        public override XsXdInstruction Invoke(JSON.Value x)
         {
-            return X64Instruction.Rcpps;
+            return XsXdInstruction.Rcpps;
         }
     }
 
     [Serializable()]
-    internal class RsqrtpsParser : FSharpFunc<JSON.Value, X64Instruction>
+    internal class RsqrtpsParser : FSharpFunc<JSON.Value, XsXdInstruction>
     {
         internal RsqrtpsParser()
         {
         }
 
-        public override X64Instruction Invoke(JSON.Value x)
+        public override XsXdInstruction Invoke(JSON.Value x)
         {
-            return X64Instruction.Rsqrtps;
+            return XsXdInstruction.Rsqrtps;
         }
     }
 
     [Serializable()]
-    internal class SqrtpdParser : FSharpFunc<JSON.Value, X64Instruction>
+    internal class SqrtpdParser : FSharpFunc<JSON.Value, XsXdInstruction>
     {
         internal SqrtpdParser()
         {
         }
 
-        public override X64Instruction Invoke(JSON.Value x)
+        public override XsXdInstruction Invoke(JSON.Value x)
         {
-            return X64Instruction.Sqrtpd;
+            return XsXdInstruction.Sqrtpd;
         }
     }
 
     [Serializable()]
-    internal class SqrtpsParser : FSharpFunc<JSON.Value, X64Instruction>
+    internal class SqrtpsParser : FSharpFunc<JSON.Value, XsXdInstruction>
     {
         internal SqrtpsParser()
         {
         }
 
-        public override X64Instruction Invoke(JSON.Value x)
+        public override XsXdInstruction Invoke(JSON.Value x)
         {
-            return X64Instruction.Sqrtps;
+            return XsXdInstruction.Sqrtps;
         }
     }
 
     [Serializable()]
-    internal class AesimcParser : FSharpFunc<JSON.Value, X64Instruction>
+    internal class AesimcParser : FSharpFunc<JSON.Value, XsXdInstruction>
     {
         internal AesimcParser()
         {
         }
 
-        public override X64Instruction Invoke(JSON.Value x)
+        public override XsXdInstruction Invoke(JSON.Value x)
         {
-            return X64Instruction.Aesimc;
+            return XsXdInstruction.Aesimc;
         }
     }
 
@@ -788,7 +788,7 @@ public static partial class AstIO
     /// The immediate is read from x[1]["K"], in the same layout as the shuffle and shift cases.
     /// </summary>
     [Serializable()]
-    internal class AeskeygenassistParser : FSharpFunc<JSON.Value, X64Instruction>
+    internal class AeskeygenassistParser : FSharpFunc<JSON.Value, XsXdInstruction>
     {
         public FSharpFunc<JSON.Value, Iexpr> ExprParser;
 
@@ -797,9 +797,9 @@ public static partial class AstIO
             this.ExprParser = exprParser;
         }
 
-        public override X64Instruction Invoke(JSON.Value x)
+        public override XsXdInstruction Invoke(JSON.Value x)
         {
-            return X64Instruction.NewAeskeygenassist(new Literal2(this.ExprParser.Invoke(x[1]["K"])));
+            return XsXdInstruction.NewAeskeygenassist(new Literal2(this.ExprParser.Invoke(x[1]["K"])));
         }
     }
 }

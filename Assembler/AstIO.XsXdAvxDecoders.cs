@@ -4,7 +4,7 @@ using System.Runtime.CompilerServices;
 using static X64instr;
 using JSON = DataFormats.JSON.Value;
 using Literal2 = X64instr.Lit;
-using X64Instruction = X64instr.I_XsXd;
+using XsXdInstruction = X64instr.I_XsXd;
 public static partial class AstIO
 {
   /// <summary>
@@ -12,7 +12,7 @@ public static partial class AstIO
   /// case, so any input, including null, gives the same opcode.
   /// </summary>
   [Serializable]
-  internal class Vcvtdq2pdMapper : FSharpFunc<JSON, X64Instruction>
+  internal class Vcvtdq2pdMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal Vcvtdq2pdMapper()
     {
@@ -21,77 +21,77 @@ public static partial class AstIO
     /// <summary>
     /// Because x is never read, malformed JSON cannot make this converter fail.
     /// </summary>
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vcvtdq2pd;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vcvtdq2pd;
   }
 
   [Serializable]
-  internal class Vcvtdq2psMapper : FSharpFunc<JSON, X64Instruction>
+  internal class Vcvtdq2psMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal Vcvtdq2psMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vcvtdq2ps;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vcvtdq2ps;
   }
 
   [Serializable]
-  internal class Vcvtpd2dqMapper : FSharpFunc<JSON, X64Instruction>
+  internal class Vcvtpd2dqMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal Vcvtpd2dqMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vcvtpd2dq;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vcvtpd2dq;
   }
 
   [Serializable]
-  internal class Vcvtpd2psMapper : FSharpFunc<JSON, X64Instruction>
+  internal class Vcvtpd2psMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal Vcvtpd2psMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vcvtpd2ps;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vcvtpd2ps;
   }
 
   [Serializable]
-  internal class Vcvtps2dqMapper : FSharpFunc<JSON, X64Instruction>
+  internal class Vcvtps2dqMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal Vcvtps2dqMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vcvtps2dq;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vcvtps2dq;
   }
 
   [Serializable]
-  internal class Vcvtps2pdMapper : FSharpFunc<JSON, X64Instruction>
+  internal class Vcvtps2pdMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal Vcvtps2pdMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vcvtps2pd;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vcvtps2pd;
   }
 
   [Serializable]
-  internal class Vcvttpd2dqMapper : FSharpFunc<JSON, X64Instruction>
+  internal class Vcvttpd2dqMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal Vcvttpd2dqMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vcvttpd2dq;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vcvttpd2dq;
   }
 
   [Serializable]
-  internal class Vcvttps2dqMapper : FSharpFunc<JSON, X64Instruction>
+  internal class Vcvttps2dqMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal Vcvttps2dqMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vcvttps2dq;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vcvttps2dq;
   }
 
   /// <summary>
@@ -99,53 +99,53 @@ public static partial class AstIO
   /// still plain Vmovapd.
   /// </summary>
   [Serializable]
-  internal class VmovapdMapper2 : FSharpFunc<JSON, X64Instruction>
+  internal class VmovapdMapper2 : FSharpFunc<JSON, XsXdInstruction>
   {
     internal VmovapdMapper2()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vmovapd;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vmovapd;
   }
 
   [Serializable]
-  internal class VmovapsMapper2 : FSharpFunc<JSON, X64Instruction>
+  internal class VmovapsMapper2 : FSharpFunc<JSON, XsXdInstruction>
   {
     internal VmovapsMapper2()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vmovaps;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vmovaps;
   }
 
   [Serializable]
-  internal class VmovddupMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VmovddupMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal VmovddupMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vmovddup;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vmovddup;
   }
 
   [Serializable]
-  internal class VmovdqaMapper2 : FSharpFunc<JSON, X64Instruction>
+  internal class VmovdqaMapper2 : FSharpFunc<JSON, XsXdInstruction>
   {
     internal VmovdqaMapper2()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vmovdqa;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vmovdqa;
   }
 
   [Serializable]
-  internal class VmovdquMapper2 : FSharpFunc<JSON, X64Instruction>
+  internal class VmovdquMapper2 : FSharpFunc<JSON, XsXdInstruction>
   {
     internal VmovdquMapper2()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vmovdqu;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vmovdqu;
   }
 
   /// <summary>
@@ -153,83 +153,83 @@ public static partial class AstIO
   /// told apart elsewhere, since no JSON is read here.
   /// </summary>
   [Serializable]
-  internal class VmovqMapper2 : FSharpFunc<JSON, X64Instruction>
+  internal class VmovqMapper2 : FSharpFunc<JSON, XsXdInstruction>
   {
     internal VmovqMapper2()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vmovq;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vmovq;
   }
 
   [Serializable]
-  internal class VmovshdupMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VmovshdupMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal VmovshdupMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vmovshdup;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vmovshdup;
   }
 
   [Serializable]
-  internal class VmovsldupMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VmovsldupMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal VmovsldupMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vmovsldup;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vmovsldup;
   }
 
   [Serializable]
-  internal class VmovupdMapper2 : FSharpFunc<JSON, X64Instruction>
+  internal class VmovupdMapper2 : FSharpFunc<JSON, XsXdInstruction>
   {
     internal VmovupdMapper2()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vmovupd;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vmovupd;
   }
 
   [Serializable]
-  internal class VmovupsMapper2 : FSharpFunc<JSON, X64Instruction>
+  internal class VmovupsMapper2 : FSharpFunc<JSON, XsXdInstruction>
   {
     internal VmovupsMapper2()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vmovups;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vmovups;
   }
 
   [Serializable]
-  internal class VpabsbMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VpabsbMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal VpabsbMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vpabsb;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vpabsb;
   }
 
   [Serializable]
-  internal class VpabsdMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VpabsdMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal VpabsdMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vpabsd;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vpabsd;
   }
 
   [Serializable]
-  internal class VpabswMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VpabswMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal VpabswMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vpabsw;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vpabsw;
   }
 
   /// <summary>
@@ -237,7 +237,7 @@ public static partial class AstIO
   /// replacing the field after construction changes how later calls read "K".
   /// </summary>
   [Serializable]
-  internal class VpermilpdImmMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VpermilpdImmMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     /// <summary>
     /// The converter is supplied by the caller rather than built here, so every immediate mapper
@@ -251,18 +251,18 @@ public static partial class AstIO
       this.Immediate = Immediate;
     }
 
-    public override X64Instruction Invoke(JSON x)
+    public override XsXdInstruction Invoke(JSON x)
     {
       // Every immediate mapper indexes position 1, so the JSON must be an indexable value with at
       // least two elements; a scalar or one-element value cannot produce an instruction.
       // Only element 1 of the incoming JSON is read; element 0 is ignored. The immediate is taken
       // from field "K" of that element, and a missing index or field fails here, not later.
-      return X64Instruction.NewVpermilpd(new Literal2(Immediate.Invoke(x[1]["K"])));
+      return XsXdInstruction.NewVpermilpd(new Literal2(Immediate.Invoke(x[1]["K"])));
     }
   }
 
   [Serializable]
-  internal class VpermilpsImmMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VpermilpsImmMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     public FSharpFunc<JSON, Iexpr> Immediate;
 
@@ -271,144 +271,144 @@ public static partial class AstIO
       this.Immediate = Immediate;
     }
 
-    public override X64Instruction Invoke(JSON x)
+    public override XsXdInstruction Invoke(JSON x)
     {
-      return X64Instruction.NewVpermilps(new Literal2(Immediate.Invoke(x[1]["K"])));
+      return XsXdInstruction.NewVpermilps(new Literal2(Immediate.Invoke(x[1]["K"])));
     }
   }
 
   [Serializable]
-  internal class VphminposuwMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VphminposuwMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal VphminposuwMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vphminposuw;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vphminposuw;
   }
 
   [Serializable]
-  internal class VpmovsxbdMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VpmovsxbdMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal VpmovsxbdMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vpmovsxbd;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vpmovsxbd;
   }
 
   [Serializable]
-  internal class VpmovsxbqMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VpmovsxbqMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal VpmovsxbqMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vpmovsxbq;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vpmovsxbq;
   }
 
   [Serializable]
-  internal class VpmovsxbwMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VpmovsxbwMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal VpmovsxbwMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vpmovsxbw;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vpmovsxbw;
   }
 
   [Serializable]
-  internal class VpmovsxdqMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VpmovsxdqMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal VpmovsxdqMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vpmovsxdq;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vpmovsxdq;
   }
 
   [Serializable]
-  internal class VpmovsxwdMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VpmovsxwdMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal VpmovsxwdMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vpmovsxwd;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vpmovsxwd;
   }
 
   [Serializable]
-  internal class VpmovsxwqMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VpmovsxwqMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal VpmovsxwqMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vpmovsxwq;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vpmovsxwq;
   }
 
   [Serializable]
-  internal class VpmovzxbdMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VpmovzxbdMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal VpmovzxbdMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vpmovzxbd;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vpmovzxbd;
   }
 
   [Serializable]
-  internal class VpmovzxbqMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VpmovzxbqMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal VpmovzxbqMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vpmovzxbq;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vpmovzxbq;
   }
 
   [Serializable]
-  internal class VpmovzxbwMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VpmovzxbwMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal VpmovzxbwMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vpmovzxbw;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vpmovzxbw;
   }
 
   [Serializable]
-  internal class VpmovzxdqMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VpmovzxdqMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal VpmovzxdqMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vpmovzxdq;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vpmovzxdq;
   }
 
   [Serializable]
-  internal class VpmovzxwdMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VpmovzxwdMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal VpmovzxwdMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vpmovzxwd;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vpmovzxwd;
   }
 
   [Serializable]
-  internal class VpmovzxwqMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VpmovzxwqMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal VpmovzxwqMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vpmovzxwq;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vpmovzxwq;
   }
 
   [Serializable]
-  internal class VpshufdImmMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VpshufdImmMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     public FSharpFunc<JSON, Iexpr> Immediate;
 
@@ -417,17 +417,17 @@ public static partial class AstIO
       this.Immediate = Immediate;
     }
 
-    public override X64Instruction Invoke(JSON x)
+    public override XsXdInstruction Invoke(JSON x)
     {
       // The Iexpr is wrapped in Literal2 before it reaches the union case, so the instruction
       // carries a literal operand and not a bare expression. The other immediate mappers follow
       // the same shape.
-      return X64Instruction.NewVpshufd(new Literal2(Immediate.Invoke(x[1]["K"])));
+      return XsXdInstruction.NewVpshufd(new Literal2(Immediate.Invoke(x[1]["K"])));
     }
   }
 
   [Serializable]
-  internal class VpshufhwImmMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VpshufhwImmMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     public FSharpFunc<JSON, Iexpr> Immediate;
 
@@ -436,14 +436,14 @@ public static partial class AstIO
       this.Immediate = Immediate;
     }
 
-    public override X64Instruction Invoke(JSON x)
+    public override XsXdInstruction Invoke(JSON x)
     {
-      return X64Instruction.NewVpshufhw(new Literal2(Immediate.Invoke(x[1]["K"])));
+      return XsXdInstruction.NewVpshufhw(new Literal2(Immediate.Invoke(x[1]["K"])));
     }
   }
 
   [Serializable]
-  internal class VpshuflwImmMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VpshuflwImmMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     public FSharpFunc<JSON, Iexpr> Immediate;
 
@@ -452,14 +452,14 @@ public static partial class AstIO
       this.Immediate = Immediate;
     }
 
-    public override X64Instruction Invoke(JSON x)
+    public override XsXdInstruction Invoke(JSON x)
     {
-      return X64Instruction.NewVpshuflw(new Literal2(Immediate.Invoke(x[1]["K"])));
+      return XsXdInstruction.NewVpshuflw(new Literal2(Immediate.Invoke(x[1]["K"])));
     }
   }
 
   [Serializable]
-  internal class VpslldImmMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VpslldImmMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     public FSharpFunc<JSON, Iexpr> Immediate;
 
@@ -468,16 +468,16 @@ public static partial class AstIO
       this.Immediate = Immediate;
     }
 
-    public override X64Instruction Invoke(JSON x)
+    public override XsXdInstruction Invoke(JSON x)
     {
       // Shift mappers such as this one pass "K" through without checking its range; whatever the
       // converter returns becomes the shift count.
-      return X64Instruction.NewVpslld(new Literal2(Immediate.Invoke(x[1]["K"])));
+      return XsXdInstruction.NewVpslld(new Literal2(Immediate.Invoke(x[1]["K"])));
     }
   }
 
   [Serializable]
-  internal class VpslldqImmMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VpslldqImmMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     public FSharpFunc<JSON, Iexpr> Immediate;
 
@@ -486,14 +486,14 @@ public static partial class AstIO
       this.Immediate = Immediate;
     }
 
-    public override X64Instruction Invoke(JSON x)
+    public override XsXdInstruction Invoke(JSON x)
     {
-      return X64Instruction.NewVpslldq(new Literal2(Immediate.Invoke(x[1]["K"])));
+      return XsXdInstruction.NewVpslldq(new Literal2(Immediate.Invoke(x[1]["K"])));
     }
   }
 
   [Serializable]
-  internal class VpsllqImmMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VpsllqImmMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     public FSharpFunc<JSON, Iexpr> Immediate;
 
@@ -502,14 +502,14 @@ public static partial class AstIO
       this.Immediate = Immediate;
     }
 
-    public override X64Instruction Invoke(JSON x)
+    public override XsXdInstruction Invoke(JSON x)
     {
-      return X64Instruction.NewVpsllq(new Literal2(Immediate.Invoke(x[1]["K"])));
+      return XsXdInstruction.NewVpsllq(new Literal2(Immediate.Invoke(x[1]["K"])));
     }
   }
 
   [Serializable]
-  internal class VpsllwImmMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VpsllwImmMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     public FSharpFunc<JSON, Iexpr> Immediate;
 
@@ -518,14 +518,14 @@ public static partial class AstIO
       this.Immediate = Immediate;
     }
 
-    public override X64Instruction Invoke(JSON x)
+    public override XsXdInstruction Invoke(JSON x)
     {
-      return X64Instruction.NewVpsllw(new Literal2(Immediate.Invoke(x[1]["K"])));
+      return XsXdInstruction.NewVpsllw(new Literal2(Immediate.Invoke(x[1]["K"])));
     }
   }
 
   [Serializable]
-  internal class VpsradImmMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VpsradImmMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     public FSharpFunc<JSON, Iexpr> Immediate;
 
@@ -534,14 +534,14 @@ public static partial class AstIO
       this.Immediate = Immediate;
     }
 
-    public override X64Instruction Invoke(JSON x)
+    public override XsXdInstruction Invoke(JSON x)
     {
-      return X64Instruction.NewVpsrad(new Literal2(Immediate.Invoke(x[1]["K"])));
+      return XsXdInstruction.NewVpsrad(new Literal2(Immediate.Invoke(x[1]["K"])));
     }
   }
 
   [Serializable]
-  internal class VpsrawImmMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VpsrawImmMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     public FSharpFunc<JSON, Iexpr> Immediate;
 
@@ -550,14 +550,14 @@ public static partial class AstIO
       this.Immediate = Immediate;
     }
 
-    public override X64Instruction Invoke(JSON x)
+    public override XsXdInstruction Invoke(JSON x)
     {
-      return X64Instruction.NewVpsraw(new Literal2(Immediate.Invoke(x[1]["K"])));
+      return XsXdInstruction.NewVpsraw(new Literal2(Immediate.Invoke(x[1]["K"])));
     }
   }
 
   [Serializable]
-  internal class VpsrldImmMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VpsrldImmMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     public FSharpFunc<JSON, Iexpr> Immediate;
 
@@ -566,14 +566,14 @@ public static partial class AstIO
       this.Immediate = Immediate;
     }
 
-    public override X64Instruction Invoke(JSON x)
+    public override XsXdInstruction Invoke(JSON x)
     {
-      return X64Instruction.NewVpsrld(new Literal2(Immediate.Invoke(x[1]["K"])));
+      return XsXdInstruction.NewVpsrld(new Literal2(Immediate.Invoke(x[1]["K"])));
     }
   }
 
   [Serializable]
-  internal class VpsrldqImmMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VpsrldqImmMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     public FSharpFunc<JSON, Iexpr> Immediate;
 
@@ -582,14 +582,14 @@ public static partial class AstIO
       this.Immediate = Immediate;
     }
 
-    public override X64Instruction Invoke(JSON x)
+    public override XsXdInstruction Invoke(JSON x)
     {
-      return X64Instruction.NewVpsrldq(new Literal2(Immediate.Invoke(x[1]["K"])));
+      return XsXdInstruction.NewVpsrldq(new Literal2(Immediate.Invoke(x[1]["K"])));
     }
   }
 
   [Serializable]
-  internal class VpsrlqImmMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VpsrlqImmMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     public FSharpFunc<JSON, Iexpr> Immediate;
 
@@ -598,14 +598,14 @@ public static partial class AstIO
       this.Immediate = Immediate;
     }
 
-    public override X64Instruction Invoke(JSON x)
+    public override XsXdInstruction Invoke(JSON x)
     {
-      return X64Instruction.NewVpsrlq(new Literal2(Immediate.Invoke(x[1]["K"])));
+      return XsXdInstruction.NewVpsrlq(new Literal2(Immediate.Invoke(x[1]["K"])));
     }
   }
 
   [Serializable]
-  internal class VpsrlwImmMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VpsrlwImmMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     public FSharpFunc<JSON, Iexpr> Immediate;
 
@@ -614,24 +614,24 @@ public static partial class AstIO
       this.Immediate = Immediate;
     }
 
-    public override X64Instruction Invoke(JSON x)
+    public override XsXdInstruction Invoke(JSON x)
     {
-      return X64Instruction.NewVpsrlw(new Literal2(Immediate.Invoke(x[1]["K"])));
+      return XsXdInstruction.NewVpsrlw(new Literal2(Immediate.Invoke(x[1]["K"])));
     }
   }
 
   [Serializable]
-  internal class VrcppsMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VrcppsMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal VrcppsMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vrcpps;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vrcpps;
   }
 
   [Serializable]
-  internal class VroundpdImmMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VroundpdImmMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     public FSharpFunc<JSON, Iexpr> Immediate;
 
@@ -640,16 +640,16 @@ public static partial class AstIO
       this.Immediate = Immediate;
     }
 
-    public override X64Instruction Invoke(JSON x)
+    public override XsXdInstruction Invoke(JSON x)
     {
       // The rounding-mode immediate is taken unchanged from "K"; no mode bits are checked or
       // masked here.
-      return X64Instruction.NewVroundpd(new Literal2(Immediate.Invoke(x[1]["K"])));
+      return XsXdInstruction.NewVroundpd(new Literal2(Immediate.Invoke(x[1]["K"])));
     }
   }
 
   [Serializable]
-  internal class VroundpsImmMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VroundpsImmMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     public FSharpFunc<JSON, Iexpr> Immediate;
 
@@ -658,54 +658,54 @@ public static partial class AstIO
       this.Immediate = Immediate;
     }
 
-    public override X64Instruction Invoke(JSON x)
+    public override XsXdInstruction Invoke(JSON x)
     {
-      return X64Instruction.NewVroundps(new Literal2(Immediate.Invoke(x[1]["K"])));
+      return XsXdInstruction.NewVroundps(new Literal2(Immediate.Invoke(x[1]["K"])));
     }
   }
 
   [Serializable]
-  internal class VrsqrtpsMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VrsqrtpsMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal VrsqrtpsMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vrsqrtps;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vrsqrtps;
   }
 
   [Serializable]
-  internal class VsqrtpdMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VsqrtpdMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal VsqrtpdMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vsqrtpd;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vsqrtpd;
   }
 
   [Serializable]
-  internal class VsqrtpsMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VsqrtpsMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal VsqrtpsMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vsqrtps;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vsqrtps;
   }
 
   [Serializable]
-  internal class VaesimcMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VaesimcMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal VaesimcMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Vaesimc;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Vaesimc;
   }
 
   [Serializable]
-  internal class VaeskeygenassistImmMapper : FSharpFunc<JSON, X64Instruction>
+  internal class VaeskeygenassistImmMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     public FSharpFunc<JSON, Iexpr> Immediate;
 
@@ -714,11 +714,11 @@ public static partial class AstIO
       this.Immediate = Immediate;
     }
 
-    public override X64Instruction Invoke(JSON x)
+    public override XsXdInstruction Invoke(JSON x)
     {
       // The key-generation opcode reads its round constant the same way as the shuffles, from
       // field "K" of element 1 via Literal2.
-      return X64Instruction.NewVaeskeygenassist(new Literal2(Immediate.Invoke(x[1]["K"])));
+      return XsXdInstruction.NewVaeskeygenassist(new Literal2(Immediate.Invoke(x[1]["K"])));
     }
   }
 
@@ -727,43 +727,43 @@ public static partial class AstIO
   /// mapping one to the other would change the emitted encoding.
   /// </summary>
   [Serializable]
-  internal class MovddupMapper : FSharpFunc<JSON, X64Instruction>
+  internal class MovddupMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal MovddupMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Movddup;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Movddup;
   }
 
   [Serializable]
-  internal class MovshdupMapper : FSharpFunc<JSON, X64Instruction>
+  internal class MovshdupMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal MovshdupMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Movshdup;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Movshdup;
   }
 
   [Serializable]
-  internal class MovsldupMapper : FSharpFunc<JSON, X64Instruction>
+  internal class MovsldupMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal MovsldupMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Movsldup;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Movsldup;
   }
 
   [Serializable]
-  internal class PhminposuwMapper : FSharpFunc<JSON, X64Instruction>
+  internal class PhminposuwMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal PhminposuwMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Phminposuw;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Phminposuw;
   }
 
   /// <summary>
@@ -771,127 +771,127 @@ public static partial class AstIO
   /// alone; no width is read from JSON.
   /// </summary>
   [Serializable]
-  internal class PmovsxbdMapper : FSharpFunc<JSON, X64Instruction>
+  internal class PmovsxbdMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal PmovsxbdMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Pmovsxbd;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Pmovsxbd;
   }
 
   [Serializable]
-  internal class PmovsxbqMapper : FSharpFunc<JSON, X64Instruction>
+  internal class PmovsxbqMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal PmovsxbqMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Pmovsxbq;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Pmovsxbq;
   }
 
   [Serializable]
-  internal class PmovsxbwMapper : FSharpFunc<JSON, X64Instruction>
+  internal class PmovsxbwMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal PmovsxbwMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Pmovsxbw;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Pmovsxbw;
   }
 
   [Serializable]
-  internal class PmovsxdqMapper : FSharpFunc<JSON, X64Instruction>
+  internal class PmovsxdqMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal PmovsxdqMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Pmovsxdq;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Pmovsxdq;
   }
 
   [Serializable]
-  internal class PmovsxwdMapper : FSharpFunc<JSON, X64Instruction>
+  internal class PmovsxwdMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal PmovsxwdMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Pmovsxwd;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Pmovsxwd;
   }
 
   [Serializable]
-  internal class PmovsxwqMapper : FSharpFunc<JSON, X64Instruction>
+  internal class PmovsxwqMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal PmovsxwqMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Pmovsxwq;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Pmovsxwq;
   }
 
   [Serializable]
-  internal class PmovzxbdMapper : FSharpFunc<JSON, X64Instruction>
+  internal class PmovzxbdMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal PmovzxbdMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Pmovzxbd;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Pmovzxbd;
   }
 
   [Serializable]
-  internal class PmovzxbqMapper : FSharpFunc<JSON, X64Instruction>
+  internal class PmovzxbqMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal PmovzxbqMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Pmovzxbq;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Pmovzxbq;
   }
 
   [Serializable]
-  internal class PmovzxbwMapper : FSharpFunc<JSON, X64Instruction>
+  internal class PmovzxbwMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal PmovzxbwMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Pmovzxbw;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Pmovzxbw;
   }
 
   [Serializable]
-  internal class PmovzxdqMapper : FSharpFunc<JSON, X64Instruction>
+  internal class PmovzxdqMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal PmovzxdqMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Pmovzxdq;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Pmovzxdq;
   }
 
   [Serializable]
-  internal class PmovzxwdMapper : FSharpFunc<JSON, X64Instruction>
+  internal class PmovzxwdMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal PmovzxwdMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Pmovzxwd;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Pmovzxwd;
   }
 
   [Serializable]
-  internal class PmovzxwqMapper : FSharpFunc<JSON, X64Instruction>
+  internal class PmovzxwqMapper : FSharpFunc<JSON, XsXdInstruction>
   {
     internal PmovzxwqMapper()
     {
     }
 
-    public override X64Instruction Invoke(JSON x) => X64Instruction.Pmovzxwq;
+    public override XsXdInstruction Invoke(JSON x) => XsXdInstruction.Pmovzxwq;
   }
 
   [Serializable]
-  internal partial class RoundpdImmParser : FSharpFunc<JSON, X64Instruction>
+  internal partial class RoundpdImmParser : FSharpFunc<JSON, XsXdInstruction>
   {
     /// <summary>
     /// The same JSON-to-Iexpr converter used by the other immediate mappers; it is held here so the

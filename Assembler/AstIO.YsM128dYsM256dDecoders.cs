@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Microsoft.FSharp.Core;
 using static X64instr;
 using Value = DataFormats.JSON.Value;
-using AvxXmmOpcode = X64instr.I_YsYsYd;
+using YsYsYdInstr = X64instr.I_YsYsYd;
 using DestOperand = X64instr.Y;
 using Instr128d = X64instr.I_YsM128d;
 using Instr256d = X64instr.I_YsM256d;
@@ -499,7 +499,7 @@ public static partial class AstIO
     }
 
     [Serializable]
-    internal class Vperm2f128Call : FSharpFunc<Value, AvxXmmOpcode>
+    internal class Vperm2f128Call : FSharpFunc<Value, YsYsYdInstr>
     {
         public FSharpFunc<Value, Iexpr> KOperandParser;
 
@@ -508,10 +508,10 @@ public static partial class AstIO
             this.KOperandParser = kOperandParser;
         }
 
-        public override AvxXmmOpcode Invoke(Value x)
+        public override YsYsYdInstr Invoke(Value x)
         {
             // Index 1 holds the arguments object; the permute selector comes from its "K" field.
-            return AvxXmmOpcode.NewVperm2f128(new Literal2(KOperandParser.Invoke(x[1]["K"])));
+            return YsYsYdInstr.NewVperm2f128(new Literal2(KOperandParser.Invoke(x[1]["K"])));
         }
     }
 
@@ -520,33 +520,33 @@ public static partial class AstIO
     /// read.
     /// </summary>
     [Serializable]
-    internal class VpermilpdParser : FSharpFunc<Value, AvxXmmOpcode>
+    internal class VpermilpdParser : FSharpFunc<Value, YsYsYdInstr>
     {
         internal VpermilpdParser()
         {
         }
 
-        public override AvxXmmOpcode Invoke(Value x)
+        public override YsYsYdInstr Invoke(Value x)
         {
-            return AvxXmmOpcode.Vpermilpd;
+            return YsYsYdInstr.Vpermilpd;
         }
     }
 
     [Serializable]
-    internal class VpermilpsParser : FSharpFunc<Value, AvxXmmOpcode>
+    internal class VpermilpsParser : FSharpFunc<Value, YsYsYdInstr>
     {
         internal VpermilpsParser()
         {
         }
 
-        public override AvxXmmOpcode Invoke(Value x)
+        public override YsYsYdInstr Invoke(Value x)
         {
-            return AvxXmmOpcode.Vpermilps;
+            return YsYsYdInstr.Vpermilps;
         }
     }
 
     [Serializable]
-    internal partial class VaddpdParser : FSharpFunc<Value, AvxXmmOpcode>
+    internal partial class VaddpdParser : FSharpFunc<Value, YsYsYdInstr>
     {
         internal VaddpdParser()
         {
