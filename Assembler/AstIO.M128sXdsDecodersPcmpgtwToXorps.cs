@@ -748,15 +748,11 @@ public static partial class AstIO
 		{
 			// The immediate is read from the second element of the instruction array, under its
 			// "K" member, so the JSON for this mnemonic must carry that member there.
-			DataFormats.JSON.Value operand = x[1];
-			DataFormats.JSON.Value keyValue = operand["K"];
 			// KeyExpr is supplied by the caller, so how the immediate is decoded, and what happens
 			// when it is malformed, is decided outside this class.
-			X64instr.Iexpr immediate = KeyExpr.Invoke(keyValue);
 			// The decoded immediate is wrapped in Literal2 before being attached, because the
 			// Shufpd case carries a Literal2 and not a bare Iexpr.
-			Literal2 literal = new Literal2(immediate);
-			M128SXdsInstruction It = M128SXdsInstruction.NewShufpd(literal);
+			M128SXdsInstruction It = M128SXdsInstruction.NewShufpd(new Literal2(KeyExpr.Invoke(x[1]["K"])));
 			return It;
 		}
 	}
@@ -775,15 +771,11 @@ public static partial class AstIO
 		{
 			// This is the same layout as Shufpd: the second element of the array holds the
 			// immediate under "K". A change to the layout must be made in both places.
-			DataFormats.JSON.Value operand = x[1];
-			DataFormats.JSON.Value keyValue = operand["K"];
 			// The caller's KeyExpr decides how the immediate is decoded and how malformed input is
 			// reported.
-			X64instr.Iexpr immediate = KeyExpr.Invoke(keyValue);
-			Literal2 literal = new Literal2(immediate);
 			// Shufps is one of only two cases here that carry a payload. Every other parser
 			// returns a fixed case.
-			M128SXdsInstruction It = M128SXdsInstruction.NewShufps(literal);
+			M128SXdsInstruction It = M128SXdsInstruction.NewShufps(new Literal2(KeyExpr.Invoke(x[1]["K"])));
 			return It;
 		}
 	}

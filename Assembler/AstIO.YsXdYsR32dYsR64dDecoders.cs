@@ -136,15 +136,11 @@ public static partial class AstIO
 
     public override X64instr.I_YsXd Invoke(DataFormats.JSON.Value x)
     {
-      DataFormats.JSON.Value operands;
       // Index 1 is the operands object. The dispatcher has already checked that the array length
       // is arity + 1, so index 1 exists whenever the arity is at least 1.
-      operands = x[1];
-      DataFormats.JSON.Value immediate;
-      immediate = operands["K"];
       // The immediate is parsed as an expression and wrapped as a Literal2 before the variant is
       // built.
-      return X64instr.I_YsXd.NewVextractf128(new X64instr.Lit(this.ExprReader.Invoke(immediate)));
+      return X64instr.I_YsXd.NewVextractf128(new X64instr.Lit(this.ExprReader.Invoke(x[1]["K"])));
     }
   }
 
