@@ -748,15 +748,11 @@ public static partial class AstIO
 		{
 			// The immediate is read from the second element of the instruction array, under its
 			// "K" member, so the JSON for this mnemonic must carry that member there.
-			DataFormats.JSON.Value operand = x[1];
-			DataFormats.JSON.Value keyValue = operand["K"];
 			// KeyExpr is supplied by the caller, so how the immediate is decoded, and what happens
 			// when it is malformed, is decided outside this class.
-			X64instr.Iexpr immediate = KeyExpr.Invoke(keyValue);
 			// The decoded immediate is wrapped in Literal2 before being attached, because the
 			// Shufpd case carries a Literal2 and not a bare Iexpr.
-			Literal2 literal = new Literal2(immediate);
-			M128SXdsInstruction It = M128SXdsInstruction.NewShufpd(literal);
+			M128SXdsInstruction It = M128SXdsInstruction.NewShufpd(new Literal2(KeyExpr.Invoke(x[1]["K"])));
 			return It;
 		}
 	}
@@ -775,15 +771,11 @@ public static partial class AstIO
 		{
 			// This is the same layout as Shufpd: the second element of the array holds the
 			// immediate under "K". A change to the layout must be made in both places.
-			DataFormats.JSON.Value operand = x[1];
-			DataFormats.JSON.Value keyValue = operand["K"];
 			// The caller's KeyExpr decides how the immediate is decoded and how malformed input is
 			// reported.
-			X64instr.Iexpr immediate = KeyExpr.Invoke(keyValue);
-			Literal2 literal = new Literal2(immediate);
 			// Shufps is one of only two cases here that carry a payload. Every other parser
 			// returns a fixed case.
-			M128SXdsInstruction It = M128SXdsInstruction.NewShufps(literal);
+			M128SXdsInstruction It = M128SXdsInstruction.NewShufps(new Literal2(KeyExpr.Invoke(x[1]["K"])));
 			return It;
 		}
 	}
@@ -903,8 +895,7 @@ public static partial class AstIO
 		/// </summary>
 		public override M128SXdsInstruction Invoke(string message)
 		{
-			System.Exception exception = new System.Exception(message);
-			throw exception;
+			throw new System.Exception(message);
 		}
 	}
 	/// <summary>
@@ -923,8 +914,7 @@ public static partial class AstIO
 		public override M128SXdsInstruction Invoke(DataFormats.JSON.Value value)
 		{
 			// Exceptions from Func pass through unchanged. Nothing is caught or translated here.
-			M128SXdsInstruction result = Func.Invoke(value);
-			return result;
+			return Func.Invoke(value);
 		}
 	}
 	/// <summary>
@@ -945,9 +935,7 @@ public static partial class AstIO
 		/// </summary>
 		public override FSharpFunc<DataFormats.JSON.Value, M128SXdsInstruction> Invoke(int second)
 		{
-			FSharpFunc<DataFormats.JSON.Value, M128SXdsInstruction> func = Inner.Invoke(second);
-			AstIO.WrapperFunc wrapper = new AstIO.WrapperFunc(func);
-			return wrapper;
+			return new AstIO.WrapperFunc(Inner.Invoke(second));
 		}
 	}
 	/// <summary>
@@ -965,9 +953,7 @@ public static partial class AstIO
 		}
 		public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, M128SXdsInstruction>> Invoke(int first)
 		{
-			FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, M128SXdsInstruction>> inner = Outer.Invoke(first);
-			AstIO.CurriedWrapper12 wrapper = new AstIO.CurriedWrapper12(inner);
-			return wrapper;
+			return new AstIO.CurriedWrapper12(Outer.Invoke(first));
 		}
 	}
 	/// <summary>
@@ -990,9 +976,7 @@ public static partial class AstIO
 		/// </summary>
 		public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, M128SXdsInstruction>>> Invoke(string name)
 		{
-			FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, M128SXdsInstruction>>> outer = Outermost.Invoke(name);
-			AstIO.CurriedWrapper22 wrapper = new AstIO.CurriedWrapper22(outer);
-			return wrapper;
+			return new AstIO.CurriedWrapper22(Outermost.Invoke(name));
 		}
 	}
 	[Serializable]
@@ -1002,14 +986,14 @@ public static partial class AstIO
 		/// This table maps a string key to a pair: an int and the parser for that key. The int
 		/// travels with each parser, and its meaning is not shown in this class.
 		/// </summary>
-		public Dictionary<string, System.Tuple<int, FSharpFunc<DataFormats.JSON.Value, M128SXdsInstruction>>> M286_UCdict;
+		public Dictionary<string, System.Tuple<int, FSharpFunc<DataFormats.JSON.Value, M128SXdsInstruction>>> CaseTable;
 		/// <summary>
 		/// The dictionary reference is stored as given, so later changes the caller makes to it are
 		/// seen through this field.
 		/// </summary>
-		internal M128SXdsParser(Dictionary<string, System.Tuple<int, FSharpFunc<DataFormats.JSON.Value, M128SXdsInstruction>>> M286_UCdict)
+		internal M128SXdsParser(Dictionary<string, System.Tuple<int, FSharpFunc<DataFormats.JSON.Value, M128SXdsInstruction>>> caseTable)
 		{
-			this.M286_UCdict = M286_UCdict;
+			this.CaseTable = caseTable;
 		}
 	}
 }

@@ -40,8 +40,7 @@ public static partial class AstIO
     }
     public override FSharpFunc<Value, IOp128Instr> Invoke(int arg)
     {
-      FSharpFunc<Value, IOp128Instr> inner = this.WrappedFunc.Invoke(arg);
-       return (new AstIO.Op128ClosureWrapper(inner)); }
+       return (new AstIO.Op128ClosureWrapper(this.WrappedFunc.Invoke(arg))); }
   }
   [Serializable]
   internal class Op128TwoIntCurry : FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IOp128Instr>>>
@@ -54,8 +53,7 @@ public static partial class AstIO
     }
     public override FSharpFunc<int, FSharpFunc<Value, IOp128Instr>> Invoke(int arg)
     {
-      FSharpFunc<int, FSharpFunc<Value, IOp128Instr>> inner = this.WrappedFunc.Invoke(arg);
-       return (new AstIO.Op128OneIntCurry(inner)); }
+       return (new AstIO.Op128OneIntCurry(this.WrappedFunc.Invoke(arg))); }
   }
   [Serializable]
   internal class Op128NamedCurry : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IOp128Instr>>>>
@@ -68,8 +66,7 @@ public static partial class AstIO
     }
     public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IOp128Instr>>> Invoke(string arg)
     {
-      FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IOp128Instr>>> inner = this.WrappedFunc.Invoke(arg);
-       return (new AstIO.Op128TwoIntCurry(inner)); }
+       return (new AstIO.Op128TwoIntCurry(this.WrappedFunc.Invoke(arg))); }
   }
   [Serializable]
   internal class Op128TaggedParser : FSharpFunc<Value, IOp128Instr>
@@ -144,9 +141,9 @@ public static partial class AstIO
        return new Iargs_S_D<Mem128Operand, DestOperand>(this.SourceParser128.Invoke(x["S"]), this.DestParser.Invoke(x["D"])); }
   }
   [Serializable]
-  internal class LddquParser : FSharpFunc<Value, IOp256Instr>
+  internal class VlddquParser : FSharpFunc<Value, IOp256Instr>
   {
-    internal LddquParser()
+    internal VlddquParser()
     {
     }
     public override IOp256Instr Invoke(Value x)
@@ -154,9 +151,9 @@ public static partial class AstIO
        return IOp256Instr.Vlddqu; }
   }
   [Serializable]
-  internal class MovapdParser2 : FSharpFunc<Value, IOp256Instr>
+  internal class VmovapdParser2 : FSharpFunc<Value, IOp256Instr>
   {
-    internal MovapdParser2()
+    internal VmovapdParser2()
     {
 
     }
@@ -165,9 +162,9 @@ public static partial class AstIO
        return IOp256Instr.Vmovapd; }
   }
   [Serializable]
-  internal class MovapsParser2 : FSharpFunc<Value, IOp256Instr>
+  internal class VmovapsParser2 : FSharpFunc<Value, IOp256Instr>
   {
-    internal MovapsParser2()
+    internal VmovapsParser2()
     {
 
     }
@@ -176,9 +173,9 @@ public static partial class AstIO
        return IOp256Instr.Vmovaps; }
   }
   [Serializable]
-  internal class MovdqaParser2 : FSharpFunc<Value, IOp256Instr>
+  internal class VmovdqaParser2 : FSharpFunc<Value, IOp256Instr>
   {
-    internal MovdqaParser2()
+    internal VmovdqaParser2()
     {
 
     }
@@ -187,9 +184,9 @@ public static partial class AstIO
        return IOp256Instr.Vmovdqa; }
   }
   [Serializable]
-  internal class MovdquParser2 : FSharpFunc<Value, IOp256Instr>
+  internal class VmovdquParser2 : FSharpFunc<Value, IOp256Instr>
   {
-    internal MovdquParser2()
+    internal VmovdquParser2()
     {
 
     }
@@ -198,9 +195,9 @@ public static partial class AstIO
        return IOp256Instr.Vmovdqu; }
   }
   [Serializable]
-  internal class MovupdParser2 : FSharpFunc<Value, IOp256Instr>
+  internal class VmovupdParser2 : FSharpFunc<Value, IOp256Instr>
   {
-    internal MovupdParser2()
+    internal VmovupdParser2()
     {
 
     }
@@ -209,9 +206,9 @@ public static partial class AstIO
        return IOp256Instr.Vmovupd; }
   }
   [Serializable]
-  internal class MovupsParser2 : FSharpFunc<Value, IOp256Instr>
+  internal class VmovupsParser2 : FSharpFunc<Value, IOp256Instr>
   {
-    internal MovupsParser2()
+    internal VmovupsParser2()
     {
 
     }
@@ -220,9 +217,9 @@ public static partial class AstIO
        return IOp256Instr.Vmovups; }
   }
   [Serializable]
-  internal class MovddupParser : FSharpFunc<Value, IOp256Instr>
+  internal class VmovddupParser : FSharpFunc<Value, IOp256Instr>
   {
-    internal MovddupParser()
+    internal VmovddupParser()
     {
 
     }
@@ -231,9 +228,9 @@ public static partial class AstIO
        return IOp256Instr.Vmovddup; }
   }
   [Serializable]
-  internal class RcppsParser2 : FSharpFunc<Value, IOp256Instr>
+  internal class VrcppsParser2 : FSharpFunc<Value, IOp256Instr>
   {
-    internal RcppsParser2()
+    internal VrcppsParser2()
     {
 
     }
@@ -242,10 +239,10 @@ public static partial class AstIO
        return IOp256Instr.Vrcpps; }
   }
   [Serializable]
-  internal class RoundpdLitParser : FSharpFunc<Value, IOp256Instr>
+  internal class VroundpdLitParser : FSharpFunc<Value, IOp256Instr>
   {
     public FSharpFunc<Value, Iexpr> LitExprParser;
-    internal RoundpdLitParser(FSharpFunc<Value, Iexpr> LitExprParser)
+    internal VroundpdLitParser(FSharpFunc<Value, Iexpr> LitExprParser)
     {
         this.LitExprParser = LitExprParser;
     }
@@ -253,26 +250,24 @@ public static partial class AstIO
     {
       // Index 1 skips the tag at index 0; the tagged parser has already ensured the array has
       // exactly two elements.
-      Value value = x[1];
-       return IOp256Instr.NewVroundpd(new Literal2(this.LitExprParser.Invoke(value["K"]))); }
+       return IOp256Instr.NewVroundpd(new Literal2(this.LitExprParser.Invoke(x[1]["K"]))); }
   }
   [Serializable]
-  internal class RoundpsLitParser : FSharpFunc<Value, IOp256Instr>
+  internal class VroundpsLitParser : FSharpFunc<Value, IOp256Instr>
   {
     public FSharpFunc<Value, Iexpr> LitExprParser;
-    internal RoundpsLitParser(FSharpFunc<Value, Iexpr> LitExprParser)
+    internal VroundpsLitParser(FSharpFunc<Value, Iexpr> LitExprParser)
     {
         this.LitExprParser = LitExprParser;
     }
     public override IOp256Instr Invoke(Value x)
     {
-      Value value = x[1];
-       return IOp256Instr.NewVroundps(new Literal2(this.LitExprParser.Invoke(value["K"]))); }
+       return IOp256Instr.NewVroundps(new Literal2(this.LitExprParser.Invoke(x[1]["K"]))); }
   }
   [Serializable]
-  internal class RsqrtpsParser2 : FSharpFunc<Value, IOp256Instr>
+  internal class VrsqrtpsParser2 : FSharpFunc<Value, IOp256Instr>
   {
-    internal RsqrtpsParser2()
+    internal VrsqrtpsParser2()
     {
 
     }
@@ -281,30 +276,28 @@ public static partial class AstIO
        return IOp256Instr.Vrsqrtps; }
   }
   [Serializable]
-  internal class PermilpdLitParser : FSharpFunc<Value, IOp256Instr>
+  internal class VpermilpdLitParser : FSharpFunc<Value, IOp256Instr>
   {
     public FSharpFunc<Value, Iexpr> LitExprParser;
-    internal PermilpdLitParser(FSharpFunc<Value, Iexpr> LitExprParser)
+    internal VpermilpdLitParser(FSharpFunc<Value, Iexpr> LitExprParser)
     {
         this.LitExprParser = LitExprParser;
     }
     public override IOp256Instr Invoke(Value x)
     {
-      Value value = x[1];
-       return IOp256Instr.NewVpermilpd(new Literal2(this.LitExprParser.Invoke(value["K"]))); }
+       return IOp256Instr.NewVpermilpd(new Literal2(this.LitExprParser.Invoke(x[1]["K"]))); }
   }
   [Serializable]
-  internal class PermilpsLitParser : FSharpFunc<Value, IOp256Instr>
+  internal class VpermilpsLitParser : FSharpFunc<Value, IOp256Instr>
   {
     public FSharpFunc<Value, Iexpr> LitExprParser;
-    internal PermilpsLitParser(FSharpFunc<Value, Iexpr> LitExprParser)
+    internal VpermilpsLitParser(FSharpFunc<Value, Iexpr> LitExprParser)
     {
         this.LitExprParser = LitExprParser;
     }
     public override IOp256Instr Invoke(Value x)
     {
-      Value value = x[1];
-       return IOp256Instr.NewVpermilps(new Literal2(this.LitExprParser.Invoke(value["K"]))); }
+       return IOp256Instr.NewVpermilps(new Literal2(this.LitExprParser.Invoke(x[1]["K"]))); }
   }
   [Serializable]
   internal class ThrowParseError : FSharpFunc<string, IOp256Instr>
@@ -341,8 +334,7 @@ public static partial class AstIO
     }
     public override FSharpFunc<Value, IOp256Instr> Invoke(int arg)
     {
-      FSharpFunc<Value, IOp256Instr> item = this.WrappedFunc.Invoke(arg);
-       return new AstIO.Op256ClosureWrapper(item); }
+       return new AstIO.Op256ClosureWrapper(this.WrappedFunc.Invoke(arg)); }
   }
   [Serializable]
   internal class Op256TwoIntCurry : FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IOp256Instr>>>
@@ -355,8 +347,7 @@ public static partial class AstIO
     }
     public override FSharpFunc<int, FSharpFunc<Value, IOp256Instr>> Invoke(int arg)
     {
-      FSharpFunc<int, FSharpFunc<Value, IOp256Instr>> item = this.WrappedFunc.Invoke(arg);
-       return new AstIO.Op256OneIntCurry(item); }
+       return new AstIO.Op256OneIntCurry(this.WrappedFunc.Invoke(arg)); }
   }
   [Serializable]
   internal class Op256NamedCurry : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IOp256Instr>>>>
@@ -369,8 +360,7 @@ public static partial class AstIO
     }
     public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IOp256Instr>>> Invoke(string arg)
     {
-      FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IOp256Instr>>> item = this.WrappedFunc.Invoke(arg);
-       return new AstIO.Op256TwoIntCurry(item); }
+       return new AstIO.Op256TwoIntCurry(this.WrappedFunc.Invoke(arg)); }
   }
   [Serializable]
   internal class Op256TaggedParser : FSharpFunc<Value, IOp256Instr>
@@ -445,8 +435,7 @@ public static partial class AstIO
     public override Operand256 Invoke(Value x)
     {
       // Index 0 is the tag, so the operand starts at index 1.
-      Value value = x[1];
-       return Operand256.NewS(this.OperandParser.Invoke(value)); }
+       return Operand256.NewS(this.OperandParser.Invoke(x[1])); }
   }
   [Serializable]
   internal class ThrowOperand256ParseError : FSharpFunc<string, Operand256>
@@ -483,8 +472,7 @@ public static partial class AstIO
     }
     public override FSharpFunc<Value, Operand256> Invoke(int arg)
     {
-      FSharpFunc<Value, Operand256> item = this.WrappedFunc.Invoke(arg);
-       return new AstIO.Operand256ClosureWrapper(item); }
+       return new AstIO.Operand256ClosureWrapper(this.WrappedFunc.Invoke(arg)); }
   }
   [Serializable]
   internal class Operand256TwoIntCurry : FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Operand256>>>
@@ -497,7 +485,6 @@ public static partial class AstIO
     }
     public override FSharpFunc<int, FSharpFunc<Value, Operand256>> Invoke(int arg)
     {
-      FSharpFunc<int, FSharpFunc<Value, Operand256>> item = this.WrappedFunc.Invoke(arg);
-       return new AstIO.Operand256OneIntCurry(item); }
+       return new AstIO.Operand256OneIntCurry(this.WrappedFunc.Invoke(arg)); }
   }
 }

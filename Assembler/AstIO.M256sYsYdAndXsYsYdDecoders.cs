@@ -15,8 +15,7 @@ using static DataFormats.JSON;
     /// that element 1 exists.
     /// </summary>
     public override X64instr.I_M256sYsYd Invoke(Value x) {
-      var operands = x[1];
-      return X64instr.I_M256sYsYd.NewVblendps(new X64instr.Lit(ExprParser.Invoke(operands["K"])));
+      return X64instr.I_M256sYsYd.NewVblendps(new X64instr.Lit(ExprParser.Invoke(x[1]["K"])));
     }
   }
   internal class VcmppdBuilder : FSharpFunc<Value, X64instr.I_M256sYsYd> {
@@ -29,8 +28,7 @@ using static DataFormats.JSON;
     /// the value is read.
     /// </summary>
     public override X64instr.I_M256sYsYd Invoke(Value x) {
-      var operands = x[1];
-      return X64instr.I_M256sYsYd.NewVcmppd(new X64instr.Lit(ExprParser.Invoke(operands["K"])));
+      return X64instr.I_M256sYsYd.NewVcmppd(new X64instr.Lit(ExprParser.Invoke(x[1]["K"])));
     }
   }
   internal class VcmppsBuilder : FSharpFunc<Value, X64instr.I_M256sYsYd> {
@@ -39,8 +37,7 @@ using static DataFormats.JSON;
       this.ExprParser = exprParser;
     }
     public override X64instr.I_M256sYsYd Invoke(Value x) {
-      var operands = x[1];
-      return X64instr.I_M256sYsYd.NewVcmpps(new X64instr.Lit(ExprParser.Invoke(operands["K"])));
+      return X64instr.I_M256sYsYd.NewVcmpps(new X64instr.Lit(ExprParser.Invoke(x[1]["K"])));
     }
   }
   /// <summary>
@@ -67,8 +64,7 @@ using static DataFormats.JSON;
       this.ExprParser = exprParser;
     }
     public override X64instr.I_M256sYsYd Invoke(Value x) {
-      var operands = x[1];
-      return X64instr.I_M256sYsYd.NewVdppd(new X64instr.Lit(ExprParser.Invoke(operands["K"])));
+      return X64instr.I_M256sYsYd.NewVdppd(new X64instr.Lit(ExprParser.Invoke(x[1]["K"])));
     }
   }
   internal class VdppsBuilder : FSharpFunc<Value, X64instr.I_M256sYsYd> {
@@ -77,8 +73,7 @@ using static DataFormats.JSON;
       this.ExprParser = exprParser;
     }
     public override X64instr.I_M256sYsYd Invoke(Value x) {
-      var operands = x[1];
-      return X64instr.I_M256sYsYd.NewVdpps(new X64instr.Lit(ExprParser.Invoke(operands["K"])));
+      return X64instr.I_M256sYsYd.NewVdpps(new X64instr.Lit(ExprParser.Invoke(x[1]["K"])));
     }
   }
   internal class VhaddpdConstant : FSharpFunc<Value, X64instr.I_M256sYsYd> {
@@ -171,8 +166,7 @@ using static DataFormats.JSON;
       this.ExprParser = exprParser;
     }
     public override X64instr.I_M256sYsYd Invoke(Value x) {
-      var operands = x[1];
-      return X64instr.I_M256sYsYd.NewVshufpd(new X64instr.Lit(ExprParser.Invoke(operands["K"])));
+      return X64instr.I_M256sYsYd.NewVshufpd(new X64instr.Lit(ExprParser.Invoke(x[1]["K"])));
     }
   }
   internal class VshufpsBuilder : FSharpFunc<Value, X64instr.I_M256sYsYd> {
@@ -181,8 +175,7 @@ using static DataFormats.JSON;
       this.ExprParser = exprParser;
     }
     public override X64instr.I_M256sYsYd Invoke(Value x) {
-      var operands = x[1];
-      return X64instr.I_M256sYsYd.NewVshufps(new X64instr.Lit(ExprParser.Invoke(operands["K"])));
+      return X64instr.I_M256sYsYd.NewVshufps(new X64instr.Lit(ExprParser.Invoke(x[1]["K"])));
     }
   }
   internal class VsubpdConstant : FSharpFunc<Value, X64instr.I_M256sYsYd> {
@@ -276,8 +269,7 @@ using static DataFormats.JSON;
       this.InnerParser = innerParser;
     }
     public override FSharpFunc<Value, X64instr.I_M256sYsYd> Invoke(int expected) {
-      var parser = InnerParser;
-      return new AstIO.ParserForwarder(parser.Invoke(expected));
+      return new AstIO.ParserForwarder(InnerParser.Invoke(expected));
     }
 
   }
@@ -291,8 +283,7 @@ using static DataFormats.JSON;
       this.InnerParser = innerParser;
     }
     public override FSharpFunc<int, FSharpFunc<Value, X64instr.I_M256sYsYd>> Invoke(int got) {
-      var parser = InnerParser;
-      return new AstIO.ThirdArgApplier(parser.Invoke(got));
+      return new AstIO.ThirdArgApplier(InnerParser.Invoke(got));
     }
 
   }
@@ -306,8 +297,7 @@ using static DataFormats.JSON;
       this.InnerParser = innerParser;
     }
     public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M256sYsYd>>> Invoke(string name) {
-      var parser = InnerParser;
-      return new AstIO.SecondArgApplier(parser.Invoke(name));
+      return new AstIO.SecondArgApplier(InnerParser.Invoke(name));
     }
 
   }
@@ -321,9 +311,9 @@ using static DataFormats.JSON;
     /// Keys are case names as they appear in the JSON tag. Item1 is the operand count, excluding
     /// the tag, and Item2 receives the whole value, tag included.
     /// </summary>
-    public Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.I_M256sYsYd>>> M343_UCdict;
+    public Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.I_M256sYsYd>>> CaseTable;
     internal ArityCheckedParser4(Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.I_M256sYsYd>>> caseTable) {
-      this.M343_UCdict = caseTable;
+      this.CaseTable = caseTable;
     }
     public override X64instr.I_M256sYsYd Invoke(Value x) {
       // A case with no operands may appear as a bare string. Any other case is an array whose
@@ -332,7 +322,7 @@ using static DataFormats.JSON;
       var name = String_of_Value(tag);
       // An unknown case name fails here with the dictionary's KeyNotFoundException, before any
       // arity check, so it never produces the descriptive parse error below.
-      var entry = M343_UCdict[name];
+      var entry = CaseTable[name];
       var arity = entry.Item1;
       var parser = entry.Item2;
       var nullary = x.IsString ? arity == 0 : false;
@@ -360,18 +350,18 @@ using static DataFormats.JSON;
   /// D both go through the DestOperand parser.
   /// </summary>
   internal class OperandsParser : FSharpFunc<Value, X64instr.Iargs_S_S_D<X64instr.M256, X64instr.Y, X64instr.Y>> {
-    public FSharpFunc<Value, X64instr.Y> ScalarParser;
-    public FSharpFunc<Value, X64instr.M256> VectorParser;
-    internal OperandsParser(FSharpFunc<Value, X64instr.Y> scalarParser, FSharpFunc<Value, X64instr.M256> vectorParser) {
-      this.ScalarParser = scalarParser;
-      this.VectorParser = vectorParser;
+    public FSharpFunc<Value, X64instr.Y> YmmParser;
+    public FSharpFunc<Value, X64instr.M256> M256Parser;
+    internal OperandsParser(FSharpFunc<Value, X64instr.Y> ymmParser, FSharpFunc<Value, X64instr.M256> m256Parser) {
+      this.YmmParser = ymmParser;
+      this.M256Parser = m256Parser;
     }
     /// <summary>
     /// The fields are parsed in the order S1, S2, D, so a malformed or missing field is reported
     /// for the first one reached.
     /// </summary>
     public override X64instr.Iargs_S_S_D<X64instr.M256, X64instr.Y, X64instr.Y> Invoke(Value x) {
-      return new X64instr.Iargs_S_S_D<X64instr.M256, X64instr.Y, X64instr.Y>(VectorParser.Invoke(x["S1"]), ScalarParser.Invoke(x["S2"]), ScalarParser.Invoke(x["D"]));
+      return new X64instr.Iargs_S_S_D<X64instr.M256, X64instr.Y, X64instr.Y>(M256Parser.Invoke(x["S1"]), YmmParser.Invoke(x["S2"]), YmmParser.Invoke(x["D"]));
     }
   }
   /// <summary>
@@ -384,8 +374,7 @@ using static DataFormats.JSON;
       this.ExprParser = exprParser;
     }
     public override X64instr.I_XsYsYd Invoke(Value x) {
-      var operands = x[1];
-      return X64instr.I_XsYsYd.NewVinsertf128(new X64instr.Lit(ExprParser.Invoke(operands["K"])));
+      return X64instr.I_XsYsYd.NewVinsertf128(new X64instr.Lit(ExprParser.Invoke(x[1]["K"])));
     }
   }
   /// <summary>
@@ -417,8 +406,7 @@ using static DataFormats.JSON;
       this.InnerParser = innerParser;
     }
     public override FSharpFunc<Value, X64instr.I_XsYsYd> Invoke(int expected) {
-      var parser = InnerParser;
-      return new AstIO.XParserForwarder(parser.Invoke(expected));
+      return new AstIO.XParserForwarder(InnerParser.Invoke(expected));
     }
 
   }
@@ -428,8 +416,7 @@ using static DataFormats.JSON;
       this.InnerParser = innerParser;
     }
     public override FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsYsYd>> Invoke(int got) {
-      var parser = InnerParser;
-      return new AstIO.XThirdArgApplier(parser.Invoke(got));
+      return new AstIO.XThirdArgApplier(InnerParser.Invoke(got));
     }
 
   }
@@ -439,8 +426,7 @@ using static DataFormats.JSON;
       this.InnerParser = innerParser;
     }
     public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_XsYsYd>>> Invoke(string name) {
-      var parser = InnerParser;
-      return new AstIO.XSecondArgApplier(parser.Invoke(name));
+      return new AstIO.XSecondArgApplier(InnerParser.Invoke(name));
     }
 
   }
@@ -449,9 +435,9 @@ using static DataFormats.JSON;
     /// Case table for InsertF128Instr, with the same shape as the AvxYmmOpcode table: operand count
     /// excluding the tag, paired with the case parser.
     /// </summary>
-    public Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.I_XsYsYd>>> M345_UCdict;
+    public Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.I_XsYsYd>>> CaseTable;
     internal XArityCheckedParser(Dictionary<string, Tuple<int, FSharpFunc<Value, X64instr.I_XsYsYd>>> caseTable) {
-      this.M345_UCdict = caseTable;
+      this.CaseTable = caseTable;
     }
   }
 }

@@ -249,8 +249,7 @@ public static partial class AstIO {
     public override FSharpFunc<Value, ScalarSingleOp> Invoke(int arg) {
       // Applies one int argument and wraps the remaining function so the chain keeps its expected
       // shape.
-      FSharpFunc<Value, ScalarSingleOp> inner = Target.Invoke(arg);
-      return new ArgWrapper32(inner);
+      return new ArgWrapper32(Target.Invoke(arg));
     }
   }
 
@@ -265,8 +264,7 @@ public static partial class AstIO {
 
     public override FSharpFunc<int, FSharpFunc<Value, ScalarSingleOp>> Invoke(int arg) {
       // Applies the first int (got length) and then hands off to the wrapper for the second int.
-      FSharpFunc<int, FSharpFunc<Value, ScalarSingleOp>> inner = Target.Invoke(arg);
-      return new IntArgWrapper32(inner);
+      return new IntArgWrapper32(Target.Invoke(arg));
     }
   }
 
@@ -281,8 +279,7 @@ public static partial class AstIO {
 
     public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, ScalarSingleOp>>> Invoke(string arg) {
       // Entry point of the wrapper chain; it consumes the tag string first.
-      FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, ScalarSingleOp>>> inner = Target.Invoke(arg);
-      return new TwoIntArgWrapper32(inner);
+      return new TwoIntArgWrapper32(Target.Invoke(arg));
     }
   }
 
@@ -292,7 +289,7 @@ public static partial class AstIO {
     /// Maps each tag to its argument count and the parser for that case; the count excludes the tag
     /// itself.
     /// </summary>
-    public Dictionary<string, Tuple<int, FSharpFunc<Value, ScalarSingleOp>>> M304_UCdict;
+    public Dictionary<string, Tuple<int, FSharpFunc<Value, ScalarSingleOp>>> CaseTable;
 
     public override ScalarSingleOp Invoke(Value x) {
       Value value;
@@ -306,7 +303,7 @@ public static partial class AstIO {
       }
       string tag = DataFormats.JSON.String_of_Value(value);
       // A tag missing from the table throws KeyNotFoundException here, not the arity message.
-      Tuple<int, FSharpFunc<Value, ScalarSingleOp>> tuple = this.M304_UCdict[tag];
+      Tuple<int, FSharpFunc<Value, ScalarSingleOp>> tuple = this.CaseTable[tag];
       int item = tuple.Item1;
       FSharpFunc<Value, ScalarSingleOp> item2 = tuple.Item2;
       // Same arity rule as the 16-bit dispatcher: a string only when the registered count is 0,
@@ -328,8 +325,8 @@ public static partial class AstIO {
     /// <summary>
     /// The table is stored as given, so later changes to the dictionary are seen by this parser.
     /// </summary>
-    internal OpTableParser32(Dictionary<string, Tuple<int, FSharpFunc<Value, ScalarSingleOp>>> M304_UCdict) {
-      this.M304_UCdict = M304_UCdict;
+    internal OpTableParser32(Dictionary<string, Tuple<int, FSharpFunc<Value, ScalarSingleOp>>> caseTable) {
+      this.CaseTable = caseTable;
     }
   }
 

@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using Microsoft.FSharp.Core;
 using static X64instr;
 using Value = DataFormats.JSON.Value;
-using AvxXmmOpcode = X64instr.I_YsYsYd;
+using YsYsYdInstr = X64instr.I_YsYsYd;
 using DestOperand = X64instr.Y;
 using Instr128d = X64instr.I_YsM128d;
 using Instr256d = X64instr.I_YsM256d;
@@ -14,15 +14,15 @@ using Operand256 = X64instr.M256;
 public static partial class AstIO
 {
     /// <summary>
-    /// Curried wrapper around a formatted parse-error reporter; it takes the opcode name first and
-    /// hands back the stage that takes the counts.
+    /// Curried wrapper around the formatted M256 parse-error reporter; it takes the case name first
+    /// and hands back the stage that takes the counts.
     /// </summary>
     [Serializable]
-    internal class OpcodeNameClosure : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Operand256>>>>
+    internal class Operand256NamedCurry : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Operand256>>>>
     {
         public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Operand256>>>> Inner;
 
-        internal OpcodeNameClosure(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Operand256>>>> inner)
+        internal Operand256NamedCurry(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Operand256>>>> inner)
         {
             this.Inner = inner;
         }
@@ -33,21 +33,20 @@ public static partial class AstIO
         /// </summary>
         public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Operand256>>> Invoke(string opcode)
         {
-            FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Operand256>>> next = Inner.Invoke(opcode);
-            return new AstIO.Operand256TwoIntCurry(next);
+            return new AstIO.Operand256TwoIntCurry(Inner.Invoke(opcode));
         }
     }
 
     /// <summary>
-    /// Maps a JSON instruction to Operand256 by looking up its opcode, checking argument count, and
-    /// running the entry's parser on the whole value.
+    /// Maps the JSON form of an M256 memory operand to Operand256 by looking up its case name,
+    /// checking argument count, and running the entry's parser on the whole value.
     /// </summary>
     [Serializable]
-    internal class M256OpcodeDispatcher : FSharpFunc<Value, Operand256>
+    internal class M256OperandDispatcher : FSharpFunc<Value, Operand256>
     {
         public Dictionary<string, Tuple<int, FSharpFunc<Value, Operand256>>> OpcodeTable;
 
-        internal M256OpcodeDispatcher(Dictionary<string, Tuple<int, FSharpFunc<Value, Operand256>>> opcodeTable)
+        internal M256OperandDispatcher(Dictionary<string, Tuple<int, FSharpFunc<Value, Operand256>>> opcodeTable)
         {
             this.OpcodeTable = opcodeTable;
         }
@@ -74,11 +73,11 @@ public static partial class AstIO
                 new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Operand256>>>>, Unit, string, Operand256, Tuple<string, int, int, Value>>(
                     "parse error X64instr.M256.%s: wrong arity: got %d expected %d (%A)");
             FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Operand256>>>> report =
-                PrintfModule.PrintFormatToStringThen((FSharpFunc<string, Operand256>)new AstIO.ThrowOperand256ParseError(), format);
+                PrintfModule.PrintFormatToStringThen(new AstIO.ThrowOperand256ParseError(), format);
             // Supplies the four format holes in order: opcode name, actual length, expected length
             // (arity plus one, counting the name slot) and the raw value for %A. Completing the
             // format calls ThrowOperand256ParseError, so this return never yields a value.
-            return FSharpFunc<string, int>.InvokeFast<int, Value, Operand256>(new AstIO.OpcodeNameClosure(report), opcode, x.Length, arity + 1, x);
+            return FSharpFunc<string, int>.InvokeFast<int, Value, Operand256>(new AstIO.Operand256NamedCurry(report), opcode, x.Length, arity + 1, x);
         }
     }
 
@@ -96,10 +95,9 @@ public static partial class AstIO
         {
             // The arguments object sits at index 1, after the opcode name; the dispatcher's arity
             // check guarantees it exists for arity 1.
-            Value operand = x[1];
             // The immediate is read from the "K" field and wrapped as Literal2 before building the
             // extract instruction.
-            return Instr128d.NewVextractf128(new Literal2(KOperandParser.Invoke(operand["K"])));
+            return Instr128d.NewVextractf128(new Literal2(KOperandParser.Invoke(x[1]["K"])));
         }
     }
 
@@ -150,8 +148,7 @@ public static partial class AstIO
 
         public override FSharpFunc<Value, Instr128d> Invoke(int expected)
         {
-            FSharpFunc<Value, Instr128d> next = Inner.Invoke(expected);
-            return new AstIO.ValueClosure128d(next);
+            return new AstIO.ValueClosure128d(Inner.Invoke(expected));
         }
     }
 
@@ -167,8 +164,7 @@ public static partial class AstIO
 
         public override FSharpFunc<int, FSharpFunc<Value, Instr128d>> Invoke(int got)
         {
-            FSharpFunc<int, FSharpFunc<Value, Instr128d>> next = Inner.Invoke(got);
-            return new AstIO.IntClosure128d(next);
+            return new AstIO.IntClosure128d(Inner.Invoke(got));
         }
     }
 
@@ -184,8 +180,7 @@ public static partial class AstIO
 
         public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Instr128d>>> Invoke(string opcode)
         {
-            FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Instr128d>>> next = Inner.Invoke(opcode);
-            return new AstIO.IntIntClosure128d(next);
+            return new AstIO.IntIntClosure128d(Inner.Invoke(opcode));
         }
     }
 
@@ -218,7 +213,7 @@ public static partial class AstIO
                 new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Instr128d>>>>, Unit, string, Instr128d, Tuple<string, int, int, Value>>(
                     "parse error X64instr.I_YsM128d.%s: wrong arity: got %d expected %d (%A)");
             FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Instr128d>>>> report =
-                PrintfModule.PrintFormatToStringThen((FSharpFunc<string, Instr128d>)new AstIO.ThrowingFailure128d(), format);
+                PrintfModule.PrintFormatToStringThen(new AstIO.ThrowingFailure128d(), format);
             // Reports got x.Length against expected arity plus one, then throws through
             // ThrowingFailure128d; the Instr128d return type exists only to satisfy the signature.
             return FSharpFunc<string, int>.InvokeFast<int, Value, Instr128d>(new AstIO.OpcodeNameClosure128d(report), opcode, x.Length, arity + 1, x);
@@ -411,8 +406,7 @@ public static partial class AstIO
 
         public override FSharpFunc<Value, Instr256d> Invoke(int expected)
         {
-            FSharpFunc<Value, Instr256d> next = Inner.Invoke(expected);
-            return new AstIO.ValueClosure256d(next);
+            return new AstIO.ValueClosure256d(Inner.Invoke(expected));
         }
     }
 
@@ -428,8 +422,7 @@ public static partial class AstIO
 
         public override FSharpFunc<int, FSharpFunc<Value, Instr256d>> Invoke(int got)
         {
-            FSharpFunc<int, FSharpFunc<Value, Instr256d>> next = Inner.Invoke(got);
-            return new AstIO.IntClosure256d(next);
+            return new AstIO.IntClosure256d(Inner.Invoke(got));
         }
     }
 
@@ -445,8 +438,7 @@ public static partial class AstIO
 
         public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Instr256d>>> Invoke(string opcode)
         {
-            FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Instr256d>>> next = Inner.Invoke(opcode);
-            return new AstIO.IntIntClosure256d(next);
+            return new AstIO.IntIntClosure256d(Inner.Invoke(opcode));
         }
     }
 
@@ -479,7 +471,7 @@ public static partial class AstIO
                 new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Instr256d>>>>, Unit, string, Instr256d, Tuple<string, int, int, Value>>(
                     "parse error X64instr.I_YsM256d.%s: wrong arity: got %d expected %d (%A)");
             FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Instr256d>>>> report =
-                PrintfModule.PrintFormatToStringThen((FSharpFunc<string, Instr256d>)new AstIO.ThrowingFailure256d(), format);
+                PrintfModule.PrintFormatToStringThen(new AstIO.ThrowingFailure256d(), format);
             // Always throws through ThrowingFailure256d once the message is formatted.
             return FSharpFunc<string, int>.InvokeFast<int, Value, Instr256d>(new AstIO.OpcodeNameClosure256d(report), opcode, x.Length, arity + 1, x);
         }
@@ -507,7 +499,7 @@ public static partial class AstIO
     }
 
     [Serializable]
-    internal class Vperm2f128Call : FSharpFunc<Value, AvxXmmOpcode>
+    internal class Vperm2f128Call : FSharpFunc<Value, YsYsYdInstr>
     {
         public FSharpFunc<Value, Iexpr> KOperandParser;
 
@@ -516,11 +508,10 @@ public static partial class AstIO
             this.KOperandParser = kOperandParser;
         }
 
-        public override AvxXmmOpcode Invoke(Value x)
+        public override YsYsYdInstr Invoke(Value x)
         {
             // Index 1 holds the arguments object; the permute selector comes from its "K" field.
-            Value operand = x[1];
-            return AvxXmmOpcode.NewVperm2f128(new Literal2(KOperandParser.Invoke(operand["K"])));
+            return YsYsYdInstr.NewVperm2f128(new Literal2(KOperandParser.Invoke(x[1]["K"])));
         }
     }
 
@@ -529,35 +520,35 @@ public static partial class AstIO
     /// read.
     /// </summary>
     [Serializable]
-    internal class VpermilpdParser : FSharpFunc<Value, AvxXmmOpcode>
+    internal class VpermilpdParser : FSharpFunc<Value, YsYsYdInstr>
     {
         internal VpermilpdParser()
         {
         }
 
-        public override AvxXmmOpcode Invoke(Value x)
+        public override YsYsYdInstr Invoke(Value x)
         {
-            return AvxXmmOpcode.Vpermilpd;
+            return YsYsYdInstr.Vpermilpd;
         }
     }
 
     [Serializable]
-    internal class VpermilpsParser : FSharpFunc<Value, AvxXmmOpcode>
+    internal class VpermilpsParser : FSharpFunc<Value, YsYsYdInstr>
     {
         internal VpermilpsParser()
         {
         }
 
-        public override AvxXmmOpcode Invoke(Value x)
+        public override YsYsYdInstr Invoke(Value x)
         {
-            return AvxXmmOpcode.Vpermilps;
+            return YsYsYdInstr.Vpermilps;
         }
     }
 
     [Serializable]
-    internal partial class EmptyParser : FSharpFunc<Value, AvxXmmOpcode>
+    internal partial class VaddpdParser : FSharpFunc<Value, YsYsYdInstr>
     {
-        internal EmptyParser()
+        internal VaddpdParser()
         {
         }
     }

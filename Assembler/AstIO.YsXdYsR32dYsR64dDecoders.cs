@@ -28,7 +28,7 @@ public static partial class AstIO
       System.Tuple<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsYsYd>> entry;
       // An unknown variant name fails here with the dictionary's KeyNotFoundException, before any
       // arity check. The descriptive arity message covers only names that are in the table.
-      entry = this.M345_UCdict[caseName];
+      entry = this.CaseTable[caseName];
       int arity;
       arity = entry.Item1;
       Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_XsYsYd> caseParser;
@@ -136,15 +136,11 @@ public static partial class AstIO
 
     public override X64instr.I_YsXd Invoke(DataFormats.JSON.Value x)
     {
-      DataFormats.JSON.Value operands;
       // Index 1 is the operands object. The dispatcher has already checked that the array length
       // is arity + 1, so index 1 exists whenever the arity is at least 1.
-      operands = x[1];
-      DataFormats.JSON.Value immediate;
-      immediate = operands["K"];
       // The immediate is parsed as an expression and wrapped as a Literal2 before the variant is
       // built.
-      return X64instr.I_YsXd.NewVextractf128(new X64instr.Lit(this.ExprReader.Invoke(immediate)));
+      return X64instr.I_YsXd.NewVextractf128(new X64instr.Lit(this.ExprReader.Invoke(x[1]["K"])));
     }
   }
 
@@ -206,9 +202,7 @@ public static partial class AstIO
     /// </summary>
     public override Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd> Invoke(int expectedArity)
     {
-      Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd> clo;
-      clo = new AstIO.ValueFuncWrapper(this.InnerFunc.Invoke(expectedArity));
-      return clo;
+      return new AstIO.ValueFuncWrapper(this.InnerFunc.Invoke(expectedArity));
     }
   }
 
@@ -231,9 +225,7 @@ public static partial class AstIO
     /// </summary>
     public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd>> Invoke(int actualArity)
     {
-      Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd>> clo;
-      clo = new AstIO.IntValueFuncWrapper(this.InnerFunc.Invoke(actualArity));
-      return clo;
+      return new AstIO.IntValueFuncWrapper(this.InnerFunc.Invoke(actualArity));
     }
   }
 
@@ -254,9 +246,7 @@ public static partial class AstIO
 
     public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd>>> Invoke(string caseName)
     {
-      Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsXd>>> clo;
-      clo = new AstIO.IntIntValueFuncWrapper(this.InnerFunc.Invoke(caseName));
-      return clo;
+      return new AstIO.IntIntValueFuncWrapper(this.InnerFunc.Invoke(caseName));
     }
   }
 
@@ -448,9 +438,7 @@ public static partial class AstIO
 
     public override Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d> Invoke(int expectedArity)
     {
-      Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d> clo;
-      clo = new AstIO.R32dValueFuncWrapper(this.InnerFunc.Invoke(expectedArity));
-      return clo;
+      return new AstIO.R32dValueFuncWrapper(this.InnerFunc.Invoke(expectedArity));
     }
   }
 
@@ -470,9 +458,7 @@ public static partial class AstIO
 
     public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d>> Invoke(int actualArity)
     {
-      Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d>> clo;
-      clo = new AstIO.R32dIntValueFuncWrapper(this.InnerFunc.Invoke(actualArity));
-      return clo;
+      return new AstIO.R32dIntValueFuncWrapper(this.InnerFunc.Invoke(actualArity));
     }
   }
 
@@ -492,9 +478,7 @@ public static partial class AstIO
 
     public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d>>> Invoke(string caseName)
     {
-      Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR32d>>> clo;
-      clo = new AstIO.R32dIntIntValueFuncWrapper(this.InnerFunc.Invoke(caseName));
-      return clo;
+      return new AstIO.R32dIntIntValueFuncWrapper(this.InnerFunc.Invoke(caseName));
     }
   }
 
@@ -680,9 +664,7 @@ public static partial class AstIO
 
     public override Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR64d> Invoke(int expectedArity)
     {
-      Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR64d> clo;
-      clo = new AstIO.R64dValueFuncWrapper(this.InnerFunc.Invoke(expectedArity));
-      return clo;
+      return new AstIO.R64dValueFuncWrapper(this.InnerFunc.Invoke(expectedArity));
     }
   }
 
@@ -702,9 +684,7 @@ public static partial class AstIO
 
     public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR64d>> Invoke(int actualArity)
     {
-      Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_YsR64d>> clo;
-      clo = new AstIO.R64dIntValueFuncWrapper(this.InnerFunc.Invoke(actualArity));
-      return clo;
+      return new AstIO.R64dIntValueFuncWrapper(this.InnerFunc.Invoke(actualArity));
     }
   }
 }
