@@ -162,8 +162,7 @@ static public partial class AstIO {
       this.Inner = inner;
     }
     public override FSharpFunc<DataFormats.JSON.Value,X64instr.I_C> Invoke(int expected) {
-      FSharpFunc<DataFormats.JSON.Value,X64instr.I_C> next = this.Inner.Invoke(expected);
-      return new ForwardingConverter(next);
+      return new ForwardingConverter(this.Inner.Invoke(expected));
     }
   }
   /// <summary>
@@ -177,8 +176,7 @@ static public partial class AstIO {
       this.Inner = inner;
     }
     public override FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_C>> Invoke(int got) {
-      FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_C>> next = this.Inner.Invoke(got);
-      return new IntPartialClosure(next);
+      return new IntPartialClosure(this.Inner.Invoke(got));
     }
   }
   /// <summary>
@@ -192,8 +190,7 @@ static public partial class AstIO {
       this.Inner = inner;
     }
     public override FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_C>>> Invoke(string name) {
-      FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_C>>> next = this.Inner.Invoke(name);
-      return new IntPairPartialClosure(next);
+      return new IntPairPartialClosure(this.Inner.Invoke(name));
     }
   }
   [Serializable]
@@ -254,8 +251,7 @@ static public partial class AstIO {
     public override X64instr.I_M8d Invoke(DataFormats.JSON.Value x) {
       // Index 0 holds the instruction name, so the operand starts at index 1. The operand must be
       // an object with a "K" field holding the literal expression.
-      DataFormats.JSON.Value operand = x[1];
-      return X64instr.I_M8d.NewMovb(new X64instr.Lit(this.ExprParser.Invoke(operand["K"])));
+      return X64instr.I_M8d.NewMovb(new X64instr.Lit(this.ExprParser.Invoke(x[1]["K"])));
     }
   }
   /// <summary>
@@ -401,8 +397,7 @@ static public partial class AstIO {
       this.Inner = inner;
     }
     public override FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d> Invoke(int expected) {
-      FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d> next = this.Inner.Invoke(expected);
-      return new ByteForwardingConverter(next);
+      return new ByteForwardingConverter(this.Inner.Invoke(expected));
     }
   }
   [Serializable]
@@ -412,8 +407,7 @@ static public partial class AstIO {
       this.Inner = inner;
     }
     public override FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d>> Invoke(int got) {
-      FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d>> next = this.Inner.Invoke(got);
-      return new ByteIntPartialClosure(next);
+      return new ByteIntPartialClosure(this.Inner.Invoke(got));
     }
   }
   [Serializable]
@@ -423,8 +417,7 @@ static public partial class AstIO {
       this.Inner = inner;
     }
     public override FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d>>> Invoke(string name) {
-      FSharpFunc<int,FSharpFunc<int,FSharpFunc<DataFormats.JSON.Value,X64instr.I_M8d>>> next = this.Inner.Invoke(name);
-      return new ByteIntPairPartialClosure(next);
+      return new ByteIntPairPartialClosure(this.Inner.Invoke(name));
     }
   }
   [Serializable]

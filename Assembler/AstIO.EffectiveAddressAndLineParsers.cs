@@ -50,24 +50,21 @@ public static partial class AstIO
   internal Bind2(FSharpFunc<int, FSharpFunc<Value, IbinaryOp>> Inner){ this.Inner = Inner; }
   public override FSharpFunc<Value, IbinaryOp> Invoke(int arg30)
   {
-    FSharpFunc<Value, IbinaryOp> r = Inner.Invoke(arg30);
-    return new Bind1(r);
+    return new Bind1(Inner.Invoke(arg30));
   }
 }
   [Serializable] internal class Bind3 : FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IbinaryOp>>> { public FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IbinaryOp>>> Inner;
   internal Bind3(FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IbinaryOp>>> Inner){ this.Inner = Inner; }
   public override FSharpFunc<int, FSharpFunc<Value, IbinaryOp>> Invoke(int arg20)
   {
-    FSharpFunc<int, FSharpFunc<Value, IbinaryOp>> r = Inner.Invoke(arg20);
-    return new Bind2(r);
+    return new Bind2(Inner.Invoke(arg20));
   }
 }
   [Serializable] internal class Bind4 : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IbinaryOp>>>> { public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IbinaryOp>>>> Inner;
   internal Bind4(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IbinaryOp>>>> Inner){ this.Inner = Inner; }
   public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IbinaryOp>>> Invoke(string arg10)
   {
-    FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IbinaryOp>>> r = Inner.Invoke(arg10);
-    return new Bind3(r);
+    return new Bind3(Inner.Invoke(arg10));
   }
 }
   /// <summary>
@@ -218,24 +215,21 @@ public static partial class AstIO
   internal Mem64Bind2(FSharpFunc<int, FSharpFunc<Value, Mem64>> Inner){ this.Inner = Inner; }
   public override FSharpFunc<Value, Mem64> Invoke(int arg30)
   {
-    FSharpFunc<Value, Mem64> r = Inner.Invoke(arg30);
-    return new Mem64Bind1(r);
+    return new Mem64Bind1(Inner.Invoke(arg30));
   }
 }
   [Serializable] internal class Mem64Bind3 : FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Mem64>>> { public FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Mem64>>> Inner;
   internal Mem64Bind3(FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Mem64>>> Inner){ this.Inner = Inner; }
   public override FSharpFunc<int, FSharpFunc<Value, Mem64>> Invoke(int arg20)
   {
-    FSharpFunc<int, FSharpFunc<Value, Mem64>> r = Inner.Invoke(arg20);
-    return new Mem64Bind2(r);
+    return new Mem64Bind2(Inner.Invoke(arg20));
   }
 }
   [Serializable] internal class Mem64Bind4 : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Mem64>>>> { public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Mem64>>>> Inner;
   internal Mem64Bind4(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Mem64>>>> Inner){ this.Inner = Inner; }
   public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Mem64>>> Invoke(string arg10)
   {
-    FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Mem64>>> r = Inner.Invoke(arg10);
-    return new Mem64Bind3(r);
+    return new Mem64Bind3(Inner.Invoke(arg10));
   }
 }
   /// <summary>
@@ -290,9 +284,8 @@ public static partial class AstIO
   public override ILine Invoke(Value x)
   {
     string s = String0_of_Value(x[1]);
-    Value v = x[2];
     // Directive items arrive as a JSON array but are stored as an F# list, so the order is kept.
-    return ILine.NewDirective(s, ArrayModule.ToList<Item>(MappedArray_of_Value<Item>(ItemParser, v)));
+    return ILine.NewDirective(s, ArrayModule.ToList<Item>(MappedArray_of_Value<Item>(ItemParser, x[2])));
   }
 }
   [Serializable] internal class ThrowLineError : FSharpFunc<string, ILine> { internal ThrowLineError(){} public override ILine Invoke(string message)

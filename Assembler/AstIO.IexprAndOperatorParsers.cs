@@ -148,8 +148,7 @@ public static partial class AstIO {
     /// value and throws.
     /// </summary>
     public override FSharpFunc<Value, Iexpr> Invoke(int expected) {
-      FSharpFunc<Value, Iexpr> next = Inner.Invoke(expected);
-      return new ExprClosure(next);
+      return new ExprClosure(Inner.Invoke(expected));
     }
   }
 
@@ -164,8 +163,7 @@ public static partial class AstIO {
     /// Second stage: receives the actual length.
     /// </summary>
     public override FSharpFunc<int, FSharpFunc<Value, Iexpr>> Invoke(int got) {
-      FSharpFunc<int, FSharpFunc<Value, Iexpr>> next = Inner.Invoke(got);
-      return new ExprPartialApp1(next);
+      return new ExprPartialApp1(Inner.Invoke(got));
     }
   }
 
@@ -182,8 +180,7 @@ public static partial class AstIO {
     /// stay in that order too.
     /// </summary>
     public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Iexpr>>> Invoke(string name) {
-      FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Iexpr>>> next = Inner.Invoke(name);
-      return new ExprPartialApp2(next);
+      return new ExprPartialApp2(Inner.Invoke(name));
     }
   }
 
@@ -272,8 +269,7 @@ public static partial class AstIO {
     }
 
     public override FSharpFunc<Value, IunaryOp> Invoke(int expected) {
-      FSharpFunc<Value, IunaryOp> next = Inner.Invoke(expected);
-      return new UnaryOpClosure(next);
+      return new UnaryOpClosure(Inner.Invoke(expected));
     }
   }
 
@@ -285,8 +281,7 @@ public static partial class AstIO {
     }
 
     public override FSharpFunc<int, FSharpFunc<Value, IunaryOp>> Invoke(int got) {
-      FSharpFunc<int, FSharpFunc<Value, IunaryOp>> next = Inner.Invoke(got);
-      return new UnaryOpPartialApp1(next);
+      return new UnaryOpPartialApp1(Inner.Invoke(got));
     }
   }
 
@@ -301,8 +296,7 @@ public static partial class AstIO {
     /// Same curried staging as the expression wrappers, for IunaryOp.
     /// </summary>
     public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IunaryOp>>> Invoke(string name) {
-      FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IunaryOp>>> next = Inner.Invoke(name);
-      return new UnaryOpPartialApp2(next);
+      return new UnaryOpPartialApp2(Inner.Invoke(name));
     }
   }
 

@@ -68,13 +68,10 @@ public static partial class AstIO
                 break;
             case 1:
                 X64instr.Iexpr.Binary binary = (X64instr.Iexpr.Binary)expr;
-                FSharpList<X64instr.Id> ps = s;
-                X64instr.Iexpr item = binary.Item2;
-                var item3 = binary.Item3;
                 // The left side is collected first and the right side then conses onto that
                 // result. In "a + b" this makes b the head and a the tail.
-                s = AstIO.CollectExprIds(ps, item);
-                expr = item3;
+                s = AstIO.CollectExprIds(s, binary.Item2);
+                expr = binary.Item3;
                 break;
             case 2:
                 X64instr.Iexpr.Id id = (X64instr.Iexpr.Id)expr;
@@ -108,12 +105,10 @@ public static partial class AstIO
             X64instr.M.EA32 ea32 = (X64instr.M.EA32)operand;
             // Only the displacement expression (Item1) is searched. Base and index parts are
             // registers and hold no identifiers.
-            var item3 = ea32.Item1;
-            return AstIO.CollectExprIds(s, item3);
+            return AstIO.CollectExprIds(s, ea32.Item1);
         case 4:
             X64instr.M.EA64 ea64 = (X64instr.M.EA64)operand;
-            var item6 = ea64.Item1;
-            return AstIO.CollectExprIds(s, item6);
+            return AstIO.CollectExprIds(s, ea64.Item1);
         }
     }
 
@@ -531,11 +526,7 @@ public static partial class AstIO
         }
 
         public override Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item> Invoke(int expectedArity) {
-            Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item> parser;
-            Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item> applied = InnerFactory.Invoke(expectedArity);
-
-            parser = applied;
-            return new AstIO.CurriedItemParser(parser);
+            return new AstIO.CurriedItemParser(InnerFactory.Invoke(expectedArity));
         }
     }
 
@@ -553,11 +544,7 @@ public static partial class AstIO
         }
 
         public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item>> Invoke(int actualArity) {
-            Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item>> factory;
-            Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item>> applied = InnerFactory.Invoke(actualArity);
-
-            factory = applied;
-            return new AstIO.ItemParserFactory1(factory);
+            return new AstIO.ItemParserFactory1(InnerFactory.Invoke(actualArity));
         }
     }
 
@@ -576,11 +563,7 @@ public static partial class AstIO
 
         public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item>>> Invoke(string name)
         {
-            Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item>>> factory;
-            Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item>>> applied = InnerFactory.Invoke(name);
-
-            factory = applied;
-            return new AstIO.ItemParserFactory2(factory);
+            return new AstIO.ItemParserFactory2(InnerFactory.Invoke(name));
         }
     }
 
@@ -623,11 +606,11 @@ public static partial class AstIO
             // The format is curried over tag, actual length, expected length and the value. Once
             // all four are applied, ParseErrorRaiser throws with the finished message, so this
             // path never returns an item.
-            Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item>>>> formatter = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Ast.Item, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item>>>>>((Microsoft.FSharp.Core.FSharpFunc<string, Ast.Item>) new AstIO.ParseErrorRaiser(), (Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item>>>>, Microsoft.FSharp.Core.Unit, string, Ast.Item>) new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item>>>>, Microsoft.FSharp.Core.Unit, string, Ast.Item, System.Tuple<string, int, int, DataFormats.JSON.Value>>("parse error Ast.Item.%s: wrong arity: got %d expected %d (%A)"));
+            Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item>>>> formatter = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<Ast.Item, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item>>>>>(new AstIO.ParseErrorRaiser(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item>>>>, Microsoft.FSharp.Core.Unit, string, Ast.Item, System.Tuple<string, int, int, DataFormats.JSON.Value>>("parse error Ast.Item.%s: wrong arity: got %d expected %d (%A)"));
             // The reported expected count is Item1 + 1 because x.Length includes the tag slot. For
             // a case expecting one argument that gets ["Mem"], the message reads "got 1 expected
             // 2".
-            return Microsoft.FSharp.Core.FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, Ast.Item>((Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, Ast.Item>>>>) new AstIO.NamedItemParserFactory(formatter), tag, x.Length, item + 1, x);
+            return Microsoft.FSharp.Core.FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, Ast.Item>(new AstIO.NamedItemParserFactory(formatter), tag, x.Length, item + 1, x);
         }
     }
 
@@ -701,11 +684,7 @@ public static partial class AstIO
         }
 
         public override Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R8> Invoke(int expectedArity) {
-            Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R8> parser;
-            Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R8> applied = InnerR8Factory.Invoke(expectedArity);
-
-            parser = applied;
-            return new AstIO.CurriedR8Parser(parser);
+            return new AstIO.CurriedR8Parser(InnerR8Factory.Invoke(expectedArity));
         }
     }
 
@@ -719,11 +698,7 @@ public static partial class AstIO
         }
 
         public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R8>> Invoke(int actualArity) {
-            Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R8>> factory;
-            Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.R8>> applied = InnerR8Factory.Invoke(actualArity);
-
-            factory = applied;
-            return new AstIO.R8ParserFactory1(factory);
+            return new AstIO.R8ParserFactory1(InnerR8Factory.Invoke(actualArity));
         }
     }
 }

@@ -15,8 +15,7 @@ public static partial class AstIO
         /// </summary>
         public override FSharpFunc<Value, ILine> Invoke(int arg)
         {
-            FSharpFunc<Value, ILine> next = Captured3.Invoke(arg);
-            return new LineBind1(next);
+            return new LineBind1(Captured3.Invoke(arg));
         }
     }
 
@@ -41,8 +40,7 @@ public static partial class AstIO
         /// </summary>
         public override FSharpFunc<int, FSharpFunc<Value, ILine>> Invoke(int arg)
         {
-            FSharpFunc<int, FSharpFunc<Value, ILine>> next = Captured2.Invoke(arg);
-            return new LastArgBinder(next);
+            return new LastArgBinder(Captured2.Invoke(arg));
         }
     }
 
@@ -66,8 +64,7 @@ public static partial class AstIO
         /// </summary>
         public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, ILine>>> Invoke(string arg)
         {
-            FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, ILine>>> next = Captured1.Invoke(arg);
-            return new SecondArgBinder(next);
+            return new SecondArgBinder(Captured1.Invoke(arg));
         }
     }
 

@@ -29,8 +29,7 @@ public static partial class AstIO
         }
         public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, DsInstruction>>> Invoke(string arg10)
         {
-            FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, DsInstruction>>> rest = Inner.Invoke(arg10);
-            return new CurriedCapture128b(rest);
+            return new CurriedCapture128b(Inner.Invoke(arg10));
         }
     }
 
@@ -157,8 +156,7 @@ public static partial class AstIO
         }
         public override FSharpFunc<Value, Mem128Operand> Invoke(int arg30)
         {
-            FSharpFunc<Value, Mem128Operand> rest = Inner.Invoke(arg30);
-            return new M128ValueForwarder(rest);
+            return new M128ValueForwarder(Inner.Invoke(arg30));
         }
     }
 
@@ -176,8 +174,7 @@ public static partial class AstIO
         }
         public override FSharpFunc<int, FSharpFunc<Value, Mem128Operand>> Invoke(int arg20)
         {
-            FSharpFunc<int, FSharpFunc<Value, Mem128Operand>> rest = Inner.Invoke(arg20);
-            return new IntArgClosure3(rest);
+            return new IntArgClosure3(Inner.Invoke(arg20));
         }
     }
 
@@ -196,8 +193,7 @@ public static partial class AstIO
         }
         public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Mem128Operand>>> Invoke(string arg10)
         {
-            FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Mem128Operand>>> rest = Inner.Invoke(arg10);
-            return new IntIntArgClosure2(rest);
+            return new IntIntArgClosure2(Inner.Invoke(arg10));
         }
     }
 
@@ -251,8 +247,7 @@ public static partial class AstIO
         public override R8dInstruction Invoke(Value x)
         {
             // Element 0 is the case name, already used for dispatch, so the operand is at index 1.
-            Value operand = x[1];
-            return R8dInstruction.NewMovb(new Literal2(ParseExpr.Invoke(operand["K"])));
+            return R8dInstruction.NewMovb(new Literal2(ParseExpr.Invoke(x[1]["K"])));
         }
     }
 
@@ -499,8 +494,7 @@ public static partial class AstIO
         }
         public override FSharpFunc<Value, R8dInstruction> Invoke(int arg30)
         {
-            FSharpFunc<Value, R8dInstruction> rest = Inner.Invoke(arg30);
-            return new R8dValueForwarder(rest);
+            return new R8dValueForwarder(Inner.Invoke(arg30));
         }
     }
 
@@ -518,8 +512,7 @@ public static partial class AstIO
         }
         public override FSharpFunc<int, FSharpFunc<Value, R8dInstruction>> Invoke(int arg20)
         {
-            FSharpFunc<int, FSharpFunc<Value, R8dInstruction>> rest = Inner.Invoke(arg20);
-            return new R8dIntArgClosure(rest);
+            return new R8dIntArgClosure(Inner.Invoke(arg20));
         }
     }
 
@@ -537,8 +530,7 @@ public static partial class AstIO
         }
         public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, R8dInstruction>>> Invoke(string arg10)
         {
-            FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, R8dInstruction>>> rest = Inner.Invoke(arg10);
-            return new R8dIntIntArgClosure(rest);
+            return new R8dIntIntArgClosure(Inner.Invoke(arg10));
         }
     }
 

@@ -43,8 +43,7 @@ public static partial class AstIO {
       this.Next = next;
     }
     public override Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds> Invoke(int expected) {
-      Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds> next = this.Next.Invoke(expected);
-      return new AstIO.ValueAdapter(next);
+      return new AstIO.ValueAdapter(this.Next.Invoke(expected));
     }
   }
 
@@ -61,8 +60,7 @@ public static partial class AstIO {
       this.Next = next;
     }
     public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>> Invoke(int actual) {
-      Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>> next = this.Next.Invoke(actual);
-      return new AstIO.IntThenValueFunc(next);
+      return new AstIO.IntThenValueFunc(this.Next.Invoke(actual));
     }
   }
 
@@ -80,8 +78,7 @@ public static partial class AstIO {
       this.Next = next;
     }
     public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>>> Invoke(string name) {
-      Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M16ds>>> next = this.Next.Invoke(name);
-      return new AstIO.IntIntThenValueFunc(next);
+      return new AstIO.IntIntThenValueFunc(this.Next.Invoke(name));
     }
   }
 
@@ -164,8 +161,7 @@ public static partial class AstIO {
     }
     public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value x) {
       // Index 1, not 0, is used because index 0 is the case-name tag.
-      DataFormats.JSON.Value value = x[1];
-      return X64instr.I_M32ds.NewAdcl(new X64instr.Lit(this.ExprReader.Invoke(value["K"])));
+      return X64instr.I_M32ds.NewAdcl(new X64instr.Lit(this.ExprReader.Invoke(x[1]["K"])));
     }
   }
 
@@ -176,8 +172,7 @@ public static partial class AstIO {
       this.ExprReader = exprReader;
     }
     public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value x) {
-      DataFormats.JSON.Value value = x[1];
-      return X64instr.I_M32ds.NewAddl(new X64instr.Lit(this.ExprReader.Invoke(value["K"])));
+      return X64instr.I_M32ds.NewAddl(new X64instr.Lit(this.ExprReader.Invoke(x[1]["K"])));
     }
   }
 
@@ -188,8 +183,7 @@ public static partial class AstIO {
       this.ExprReader = exprReader;
     }
     public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value x) {
-      DataFormats.JSON.Value value = x[1];
-      return X64instr.I_M32ds.NewAndl(new X64instr.Lit(this.ExprReader.Invoke(value["K"])));
+      return X64instr.I_M32ds.NewAndl(new X64instr.Lit(this.ExprReader.Invoke(x[1]["K"])));
     }
   }
 
@@ -200,8 +194,7 @@ public static partial class AstIO {
       this.ExprReader = exprReader;
     }
     public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value x) {
-      DataFormats.JSON.Value value = x[1];
-      return X64instr.I_M32ds.NewBtcl(new X64instr.Lit(this.ExprReader.Invoke(value["K"])));
+      return X64instr.I_M32ds.NewBtcl(new X64instr.Lit(this.ExprReader.Invoke(x[1]["K"])));
     }
   }
 
@@ -212,8 +205,7 @@ public static partial class AstIO {
       this.ExprReader = exprReader;
     }
     public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value x) {
-      DataFormats.JSON.Value value = x[1];
-      return X64instr.I_M32ds.NewBtrl(new X64instr.Lit(this.ExprReader.Invoke(value["K"])));
+      return X64instr.I_M32ds.NewBtrl(new X64instr.Lit(this.ExprReader.Invoke(x[1]["K"])));
     }
   }
 
@@ -224,8 +216,7 @@ public static partial class AstIO {
       this.ExprReader = exprReader;
     }
     public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value x) {
-      DataFormats.JSON.Value value = x[1];
-      return X64instr.I_M32ds.NewBtsl(new X64instr.Lit(this.ExprReader.Invoke(value["K"])));
+      return X64instr.I_M32ds.NewBtsl(new X64instr.Lit(this.ExprReader.Invoke(x[1]["K"])));
     }
   }
 
@@ -285,8 +276,7 @@ public static partial class AstIO {
       this.ExprReader = exprReader;
     }
     public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value x) {
-      DataFormats.JSON.Value value = x[1];
-      return X64instr.I_M32ds.NewOrl(new X64instr.Lit(this.ExprReader.Invoke(value["K"])));
+      return X64instr.I_M32ds.NewOrl(new X64instr.Lit(this.ExprReader.Invoke(x[1]["K"])));
     }
   }
 
@@ -297,8 +287,7 @@ public static partial class AstIO {
       this.ExprReader = exprReader;
     }
     public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value x) {
-      DataFormats.JSON.Value value = x[1];
-      return X64instr.I_M32ds.NewRcll(new X64instr.Lit(this.ExprReader.Invoke(value["K"])));
+      return X64instr.I_M32ds.NewRcll(new X64instr.Lit(this.ExprReader.Invoke(x[1]["K"])));
     }
   }
 
@@ -309,8 +298,7 @@ public static partial class AstIO {
       this.ExprReader = exprReader;
     }
     public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value x) {
-      DataFormats.JSON.Value value = x[1];
-      return X64instr.I_M32ds.NewRcrl(new X64instr.Lit(this.ExprReader.Invoke(value["K"])));
+      return X64instr.I_M32ds.NewRcrl(new X64instr.Lit(this.ExprReader.Invoke(x[1]["K"])));
     }
   }
 
@@ -321,8 +309,7 @@ public static partial class AstIO {
       this.ExprReader = exprReader;
     }
     public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value x) {
-      DataFormats.JSON.Value value = x[1];
-      return X64instr.I_M32ds.NewRoll(new X64instr.Lit(this.ExprReader.Invoke(value["K"])));
+      return X64instr.I_M32ds.NewRoll(new X64instr.Lit(this.ExprReader.Invoke(x[1]["K"])));
     }
   }
 
@@ -333,8 +320,7 @@ public static partial class AstIO {
       this.ExprReader = exprReader;
     }
     public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value x) {
-      DataFormats.JSON.Value value = x[1];
-      return X64instr.I_M32ds.NewRorl(new X64instr.Lit(this.ExprReader.Invoke(value["K"])));
+      return X64instr.I_M32ds.NewRorl(new X64instr.Lit(this.ExprReader.Invoke(x[1]["K"])));
     }
   }
 
@@ -345,8 +331,7 @@ public static partial class AstIO {
       this.ExprReader = exprReader;
     }
     public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value x) {
-      DataFormats.JSON.Value value = x[1];
-      return X64instr.I_M32ds.NewSarl(new X64instr.Lit(this.ExprReader.Invoke(value["K"])));
+      return X64instr.I_M32ds.NewSarl(new X64instr.Lit(this.ExprReader.Invoke(x[1]["K"])));
     }
   }
 
@@ -357,8 +342,7 @@ public static partial class AstIO {
       this.ExprReader = exprReader;
     }
     public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value x) {
-      DataFormats.JSON.Value value = x[1];
-      return X64instr.I_M32ds.NewSbbl(new X64instr.Lit(this.ExprReader.Invoke(value["K"])));
+      return X64instr.I_M32ds.NewSbbl(new X64instr.Lit(this.ExprReader.Invoke(x[1]["K"])));
     }
   }
 
@@ -369,8 +353,7 @@ public static partial class AstIO {
       this.ExprReader = exprReader;
     }
     public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value x) {
-      DataFormats.JSON.Value value = x[1];
-      return X64instr.I_M32ds.NewShll(new X64instr.Lit(this.ExprReader.Invoke(value["K"])));
+      return X64instr.I_M32ds.NewShll(new X64instr.Lit(this.ExprReader.Invoke(x[1]["K"])));
     }
   }
 
@@ -381,8 +364,7 @@ public static partial class AstIO {
       this.ExprReader = exprReader;
     }
     public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value x) {
-      DataFormats.JSON.Value value = x[1];
-      return X64instr.I_M32ds.NewShrl(new X64instr.Lit(this.ExprReader.Invoke(value["K"])));
+      return X64instr.I_M32ds.NewShrl(new X64instr.Lit(this.ExprReader.Invoke(x[1]["K"])));
     }
   }
 
@@ -393,8 +375,7 @@ public static partial class AstIO {
       this.ExprReader = exprReader;
     }
     public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value x) {
-      DataFormats.JSON.Value value = x[1];
-      return X64instr.I_M32ds.NewSubl(new X64instr.Lit(this.ExprReader.Invoke(value["K"])));
+      return X64instr.I_M32ds.NewSubl(new X64instr.Lit(this.ExprReader.Invoke(x[1]["K"])));
     }
   }
 
@@ -405,8 +386,7 @@ public static partial class AstIO {
       this.ExprReader = exprReader;
     }
     public override X64instr.I_M32ds Invoke(DataFormats.JSON.Value x) {
-      DataFormats.JSON.Value value = x[1];
-      return X64instr.I_M32ds.NewXorl(new X64instr.Lit(this.ExprReader.Invoke(value["K"])));
+      return X64instr.I_M32ds.NewXorl(new X64instr.Lit(this.ExprReader.Invoke(x[1]["K"])));
     }
   }
 
@@ -450,8 +430,7 @@ public static partial class AstIO {
       this.Next = next;
     }
     public override Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds> Invoke(int expected) {
-      Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds> next = this.Next.Invoke(expected);
-      return new AstIO.I32ValueAdapter(next);
+      return new AstIO.I32ValueAdapter(this.Next.Invoke(expected));
     }
   }
 
@@ -467,8 +446,7 @@ public static partial class AstIO {
       this.Next = next;
     }
     public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds>> Invoke(int actual) {
-      Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds>> next = this.Next.Invoke(actual);
-      return new AstIO.I32IntThenValueFunc(next);
+      return new AstIO.I32IntThenValueFunc(this.Next.Invoke(actual));
     }
   }
 
@@ -484,8 +462,7 @@ public static partial class AstIO {
       this.Next = next;
     }
     public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds>>> Invoke(string name) {
-      Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32ds>>> next = this.Next.Invoke(name);
-      return new AstIO.I32IntIntValueFunc(next);
+      return new AstIO.I32IntIntValueFunc(this.Next.Invoke(name));
     }
   }
 

@@ -15,8 +15,7 @@ public static partial class AstIO {
     /// the JSON value, in Mxcsr32Closure.
     /// </summary>
     public override Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32d> Invoke(int arg30) {
-      Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32d> inner = this.InnerFunc.Invoke(arg30);
-      return new AstIO.Mxcsr32Closure(inner);
+      return new AstIO.Mxcsr32Closure(this.InnerFunc.Invoke(arg30));
     }
   }
   internal class BindTwoIntsM32d : Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32d>>> {
@@ -29,8 +28,7 @@ public static partial class AstIO {
     /// Binds the received length and hands on a function that still waits for the expected length.
     /// </summary>
     public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32d>> Invoke(int arg20) {
-      Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32d>> inner = this.InnerFunc.Invoke(arg20);
-      return new AstIO.BindIntM32d(inner);
+      return new AstIO.BindIntM32d(this.InnerFunc.Invoke(arg20));
     }
   }
   internal class BindStringTwoIntsM32d : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32d>>>> {
@@ -43,8 +41,7 @@ public static partial class AstIO {
     /// Binds the case tag string, the first format argument.
     /// </summary>
     public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32d>>> Invoke(string arg10) {
-      Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32d>>> inner = this.InnerFunc.Invoke(arg10);
-      return new AstIO.BindTwoIntsM32d(inner);
+      return new AstIO.BindTwoIntsM32d(this.InnerFunc.Invoke(arg10));
     }
   }
   internal class TaggedM32dParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32d> {
@@ -160,8 +157,7 @@ public static partial class AstIO {
     /// M32ForwardingFunc.
     /// </summary>
     public override Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.M32> Invoke(int arg30) {
-      Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.M32> inner = this.InnerFunc.Invoke(arg30);
-      return new AstIO.M32ForwardingFunc(inner);
+      return new AstIO.M32ForwardingFunc(this.InnerFunc.Invoke(arg30));
     }
   }
   internal class BindTwoIntsM32 : Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.M32>>> {
@@ -171,8 +167,7 @@ public static partial class AstIO {
       this.InnerFunc = InnerFunc;
     }
     public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.M32>> Invoke(int arg20) {
-      Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.M32>> inner = this.InnerFunc.Invoke(arg20);
-      return new AstIO.BindIntM32(inner);
+      return new AstIO.BindIntM32(this.InnerFunc.Invoke(arg20));
     }
   }
   internal class BindStringTwoIntsM32 : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.M32>>>> {
@@ -182,8 +177,7 @@ public static partial class AstIO {
       this.InnerFunc = InnerFunc;
     }
     public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.M32>>> Invoke(string arg10) {
-      Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.M32>>> inner = this.InnerFunc.Invoke(arg10);
-      return new AstIO.BindTwoIntsM32(inner);
+      return new AstIO.BindTwoIntsM32(this.InnerFunc.Invoke(arg10));
     }
   }
   internal class TaggedM32Parser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.M32> {
@@ -241,8 +235,7 @@ public static partial class AstIO {
     public override X64instr.I_M64d Invoke(DataFormats.JSON.Value x) {
       // The single operand sits at element 1 after the tag, and its literal expression is found
       // under the key "K".
-      DataFormats.JSON.Value operand = x[1];
-      return X64instr.I_M64d.NewMovq(new X64instr.Lit(this.ExprReader.Invoke(operand["K"])));
+      return X64instr.I_M64d.NewMovq(new X64instr.Lit(this.ExprReader.Invoke(x[1]["K"])));
     }
   }
   internal class PopqReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64d> {
@@ -286,8 +279,7 @@ public static partial class AstIO {
     /// Binds the expected length and wraps the rest in M64dForwardingFunc.
     /// </summary>
     public override Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64d> Invoke(int arg30) {
-      Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64d> inner = this.InnerFunc.Invoke(arg30);
-      return new AstIO.M64dForwardingFunc(inner);
+      return new AstIO.M64dForwardingFunc(this.InnerFunc.Invoke(arg30));
     }
   }
   internal class BindTwoIntsM64d : Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64d>>> {
@@ -297,8 +289,7 @@ public static partial class AstIO {
       this.InnerFunc = InnerFunc;
     }
     public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64d>> Invoke(int arg20) {
-      Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64d>> inner = this.InnerFunc.Invoke(arg20);
-      return new AstIO.BindIntM64d(inner);
+      return new AstIO.BindIntM64d(this.InnerFunc.Invoke(arg20));
     }
   }
   internal class BindStringTwoIntsM64d : Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64d>>>> {
@@ -308,8 +299,7 @@ public static partial class AstIO {
       this.InnerFunc = InnerFunc;
     }
     public override Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64d>>> Invoke(string arg10) {
-      Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64d>>> inner = this.InnerFunc.Invoke(arg10);
-      return new AstIO.BindTwoIntsM64d(inner);
+      return new AstIO.BindTwoIntsM64d(this.InnerFunc.Invoke(arg10));
     }
   }
   internal class TaggedM64dParser : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M64d> {
@@ -374,8 +364,7 @@ public static partial class AstIO {
     public override X64instr.I_M8ds Invoke(DataFormats.JSON.Value x) {
       // The literal expression is taken from key "K" of element 1, the first operand after the
       // tag.
-      DataFormats.JSON.Value operand = x[1];
-      return X64instr.I_M8ds.NewAdcb(new X64instr.Lit(this.ExprReader.Invoke(operand["K"])));
+      return X64instr.I_M8ds.NewAdcb(new X64instr.Lit(this.ExprReader.Invoke(x[1]["K"])));
     }
   }
   internal class AddbLitReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds> {
@@ -386,8 +375,7 @@ public static partial class AstIO {
     public override X64instr.I_M8ds Invoke(DataFormats.JSON.Value x) {
       // The literal expression is taken from key "K" of element 1, the operand that follows the
       // tag.
-      DataFormats.JSON.Value operand = x[1];
-      return X64instr.I_M8ds.NewAddb(new X64instr.Lit(this.ExprReader.Invoke(operand["K"])));
+      return X64instr.I_M8ds.NewAddb(new X64instr.Lit(this.ExprReader.Invoke(x[1]["K"])));
     }
   }
   internal class AndbLitReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds> {
@@ -398,8 +386,7 @@ public static partial class AstIO {
     public override X64instr.I_M8ds Invoke(DataFormats.JSON.Value x) {
       // The literal expression is taken from key "K" of element 1, the operand that follows the
       // tag.
-      DataFormats.JSON.Value operand = x[1];
-      return X64instr.I_M8ds.NewAndb(new X64instr.Lit(this.ExprReader.Invoke(operand["K"])));
+      return X64instr.I_M8ds.NewAndb(new X64instr.Lit(this.ExprReader.Invoke(x[1]["K"])));
     }
   }
   internal class DecbReader : Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds> {

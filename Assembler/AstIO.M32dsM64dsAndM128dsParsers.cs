@@ -312,8 +312,7 @@ public static partial class AstIO {
       this.Captured = captured;
     }
     public override FSharpFunc<Value, X64instr.I_M64ds> Invoke(int arg30) {
-      FSharpFunc<Value, X64instr.I_M64ds> next= this.Captured.Invoke(arg30);
-      return new AstIO.WrappedParser2(next);
+      return new AstIO.WrappedParser2(this.Captured.Invoke(arg30));
     }
   }
   /// <summary>
@@ -326,8 +325,7 @@ public static partial class AstIO {
       this.Captured = captured;
     }
     public override FSharpFunc<int, FSharpFunc<Value, X64instr.I_M64ds>> Invoke(int arg20) {
-      FSharpFunc<int, FSharpFunc<Value, X64instr.I_M64ds>> next= this.Captured.Invoke(arg20);
-      return new AstIO.CurriedCapture1(next);
+      return new AstIO.CurriedCapture1(this.Captured.Invoke(arg20));
     }
   }
   /// <summary>
@@ -340,8 +338,7 @@ public static partial class AstIO {
       this.Captured = captured;
     }
     public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M64ds>>> Invoke(string arg10) {
-      FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_M64ds>>> next= this.Captured.Invoke(arg10);
-      return new AstIO.CurriedCapture2(next);
+      return new AstIO.CurriedCapture2(this.Captured.Invoke(arg10));
     }
   }
   internal class OpcodeDispatcher64: Microsoft.FSharp.Core.FSharpFunc<Value, X64instr.I_M64ds> {
@@ -439,8 +436,7 @@ public static partial class AstIO {
       this.Captured = captured;
     }
     public override FSharpFunc<Value, X64instr.I_M128ds> Invoke(int arg30) {
-      FSharpFunc<Value, X64instr.I_M128ds> next= this.Captured.Invoke(arg30);
-      return new AstIO.WrappedParser128(next);
+      return new AstIO.WrappedParser128(this.Captured.Invoke(arg30));
     }
   }
   /// <summary>
@@ -452,8 +448,7 @@ public static partial class AstIO {
       this.Captured = captured;
     }
     public override FSharpFunc<int, FSharpFunc<Value, X64instr.I_M128ds>> Invoke(int arg20) {
-      FSharpFunc<int, FSharpFunc<Value, X64instr.I_M128ds>> next= this.Captured.Invoke(arg20);
-      return new AstIO.CurriedCapture128a(next);
+      return new AstIO.CurriedCapture128a(this.Captured.Invoke(arg20));
     }
   }
 }

@@ -19,68 +19,68 @@ public static partial class AstIO
         // cast would throw InvalidCastException.
         switch (tupledArg.Tag)
         {
-            case (int)X64instr.I_M32sXds.Tags.Cvtsi2sdl:
+            case X64instr.I_M32sXds.Tags.Cvtsi2sdl:
                 {
                     return DataFormats.JSON.Value.String("Cvtsi2sdl");
                 }
-            case (int)X64instr.I_M32sXds.Tags.Cvtss2sd:
+            case X64instr.I_M32sXds.Tags.Cvtss2sd:
                 {
                     return DataFormats.JSON.Value.String("Cvtss2sd");
                 }
-            case (int)X64instr.I_M32sXds.Tags.Cvtsi2ssl:
+            case X64instr.I_M32sXds.Tags.Cvtsi2ssl:
                 {
                     return DataFormats.JSON.Value.String("Cvtsi2ssl");
                 }
-            case (int)X64instr.I_M32sXds.Tags.Addss:
+            case X64instr.I_M32sXds.Tags.Addss:
                 {
                     return DataFormats.JSON.Value.String("Addss");
                 }
             // Cmpss carries its comparison predicate as an immediate, so it is written in the
             // array form. If its "K" object were dropped, a reader could not recover which
             // comparison the instruction performs.
-            case (int)X64instr.I_M32sXds.Tags.Cmpss:
+            case X64instr.I_M32sXds.Tags.Cmpss:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Cmpss"),
                     DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.I_M32sXds.Cmpss)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.I_M32sXds.Tags.Divss:
+            case X64instr.I_M32sXds.Tags.Divss:
                 {
                     return DataFormats.JSON.Value.String("Divss");
                 }
             // Insertps keeps its immediate selector in "K". Without it, the output would not show
             // which element is inserted or where.
-            case (int)X64instr.I_M32sXds.Tags.Insertps:
+            case X64instr.I_M32sXds.Tags.Insertps:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Insertps"),
                     DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.I_M32sXds.Insertps)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.I_M32sXds.Tags.Maxss:
+            case X64instr.I_M32sXds.Tags.Maxss:
                 {
                     return DataFormats.JSON.Value.String("Maxss");
                 }
-            case (int)X64instr.I_M32sXds.Tags.Minss:
+            case X64instr.I_M32sXds.Tags.Minss:
                 {
                     return DataFormats.JSON.Value.String("Minss");
                 }
-            case (int)X64instr.I_M32sXds.Tags.Mulss:
+            case X64instr.I_M32sXds.Tags.Mulss:
                 {
                     return DataFormats.JSON.Value.String("Mulss");
                 }
             // Roundss keeps its rounding-control immediate in "K".
-            case (int)X64instr.I_M32sXds.Tags.Roundss:
+            case X64instr.I_M32sXds.Tags.Roundss:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Roundss"),
                     DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.I_M32sXds.Roundss)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.I_M32sXds.Tags.Rsqrtss:
+            case X64instr.I_M32sXds.Tags.Rsqrtss:
                 {
                     return DataFormats.JSON.Value.String("Rsqrtss");
                 }
-            case (int)X64instr.I_M32sXds.Tags.Sqrtss:
+            case X64instr.I_M32sXds.Tags.Sqrtss:
                 {
                     return DataFormats.JSON.Value.String("Sqrtss");
                 }
-            case (int)X64instr.I_M32sXds.Tags.Subss:
+            case X64instr.I_M32sXds.Tags.Subss:
                 {
                     return DataFormats.JSON.Value.String("Subss");
                 }
@@ -112,78 +112,78 @@ public static partial class AstIO
         switch (tupledArg.Tag)
         {
 
-            case (int)X64instr.I_M64sXds.Tags.Cvtsd2ss:
+            case X64instr.I_M64sXds.Tags.Cvtsd2ss:
                 {
                     return DataFormats.JSON.Value.String("Cvtsd2ss");
                 }
-            case (int)X64instr.I_M64sXds.Tags.Cvtsi2sdq:
+            case X64instr.I_M64sXds.Tags.Cvtsi2sdq:
                 {
                     return DataFormats.JSON.Value.String("Cvtsi2sdq");
                 }
-            case (int)X64instr.I_M64sXds.Tags.Cvtsi2ssq:
+            case X64instr.I_M64sXds.Tags.Cvtsi2ssq:
                 {
                     return DataFormats.JSON.Value.String("Cvtsi2ssq");
                 }
-            case (int)X64instr.I_M64sXds.Tags.Addsd:
+            case X64instr.I_M64sXds.Tags.Addsd:
                 {
                     return DataFormats.JSON.Value.String("Addsd");
                 }
             // Cmpsd is in the array form because its comparison predicate is an immediate that
             // must appear in the output.
-            case (int)X64instr.I_M64sXds.Tags.Cmpsd:
+            case X64instr.I_M64sXds.Tags.Cmpsd:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Cmpsd"),
                     DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.I_M64sXds.Cmpsd)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.I_M64sXds.Tags.Divsd:
+            case X64instr.I_M64sXds.Tags.Divsd:
                 {
                     return DataFormats.JSON.Value.String("Divsd");
                 }
-            case (int)X64instr.I_M64sXds.Tags.Maxsd:
+            case X64instr.I_M64sXds.Tags.Maxsd:
                 {
                     return DataFormats.JSON.Value.String("Maxsd");
                 }
-            case (int)X64instr.I_M64sXds.Tags.Minsd:
+            case X64instr.I_M64sXds.Tags.Minsd:
                 {
                     return DataFormats.JSON.Value.String("Minsd");
                 }
-            case (int)X64instr.I_M64sXds.Tags.Movhpd:
+            case X64instr.I_M64sXds.Tags.Movhpd:
                 {
                     return DataFormats.JSON.Value.String("Movhpd");
                 }
-            case (int)X64instr.I_M64sXds.Tags.Movhps:
+            case X64instr.I_M64sXds.Tags.Movhps:
                 {
                     return DataFormats.JSON.Value.String("Movhps");
                 }
-            case (int)X64instr.I_M64sXds.Tags.Movlpd:
+            case X64instr.I_M64sXds.Tags.Movlpd:
                 {
                     return DataFormats.JSON.Value.String("Movlpd");
                 }
-            case (int)X64instr.I_M64sXds.Tags.Movlps:
+            case X64instr.I_M64sXds.Tags.Movlps:
                 {
                     return DataFormats.JSON.Value.String("Movlps");
                 }
-            case (int)X64instr.I_M64sXds.Tags.Mulsd:
+            case X64instr.I_M64sXds.Tags.Mulsd:
                 {
                     return DataFormats.JSON.Value.String("Mulsd");
                 }
             // Roundsd keeps its rounding-control immediate in "K".
-            case (int)X64instr.I_M64sXds.Tags.Roundsd:
+            case X64instr.I_M64sXds.Tags.Roundsd:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Roundsd"),
                     DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.I_M64sXds.Roundsd)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.I_M64sXds.Tags.Sqrtsd:
+            case X64instr.I_M64sXds.Tags.Sqrtsd:
                 {
                     return DataFormats.JSON.Value.String("Sqrtsd");
                 }
-            case (int)X64instr.I_M64sXds.Tags.Subsd:
+            case X64instr.I_M64sXds.Tags.Subsd:
                 {
                     return DataFormats.JSON.Value.String("Subsd");
                 }
             // Pinsrq is the only case in this union with an immediate that does not come from a
             // compare or a rounding instruction. Its lane-index immediate also goes in "K".
-            case (int)X64instr.I_M64sXds.Tags.Pinsrq:
+            case X64instr.I_M64sXds.Tags.Pinsrq:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Pinsrq"),
                     DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.I_M64sXds.Pinsrq)tupledArg).Item.K)) }) });
@@ -212,556 +212,556 @@ public static partial class AstIO
         switch (tupledArg.Tag)
         {
 
-            case (int)X64instr.I_M128sXds.Tags.Addpd:
+            case X64instr.I_M128sXds.Tags.Addpd:
                 {
                     return DataFormats.JSON.Value.String("Addpd");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Addps:
+            case X64instr.I_M128sXds.Tags.Addps:
                 {
                     return DataFormats.JSON.Value.String("Addps");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Addsubpd:
+            case X64instr.I_M128sXds.Tags.Addsubpd:
                 {
                     return DataFormats.JSON.Value.String("Addsubpd");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Addsubps:
+            case X64instr.I_M128sXds.Tags.Addsubps:
                 {
                     return DataFormats.JSON.Value.String("Addsubps");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Aesdec:
+            case X64instr.I_M128sXds.Tags.Aesdec:
                 {
                     return DataFormats.JSON.Value.String("Aesdec");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Aesdeclast:
+            case X64instr.I_M128sXds.Tags.Aesdeclast:
                 {
                     return DataFormats.JSON.Value.String("Aesdeclast");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Aesenc:
+            case X64instr.I_M128sXds.Tags.Aesenc:
                 {
                     return DataFormats.JSON.Value.String("Aesenc");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Aesenclast:
+            case X64instr.I_M128sXds.Tags.Aesenclast:
                 {
                     return DataFormats.JSON.Value.String("Aesenclast");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Andnpd:
+            case X64instr.I_M128sXds.Tags.Andnpd:
                 {
                     return DataFormats.JSON.Value.String("Andnpd");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Andnps:
+            case X64instr.I_M128sXds.Tags.Andnps:
                 {
                     return DataFormats.JSON.Value.String("Andnps");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Andpd:
+            case X64instr.I_M128sXds.Tags.Andpd:
                 {
                     return DataFormats.JSON.Value.String("Andpd");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Andps:
+            case X64instr.I_M128sXds.Tags.Andps:
                 {
                     return DataFormats.JSON.Value.String("Andps");
                 }
             // Blendpd and Blendps take their blend mask as an immediate. Blendvpd and Blendvps,
             // further down, take the mask from a register instead, so they stay bare strings.
-            case (int)X64instr.I_M128sXds.Tags.Blendpd:
+            case X64instr.I_M128sXds.Tags.Blendpd:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Blendpd"),
                     DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.I_M128sXds.Blendpd)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.I_M128sXds.Tags.Blendps:
+            case X64instr.I_M128sXds.Tags.Blendps:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
                         DataFormats.JSON.Value.String("Blendps"),
                         DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string,
                             DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.I_M128sXds.Blendps)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.I_M128sXds.Tags.Blendvpd:
+            case X64instr.I_M128sXds.Tags.Blendvpd:
                 {
                     return DataFormats.JSON.Value.String("Blendvpd");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Blendvps:
+            case X64instr.I_M128sXds.Tags.Blendvps:
                 {
                     return DataFormats.JSON.Value.String("Blendvps");
                 }
             // The packed compare predicates are immediates, as with the scalar Cmpss and Cmpsd.
-            case (int)X64instr.I_M128sXds.Tags.Cmppd:
+            case X64instr.I_M128sXds.Tags.Cmppd:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Cmppd"),
                     DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>(
                     "K", EncodeExpr(((X64instr.I_M128sXds.Cmppd)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.I_M128sXds.Tags.Cmpps:
+            case X64instr.I_M128sXds.Tags.Cmpps:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
                         DataFormats.JSON.Value.String("Cmpps"),
                         DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
                             EncodeExpr(((X64instr.I_M128sXds.Cmpps)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.I_M128sXds.Tags.Divpd:
+            case X64instr.I_M128sXds.Tags.Divpd:
                 {
                     return DataFormats.JSON.Value.String("Divpd");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Divps:
+            case X64instr.I_M128sXds.Tags.Divps:
                 {
                     return DataFormats.JSON.Value.String("Divps");
                 }
             // Dppd and Dpps carry their immediate mask in "K".
-            case (int)X64instr.I_M128sXds.Tags.Dppd:
+            case X64instr.I_M128sXds.Tags.Dppd:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Dppd"),
                     DataFormats.JSON.Value.Assoc(new[] {
                     Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.I_M128sXds.Dppd)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.I_M128sXds.Tags.Dpps:
+            case X64instr.I_M128sXds.Tags.Dpps:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
                         DataFormats.JSON.Value.String("Dpps"),
                         DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
                             EncodeExpr(((X64instr.I_M128sXds.Dpps)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.I_M128sXds.Tags.Haddpd:
+            case X64instr.I_M128sXds.Tags.Haddpd:
                 {
                     return DataFormats.JSON.Value.String("Haddpd");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Haddps:
+            case X64instr.I_M128sXds.Tags.Haddps:
                 {
                     return DataFormats.JSON.Value.String("Haddps");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Hsubpd:
+            case X64instr.I_M128sXds.Tags.Hsubpd:
                 {
                     return DataFormats.JSON.Value.String("Hsubpd");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Hsubps:
+            case X64instr.I_M128sXds.Tags.Hsubps:
                 {
                     return DataFormats.JSON.Value.String("Hsubps");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Maxpd:
+            case X64instr.I_M128sXds.Tags.Maxpd:
                 {
                     return DataFormats.JSON.Value.String("Maxpd");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Maxps:
+            case X64instr.I_M128sXds.Tags.Maxps:
                 {
                     return DataFormats.JSON.Value.String("Maxps");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Minpd:
+            case X64instr.I_M128sXds.Tags.Minpd:
                 {
                     return DataFormats.JSON.Value.String("Minpd");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Minps:
+            case X64instr.I_M128sXds.Tags.Minps:
                 {
                     return DataFormats.JSON.Value.String("Minps");
                 }
             // Mpsadbw keeps its immediate block selector in "K".
-            case (int)X64instr.I_M128sXds.Tags.Mpsadbw:
+            case X64instr.I_M128sXds.Tags.Mpsadbw:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Mpsadbw"),
                     DataFormats.JSON.Value.Assoc(new[] {
                     Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.I_M128sXds.Mpsadbw)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.I_M128sXds.Tags.Mulpd:
+            case X64instr.I_M128sXds.Tags.Mulpd:
                 {
                     return DataFormats.JSON.Value.String("Mulpd");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Mulps:
+            case X64instr.I_M128sXds.Tags.Mulps:
                 {
                     return DataFormats.JSON.Value.String("Mulps");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Orpd:
+            case X64instr.I_M128sXds.Tags.Orpd:
                 {
                     return DataFormats.JSON.Value.String("Orpd");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Orps:
+            case X64instr.I_M128sXds.Tags.Orps:
                 {
                     return DataFormats.JSON.Value.String("Orps");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Packssdw:
+            case X64instr.I_M128sXds.Tags.Packssdw:
                 {
                     return DataFormats.JSON.Value.String("Packssdw");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Packsswb:
+            case X64instr.I_M128sXds.Tags.Packsswb:
                 {
                     return DataFormats.JSON.Value.String("Packsswb");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Packusdw:
+            case X64instr.I_M128sXds.Tags.Packusdw:
                 {
                     return DataFormats.JSON.Value.String("Packusdw");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Packuswb:
+            case X64instr.I_M128sXds.Tags.Packuswb:
                 {
                     return DataFormats.JSON.Value.String("Packuswb");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Paddb:
+            case X64instr.I_M128sXds.Tags.Paddb:
                 {
                     return DataFormats.JSON.Value.String("Paddb");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Paddd:
+            case X64instr.I_M128sXds.Tags.Paddd:
                 {
                     return DataFormats.JSON.Value.String("Paddd");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Paddq:
+            case X64instr.I_M128sXds.Tags.Paddq:
                 {
                     return DataFormats.JSON.Value.String("Paddq");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Paddsb:
+            case X64instr.I_M128sXds.Tags.Paddsb:
                 {
                     return DataFormats.JSON.Value.String("Paddsb");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Paddsw:
+            case X64instr.I_M128sXds.Tags.Paddsw:
                 {
                     return DataFormats.JSON.Value.String("Paddsw");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Paddusb:
+            case X64instr.I_M128sXds.Tags.Paddusb:
                 {
                     return DataFormats.JSON.Value.String("Paddusb");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Paddusw:
+            case X64instr.I_M128sXds.Tags.Paddusw:
                 {
                     return DataFormats.JSON.Value.String("Paddusw");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Paddw:
+            case X64instr.I_M128sXds.Tags.Paddw:
                 {
                     return DataFormats.JSON.Value.String("Paddw");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Pand:
+            case X64instr.I_M128sXds.Tags.Pand:
                 {
                     return DataFormats.JSON.Value.String("Pand");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Pandn:
+            case X64instr.I_M128sXds.Tags.Pandn:
                 {
                     return DataFormats.JSON.Value.String("Pandn");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Pavgb:
+            case X64instr.I_M128sXds.Tags.Pavgb:
                 {
                     return DataFormats.JSON.Value.String("Pavgb");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Pavgw:
+            case X64instr.I_M128sXds.Tags.Pavgw:
                 {
                     return DataFormats.JSON.Value.String("Pavgw");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Pblendvb:
+            case X64instr.I_M128sXds.Tags.Pblendvb:
                 {
                     return DataFormats.JSON.Value.String("Pblendvb");
                 }
             // Pblendw uses an immediate mask, unlike Pblendvb above it, which is a bare string.
-            case (int)X64instr.I_M128sXds.Tags.Pblendw:
+            case X64instr.I_M128sXds.Tags.Pblendw:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Pblendw"),
                     DataFormats.JSON.Value.Assoc(new[] {
                     Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.I_M128sXds.Pblendw)tupledArg).Item.K)) }) });
                 }
             // Pclmulqdq uses its immediate to choose which quadwords are multiplied.
-            case (int)X64instr.I_M128sXds.Tags.Pclmulqdq:
+            case X64instr.I_M128sXds.Tags.Pclmulqdq:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
                         DataFormats.JSON.Value.String("Pclmulqdq"),
                         DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
                             EncodeExpr(((X64instr.I_M128sXds.Pclmulqdq)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.I_M128sXds.Tags.Pcmpeqb:
+            case X64instr.I_M128sXds.Tags.Pcmpeqb:
                 {
                     return DataFormats.JSON.Value.String("Pcmpeqb");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Pcmpeqd:
+            case X64instr.I_M128sXds.Tags.Pcmpeqd:
                 {
                     return DataFormats.JSON.Value.String("Pcmpeqd");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Pcmpeqq:
+            case X64instr.I_M128sXds.Tags.Pcmpeqq:
                 {
                     return DataFormats.JSON.Value.String("Pcmpeqq");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Pcmpeqw:
+            case X64instr.I_M128sXds.Tags.Pcmpeqw:
                 {
                     return DataFormats.JSON.Value.String("Pcmpeqw");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Pcmpgtb:
+            case X64instr.I_M128sXds.Tags.Pcmpgtb:
                 {
                     return DataFormats.JSON.Value.String("Pcmpgtb");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Pcmpgtd:
+            case X64instr.I_M128sXds.Tags.Pcmpgtd:
                 {
                     return DataFormats.JSON.Value.String("Pcmpgtd");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Pcmpgtq:
+            case X64instr.I_M128sXds.Tags.Pcmpgtq:
                 {
                     return DataFormats.JSON.Value.String("Pcmpgtq");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Pcmpgtw:
+            case X64instr.I_M128sXds.Tags.Pcmpgtw:
                 {
                     return DataFormats.JSON.Value.String("Pcmpgtw");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Phaddd:
+            case X64instr.I_M128sXds.Tags.Phaddd:
                 {
                     return DataFormats.JSON.Value.String("Phaddd");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Phaddsw:
+            case X64instr.I_M128sXds.Tags.Phaddsw:
                 {
                     return DataFormats.JSON.Value.String("Phaddsw");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Phaddw:
+            case X64instr.I_M128sXds.Tags.Phaddw:
                 {
                     return DataFormats.JSON.Value.String("Phaddw");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Phsubd:
+            case X64instr.I_M128sXds.Tags.Phsubd:
                 {
                     return DataFormats.JSON.Value.String("Phsubd");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Phsubsw:
+            case X64instr.I_M128sXds.Tags.Phsubsw:
                 {
                     return DataFormats.JSON.Value.String("Phsubsw");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Phsubw:
+            case X64instr.I_M128sXds.Tags.Phsubw:
                 {
                     return DataFormats.JSON.Value.String("Phsubw");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Pmaddubsw:
+            case X64instr.I_M128sXds.Tags.Pmaddubsw:
                 {
                     return DataFormats.JSON.Value.String("Pmaddubsw");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Pmaddwd:
+            case X64instr.I_M128sXds.Tags.Pmaddwd:
                 {
                     return DataFormats.JSON.Value.String("Pmaddwd");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Pmaxsb:
+            case X64instr.I_M128sXds.Tags.Pmaxsb:
                 {
                     return DataFormats.JSON.Value.String("Pmaxsb");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Pmaxsd:
+            case X64instr.I_M128sXds.Tags.Pmaxsd:
                 {
                     return DataFormats.JSON.Value.String("Pmaxsd");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Pmaxsw:
+            case X64instr.I_M128sXds.Tags.Pmaxsw:
                 {
                     return DataFormats.JSON.Value.String("Pmaxsw");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Pmaxub:
+            case X64instr.I_M128sXds.Tags.Pmaxub:
                 {
                     return DataFormats.JSON.Value.String("Pmaxub");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Pmaxud:
+            case X64instr.I_M128sXds.Tags.Pmaxud:
                 {
                     return DataFormats.JSON.Value.String("Pmaxud");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Pmaxuw:
+            case X64instr.I_M128sXds.Tags.Pmaxuw:
                 {
                     return DataFormats.JSON.Value.String("Pmaxuw");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Pminsb:
+            case X64instr.I_M128sXds.Tags.Pminsb:
                 {
                     return DataFormats.JSON.Value.String("Pminsb");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Pminsd:
+            case X64instr.I_M128sXds.Tags.Pminsd:
                 {
                     return DataFormats.JSON.Value.String("Pminsd");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Pminsw:
+            case X64instr.I_M128sXds.Tags.Pminsw:
                 {
                     return DataFormats.JSON.Value.String("Pminsw");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Pminub:
+            case X64instr.I_M128sXds.Tags.Pminub:
                 {
                     return DataFormats.JSON.Value.String("Pminub");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Pminud:
+            case X64instr.I_M128sXds.Tags.Pminud:
                 {
                     return DataFormats.JSON.Value.String("Pminud");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Pminuw:
+            case X64instr.I_M128sXds.Tags.Pminuw:
                 {
                     return DataFormats.JSON.Value.String("Pminuw");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Pmuldq:
+            case X64instr.I_M128sXds.Tags.Pmuldq:
                 {
                     return DataFormats.JSON.Value.String("Pmuldq");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Pmulhrsw:
+            case X64instr.I_M128sXds.Tags.Pmulhrsw:
                 {
                     return DataFormats.JSON.Value.String("Pmulhrsw");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Pmulhuw:
+            case X64instr.I_M128sXds.Tags.Pmulhuw:
                 {
                     return DataFormats.JSON.Value.String("Pmulhuw");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Pmulhw:
+            case X64instr.I_M128sXds.Tags.Pmulhw:
                 {
                     return DataFormats.JSON.Value.String("Pmulhw");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Pmulld:
+            case X64instr.I_M128sXds.Tags.Pmulld:
                 {
                     return DataFormats.JSON.Value.String("Pmulld");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Pmullw:
+            case X64instr.I_M128sXds.Tags.Pmullw:
                 {
                     return DataFormats.JSON.Value.String("Pmullw");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Pmuludq:
+            case X64instr.I_M128sXds.Tags.Pmuludq:
                 {
                     return DataFormats.JSON.Value.String("Pmuludq");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Por:
+            case X64instr.I_M128sXds.Tags.Por:
                 {
                     return DataFormats.JSON.Value.String("Por");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Psadbw:
+            case X64instr.I_M128sXds.Tags.Psadbw:
                 {
                     return DataFormats.JSON.Value.String("Psadbw");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Pshufb:
+            case X64instr.I_M128sXds.Tags.Pshufb:
                 {
                     return DataFormats.JSON.Value.String("Pshufb");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Psignb:
+            case X64instr.I_M128sXds.Tags.Psignb:
                 {
                     return DataFormats.JSON.Value.String("Psignb");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Psignd:
+            case X64instr.I_M128sXds.Tags.Psignd:
                 {
                     return DataFormats.JSON.Value.String("Psignd");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Psignw:
+            case X64instr.I_M128sXds.Tags.Psignw:
                 {
                     return DataFormats.JSON.Value.String("Psignw");
                 }
             // These shift forms take their count from a register operand and carry no immediate,
             // so they stay bare strings. The forms with an immediate count are written by
             // VectorShiftToJson.
-            case (int)X64instr.I_M128sXds.Tags.Pslld:
+            case X64instr.I_M128sXds.Tags.Pslld:
                 {
                     return DataFormats.JSON.Value.String("Pslld");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Psllq:
+            case X64instr.I_M128sXds.Tags.Psllq:
                 {
                     return DataFormats.JSON.Value.String("Psllq");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Psllw:
+            case X64instr.I_M128sXds.Tags.Psllw:
                 {
                     return DataFormats.JSON.Value.String("Psllw");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Psrad:
+            case X64instr.I_M128sXds.Tags.Psrad:
                 {
                     return DataFormats.JSON.Value.String("Psrad");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Psraw:
+            case X64instr.I_M128sXds.Tags.Psraw:
                 {
                     return DataFormats.JSON.Value.String("Psraw");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Psrld:
+            case X64instr.I_M128sXds.Tags.Psrld:
                 {
                     return DataFormats.JSON.Value.String("Psrld");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Psrlq:
+            case X64instr.I_M128sXds.Tags.Psrlq:
                 {
                     return DataFormats.JSON.Value.String("Psrlq");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Psrlw:
+            case X64instr.I_M128sXds.Tags.Psrlw:
                 {
                     return DataFormats.JSON.Value.String("Psrlw");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Psubb:
+            case X64instr.I_M128sXds.Tags.Psubb:
                 {
                     return DataFormats.JSON.Value.String("Psubb");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Psubd:
+            case X64instr.I_M128sXds.Tags.Psubd:
                 {
                     return DataFormats.JSON.Value.String("Psubd");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Psubq:
+            case X64instr.I_M128sXds.Tags.Psubq:
                 {
                     return DataFormats.JSON.Value.String("Psubq");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Psubsb:
+            case X64instr.I_M128sXds.Tags.Psubsb:
                 {
                     return DataFormats.JSON.Value.String("Psubsb");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Psubsw:
+            case X64instr.I_M128sXds.Tags.Psubsw:
                 {
                     return DataFormats.JSON.Value.String("Psubsw");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Psubusb:
+            case X64instr.I_M128sXds.Tags.Psubusb:
                 {
                     return DataFormats.JSON.Value.String("Psubusb");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Psubusw:
+            case X64instr.I_M128sXds.Tags.Psubusw:
                 {
                     return DataFormats.JSON.Value.String("Psubusw");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Psubw:
+            case X64instr.I_M128sXds.Tags.Psubw:
                 {
                     return DataFormats.JSON.Value.String("Psubw");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Punpckhbw:
+            case X64instr.I_M128sXds.Tags.Punpckhbw:
                 {
                     return DataFormats.JSON.Value.String("Punpckhbw");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Punpckhdq:
+            case X64instr.I_M128sXds.Tags.Punpckhdq:
                 {
                     return DataFormats.JSON.Value.String("Punpckhdq");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Punpckhqdq:
+            case X64instr.I_M128sXds.Tags.Punpckhqdq:
                 {
                     return DataFormats.JSON.Value.String("Punpckhqdq");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Punpckhwd:
+            case X64instr.I_M128sXds.Tags.Punpckhwd:
                 {
                     return DataFormats.JSON.Value.String("Punpckhwd");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Punpcklbw:
+            case X64instr.I_M128sXds.Tags.Punpcklbw:
                 {
                     return DataFormats.JSON.Value.String("Punpcklbw");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Punpckldq:
+            case X64instr.I_M128sXds.Tags.Punpckldq:
                 {
                     return DataFormats.JSON.Value.String("Punpckldq");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Punpcklqdq:
+            case X64instr.I_M128sXds.Tags.Punpcklqdq:
                 {
                     return DataFormats.JSON.Value.String("Punpcklqdq");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Punpcklwd:
+            case X64instr.I_M128sXds.Tags.Punpcklwd:
                 {
                     return DataFormats.JSON.Value.String("Punpcklwd");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Pxor:
+            case X64instr.I_M128sXds.Tags.Pxor:
                 {
                     return DataFormats.JSON.Value.String("Pxor");
                 }
             // Shufpd and Shufps keep their shuffle-control immediate in "K".
-            case (int)X64instr.I_M128sXds.Tags.Shufpd:
+            case X64instr.I_M128sXds.Tags.Shufpd:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Shufpd"),
                     DataFormats.JSON.Value.Assoc(new[] {
                     Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(((X64instr.I_M128sXds.Shufpd)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.I_M128sXds.Tags.Shufps:
+            case X64instr.I_M128sXds.Tags.Shufps:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
                         DataFormats.JSON.Value.String("Shufps"),
                         DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
                             EncodeExpr(((X64instr.I_M128sXds.Shufps)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.I_M128sXds.Tags.Subpd:
+            case X64instr.I_M128sXds.Tags.Subpd:
                 {
                     return DataFormats.JSON.Value.String("Subpd");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Subps:
+            case X64instr.I_M128sXds.Tags.Subps:
                 {
                     return DataFormats.JSON.Value.String("Subps");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Unpckhpd:
+            case X64instr.I_M128sXds.Tags.Unpckhpd:
                 {
                     return DataFormats.JSON.Value.String("Unpckhpd");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Unpckhps:
+            case X64instr.I_M128sXds.Tags.Unpckhps:
                 {
                     return DataFormats.JSON.Value.String("Unpckhps");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Unpcklpd:
+            case X64instr.I_M128sXds.Tags.Unpcklpd:
                 {
                     return DataFormats.JSON.Value.String("Unpcklpd");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Unpcklps:
+            case X64instr.I_M128sXds.Tags.Unpcklps:
                 {
                     return DataFormats.JSON.Value.String("Unpcklps");
                 }
-            case (int)X64instr.I_M128sXds.Tags.Xorpd:
+            case X64instr.I_M128sXds.Tags.Xorpd:
                 {
                     return DataFormats.JSON.Value.String("Xorpd");
                 }
@@ -789,7 +789,7 @@ public static partial class AstIO
         switch (tupledArg.Tag)
         {
             // Extrq is the only form with two immediates, so its array has three elements.
-            case (int)X64instr.I_Xds.Tags.Extrq:
+            case X64instr.I_Xds.Tags.Extrq:
                 {
                     var e = (X64instr.I_Xds.Extrq)tupledArg;
                     // Both literals are read before the array is built, but the array lists Item1
@@ -805,7 +805,7 @@ public static partial class AstIO
                     DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(first.K)) }),
                     DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K", EncodeExpr(second.K)) }) });
                 }
-            case (int)X64instr.I_Xds.Tags.Pslld:
+            case X64instr.I_Xds.Tags.Pslld:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
                         DataFormats.JSON.Value.String("Pslld"),
@@ -814,7 +814,7 @@ public static partial class AstIO
                 }
             // Pslldq and Psrldq shift the whole register by bytes, unlike the element-wise shifts.
             // They still use the same single-"K" shape.
-            case (int)X64instr.I_Xds.Tags.Pslldq:
+            case X64instr.I_Xds.Tags.Pslldq:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
                         DataFormats.JSON.Value.String("Pslldq")
@@ -822,46 +822,46 @@ public static partial class AstIO
                         DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
                             EncodeExpr(((X64instr.I_Xds.Pslldq)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.I_Xds.Tags.Psllq:
+            case X64instr.I_Xds.Tags.Psllq:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
                         DataFormats.JSON.Value.String("Psllq"),
                             DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
                             EncodeExpr(((X64instr.I_Xds.Psllq)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.I_Xds.Tags.Psllw:
+            case X64instr.I_Xds.Tags.Psllw:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Psllw"),
                         DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
                             EncodeExpr(((X64instr.I_Xds.Psllw)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.I_Xds.Tags.Psrad:
+            case X64instr.I_Xds.Tags.Psrad:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Psrad")
                         , DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
                             EncodeExpr(((X64instr.I_Xds.Psrad)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.I_Xds.Tags.Psraw:
+            case X64instr.I_Xds.Tags.Psraw:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
                         DataFormats.JSON.Value.String("Psraw"),
                         DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
                             EncodeExpr(((X64instr.I_Xds.Psraw)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.I_Xds.Tags.Psrld:
+            case X64instr.I_Xds.Tags.Psrld:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] { DataFormats.JSON.Value.String("Psrld"),
                     DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
                         EncodeExpr(((X64instr.I_Xds.Psrld)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.I_Xds.Tags.Psrldq:
+            case X64instr.I_Xds.Tags.Psrldq:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
                         DataFormats.JSON.Value.String("Psrldq"),
                         DataFormats.JSON.Value.Assoc(new[] { Tuple.Create<string, DataFormats.JSON.Value>("K",
                             EncodeExpr(((X64instr.I_Xds.Psrldq)tupledArg).Item.K)) }) });
                 }
-            case (int)X64instr.I_Xds.Tags.Psrlq:
+            case X64instr.I_Xds.Tags.Psrlq:
                 {
                     return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[] {
                         DataFormats.JSON.Value.String("Psrlq"),

@@ -108,8 +108,7 @@ public static partial class AstIO {
     public override X64instr.I_M16d Invoke(JSON.Value x) {
       // The arguments are a JSON object at index 1, and the operand is read from its "K" field;
       // the table's arity check has already ensured the array is long enough.
-      JSON.Value args = x[1];
-      return X64instr.I_M16d.NewMovw(new X64instr.Lit(Operand.Invoke(args["K"])));
+      return X64instr.I_M16d.NewMovw(new X64instr.Lit(Operand.Invoke(x[1]["K"])));
     }
   }
 
@@ -348,8 +347,7 @@ public static partial class AstIO {
     public override X64instr.I_M32d Invoke(JSON.Value x) {
       // Same layout as the word move: the argument object sits at index 1 and the immediate is
       // read from its "K" field.
-      JSON.Value args = x[1];
-      return X64instr.I_M32d.NewMovl(new X64instr.Lit(Operand.Invoke(args["K"])));
+      return X64instr.I_M32d.NewMovl(new X64instr.Lit(Operand.Invoke(x[1]["K"])));
     }
   }
 

@@ -65,8 +65,7 @@ public static partial class AstIO
         
         public override X64instr.I_M8ds Invoke(DataFormats.JSON.Value x)
         {
-            DataFormats.JSON.Value args = x[1];
-            return X64instr.I_M8ds.NewOrb(new X64instr.Lit(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M8ds.NewOrb(new X64instr.Lit(expressionParser.Invoke(x[1]["K"])));
         }
     }
     
@@ -82,8 +81,7 @@ public static partial class AstIO
         
         public override X64instr.I_M8ds Invoke(DataFormats.JSON.Value x)
         {
-            DataFormats.JSON.Value args = x[1];
-            return X64instr.I_M8ds.NewRclb(new X64instr.Lit(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M8ds.NewRclb(new X64instr.Lit(expressionParser.Invoke(x[1]["K"])));
         }
     }
     
@@ -99,8 +97,7 @@ public static partial class AstIO
         
         public override X64instr.I_M8ds Invoke(DataFormats.JSON.Value x)
         {
-            DataFormats.JSON.Value args = x[1];
-            return X64instr.I_M8ds.NewRcrb(new X64instr.Lit(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M8ds.NewRcrb(new X64instr.Lit(expressionParser.Invoke(x[1]["K"])));
         }
     }
     
@@ -116,8 +113,7 @@ public static partial class AstIO
         
         public override X64instr.I_M8ds Invoke(DataFormats.JSON.Value x)
         {
-            DataFormats.JSON.Value args = x[1];
-            return X64instr.I_M8ds.NewRolb(new X64instr.Lit(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M8ds.NewRolb(new X64instr.Lit(expressionParser.Invoke(x[1]["K"])));
         }
     }
     
@@ -133,8 +129,7 @@ public static partial class AstIO
         
         public override X64instr.I_M8ds Invoke(DataFormats.JSON.Value x)
         {
-            DataFormats.JSON.Value args = x[1];
-            return X64instr.I_M8ds.NewRorb(new X64instr.Lit(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M8ds.NewRorb(new X64instr.Lit(expressionParser.Invoke(x[1]["K"])));
         }
     }
     
@@ -150,8 +145,7 @@ public static partial class AstIO
         
         public override X64instr.I_M8ds Invoke(DataFormats.JSON.Value x)
         {
-            DataFormats.JSON.Value args = x[1];
-            return X64instr.I_M8ds.NewSarb(new X64instr.Lit(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M8ds.NewSarb(new X64instr.Lit(expressionParser.Invoke(x[1]["K"])));
         }
     }
     
@@ -167,8 +161,7 @@ public static partial class AstIO
         
         public override X64instr.I_M8ds Invoke(DataFormats.JSON.Value x)
         {
-            DataFormats.JSON.Value args = x[1];
-            return X64instr.I_M8ds.NewSbbb(new X64instr.Lit(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M8ds.NewSbbb(new X64instr.Lit(expressionParser.Invoke(x[1]["K"])));
         }
     }
     
@@ -184,8 +177,7 @@ public static partial class AstIO
         
         public override X64instr.I_M8ds Invoke(DataFormats.JSON.Value x)
         {
-            DataFormats.JSON.Value args = x[1];
-            return X64instr.I_M8ds.NewShlb(new X64instr.Lit(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M8ds.NewShlb(new X64instr.Lit(expressionParser.Invoke(x[1]["K"])));
         }
     }
     
@@ -201,8 +193,7 @@ public static partial class AstIO
         
         public override X64instr.I_M8ds Invoke(DataFormats.JSON.Value x)
         {
-            DataFormats.JSON.Value args = x[1];
-            return X64instr.I_M8ds.NewShrb(new X64instr.Lit(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M8ds.NewShrb(new X64instr.Lit(expressionParser.Invoke(x[1]["K"])));
         }
     }
     
@@ -218,8 +209,7 @@ public static partial class AstIO
         
         public override X64instr.I_M8ds Invoke(DataFormats.JSON.Value x)
         {
-            DataFormats.JSON.Value args = x[1];
-            return X64instr.I_M8ds.NewSubb(new X64instr.Lit(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M8ds.NewSubb(new X64instr.Lit(expressionParser.Invoke(x[1]["K"])));
         }
     }
     
@@ -235,8 +225,7 @@ public static partial class AstIO
         
         public override X64instr.I_M8ds Invoke(DataFormats.JSON.Value x)
         {
-            DataFormats.JSON.Value args = x[1];
-            return X64instr.I_M8ds.NewXorb(new X64instr.Lit(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M8ds.NewXorb(new X64instr.Lit(expressionParser.Invoke(x[1]["K"])));
         }
     }
     
@@ -295,8 +284,7 @@ public static partial class AstIO
         
         public override FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds> Invoke(int expected)
         {
-            FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds> next = Inner.Invoke(expected);
-            return new ArgApplier(next);
+            return new ArgApplier(Inner.Invoke(expected));
         }
     }
     
@@ -317,8 +305,7 @@ public static partial class AstIO
         
         public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>> Invoke(int actual)
         {
-            FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>> next = Inner.Invoke(actual);
-            return new CurriedApplier3(next);
+            return new CurriedApplier3(Inner.Invoke(actual));
         }
     }
     
@@ -338,8 +325,7 @@ public static partial class AstIO
         
         public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>>> Invoke(string name)
         {
-            FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_M8ds>>> next = Inner.Invoke(name);
-            return new CurriedApplier2(next);
+            return new CurriedApplier2(Inner.Invoke(name));
         }
     }
     
@@ -451,8 +437,7 @@ public static partial class AstIO
         
         public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x)
         {
-            DataFormats.JSON.Value args = x[1];
-            return X64instr.I_M16ds.NewAdcw(new X64instr.Lit(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M16ds.NewAdcw(new X64instr.Lit(expressionParser.Invoke(x[1]["K"])));
         }
     }
     
@@ -468,8 +453,7 @@ public static partial class AstIO
         
         public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x)
         {
-            DataFormats.JSON.Value args = x[1];
-            return X64instr.I_M16ds.NewAddw(new X64instr.Lit(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M16ds.NewAddw(new X64instr.Lit(expressionParser.Invoke(x[1]["K"])));
         }
     }
     
@@ -485,8 +469,7 @@ public static partial class AstIO
         
         public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x)
         {
-            DataFormats.JSON.Value args = x[1];
-            return X64instr.I_M16ds.NewAndw(new X64instr.Lit(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M16ds.NewAndw(new X64instr.Lit(expressionParser.Invoke(x[1]["K"])));
         }
     }
     
@@ -502,8 +485,7 @@ public static partial class AstIO
         
         public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x)
         {
-            DataFormats.JSON.Value args = x[1];
-            return X64instr.I_M16ds.NewBtcw(new X64instr.Lit(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M16ds.NewBtcw(new X64instr.Lit(expressionParser.Invoke(x[1]["K"])));
         }
     }
     
@@ -519,8 +501,7 @@ public static partial class AstIO
         
         public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x)
         {
-            DataFormats.JSON.Value args = x[1];
-            return X64instr.I_M16ds.NewBtrw(new X64instr.Lit(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M16ds.NewBtrw(new X64instr.Lit(expressionParser.Invoke(x[1]["K"])));
         }
     }
     
@@ -536,8 +517,7 @@ public static partial class AstIO
         
         public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x)
         {
-            DataFormats.JSON.Value args = x[1];
-            return X64instr.I_M16ds.NewBtsw(new X64instr.Lit(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M16ds.NewBtsw(new X64instr.Lit(expressionParser.Invoke(x[1]["K"])));
         }
     }
     
@@ -609,8 +589,7 @@ public static partial class AstIO
         
         public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x)
         {
-            DataFormats.JSON.Value args = x[1];
-            return X64instr.I_M16ds.NewOrw(new X64instr.Lit(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M16ds.NewOrw(new X64instr.Lit(expressionParser.Invoke(x[1]["K"])));
         }
     }
     
@@ -626,8 +605,7 @@ public static partial class AstIO
         
         public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x)
         {
-            DataFormats.JSON.Value args = x[1];
-            return X64instr.I_M16ds.NewRclw(new X64instr.Lit(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M16ds.NewRclw(new X64instr.Lit(expressionParser.Invoke(x[1]["K"])));
         }
     }
     
@@ -643,8 +621,7 @@ public static partial class AstIO
         
         public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x)
         {
-            DataFormats.JSON.Value args = x[1];
-            return X64instr.I_M16ds.NewRcrw(new X64instr.Lit(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M16ds.NewRcrw(new X64instr.Lit(expressionParser.Invoke(x[1]["K"])));
         }
     }
     
@@ -660,8 +637,7 @@ public static partial class AstIO
         
         public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x)
         {
-            DataFormats.JSON.Value args = x[1];
-            return X64instr.I_M16ds.NewRolw(new X64instr.Lit(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M16ds.NewRolw(new X64instr.Lit(expressionParser.Invoke(x[1]["K"])));
         }
     }
     
@@ -677,8 +653,7 @@ public static partial class AstIO
         
         public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x)
         {
-            DataFormats.JSON.Value args = x[1];
-            return X64instr.I_M16ds.NewRorw(new X64instr.Lit(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M16ds.NewRorw(new X64instr.Lit(expressionParser.Invoke(x[1]["K"])));
         }
     }
     
@@ -694,8 +669,7 @@ public static partial class AstIO
         
         public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x)
         {
-            DataFormats.JSON.Value args = x[1];
-            return X64instr.I_M16ds.NewSarw(new X64instr.Lit(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M16ds.NewSarw(new X64instr.Lit(expressionParser.Invoke(x[1]["K"])));
         }
     }
     
@@ -711,8 +685,7 @@ public static partial class AstIO
         
         public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x)
         {
-            DataFormats.JSON.Value args = x[1];
-            return X64instr.I_M16ds.NewSbbw(new X64instr.Lit(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M16ds.NewSbbw(new X64instr.Lit(expressionParser.Invoke(x[1]["K"])));
         }
     }
     
@@ -728,8 +701,7 @@ public static partial class AstIO
         
         public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x)
         {
-            DataFormats.JSON.Value args = x[1];
-            return X64instr.I_M16ds.NewShlw(new X64instr.Lit(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M16ds.NewShlw(new X64instr.Lit(expressionParser.Invoke(x[1]["K"])));
         }
     }
     
@@ -745,8 +717,7 @@ public static partial class AstIO
         
         public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x)
         {
-            DataFormats.JSON.Value args = x[1];
-            return X64instr.I_M16ds.NewShrw(new X64instr.Lit(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M16ds.NewShrw(new X64instr.Lit(expressionParser.Invoke(x[1]["K"])));
         }
     }
     
@@ -762,8 +733,7 @@ public static partial class AstIO
         
         public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x)
         {
-            DataFormats.JSON.Value args = x[1];
-            return X64instr.I_M16ds.NewSubw(new X64instr.Lit(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M16ds.NewSubw(new X64instr.Lit(expressionParser.Invoke(x[1]["K"])));
         }
     }
     
@@ -779,8 +749,7 @@ public static partial class AstIO
         
         public override X64instr.I_M16ds Invoke(DataFormats.JSON.Value x)
         {
-            DataFormats.JSON.Value args = x[1];
-            return X64instr.I_M16ds.NewXorw(new X64instr.Lit(expressionParser.Invoke(args["K"])));
+            return X64instr.I_M16ds.NewXorw(new X64instr.Lit(expressionParser.Invoke(x[1]["K"])));
         }
     }
 }

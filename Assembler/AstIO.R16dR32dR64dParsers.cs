@@ -27,9 +27,7 @@ public static partial class AstIO
     
     public override X64instr.I_R16d Invoke(DataFormats.JSON.Value x)
     {
-      DataFormats.JSON.Value e;
-      e = x[1];
-      return Reg16Instruction.NewMovw(new Literal2(this.ExprConverter.Invoke(e["K"])));
+      return Reg16Instruction.NewMovw(new Literal2(this.ExprConverter.Invoke(x[1]["K"])));
     }
   }
   
@@ -101,8 +99,7 @@ public static partial class AstIO
     public override FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16d> Invoke(int arg30)
     {
       FSharpFunc<DataFormats.JSON.Value, Reg16Instruction> arg4;
-      arg4 = this.FirstCurry.Invoke(arg30);
-      return new AstIO.ParserThunk(arg4);
+      return new AstIO.ParserThunk(this.FirstCurry.Invoke(arg30));
     }
   }
   
@@ -123,8 +120,7 @@ public static partial class AstIO
     public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16d>> Invoke(int arg20)
     {
       FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, Reg16Instruction>> arg3;
-      arg3 = this.SecondCurry.Invoke(arg20);
-      return new AstIO.IntArgCurry(arg3);
+      return new AstIO.IntArgCurry(this.SecondCurry.Invoke(arg20));
     }
   }
   
@@ -146,8 +142,7 @@ public static partial class AstIO
     public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16d>>> Invoke(string arg10)
     {
       FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, Reg16Instruction>>> arg2;
-      arg2 = this.ThirdCurry.Invoke(arg10);
-      return new AstIO.IntPairCurry(arg2);
+      return new AstIO.IntPairCurry(this.ThirdCurry.Invoke(arg10));
     }
   }
   
@@ -261,9 +256,7 @@ public static partial class AstIO
     
     public override X64instr.I_R32d Invoke(DataFormats.JSON.Value x)
     {
-      DataFormats.JSON.Value e;
-      e = x[1];
-      return Reg32Instruction.NewMovl(new Literal2(this.ExprConverter.Invoke(e["K"])));
+      return Reg32Instruction.NewMovl(new Literal2(this.ExprConverter.Invoke(x[1]["K"])));
     }
   }
   
@@ -320,8 +313,7 @@ public static partial class AstIO
     public override FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32d> Invoke(int arg30)
     {
       FSharpFunc<DataFormats.JSON.Value, Reg32Instruction> arg4;
-      arg4 = this.FirstCurry.Invoke(arg30);
-      return new AstIO.R32ThunkWrapper(arg4);
+      return new AstIO.R32ThunkWrapper(this.FirstCurry.Invoke(arg30));
     }
   }
   
@@ -342,8 +334,7 @@ public static partial class AstIO
     public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32d>> Invoke(int arg20)
     {
       FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, Reg32Instruction>> arg3;
-      arg3 = this.SecondCurry.Invoke(arg20);
-      return new AstIO.R32IntArgCurry(arg3);
+      return new AstIO.R32IntArgCurry(this.SecondCurry.Invoke(arg20));
     }
   }
   
@@ -364,8 +355,7 @@ public static partial class AstIO
     public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32d>>> Invoke(string arg10)
     {
       FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, Reg32Instruction>>> arg2;
-      arg2 = this.ThirdCurry.Invoke(arg10);
-      return new AstIO.R32IntPairCurry2(arg2);
+      return new AstIO.R32IntPairCurry2(this.ThirdCurry.Invoke(arg10));
     }
   }
   
@@ -468,9 +458,7 @@ public static partial class AstIO
     
     public override X64instr.I_R64d Invoke(DataFormats.JSON.Value x)
     {
-      DataFormats.JSON.Value e;
-      e = x[1];
-      return Reg64Instruction.NewMovq(new Literal2(this.ExprConverter.Invoke(e["K"])));
+      return Reg64Instruction.NewMovq(new Literal2(this.ExprConverter.Invoke(x[1]["K"])));
     }
   }
   
@@ -489,9 +477,7 @@ public static partial class AstIO
     
     public override X64instr.I_R64d Invoke(DataFormats.JSON.Value x)
     {
-      DataFormats.JSON.Value e;
-      e = x[1];
-      return Reg64Instruction.NewMovabsq(new Literal2(this.ExprConverter.Invoke(e["K"])));
+      return Reg64Instruction.NewMovabsq(new Literal2(this.ExprConverter.Invoke(x[1]["K"])));
     }
   }
   
@@ -564,8 +550,7 @@ public static partial class AstIO
     public override FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64d> Invoke(int arg30)
     {
       FSharpFunc<DataFormats.JSON.Value, Reg64Instruction> arg4;
-      arg4 = this.FirstCurry.Invoke(arg30);
-      return new AstIO.R64ThunkWrapper(arg4);
+      return new AstIO.R64ThunkWrapper(this.FirstCurry.Invoke(arg30));
     }
   }
   
@@ -586,8 +571,7 @@ public static partial class AstIO
     public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64d>> Invoke(int arg20)
     {
       FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, Reg64Instruction>> arg3;
-      arg3 = this.SecondCurry.Invoke(arg20);
-      return new AstIO.R64IntArgCurry(arg3);
+      return new AstIO.R64IntArgCurry(this.SecondCurry.Invoke(arg20));
     }
   }
   
@@ -608,8 +592,7 @@ public static partial class AstIO
     public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64d>>> Invoke(string arg10)
     {
       FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, Reg64Instruction>>> arg2;
-      arg2 = this.ThirdCurry.Invoke(arg10);
-      return new AstIO.R64IntPairCurry(arg2);
+      return new AstIO.R64IntPairCurry(this.ThirdCurry.Invoke(arg10));
     }
   }
   

@@ -14,8 +14,7 @@ public static partial class AstIO
     /// </summary>
     public override X64instr.I_R16ds Invoke(Value x)
     {
-      Value value = x[1];
-      return X64instr.I_R16ds.NewOrw(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R16ds.NewOrw(new X64instr.Lit(this.ExprParser.Invoke(x[1]["K"])));
     }
   }
 
@@ -37,9 +36,8 @@ public static partial class AstIO
     {
       // Indexing element 1 assumes the array has at least two elements, which ArityCheckedParser
       // ensures for a one-operand case.
-      Value value = x[1];
       // The parsed expression is wrapped in Literal2 before it becomes the case payload.
-      return X64instr.I_R16ds.NewRclw(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R16ds.NewRclw(new X64instr.Lit(this.ExprParser.Invoke(x[1]["K"])));
     }
   }
 
@@ -55,8 +53,7 @@ public static partial class AstIO
 
     public override X64instr.I_R16ds Invoke(Value x)
     {
-      Value value = x[1];
-      return X64instr.I_R16ds.NewRcrw(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R16ds.NewRcrw(new X64instr.Lit(this.ExprParser.Invoke(x[1]["K"])));
     }
   }
 
@@ -72,8 +69,7 @@ public static partial class AstIO
 
     public override X64instr.I_R16ds Invoke(Value x)
     {
-      Value value = x[1];
-      return X64instr.I_R16ds.NewRolw(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R16ds.NewRolw(new X64instr.Lit(this.ExprParser.Invoke(x[1]["K"])));
     }
   }
 
@@ -89,8 +85,7 @@ public static partial class AstIO
 
     public override X64instr.I_R16ds Invoke(Value x)
     {
-      Value value = x[1];
-      return X64instr.I_R16ds.NewRorw(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R16ds.NewRorw(new X64instr.Lit(this.ExprParser.Invoke(x[1]["K"])));
     }
   }
 
@@ -106,8 +101,7 @@ public static partial class AstIO
 
     public override X64instr.I_R16ds Invoke(Value x)
     {
-      Value value = x[1];
-      return X64instr.I_R16ds.NewSarw(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R16ds.NewSarw(new X64instr.Lit(this.ExprParser.Invoke(x[1]["K"])));
     }
   }
 
@@ -123,8 +117,7 @@ public static partial class AstIO
 
     public override X64instr.I_R16ds Invoke(Value x)
     {
-      Value value = x[1];
-      return X64instr.I_R16ds.NewSbbw(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R16ds.NewSbbw(new X64instr.Lit(this.ExprParser.Invoke(x[1]["K"])));
     }
   }
 
@@ -140,8 +133,7 @@ public static partial class AstIO
 
     public override X64instr.I_R16ds Invoke(Value x)
     {
-      Value value = x[1];
-      return X64instr.I_R16ds.NewShlw(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R16ds.NewShlw(new X64instr.Lit(this.ExprParser.Invoke(x[1]["K"])));
     }
   }
 
@@ -157,8 +149,7 @@ public static partial class AstIO
 
     public override X64instr.I_R16ds Invoke(Value x)
     {
-      Value value = x[1];
-      return X64instr.I_R16ds.NewShrw(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R16ds.NewShrw(new X64instr.Lit(this.ExprParser.Invoke(x[1]["K"])));
     }
   }
 
@@ -174,8 +165,7 @@ public static partial class AstIO
 
     public override X64instr.I_R16ds Invoke(Value x)
     {
-      Value value = x[1];
-      return X64instr.I_R16ds.NewSubw(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R16ds.NewSubw(new X64instr.Lit(this.ExprParser.Invoke(x[1]["K"])));
     }
   }
 
@@ -191,8 +181,7 @@ public static partial class AstIO
 
     public override X64instr.I_R16ds Invoke(Value x)
     {
-      Value value = x[1];
-      return X64instr.I_R16ds.NewXorw(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R16ds.NewXorw(new X64instr.Lit(this.ExprParser.Invoke(x[1]["K"])));
     }
   }
 
@@ -248,8 +237,7 @@ public static partial class AstIO
     /// </summary>
     public override FSharpFunc<Value, X64instr.I_R16ds> Invoke(int arg30)
     {
-      FSharpFunc<Value, X64instr.I_R16ds> next = this.Target.Invoke(arg30);
-      return new AstIO.PartialParser(next);
+      return new AstIO.PartialParser(this.Target.Invoke(arg30));
     }
   }
 
@@ -269,8 +257,7 @@ public static partial class AstIO
     /// </summary>
     public override FSharpFunc<int, FSharpFunc<Value, X64instr.I_R16ds>> Invoke(int arg20)
     {
-      FSharpFunc<int, FSharpFunc<Value, X64instr.I_R16ds>> next = this.Target.Invoke(arg20);
-      return new AstIO.IntArgPartial(next);
+      return new AstIO.IntArgPartial(this.Target.Invoke(arg20));
     }
   }
 
@@ -291,8 +278,7 @@ public static partial class AstIO
     /// </summary>
     public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_R16ds>>> Invoke(string arg10)
     {
-      FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, X64instr.I_R16ds>>> next = this.Target.Invoke(arg10);
-      return new AstIO.IntPairArgPartial(next);
+      return new AstIO.IntPairArgPartial(this.Target.Invoke(arg10));
     }
   }
 
@@ -355,8 +341,7 @@ public static partial class AstIO
     {
       // RegisterParser decides what register values are accepted; this class adds no checks of its
       // own.
-      X64instr.R16 r16 = this.RegisterParser.Invoke(x["DS"]);
-      return new X64instr.Iargs_DS<X64instr.R16>(r16);
+      return new X64instr.Iargs_DS<X64instr.R16>(this.RegisterParser.Invoke(x["DS"]));
     }
   }
 
@@ -375,8 +360,7 @@ public static partial class AstIO
     /// </summary>
     public override X64instr.I_R32ds Invoke(Value x)
     {
-      Value value = x[1];
-      return X64instr.I_R32ds.NewAdcl(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R32ds.NewAdcl(new X64instr.Lit(this.ExprParser.Invoke(x[1]["K"])));
     }
   }
 
@@ -392,8 +376,7 @@ public static partial class AstIO
 
     public override X64instr.I_R32ds Invoke(Value x)
     {
-      Value value = x[1];
-      return X64instr.I_R32ds.NewAddl(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R32ds.NewAddl(new X64instr.Lit(this.ExprParser.Invoke(x[1]["K"])));
     }
   }
 
@@ -409,8 +392,7 @@ public static partial class AstIO
 
     public override X64instr.I_R32ds Invoke(Value x)
     {
-      Value value = x[1];
-      return X64instr.I_R32ds.NewAndl(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R32ds.NewAndl(new X64instr.Lit(this.ExprParser.Invoke(x[1]["K"])));
     }
   }
 
@@ -439,8 +421,7 @@ public static partial class AstIO
 
     public override X64instr.I_R32ds Invoke(Value x)
     {
-      Value value = x[1];
-      return X64instr.I_R32ds.NewBtcl(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R32ds.NewBtcl(new X64instr.Lit(this.ExprParser.Invoke(x[1]["K"])));
     }
   }
 
@@ -456,8 +437,7 @@ public static partial class AstIO
 
     public override X64instr.I_R32ds Invoke(Value x)
     {
-      Value value = x[1];
-      return X64instr.I_R32ds.NewBtrl(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R32ds.NewBtrl(new X64instr.Lit(this.ExprParser.Invoke(x[1]["K"])));
     }
   }
 
@@ -473,8 +453,7 @@ public static partial class AstIO
 
     public override X64instr.I_R32ds Invoke(Value x)
     {
-      Value value = x[1];
-      return X64instr.I_R32ds.NewBtsl(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R32ds.NewBtsl(new X64instr.Lit(this.ExprParser.Invoke(x[1]["K"])));
     }
   }
 
@@ -505,8 +484,7 @@ public static partial class AstIO
     /// </summary>
     public override X64instr.I_R32ds Invoke(Value x)
     {
-      Value value = x[1];
-      return X64instr.I_R32ds.NewImull(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R32ds.NewImull(new X64instr.Lit(this.ExprParser.Invoke(x[1]["K"])));
     }
   }
 
@@ -558,8 +536,7 @@ public static partial class AstIO
 
     public override X64instr.I_R32ds Invoke(Value x)
     {
-      Value value = x[1];
-      return X64instr.I_R32ds.NewOrl(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R32ds.NewOrl(new X64instr.Lit(this.ExprParser.Invoke(x[1]["K"])));
     }
   }
 
@@ -575,8 +552,7 @@ public static partial class AstIO
 
     public override X64instr.I_R32ds Invoke(Value x)
     {
-      Value value = x[1];
-      return X64instr.I_R32ds.NewRcll(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R32ds.NewRcll(new X64instr.Lit(this.ExprParser.Invoke(x[1]["K"])));
     }
   }
 
@@ -592,8 +568,7 @@ public static partial class AstIO
 
     public override X64instr.I_R32ds Invoke(Value x)
     {
-      Value value = x[1];
-      return X64instr.I_R32ds.NewRcrl(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R32ds.NewRcrl(new X64instr.Lit(this.ExprParser.Invoke(x[1]["K"])));
     }
   }
 
@@ -609,8 +584,7 @@ public static partial class AstIO
 
     public override X64instr.I_R32ds Invoke(Value x)
     {
-      Value value = x[1];
-      return X64instr.I_R32ds.NewRoll(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R32ds.NewRoll(new X64instr.Lit(this.ExprParser.Invoke(x[1]["K"])));
     }
   }
 
@@ -626,8 +600,7 @@ public static partial class AstIO
 
     public override X64instr.I_R32ds Invoke(Value x)
     {
-      Value value = x[1];
-      return X64instr.I_R32ds.NewRorl(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R32ds.NewRorl(new X64instr.Lit(this.ExprParser.Invoke(x[1]["K"])));
     }
   }
 
@@ -643,8 +616,7 @@ public static partial class AstIO
 
     public override X64instr.I_R32ds Invoke(Value x)
     {
-      Value value = x[1];
-      return X64instr.I_R32ds.NewSarl(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R32ds.NewSarl(new X64instr.Lit(this.ExprParser.Invoke(x[1]["K"])));
     }
   }
 
@@ -660,8 +632,7 @@ public static partial class AstIO
 
     public override X64instr.I_R32ds Invoke(Value x)
     {
-      Value value = x[1];
-      return X64instr.I_R32ds.NewSbbl(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R32ds.NewSbbl(new X64instr.Lit(this.ExprParser.Invoke(x[1]["K"])));
     }
   }
 
@@ -677,8 +648,7 @@ public static partial class AstIO
 
     public override X64instr.I_R32ds Invoke(Value x)
     {
-      Value value = x[1];
-      return X64instr.I_R32ds.NewShll(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R32ds.NewShll(new X64instr.Lit(this.ExprParser.Invoke(x[1]["K"])));
     }
   }
 
@@ -694,8 +664,7 @@ public static partial class AstIO
 
     public override X64instr.I_R32ds Invoke(Value x)
     {
-      Value value = x[1];
-      return X64instr.I_R32ds.NewShrl(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R32ds.NewShrl(new X64instr.Lit(this.ExprParser.Invoke(x[1]["K"])));
     }
   }
 
@@ -711,8 +680,7 @@ public static partial class AstIO
 
     public override X64instr.I_R32ds Invoke(Value x)
     {
-      Value value = x[1];
-      return X64instr.I_R32ds.NewSubl(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R32ds.NewSubl(new X64instr.Lit(this.ExprParser.Invoke(x[1]["K"])));
     }
   }
 
@@ -728,8 +696,7 @@ public static partial class AstIO
 
     public override X64instr.I_R32ds Invoke(Value x)
     {
-      Value value = x[1];
-      return X64instr.I_R32ds.NewXorl(new X64instr.Lit(this.ExprParser.Invoke(value["K"])));
+      return X64instr.I_R32ds.NewXorl(new X64instr.Lit(this.ExprParser.Invoke(x[1]["K"])));
     }
   }
 

@@ -12,39 +12,34 @@ public static partial class AstIO
         {
             case X64instr.I_R16ds.Tags.Addw:
             {
-                X64instr.I_R16ds.Addw addw;
                 // Each case that carries a literal casts to its subtype to reach Item. The K value
                 // is handed to EncodeExpr unchanged, so the literal's shape comes entirely from
                 // EncodeExpr.
-                var literal = (addw = (X64instr.I_R16ds.Addw)op).Item;
+                var literal = ((X64instr.I_R16ds.Addw)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Addw"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R16ds.Tags.Andw:
             {
-                X64instr.I_R16ds.Andw andw;
-                var literal = (andw = (X64instr.I_R16ds.Andw)op).Item;
+                var literal = ((X64instr.I_R16ds.Andw)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Andw"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R16ds.Tags.Btcw:
             {
-                X64instr.I_R16ds.Btcw btcw;
-                var literal = (btcw = (X64instr.I_R16ds.Btcw)op).Item;
+                var literal = ((X64instr.I_R16ds.Btcw)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Btcw"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R16ds.Tags.Btrw:
             {
-                X64instr.I_R16ds.Btrw btrw;
-                var literal = (btrw = (X64instr.I_R16ds.Btrw)op).Item;
+                var literal = ((X64instr.I_R16ds.Btrw)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Btrw"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R16ds.Tags.Btsw:
             {
-                X64instr.I_R16ds.Btsw btsw;
-                var literal = (btsw = (X64instr.I_R16ds.Btsw)op).Item;
+                var literal = ((X64instr.I_R16ds.Btsw)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Btsw"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
@@ -57,8 +52,7 @@ public static partial class AstIO
 
             case X64instr.I_R16ds.Tags.Imulw:
             {
-                X64instr.I_R16ds.Imulw imulw;
-                var literal = (imulw = (X64instr.I_R16ds.Imulw)op).Item;
+                var literal = ((X64instr.I_R16ds.Imulw)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Imulw"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
@@ -79,78 +73,67 @@ public static partial class AstIO
 
             case X64instr.I_R16ds.Tags.Orw:
             {
-                X64instr.I_R16ds.Orw orw;
-                var literal = (orw = (X64instr.I_R16ds.Orw)op).Item;
+                var literal = ((X64instr.I_R16ds.Orw)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Orw"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R16ds.Tags.Rclw:
             {
-                X64instr.I_R16ds.Rclw rclw;
-                var literal = (rclw = (X64instr.I_R16ds.Rclw)op).Item;
+                var literal = ((X64instr.I_R16ds.Rclw)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Rclw"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R16ds.Tags.Rcrw:
             {
-                X64instr.I_R16ds.Rcrw rcrw;
-                var literal = (rcrw = (X64instr.I_R16ds.Rcrw)op).Item;
+                var literal = ((X64instr.I_R16ds.Rcrw)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Rcrw"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R16ds.Tags.Rolw:
             {
-                X64instr.I_R16ds.Rolw rolw;
-                var literal = (rolw = (X64instr.I_R16ds.Rolw)op).Item;
+                var literal = ((X64instr.I_R16ds.Rolw)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Rolw"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R16ds.Tags.Rorw:
             {
-                X64instr.I_R16ds.Rorw rorw;
-                var literal = (rorw = (X64instr.I_R16ds.Rorw)op).Item;
+                var literal = ((X64instr.I_R16ds.Rorw)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Rorw"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R16ds.Tags.Sarw:
             {
-                X64instr.I_R16ds.Sarw sarw;
-                var literal = (sarw = (X64instr.I_R16ds.Sarw)op).Item;
+                var literal = ((X64instr.I_R16ds.Sarw)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Sarw"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R16ds.Tags.Sbbw:
             {
-                X64instr.I_R16ds.Sbbw sbbw;
-                var literal = (sbbw = (X64instr.I_R16ds.Sbbw)op).Item;
+                var literal = ((X64instr.I_R16ds.Sbbw)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Sbbw"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R16ds.Tags.Shlw:
             {
-                X64instr.I_R16ds.Shlw shlw;
-                var literal = (shlw = (X64instr.I_R16ds.Shlw)op).Item;
+                var literal = ((X64instr.I_R16ds.Shlw)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Shlw"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R16ds.Tags.Shrw:
             {
-                X64instr.I_R16ds.Shrw shrw;
-                var literal = (shrw = (X64instr.I_R16ds.Shrw)op).Item;
+                var literal = ((X64instr.I_R16ds.Shrw)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Shrw"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R16ds.Tags.Subw:
             {
-                X64instr.I_R16ds.Subw subw;
-                var literal = (subw = (X64instr.I_R16ds.Subw)op).Item;
+                var literal = ((X64instr.I_R16ds.Subw)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Subw"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R16ds.Tags.Xorw:
             {
-                X64instr.I_R16ds.Xorw xorw;
-                var literal = (xorw = (X64instr.I_R16ds.Xorw)op).Item;
+                var literal = ((X64instr.I_R16ds.Xorw)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Xorw"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
@@ -160,8 +143,7 @@ public static partial class AstIO
             case X64instr.I_R16ds.Tags.Adcw:
             default:
             {
-                X64instr.I_R16ds.Adcw adcw;
-                var literal = (adcw = (X64instr.I_R16ds.Adcw)op).Item;
+                var literal = ((X64instr.I_R16ds.Adcw)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Adcw"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
         }
@@ -177,15 +159,13 @@ public static partial class AstIO
         {
             case X64instr.I_R32ds.Tags.Addl:
             {
-                X64instr.I_R32ds.Addl addl;
-                var literal = (addl = (X64instr.I_R32ds.Addl)op).Item;
+                var literal = ((X64instr.I_R32ds.Addl)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Addl"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R32ds.Tags.Andl:
             {
-                X64instr.I_R32ds.Andl andl;
-                var literal = (andl = (X64instr.I_R32ds.Andl)op).Item;
+                var literal = ((X64instr.I_R32ds.Andl)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Andl"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
@@ -198,22 +178,19 @@ public static partial class AstIO
 
             case X64instr.I_R32ds.Tags.Btcl:
             {
-                X64instr.I_R32ds.Btcl btcl;
-                var literal = (btcl = (X64instr.I_R32ds.Btcl)op).Item;
+                var literal = ((X64instr.I_R32ds.Btcl)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Btcl"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R32ds.Tags.Btrl:
             {
-                X64instr.I_R32ds.Btrl btrl;
-                var literal = (btrl = (X64instr.I_R32ds.Btrl)op).Item;
+                var literal = ((X64instr.I_R32ds.Btrl)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Btrl"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R32ds.Tags.Btsl:
             {
-                X64instr.I_R32ds.Btsl btsl;
-                var literal = (btsl = (X64instr.I_R32ds.Btsl)op).Item;
+                var literal = ((X64instr.I_R32ds.Btsl)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Btsl"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
@@ -224,8 +201,7 @@ public static partial class AstIO
 
             case X64instr.I_R32ds.Tags.Imull:
             {
-                X64instr.I_R32ds.Imull imull;
-                var literal = (imull = (X64instr.I_R32ds.Imull)op).Item;
+                var literal = ((X64instr.I_R32ds.Imull)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Imull"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
@@ -246,78 +222,67 @@ public static partial class AstIO
 
             case X64instr.I_R32ds.Tags.Orl:
             {
-                X64instr.I_R32ds.Orl orl;
-                var literal = (orl = (X64instr.I_R32ds.Orl)op).Item;
+                var literal = ((X64instr.I_R32ds.Orl)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Orl"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R32ds.Tags.Rcll:
             {
-                X64instr.I_R32ds.Rcll rcll;
-                var literal = (rcll = (X64instr.I_R32ds.Rcll)op).Item;
+                var literal = ((X64instr.I_R32ds.Rcll)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Rcll"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R32ds.Tags.Rcrl:
             {
-                X64instr.I_R32ds.Rcrl rcrl;
-                var literal = (rcrl = (X64instr.I_R32ds.Rcrl)op).Item;
+                var literal = ((X64instr.I_R32ds.Rcrl)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Rcrl"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R32ds.Tags.Roll:
             {
-                X64instr.I_R32ds.Roll roll;
-                var literal = (roll = (X64instr.I_R32ds.Roll)op).Item;
+                var literal = ((X64instr.I_R32ds.Roll)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Roll"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R32ds.Tags.Rorl:
             {
-                X64instr.I_R32ds.Rorl rorl;
-                var literal = (rorl = (X64instr.I_R32ds.Rorl)op).Item;
+                var literal = ((X64instr.I_R32ds.Rorl)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Rorl"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R32ds.Tags.Sarl:
             {
-                X64instr.I_R32ds.Sarl sarl;
-                var literal = (sarl = (X64instr.I_R32ds.Sarl)op).Item;
+                var literal = ((X64instr.I_R32ds.Sarl)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Sarl"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R32ds.Tags.Sbbl:
             {
-                X64instr.I_R32ds.Sbbl sbbl;
-                var literal = (sbbl = (X64instr.I_R32ds.Sbbl)op).Item;
+                var literal = ((X64instr.I_R32ds.Sbbl)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Sbbl"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R32ds.Tags.Shll:
             {
-                X64instr.I_R32ds.Shll shll;
-                var literal = (shll = (X64instr.I_R32ds.Shll)op).Item;
+                var literal = ((X64instr.I_R32ds.Shll)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Shll"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R32ds.Tags.Shrl:
             {
-                X64instr.I_R32ds.Shrl shrl;
-                var literal = (shrl = (X64instr.I_R32ds.Shrl)op).Item;
+                var literal = ((X64instr.I_R32ds.Shrl)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Shrl"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R32ds.Tags.Subl:
             {
-                X64instr.I_R32ds.Subl subl;
-                var literal = (subl = (X64instr.I_R32ds.Subl)op).Item;
+                var literal = ((X64instr.I_R32ds.Subl)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Subl"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R32ds.Tags.Xorl:
             {
-                X64instr.I_R32ds.Xorl xorl;
-                var literal = (xorl = (X64instr.I_R32ds.Xorl)op).Item;
+                var literal = ((X64instr.I_R32ds.Xorl)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Xorl"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
@@ -327,8 +292,7 @@ public static partial class AstIO
             case X64instr.I_R32ds.Tags.Adcl:
             default:
             {
-                X64instr.I_R32ds.Adcl adcl;
-                var literal = (adcl = (X64instr.I_R32ds.Adcl)op).Item;
+                var literal = ((X64instr.I_R32ds.Adcl)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Adcl"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
         }
@@ -344,15 +308,13 @@ public static partial class AstIO
         {
             case X64instr.I_R64ds.Tags.Addq:
             {
-                X64instr.I_R64ds.Addq addq;
-                var literal = (addq = (X64instr.I_R64ds.Addq)op).Item;
+                var literal = ((X64instr.I_R64ds.Addq)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Addq"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R64ds.Tags.Andq:
             {
-                X64instr.I_R64ds.Andq andq;
-                var literal = (andq = (X64instr.I_R64ds.Andq)op).Item;
+                var literal = ((X64instr.I_R64ds.Andq)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Andq"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
@@ -365,22 +327,19 @@ public static partial class AstIO
 
             case X64instr.I_R64ds.Tags.Btcq:
             {
-                X64instr.I_R64ds.Btcq btcq;
-                var literal = (btcq = (X64instr.I_R64ds.Btcq)op).Item;
+                var literal = ((X64instr.I_R64ds.Btcq)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Btcq"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R64ds.Tags.Btrq:
             {
-                X64instr.I_R64ds.Btrq btrq;
-                var literal = (btrq = (X64instr.I_R64ds.Btrq)op).Item;
+                var literal = ((X64instr.I_R64ds.Btrq)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Btrq"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R64ds.Tags.Btsq:
             {
-                X64instr.I_R64ds.Btsq btsq;
-                var literal = (btsq = (X64instr.I_R64ds.Btsq)op).Item;
+                var literal = ((X64instr.I_R64ds.Btsq)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Btsq"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
@@ -391,8 +350,7 @@ public static partial class AstIO
 
             case X64instr.I_R64ds.Tags.Imulq:
             {
-                X64instr.I_R64ds.Imulq imulq;
-                var literal = (imulq = (X64instr.I_R64ds.Imulq)op).Item;
+                var literal = ((X64instr.I_R64ds.Imulq)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Imulq"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
@@ -413,78 +371,67 @@ public static partial class AstIO
 
             case X64instr.I_R64ds.Tags.Orq:
             {
-                X64instr.I_R64ds.Orq orq;
-                var literal = (orq = (X64instr.I_R64ds.Orq)op).Item;
+                var literal = ((X64instr.I_R64ds.Orq)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Orq"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R64ds.Tags.Rclq:
             {
-                X64instr.I_R64ds.Rclq rclq;
-                var literal = (rclq = (X64instr.I_R64ds.Rclq)op).Item;
+                var literal = ((X64instr.I_R64ds.Rclq)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Rclq"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R64ds.Tags.Rcrq:
             {
-                X64instr.I_R64ds.Rcrq rcrq;
-                var literal = (rcrq = (X64instr.I_R64ds.Rcrq)op).Item;
+                var literal = ((X64instr.I_R64ds.Rcrq)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Rcrq"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R64ds.Tags.Rolq:
             {
-                X64instr.I_R64ds.Rolq rolq;
-                var literal = (rolq = (X64instr.I_R64ds.Rolq)op).Item;
+                var literal = ((X64instr.I_R64ds.Rolq)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Rolq"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R64ds.Tags.Rorq:
             {
-                X64instr.I_R64ds.Rorq rorq;
-                var literal = (rorq = (X64instr.I_R64ds.Rorq)op).Item;
+                var literal = ((X64instr.I_R64ds.Rorq)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Rorq"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R64ds.Tags.Sarq:
             {
-                X64instr.I_R64ds.Sarq sarq;
-                var literal = (sarq = (X64instr.I_R64ds.Sarq)op).Item;
+                var literal = ((X64instr.I_R64ds.Sarq)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Sarq"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R64ds.Tags.Sbbq:
             {
-                X64instr.I_R64ds.Sbbq sbbq;
-                var literal = (sbbq = (X64instr.I_R64ds.Sbbq)op).Item;
+                var literal = ((X64instr.I_R64ds.Sbbq)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Sbbq"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R64ds.Tags.Shlq:
             {
-                X64instr.I_R64ds.Shlq shlq;
-                var literal = (shlq = (X64instr.I_R64ds.Shlq)op).Item;
+                var literal = ((X64instr.I_R64ds.Shlq)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Shlq"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R64ds.Tags.Shrq:
             {
-                X64instr.I_R64ds.Shrq shrq;
-                var literal = (shrq = (X64instr.I_R64ds.Shrq)op).Item;
+                var literal = ((X64instr.I_R64ds.Shrq)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Shrq"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R64ds.Tags.Subq:
             {
-                X64instr.I_R64ds.Subq subq;
-                var literal = (subq = (X64instr.I_R64ds.Subq)op).Item;
+                var literal = ((X64instr.I_R64ds.Subq)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Subq"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
             case X64instr.I_R64ds.Tags.Xorq:
             {
-                X64instr.I_R64ds.Xorq xorq;
-                var literal = (xorq = (X64instr.I_R64ds.Xorq)op).Item;
+                var literal = ((X64instr.I_R64ds.Xorq)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Xorq"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
@@ -494,8 +441,7 @@ public static partial class AstIO
             case X64instr.I_R64ds.Tags.Adcq:
             default:
             {
-                X64instr.I_R64ds.Adcq adcq;
-                var literal = (adcq = (X64instr.I_R64ds.Adcq)op).Item;
+                var literal = ((X64instr.I_R64ds.Adcq)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Adcq"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
         }
@@ -512,13 +458,10 @@ public static partial class AstIO
             global::System.Tuple<string, DataFormats.JSON.Value>[] fields;
             // The array has exactly one slot because "S" is the only argument. Adding a field
             // means growing this size and writing the next index.
-            var target = fields = new global::System.Tuple<string, DataFormats.JSON.Value>[1];
-            int index = 0;
-            var key = "S";
-            var operand = x.S;
-            // The encoder ejh is applied to operand.S, the inner value, not to the operand object
+            fields = new global::System.Tuple<string, DataFormats.JSON.Value>[1];
+            // The encoder ejh is applied to x.S.S, the inner value, not to the operand object x.S
             // itself.
-            target[index] = new global::System.Tuple<string, DataFormats.JSON.Value>(key, DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("S", ejh(operand.S))}));
+            fields[0] = new global::System.Tuple<string, DataFormats.JSON.Value>("S", DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("S", ejh(x.S.S))}));
             return DataFormats.JSON.Value.Assoc(fields);
         }
     }
@@ -533,13 +476,10 @@ public static partial class AstIO
             global::System.Tuple<string, DataFormats.JSON.Value>[] fields;
             // The array is sized for the single "S" field. The size and the index must change
             // together if another field is added.
-            var target = fields = new global::System.Tuple<string, DataFormats.JSON.Value>[1];
-            int index = 0;
-            var key = "S";
-            var operand = x.S;
-            // The encoder ejz is applied to operand.S, the inner value, not to the operand object
+            fields = new global::System.Tuple<string, DataFormats.JSON.Value>[1];
+            // The encoder ejz is applied to x.S.S, the inner value, not to the operand object x.S
             // itself.
-            target[index] = new global::System.Tuple<string, DataFormats.JSON.Value>(key, DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("S", ejz(operand.S))}));
+            fields[0] = new global::System.Tuple<string, DataFormats.JSON.Value>("S", DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("S", ejz(x.S.S))}));
             return DataFormats.JSON.Value.Assoc(fields);
         }
     }
@@ -576,8 +516,7 @@ public static partial class AstIO
             // strings.
             case X64instr.I_R8s.Tags.Testb:
             {
-                X64instr.I_R8s.Testb testb;
-                var literal = (testb = (X64instr.I_R8s.Testb)op).Item;
+                var literal = ((X64instr.I_R8s.Testb)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Testb"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
 
@@ -586,8 +525,7 @@ public static partial class AstIO
             case X64instr.I_R8s.Tags.Cmpb:
             default:
             {
-                X64instr.I_R8s.Cmpb cmpb;
-                var literal = (cmpb = (X64instr.I_R8s.Cmpb)op).Item;
+                var literal = ((X64instr.I_R8s.Cmpb)op).Item;
                 return DataFormats.JSON.Value.Array(new DataFormats.JSON.Value[]{DataFormats.JSON.Value.String("Cmpb"), DataFormats.JSON.Value.Assoc(new global::System.Tuple<string, DataFormats.JSON.Value>[]{new global::System.Tuple<string, DataFormats.JSON.Value>("K", EncodeExpr(literal.K))})});
             }
         }

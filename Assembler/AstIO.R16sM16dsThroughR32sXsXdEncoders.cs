@@ -202,8 +202,7 @@ public static partial class AstIO
     /// </summary>
     internal static Value Reg8Reg8ToJson(X64instr.I_R8sR8ds op)
     {
-        X64instr.I_R8sR8ds instr = op;
-        switch (instr.Tag)
+        switch (op.Tag)
         {
             case 0:
                 return Value.String("Adcb");
@@ -247,8 +246,7 @@ public static partial class AstIO
     /// </summary>
     internal static Value Reg8Reg16ToJson(X64instr.I_R8sR16ds op)
     {
-        X64instr.I_R8sR16ds instr = op;
-        switch (instr.Tag)
+        switch (op.Tag)
         {
             case 0:
                 return Value.String("Rclw");
@@ -275,8 +273,7 @@ public static partial class AstIO
     /// </summary>
     internal static Value Reg8Reg32ToJson(X64instr.I_R8sR32ds op)
     {
-        X64instr.I_R8sR32ds instr = op;
-        switch (instr.Tag)
+        switch (op.Tag)
         {
             case 0:
                 return Value.String("Rcll");
@@ -303,8 +300,7 @@ public static partial class AstIO
     /// </summary>
     internal static Value Reg8Reg64ToJson(X64instr.I_R8sR64ds op)
     {
-        X64instr.I_R8sR64ds instr = op;
-        switch (instr.Tag)
+        switch (op.Tag)
         {
             case 0:
                 return Value.String("Rclq");
@@ -650,8 +646,7 @@ public static partial class AstIO
     /// </summary>
     internal static Value Reg16MemTestToJson(X64instr.I_R16sM16s op)
     {
-        X64instr.I_R16sM16s instr = op;
-        switch (instr.Tag)
+        switch (op.Tag)
         {
             case 0:
                 return Value.String("Btw");
@@ -669,8 +664,7 @@ public static partial class AstIO
     /// </summary>
     internal static Value Reg32MemTestToJson(X64instr.I_R32sM32s op)
     {
-        X64instr.I_R32sM32s instr = op;
-        switch (instr.Tag)
+        switch (op.Tag)
         {
             case 0:
                 return Value.String("Btl");
@@ -688,8 +682,7 @@ public static partial class AstIO
     /// </summary>
     internal static Value Reg64MemTestToJson(X64instr.I_R64sM64s op)
     {
-        X64instr.I_R64sM64s instr = op;
-        switch (instr.Tag)
+        switch (op.Tag)
         {
             case 0:
                 return Value.String("Btq");

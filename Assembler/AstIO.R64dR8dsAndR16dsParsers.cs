@@ -101,9 +101,8 @@ public static partial class AstIO
         public override Reg8StoreInstruction Invoke(Value x) {
             // Index 1 is the first argument after the case name. The dispatcher has already
             // checked the length, so this index exists when the table arity is 1.
-            Value arg10 = x[1];
             return Reg8StoreInstruction.NewAdcb(new Literal2(this.ParseExpr.Invoke(
-                    arg10["K"])));
+                    x[1]["K"])));
         }
         }
         [Serializable]
@@ -115,9 +114,8 @@ public static partial class AstIO
             this.ParseExpr = parseExpr;
         }
         public override Reg8StoreInstruction Invoke(Value x) {
-            Value arg10 = x[1];
             return Reg8StoreInstruction.NewAddb(new Literal2(this.ParseExpr.Invoke(
-                    arg10["K"])));
+                    x[1]["K"])));
         }
         }
         [Serializable]
@@ -129,9 +127,8 @@ public static partial class AstIO
             this.ParseExpr = parseExpr;
         }
         public override Reg8StoreInstruction Invoke(Value x) {
-            Value arg10 = x[1];
             return Reg8StoreInstruction.NewAndb(new Literal2(this.ParseExpr.Invoke(
-                    arg10["K"])));
+                    x[1]["K"])));
         }
         }
 
@@ -181,9 +178,8 @@ public static partial class AstIO
             this.ParseExpr = parseExpr;
         }
         public override Reg8StoreInstruction Invoke(Value x) {
-            Value arg10 = x[1];
             return Reg8StoreInstruction.NewOrb(new Literal2(this.ParseExpr.Invoke(
-                    arg10["K"])));
+                    x[1]["K"])));
         }
         }
         [Serializable]
@@ -195,9 +191,8 @@ public static partial class AstIO
             this.ParseExpr = parseExpr;
         }
         public override Reg8StoreInstruction Invoke(Value x) {
-            Value arg10 = x[1];
             return Reg8StoreInstruction.NewRclb(new Literal2(this.ParseExpr.Invoke(
-                    arg10["K"])));
+                    x[1]["K"])));
         }
         }
         [Serializable]
@@ -209,9 +204,8 @@ public static partial class AstIO
             this.ParseExpr = parseExpr;
         }
         public override Reg8StoreInstruction Invoke(Value x) {
-            Value arg10 = x[1];
             return Reg8StoreInstruction.NewRcrb(new Literal2(this.ParseExpr.Invoke(
-                    arg10["K"])));
+                    x[1]["K"])));
         }
         }
         [Serializable]
@@ -223,9 +217,8 @@ public static partial class AstIO
             this.ParseExpr = parseExpr;
         }
         public override Reg8StoreInstruction Invoke(Value x) {
-            Value arg10 = x[1];
             return Reg8StoreInstruction.NewRolb(new Literal2(this.ParseExpr.Invoke(
-                    arg10["K"])));
+                    x[1]["K"])));
         }
         }
         [Serializable]
@@ -237,9 +230,8 @@ public static partial class AstIO
             this.ParseExpr = parseExpr;
         }
         public override Reg8StoreInstruction Invoke(Value x) {
-            Value arg10 = x[1];
             return Reg8StoreInstruction.NewRorb(new Literal2(this.ParseExpr.Invoke(
-                    arg10["K"])));
+                    x[1]["K"])));
         }
         }
         [Serializable]
@@ -251,9 +243,8 @@ public static partial class AstIO
             this.ParseExpr = parseExpr;
         }
         public override Reg8StoreInstruction Invoke(Value x) {
-            Value arg10 = x[1];
             return Reg8StoreInstruction.NewSarb(new Literal2(this.ParseExpr.Invoke(
-                    arg10["K"])));
+                    x[1]["K"])));
         }
         }
         [Serializable]
@@ -265,9 +256,8 @@ public static partial class AstIO
             this.ParseExpr = parseExpr;
         }
         public override Reg8StoreInstruction Invoke(Value x) {
-            Value arg10 = x[1];
             return Reg8StoreInstruction.NewSbbb(new Literal2(this.ParseExpr.Invoke(
-                    arg10["K"])));
+                    x[1]["K"])));
         }
         }
         [Serializable]
@@ -279,9 +269,8 @@ public static partial class AstIO
             this.ParseExpr = parseExpr;
         }
         public override Reg8StoreInstruction Invoke(Value x) {
-            Value arg10 = x[1];
             return Reg8StoreInstruction.NewShlb(new Literal2(this.ParseExpr.Invoke(
-                    arg10["K"])));
+                    x[1]["K"])));
         }
         }
         [Serializable]
@@ -293,9 +282,8 @@ public static partial class AstIO
             this.ParseExpr = parseExpr;
         }
         public override Reg8StoreInstruction Invoke(Value x) {
-            Value arg10 = x[1];
             return Reg8StoreInstruction.NewShrb(new Literal2(this.ParseExpr.Invoke(
-                    arg10["K"])));
+                    x[1]["K"])));
         }
         }
         [Serializable]
@@ -307,9 +295,8 @@ public static partial class AstIO
             this.ParseExpr = parseExpr;
         }
         public override Reg8StoreInstruction Invoke(Value x) {
-            Value arg10 = x[1];
             return Reg8StoreInstruction.NewSubb(new Literal2(this.ParseExpr.Invoke(
-                    arg10["K"])));
+                    x[1]["K"])));
         }
         }
         [Serializable]
@@ -321,9 +308,8 @@ public static partial class AstIO
             this.ParseExpr = parseExpr;
         }
         public override Reg8StoreInstruction Invoke(Value x) {
-            Value arg10 = x[1];
             return Reg8StoreInstruction.NewXorb(new Literal2(this.ParseExpr.Invoke(
-                    arg10["K"])));
+                    x[1]["K"])));
         }
         }
 
@@ -377,8 +363,7 @@ public static partial class AstIO
         }
         public override FSharpFunc<Value,Reg8StoreInstruction> Invoke(int arg30)
         {
-            FSharpFunc<Value,Reg8StoreInstruction> next = this.Inner.Invoke(arg30);
-            return new ArgBinder(next);
+            return new ArgBinder(this.Inner.Invoke(arg30));
         }
         }
         /// <summary>
@@ -395,8 +380,7 @@ public static partial class AstIO
         }
         public override FSharpFunc<int,FSharpFunc<Value,Reg8StoreInstruction>> Invoke(int arg20)
         {
-            FSharpFunc<int,FSharpFunc<Value,Reg8StoreInstruction>> next = this.Inner.Invoke(arg20);
-            return new PartialApplier1(next);
+            return new PartialApplier1(this.Inner.Invoke(arg20));
         }
         }
         /// <summary>
@@ -414,8 +398,7 @@ public static partial class AstIO
         }
         public override FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,Reg8StoreInstruction>>> Invoke(string arg10)
         {
-            FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,Reg8StoreInstruction>>> next = this.Inner.Invoke(arg10);
-            return new PartialApplier2(next);
+            return new PartialApplier2(this.Inner.Invoke(arg10));
         }
         }
 
@@ -509,9 +492,8 @@ public static partial class AstIO
         public override I_R16ds Invoke(Value x) {
             // If this parser is called without the arity check, a one-element array would fail at
             // this index.
-            Value arg10 = x[1];
             return I_R16ds.NewAdcw(new Literal2(this.ParseExpr.Invoke(
-                    arg10["K"])));
+                    x[1]["K"])));
         }
         }
         [Serializable]
@@ -523,9 +505,8 @@ public static partial class AstIO
             this.ParseExpr = parseExpr;
         }
         public override I_R16ds Invoke(Value x) {
-            Value arg10 = x[1];
             return I_R16ds.NewAddw(new Literal2(this.ParseExpr.Invoke(
-                    arg10["K"])));
+                    x[1]["K"])));
         }
         }
         [Serializable]
@@ -537,9 +518,8 @@ public static partial class AstIO
             this.ParseExpr = parseExpr;
         }
         public override I_R16ds Invoke(Value x) {
-            Value arg10 = x[1];
             return I_R16ds.NewAndw(new Literal2(this.ParseExpr.Invoke(
-                    arg10["K"])));
+                    x[1]["K"])));
         }
         }
         [Serializable]
@@ -551,9 +531,8 @@ public static partial class AstIO
             this.ParseExpr = parseExpr;
         }
         public override I_R16ds Invoke(Value x) {
-            Value arg10 = x[1];
             return I_R16ds.NewBtcw(new Literal2(this.ParseExpr.Invoke(
-                    arg10["K"])));
+                    x[1]["K"])));
         }
         }
         [Serializable]
@@ -565,9 +544,8 @@ public static partial class AstIO
             this.ParseExpr = parseExpr;
         }
         public override I_R16ds Invoke(Value x) {
-            Value arg10 = x[1];
             return I_R16ds.NewBtrw(new Literal2(this.ParseExpr.Invoke(
-                    arg10["K"])));
+                    x[1]["K"])));
         }
         }
         [Serializable]
@@ -579,9 +557,8 @@ public static partial class AstIO
             this.ParseExpr = parseExpr;
         }
         public override I_R16ds Invoke(Value x) {
-            Value arg10 = x[1];
             return I_R16ds.NewBtsw(new Literal2(this.ParseExpr.Invoke(
-                    arg10["K"])));
+                    x[1]["K"])));
         }
         }
         /// <summary>
@@ -604,9 +581,8 @@ public static partial class AstIO
             this.ParseExpr = parseExpr;
         }
         public override I_R16ds Invoke(Value x) {
-            Value arg10 = x[1];
             return I_R16ds.NewImulw(new Literal2(this.ParseExpr.Invoke(
-                    arg10["K"])));
+                    x[1]["K"])));
         }
         }
         [Serializable]

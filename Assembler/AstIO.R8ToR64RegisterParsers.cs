@@ -27,9 +27,7 @@ public static partial class AstIO
 		/// </summary>
 		public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Reg8>>> Invoke(string arg10)
 		{
-			FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Reg8>>> clo2;
-			clo2 = this.Inner.Invoke(arg10);
-			return new R8ParserFactory2(clo2);
+			return new R8ParserFactory2(this.Inner.Invoke(arg10));
 		}
 	}
 
@@ -180,9 +178,7 @@ public static partial class AstIO
 
 		public override FSharpFunc<Value, Reg16> Invoke(int arg30)
 		{
-			FSharpFunc<Value, Reg16> clo4;
-			clo4 = this.Inner.Invoke(arg30);
-			return new WordParserThunk(clo4);
+			return new WordParserThunk(this.Inner.Invoke(arg30));
 		}
 	}
 
@@ -203,9 +199,7 @@ public static partial class AstIO
 
 		public override FSharpFunc<int, FSharpFunc<Value, Reg16>> Invoke(int arg20)
 		{
-			FSharpFunc<int, FSharpFunc<Value, Reg16>> clo3;
-			clo3 = this.Inner.Invoke(arg20);
-			return new WordParserPartialInt(clo3);
+			return new WordParserPartialInt(this.Inner.Invoke(arg20));
 		}
 	}
 
@@ -226,9 +220,7 @@ public static partial class AstIO
 
 		public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Reg16>>> Invoke(string arg10)
 		{
-			FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Reg16>>> clo2;
-			clo2 = this.Inner.Invoke(arg10);
-			return new WordParserCurry2(clo2);
+			return new WordParserCurry2(this.Inner.Invoke(arg10));
 		}
 	}
 
@@ -361,9 +353,7 @@ public static partial class AstIO
 
 		public override FSharpFunc<Value, Reg32> Invoke(int arg30)
 		{
-			FSharpFunc<Value, Reg32> clo4;
-			clo4 = this.Inner.Invoke(arg30);
-			return new LongParserThunk(clo4);
+			return new LongParserThunk(this.Inner.Invoke(arg30));
 		}
 	}
 
@@ -381,9 +371,7 @@ public static partial class AstIO
 
 		public override FSharpFunc<int, FSharpFunc<Value, Reg32>> Invoke(int arg20)
 		{
-			FSharpFunc<int, FSharpFunc<Value, Reg32>> clo3;
-			clo3 = this.Inner.Invoke(arg20);
-			return new LongParserPartialInt(clo3);
+			return new LongParserPartialInt(this.Inner.Invoke(arg20));
 		}
 	}
 
@@ -401,9 +389,7 @@ public static partial class AstIO
 
 		public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Reg32>>> Invoke(string arg10)
 		{
-			FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Reg32>>> clo2;
-			clo2 = this.Inner.Invoke(arg10);
-			return new LongParserCurry2(clo2);
+			return new LongParserCurry2(this.Inner.Invoke(arg10));
 		}
 	}
 
@@ -534,9 +520,7 @@ public static partial class AstIO
 
 		public override FSharpFunc<Value, Reg64> Invoke(int arg30)
 		{
-			FSharpFunc<Value, Reg64> clo4;
-			clo4 = this.Inner.Invoke(arg30);
-			return new QuadParserThunk(clo4);
+			return new QuadParserThunk(this.Inner.Invoke(arg30));
 		}
 	}
 
@@ -554,9 +538,7 @@ public static partial class AstIO
 
 		public override FSharpFunc<int, FSharpFunc<Value, Reg64>> Invoke(int arg20)
 		{
-			FSharpFunc<int, FSharpFunc<Value, Reg64>> clo3;
-			clo3 = this.Inner.Invoke(arg20);
-			return new QuadParserPartialInt(clo3);
+			return new QuadParserPartialInt(this.Inner.Invoke(arg20));
 		}
 	}
 
@@ -574,9 +556,7 @@ public static partial class AstIO
 
 		public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Reg64>>> Invoke(string arg10)
 		{
-			FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, Reg64>>> clo2;
-			clo2 = this.Inner.Invoke(arg10);
-			return new QuadParserCurry2(clo2);
+			return new QuadParserCurry2(this.Inner.Invoke(arg10));
 		}
 	}
 

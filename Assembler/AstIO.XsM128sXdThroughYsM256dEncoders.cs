@@ -9,9 +9,6 @@ public static partial class AstIO
     /// </summary>
     internal static JSON.Value XopShiftToJson(X64instr.I_XsM128sXd instr)
     {
-        // The unpacked copy is never read in this method, because no variant here carries a
-        // literal.
-        X64instr.I_XsM128sXd unpacked = instr;
         switch (instr.Tag)
         {
             // Tag 0 shares its branch with default, so any tag outside 0 to 11 is written as
@@ -270,7 +267,6 @@ public static partial class AstIO
     /// </summary>
     internal static JSON.Value ScalarFmaSingleToJson(X64instr.I_M32sXsXsXd instr)
     {
-        X64instr.I_M32sXsXsXd unpacked = instr;
         switch (instr.Tag)
         {
             // Tag 0 shares its branch with default, so an unknown tag is written as "Vfmaddss".
@@ -299,7 +295,6 @@ public static partial class AstIO
     /// </summary>
     internal static JSON.Value ScalarFmaDoubleToJson(X64instr.I_M64sXsXsXd instr)
     {
-        X64instr.I_M64sXsXsXd unpacked = instr;
         switch (instr.Tag)
         {
             // Tag 0 shares its branch with default, so an unknown tag is written as "Vfmaddsd".
@@ -413,7 +408,6 @@ public static partial class AstIO
     /// </summary>
     internal static JSON.Value ScalarFmaSingleXmmToJson(X64instr.I_XsM32sXsXd instr)
     {
-        X64instr.I_XsM32sXsXd unpacked = instr;
         switch (instr.Tag)
         {
             // Tag 0 shares its branch with default, so an unknown tag is written as "Vfmaddss".
@@ -441,7 +435,6 @@ public static partial class AstIO
     /// </summary>
     internal static JSON.Value ScalarFmaDoubleXmmToJson(X64instr.I_XsM64sXsXd instr)
     {
-        X64instr.I_XsM64sXsXd unpacked = instr;
         switch (instr.Tag)
         {
             // Tag 0 shares its branch with default, so an unknown tag is written as "Vfmaddsd".
@@ -805,7 +798,6 @@ public static partial class AstIO
     /// </summary>
     internal static JSON.Value YmmStoreOpToJson(X64instr.I_YsM256d instr)
     {
-        X64instr.I_YsM256d unpacked = instr;
         switch (instr.Tag)
         {
             // Tag 0 shares its branch with default, so an unknown tag is written as "Vmovapd".

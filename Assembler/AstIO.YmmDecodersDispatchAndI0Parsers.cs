@@ -324,9 +324,7 @@ public static partial class AstIO {
     /// last.
     /// </summary>
     public override FSharpFunc<JSON.Value, Instr> Invoke(int arg30) {
-      FSharpFunc<JSON.Value, Instr> arg31 = Inner.Invoke(arg30);
-
-      return new ValueFuncWrapper2(arg31);
+      return new ValueFuncWrapper2(Inner.Invoke(arg30));
     }
 
   }
@@ -345,9 +343,7 @@ public static partial class AstIO {
     /// Applies the actual-length argument and passes the remaining function to the next layer.
     /// </summary>
     public override FSharpFunc<int, FSharpFunc<JSON.Value, Instr>> Invoke(int arg20) {
-      FSharpFunc<int, FSharpFunc<JSON.Value, Instr>> arg21 = Inner.Invoke(arg20);
-
-      return new IntArgWrapper3(arg21);
+      return new IntArgWrapper3(Inner.Invoke(arg20));
     }
 
   }
@@ -369,9 +365,7 @@ public static partial class AstIO {
     /// </summary>
     public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, Instr>>> Invoke(string arg10)
     {
-      FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, Instr>>> arg11 = Inner.Invoke(arg10);
-
-      return new IntPairArgWrapper(arg11);
+      return new IntPairArgWrapper(Inner.Invoke(arg10));
     }
 
   }
