@@ -166,12 +166,12 @@ public static partial class AstIO
     }
 
     [Serializable]
-    internal class ConstantInstrDecoder : FSharpFunc<Value, X64instr.Instr>
+    internal class ControlFlowInstrDecoder : FSharpFunc<Value, X64instr.Instr>
     {
         public FSharpFunc<Value, X64instr.I_C> OperandC;
         public FSharpFunc<Value, X64instr.Iargs_S<X64instr.Iexpr>> ArgsExpr;
 
-        internal ConstantInstrDecoder(FSharpFunc<Value, X64instr.I_C> operandC, FSharpFunc<Value, X64instr.Iargs_S<X64instr.Iexpr>> argsExpr)
+        internal ControlFlowInstrDecoder(FSharpFunc<Value, X64instr.I_C> operandC, FSharpFunc<Value, X64instr.Iargs_S<X64instr.Iexpr>> argsExpr)
         {
             this.OperandC = operandC;
             this.ArgsExpr = argsExpr;
@@ -191,12 +191,12 @@ public static partial class AstIO
     }
 
     [Serializable]
-    internal class Mem8DispDecoder : FSharpFunc<Value, X64instr.Instr>
+    internal class Mem8dDecoder : FSharpFunc<Value, X64instr.Instr>
     {
         public FSharpFunc<Value, X64instr.I_M8d> OperandM8d;
         public FSharpFunc<Value, X64instr.Iargs_D<X64instr.M8>> ArgsM8d;
 
-        internal Mem8DispDecoder(FSharpFunc<Value, X64instr.I_M8d> operandM8d, FSharpFunc<Value, X64instr.Iargs_D<X64instr.M8>> argsM8d)
+        internal Mem8dDecoder(FSharpFunc<Value, X64instr.I_M8d> operandM8d, FSharpFunc<Value, X64instr.Iargs_D<X64instr.M8>> argsM8d)
         {
             this.OperandM8d = operandM8d;
             this.ArgsM8d = argsM8d;
@@ -211,12 +211,12 @@ public static partial class AstIO
     }
 
     [Serializable]
-    internal class Mem16DispDecoder : FSharpFunc<Value, X64instr.Instr>
+    internal class Mem16dDecoder : FSharpFunc<Value, X64instr.Instr>
     {
         public FSharpFunc<Value, X64instr.I_M16d> OperandM16d;
         public FSharpFunc<Value, X64instr.Iargs_D<X64instr.M16>> ArgsM16d;
 
-        internal Mem16DispDecoder(FSharpFunc<Value, X64instr.I_M16d> operandM16d, FSharpFunc<Value, X64instr.Iargs_D<X64instr.M16>> argsM16d)
+        internal Mem16dDecoder(FSharpFunc<Value, X64instr.I_M16d> operandM16d, FSharpFunc<Value, X64instr.Iargs_D<X64instr.M16>> argsM16d)
         {
             this.OperandM16d = operandM16d;
             this.ArgsM16d = argsM16d;
@@ -229,12 +229,12 @@ public static partial class AstIO
     }
 
     [Serializable]
-    internal class Mem32DispDecoder : FSharpFunc<Value, X64instr.Instr>
+    internal class Mem32dDecoder : FSharpFunc<Value, X64instr.Instr>
     {
         public FSharpFunc<Value, X64instr.I_M32d> OperandM32d;
         public FSharpFunc<Value, X64instr.Iargs_D<X64instr.M32>> ArgsM32d;
 
-        internal Mem32DispDecoder(FSharpFunc<Value, X64instr.I_M32d> operandM32d, FSharpFunc<Value, X64instr.Iargs_D<X64instr.M32>> argsM32d)
+        internal Mem32dDecoder(FSharpFunc<Value, X64instr.I_M32d> operandM32d, FSharpFunc<Value, X64instr.Iargs_D<X64instr.M32>> argsM32d)
         {
             this.OperandM32d = operandM32d;
             this.ArgsM32d = argsM32d;
@@ -247,12 +247,12 @@ public static partial class AstIO
     }
 
     [Serializable]
-    internal class Mem64DispDecoder : FSharpFunc<Value, X64instr.Instr>
+    internal class Mem64dDecoder : FSharpFunc<Value, X64instr.Instr>
     {
         public FSharpFunc<Value, X64instr.I_M64d> OperandM64d;
         public FSharpFunc<Value, X64instr.Iargs_D<X64instr.M64>> ArgsM64d;
 
-        internal Mem64DispDecoder(FSharpFunc<Value, X64instr.I_M64d> operandM64d, FSharpFunc<Value, X64instr.Iargs_D<X64instr.M64>> argsM64d)
+        internal Mem64dDecoder(FSharpFunc<Value, X64instr.I_M64d> operandM64d, FSharpFunc<Value, X64instr.Iargs_D<X64instr.M64>> argsM64d)
         {
             this.OperandM64d = operandM64d;
             this.ArgsM64d = argsM64d;
@@ -265,12 +265,12 @@ public static partial class AstIO
     }
 
     [Serializable]
-    internal class Mem8SibDecoder : FSharpFunc<Value, X64instr.Instr>
+    internal class Mem8dsDecoder : FSharpFunc<Value, X64instr.Instr>
     {
         public FSharpFunc<Value, X64instr.I_M8ds> OperandM8ds;
         public FSharpFunc<Value, X64instr.Iargs_DS<X64instr.M8>> ArgsM8ds;
 
-        internal Mem8SibDecoder(FSharpFunc<Value, X64instr.I_M8ds> operandM8ds, FSharpFunc<Value, X64instr.Iargs_DS<X64instr.M8>> argsM8ds)
+        internal Mem8dsDecoder(FSharpFunc<Value, X64instr.I_M8ds> operandM8ds, FSharpFunc<Value, X64instr.Iargs_DS<X64instr.M8>> argsM8ds)
         {
             this.OperandM8ds = operandM8ds;
             this.ArgsM8ds = argsM8ds;
@@ -285,12 +285,12 @@ public static partial class AstIO
     }
 
     [Serializable]
-    internal class Mem16SibDecoder : FSharpFunc<Value, X64instr.Instr>
+    internal class Mem16dsDecoder : FSharpFunc<Value, X64instr.Instr>
     {
         public FSharpFunc<Value, X64instr.I_M16ds> OperandM16ds;
         public FSharpFunc<Value, X64instr.Iargs_DS<X64instr.M16>> ArgsM16ds;
 
-        internal Mem16SibDecoder(FSharpFunc<Value, X64instr.I_M16ds> operandM16ds, FSharpFunc<Value, X64instr.Iargs_DS<X64instr.M16>> argsM16ds)
+        internal Mem16dsDecoder(FSharpFunc<Value, X64instr.I_M16ds> operandM16ds, FSharpFunc<Value, X64instr.Iargs_DS<X64instr.M16>> argsM16ds)
         {
             this.OperandM16ds = operandM16ds;
             this.ArgsM16ds = argsM16ds;
@@ -303,12 +303,12 @@ public static partial class AstIO
     }
 
     [Serializable]
-    internal class Mem32SibDecoder : FSharpFunc<Value, X64instr.Instr>
+    internal class Mem32dsDecoder : FSharpFunc<Value, X64instr.Instr>
     {
         public FSharpFunc<Value, X64instr.I_M32ds> OperandM32ds;
         public FSharpFunc<Value, X64instr.Iargs_DS<X64instr.M32>> ArgsM32ds;
 
-        internal Mem32SibDecoder(FSharpFunc<Value, X64instr.I_M32ds> operandM32ds, FSharpFunc<Value, X64instr.Iargs_DS<X64instr.M32>> argsM32ds)
+        internal Mem32dsDecoder(FSharpFunc<Value, X64instr.I_M32ds> operandM32ds, FSharpFunc<Value, X64instr.Iargs_DS<X64instr.M32>> argsM32ds)
         {
             this.OperandM32ds = operandM32ds;
             this.ArgsM32ds = argsM32ds;
@@ -321,12 +321,12 @@ public static partial class AstIO
     }
 
     [Serializable]
-    internal class Mem64SibDecoder : FSharpFunc<Value, X64instr.Instr>
+    internal class Mem64dsDecoder : FSharpFunc<Value, X64instr.Instr>
     {
         public FSharpFunc<Value, X64instr.I_M64ds> OperandM64ds;
         public FSharpFunc<Value, X64instr.Iargs_DS<X64instr.M64>> ArgsM64ds;
 
-        internal Mem64SibDecoder(FSharpFunc<Value, X64instr.I_M64ds> operandM64ds, FSharpFunc<Value, X64instr.Iargs_DS<X64instr.M64>> argsM64ds)
+        internal Mem64dsDecoder(FSharpFunc<Value, X64instr.I_M64ds> operandM64ds, FSharpFunc<Value, X64instr.Iargs_DS<X64instr.M64>> argsM64ds)
         {
             this.OperandM64ds = operandM64ds;
             this.ArgsM64ds = argsM64ds;
@@ -339,12 +339,12 @@ public static partial class AstIO
     }
 
     [Serializable]
-    internal class Mem128SibDecoder : FSharpFunc<Value, X64instr.Instr>
+    internal class Mem128dsDecoder : FSharpFunc<Value, X64instr.Instr>
     {
         public FSharpFunc<Value, X64instr.I_M128ds> OperandM128ds;
         public FSharpFunc<Value, X64instr.Iargs_DS<X64instr.M128>> ArgsM128ds;
 
-        internal Mem128SibDecoder(FSharpFunc<Value, X64instr.I_M128ds> operandM128ds, FSharpFunc<Value, X64instr.Iargs_DS<X64instr.M128>> argsM128ds)
+        internal Mem128dsDecoder(FSharpFunc<Value, X64instr.I_M128ds> operandM128ds, FSharpFunc<Value, X64instr.Iargs_DS<X64instr.M128>> argsM128ds)
         {
             this.OperandM128ds = operandM128ds;
             this.ArgsM128ds = argsM128ds;
@@ -357,12 +357,12 @@ public static partial class AstIO
     }
 
     [Serializable]
-    internal class Reg8DispDecoder : FSharpFunc<Value, X64instr.Instr>
+    internal class Reg8dDecoder : FSharpFunc<Value, X64instr.Instr>
     {
         public FSharpFunc<Value, X64instr.I_R8d> OperandR8d;
         public FSharpFunc<Value, X64instr.Iargs_D<X64instr.R8>> ArgsR8d;
 
-        internal Reg8DispDecoder(FSharpFunc<Value, X64instr.I_R8d> operandR8d, FSharpFunc<Value, X64instr.Iargs_D<X64instr.R8>> argsR8d)
+        internal Reg8dDecoder(FSharpFunc<Value, X64instr.I_R8d> operandR8d, FSharpFunc<Value, X64instr.Iargs_D<X64instr.R8>> argsR8d)
         {
             this.OperandR8d = operandR8d;
             this.ArgsR8d = argsR8d;
@@ -377,12 +377,12 @@ public static partial class AstIO
     }
 
     [Serializable]
-    internal class Reg16DispDecoder : FSharpFunc<Value, X64instr.Instr>
+    internal class Reg16dDecoder : FSharpFunc<Value, X64instr.Instr>
     {
         public FSharpFunc<Value, X64instr.I_R16d> OperandR16d;
         public FSharpFunc<Value, X64instr.Iargs_D<X64instr.R16>> ArgsR16d;
 
-        internal Reg16DispDecoder(FSharpFunc<Value, X64instr.I_R16d> operandR16d, FSharpFunc<Value, X64instr.Iargs_D<X64instr.R16>> argsR16d)
+        internal Reg16dDecoder(FSharpFunc<Value, X64instr.I_R16d> operandR16d, FSharpFunc<Value, X64instr.Iargs_D<X64instr.R16>> argsR16d)
         {
             this.OperandR16d = operandR16d;
             this.ArgsR16d = argsR16d;
@@ -395,12 +395,12 @@ public static partial class AstIO
     }
 
     [Serializable]
-    internal class Reg32DispDecoder : FSharpFunc<Value, X64instr.Instr>
+    internal class Reg32dDecoder : FSharpFunc<Value, X64instr.Instr>
     {
         public FSharpFunc<Value, X64instr.I_R32d> OperandR32d;
         public FSharpFunc<Value, X64instr.Iargs_D<X64instr.R32>> ArgsR32d;
 
-        internal Reg32DispDecoder(FSharpFunc<Value, X64instr.I_R32d> operandR32d, FSharpFunc<Value, X64instr.Iargs_D<X64instr.R32>> argsR32d)
+        internal Reg32dDecoder(FSharpFunc<Value, X64instr.I_R32d> operandR32d, FSharpFunc<Value, X64instr.Iargs_D<X64instr.R32>> argsR32d)
         {
             this.OperandR32d = operandR32d;
             this.ArgsR32d = argsR32d;
@@ -413,12 +413,12 @@ public static partial class AstIO
     }
 
     [Serializable]
-    internal class Reg64DispDecoder : FSharpFunc<Value, X64instr.Instr>
+    internal class Reg64dDecoder : FSharpFunc<Value, X64instr.Instr>
     {
         public FSharpFunc<Value, X64instr.I_R64d> OperandR64d;
         public FSharpFunc<Value, X64instr.Iargs_D<X64instr.R64>> ArgsR64d;
 
-        internal Reg64DispDecoder(FSharpFunc<Value, X64instr.I_R64d> operandR64d, FSharpFunc<Value, X64instr.Iargs_D<X64instr.R64>> argsR64d)
+        internal Reg64dDecoder(FSharpFunc<Value, X64instr.I_R64d> operandR64d, FSharpFunc<Value, X64instr.Iargs_D<X64instr.R64>> argsR64d)
         {
             this.OperandR64d = operandR64d;
             this.ArgsR64d = argsR64d;
@@ -431,12 +431,12 @@ public static partial class AstIO
     }
 
     [Serializable]
-    internal class Reg8SibDecoder : FSharpFunc<Value, X64instr.Instr>
+    internal class Reg8dsDecoder : FSharpFunc<Value, X64instr.Instr>
     {
         public FSharpFunc<Value, X64instr.I_R8ds> OperandR8ds;
         public FSharpFunc<Value, X64instr.Iargs_DS<X64instr.R8>> ArgsR8ds;
 
-        internal Reg8SibDecoder(FSharpFunc<Value, X64instr.I_R8ds> operandR8ds, FSharpFunc<Value, X64instr.Iargs_DS<X64instr.R8>> argsR8ds)
+        internal Reg8dsDecoder(FSharpFunc<Value, X64instr.I_R8ds> operandR8ds, FSharpFunc<Value, X64instr.Iargs_DS<X64instr.R8>> argsR8ds)
         {
             this.OperandR8ds = operandR8ds;
             this.ArgsR8ds = argsR8ds;
@@ -449,12 +449,12 @@ public static partial class AstIO
     }
 
     [Serializable]
-    internal class Reg16SibDecoder : FSharpFunc<Value, X64instr.Instr>
+    internal class Reg16dsDecoder : FSharpFunc<Value, X64instr.Instr>
     {
         public FSharpFunc<Value, X64instr.I_R16ds> OperandR16ds;
         public FSharpFunc<Value, X64instr.Iargs_DS<X64instr.R16>> ArgsR16ds;
 
-        internal Reg16SibDecoder(FSharpFunc<Value, X64instr.I_R16ds> operandR16ds, FSharpFunc<Value, X64instr.Iargs_DS<X64instr.R16>> argsR16ds)
+        internal Reg16dsDecoder(FSharpFunc<Value, X64instr.I_R16ds> operandR16ds, FSharpFunc<Value, X64instr.Iargs_DS<X64instr.R16>> argsR16ds)
         {
             this.OperandR16ds = operandR16ds;
             this.ArgsR16ds = argsR16ds;
@@ -467,12 +467,12 @@ public static partial class AstIO
     }
 
     [Serializable]
-    internal class Reg32SibDecoder : FSharpFunc<Value, X64instr.Instr>
+    internal class Reg32dsDecoder : FSharpFunc<Value, X64instr.Instr>
     {
         public FSharpFunc<Value, X64instr.I_R32ds> OperandR32ds;
         public FSharpFunc<Value, X64instr.Iargs_DS<X64instr.R32>> ArgsR32ds;
 
-        internal Reg32SibDecoder(FSharpFunc<Value, X64instr.I_R32ds> operandR32ds, FSharpFunc<Value, X64instr.Iargs_DS<X64instr.R32>> argsR32ds)
+        internal Reg32dsDecoder(FSharpFunc<Value, X64instr.I_R32ds> operandR32ds, FSharpFunc<Value, X64instr.Iargs_DS<X64instr.R32>> argsR32ds)
         {
             this.OperandR32ds = operandR32ds;
             this.ArgsR32ds = argsR32ds;
@@ -485,12 +485,12 @@ public static partial class AstIO
     }
 
     [Serializable]
-    internal class Reg64SibDecoder : FSharpFunc<Value, X64instr.Instr>
+    internal class Reg64dsDecoder : FSharpFunc<Value, X64instr.Instr>
     {
         public FSharpFunc<Value, X64instr.I_R64ds> OperandR64ds;
         public FSharpFunc<Value, X64instr.Iargs_DS<X64instr.R64>> ArgsR64ds;
 
-        internal Reg64SibDecoder(FSharpFunc<Value, X64instr.I_R64ds> operandR64ds, FSharpFunc<Value, X64instr.Iargs_DS<X64instr.R64>> argsR64ds)
+        internal Reg64dsDecoder(FSharpFunc<Value, X64instr.I_R64ds> operandR64ds, FSharpFunc<Value, X64instr.Iargs_DS<X64instr.R64>> argsR64ds)
         {
             this.OperandR64ds = operandR64ds;
             this.ArgsR64ds = argsR64ds;
@@ -517,7 +517,7 @@ public static partial class AstIO
         public override X64instr.Instr Invoke(Value x)
         {
             // Both the near-register and the near-memory forms use S-shaped arguments, like the C
-            // and the short register cases.
+            // and the source register (R8s to R64s) cases.
             return X64instr.Instr.NewNR64s(OperandNR64s.Invoke(x[1]), ArgsNR64s.Invoke(x[2]));
         }
     }
@@ -541,12 +541,12 @@ public static partial class AstIO
     }
 
     [Serializable]
-    internal class Reg8ShortDecoder : FSharpFunc<Value, X64instr.Instr>
+    internal class Reg8sDecoder : FSharpFunc<Value, X64instr.Instr>
     {
         public FSharpFunc<Value, X64instr.I_R8s> OperandR8s;
         public FSharpFunc<Value, X64instr.Iargs_S<X64instr.R8>> ArgsR8s;
 
-        internal Reg8ShortDecoder(FSharpFunc<Value, X64instr.I_R8s> operandR8s, FSharpFunc<Value, X64instr.Iargs_S<X64instr.R8>> argsR8s)
+        internal Reg8sDecoder(FSharpFunc<Value, X64instr.I_R8s> operandR8s, FSharpFunc<Value, X64instr.Iargs_S<X64instr.R8>> argsR8s)
         {
             this.OperandR8s = operandR8s;
             this.ArgsR8s = argsR8s;
@@ -554,19 +554,19 @@ public static partial class AstIO
 
         public override X64instr.Instr Invoke(Value x)
         {
-            // Short register form with S-shaped arguments. The 16-, 32- and 64-bit variants below
+            // Source register form with S-shaped arguments. The 16-, 32- and 64-bit variants below
             // follow the same two-field layout.
             return X64instr.Instr.NewR8s(OperandR8s.Invoke(x[1]), ArgsR8s.Invoke(x[2]));
         }
     }
 
     [Serializable]
-    internal class Reg16ShortDecoder : FSharpFunc<Value, X64instr.Instr>
+    internal class Reg16sDecoder : FSharpFunc<Value, X64instr.Instr>
     {
         public FSharpFunc<Value, X64instr.I_R16s> OperandR16s;
         public FSharpFunc<Value, X64instr.Iargs_S<X64instr.R16>> ArgsR16s;
 
-        internal Reg16ShortDecoder(FSharpFunc<Value, X64instr.I_R16s> operandR16s, FSharpFunc<Value, X64instr.Iargs_S<X64instr.R16>> argsR16s)
+        internal Reg16sDecoder(FSharpFunc<Value, X64instr.I_R16s> operandR16s, FSharpFunc<Value, X64instr.Iargs_S<X64instr.R16>> argsR16s)
         {
             this.OperandR16s = operandR16s;
             this.ArgsR16s = argsR16s;
@@ -579,12 +579,12 @@ public static partial class AstIO
     }
 
     [Serializable]
-    internal class Reg32ShortDecoder : FSharpFunc<Value, X64instr.Instr>
+    internal class Reg32sDecoder : FSharpFunc<Value, X64instr.Instr>
     {
         public FSharpFunc<Value, X64instr.I_R32s> OperandR32s;
         public FSharpFunc<Value, X64instr.Iargs_S<X64instr.R32>> ArgsR32s;
 
-        internal Reg32ShortDecoder(FSharpFunc<Value, X64instr.I_R32s> operandR32s, FSharpFunc<Value, X64instr.Iargs_S<X64instr.R32>> argsR32s)
+        internal Reg32sDecoder(FSharpFunc<Value, X64instr.I_R32s> operandR32s, FSharpFunc<Value, X64instr.Iargs_S<X64instr.R32>> argsR32s)
         {
             this.OperandR32s = operandR32s;
             this.ArgsR32s = argsR32s;
@@ -597,12 +597,12 @@ public static partial class AstIO
     }
 
     [Serializable]
-    internal class Reg64ShortDecoder : FSharpFunc<Value, X64instr.Instr>
+    internal class Reg64sDecoder : FSharpFunc<Value, X64instr.Instr>
     {
         public FSharpFunc<Value, X64instr.I_R64s> OperandR64s;
         public FSharpFunc<Value, X64instr.Iargs_S<X64instr.R64>> ArgsR64s;
 
-        internal Reg64ShortDecoder(FSharpFunc<Value, X64instr.I_R64s> operandR64s, FSharpFunc<Value, X64instr.Iargs_S<X64instr.R64>> argsR64s)
+        internal Reg64sDecoder(FSharpFunc<Value, X64instr.I_R64s> operandR64s, FSharpFunc<Value, X64instr.Iargs_S<X64instr.R64>> argsR64s)
         {
             this.OperandR64s = operandR64s;
             this.ArgsR64s = argsR64s;

@@ -206,11 +206,11 @@ public static partial class AstIO
   /// Reads the "D" member of the node as the 16-bit destination register.
   /// </summary>
   [Serializable]
-  internal class R16DispParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_D<X64instr.R16>>
+  internal class R16DArgsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_D<X64instr.R16>>
   {
     public FSharpFunc<DataFormats.JSON.Value, Reg16> R16Converter;
     
-    internal R16DispParser(FSharpFunc<DataFormats.JSON.Value, X64instr.R16> r16Converter)
+    internal R16DArgsParser(FSharpFunc<DataFormats.JSON.Value, X64instr.R16> r16Converter)
     {
       this.R16Converter = r16Converter;
     }
@@ -409,11 +409,11 @@ public static partial class AstIO
   /// Reads the "D" member as the 32-bit destination register.
   /// </summary>
   [Serializable]
-  internal class R32DispParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_D<X64instr.R32>>
+  internal class R32DArgsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_D<X64instr.R32>>
   {
     public FSharpFunc<DataFormats.JSON.Value, Reg32> R32Converter;
     
-    internal R32DispParser(FSharpFunc<DataFormats.JSON.Value, X64instr.R32> r32Converter)
+    internal R32DArgsParser(FSharpFunc<DataFormats.JSON.Value, X64instr.R32> r32Converter)
     {
       this.R32Converter = r32Converter;
     }
