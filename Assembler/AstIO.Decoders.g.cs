@@ -336,7 +336,7 @@ public static partial class AstIO {
     var d_p160 = new Dictionary<string, Tuple<int, FSharpFunc<Value, I_YsYsYd>>>();
     FSharpFunc<Value, I_YsYsYd> p160 = new AstIO.MnemonicDispatcher(d_p160);
     var d_p161 = new Dictionary<string, Tuple<int, FSharpFunc<Value, IbinaryOp>>>();
-    FSharpFunc<Value, IbinaryOp> p161 = new AstIO.UnionCaseParser(d_p161);
+    FSharpFunc<Value, IbinaryOp> p161 = new AstIO.BinaryOpUnionParser(d_p161);
     var d_p162 = new Dictionary<string, Tuple<int, FSharpFunc<Value, Iexpr>>>();
     FSharpFunc<Value, Iexpr> p162 = new AstIO.UnionExprParser(d_p162);
     var d_p163 = new Dictionary<string, Tuple<int, FSharpFunc<Value, Instr>>>();
@@ -346,11 +346,11 @@ public static partial class AstIO {
     var d_p165 = new Dictionary<string, Tuple<int, FSharpFunc<Value, IunaryOp>>>();
     FSharpFunc<Value, IunaryOp> p165 = new AstIO.UnaryOpUnionParser(d_p165);
     var d_p166 = new Dictionary<string, Tuple<int, FSharpFunc<Value, M>>>();
-    FSharpFunc<Value, M> p166 = new AstIO.InstrParser(d_p166);
+    FSharpFunc<Value, M> p166 = new AstIO.MemOperandDispatcher(d_p166);
     var d_p167 = new Dictionary<string, Tuple<int, FSharpFunc<Value, M128>>>();
     FSharpFunc<Value, M128> p167 = new AstIO.M128Parser(d_p167);
     var d_p168 = new Dictionary<string, Tuple<int, FSharpFunc<Value, M16>>>();
-    FSharpFunc<Value, M16> p168 = new AstIO.Instr16TableParser(d_p168);
+    FSharpFunc<Value, M16> p168 = new AstIO.M16OperandTableParser(d_p168);
     var d_p169 = new Dictionary<string, Tuple<int, FSharpFunc<Value, M256>>>();
     FSharpFunc<Value, M256> p169 = new AstIO.M256OpcodeDispatcher(d_p169);
     var d_p170 = new Dictionary<string, Tuple<int, FSharpFunc<Value, M32>>>();
@@ -358,7 +358,7 @@ public static partial class AstIO {
     var d_p171 = new Dictionary<string, Tuple<int, FSharpFunc<Value, M64>>>();
     FSharpFunc<Value, M64> p171 = new AstIO.Mem64UnionCaseParser(d_p171);
     var d_p172 = new Dictionary<string, Tuple<int, FSharpFunc<Value, M8>>>();
-    FSharpFunc<Value, M8> p172 = new AstIO.InstrTableParser(d_p172);
+    FSharpFunc<Value, M8> p172 = new AstIO.M8OperandTableParser(d_p172);
     var d_p173 = new Dictionary<string, Tuple<int, FSharpFunc<Value, R16>>>();
     FSharpFunc<Value, R16> p173 = new AstIO.WordOperandDispatcher(d_p173);
     var d_p174 = new Dictionary<string, Tuple<int, FSharpFunc<Value, R32>>>();
@@ -1319,7 +1319,7 @@ public static partial class AstIO {
     d_p8.Add("Vpperm", Tuple.Create(0, (FSharpFunc<Value, I_M128sXsXsXd>)new AstIO.VpermReturner()));
     d_p10.Add("Movw", Tuple.Create(1, (FSharpFunc<Value, I_M16d>)new AstIO.MovwOperandParser(p162)));
     d_p10.Add("Popw", Tuple.Create(0, (FSharpFunc<Value, I_M16d>)new AstIO.PopwParser()));
-    d_p168.Add("S", Tuple.Create(1, (FSharpFunc<Value, M16>)new AstIO.NsParser(p166)));
+    d_p168.Add("S", Tuple.Create(1, (FSharpFunc<Value, M16>)new AstIO.SingleOperandM16Parser(p166)));
     d_p24.Add("Vstmxcsr", Tuple.Create(0, (FSharpFunc<Value, I_M32d>)new AstIO.VstmxcsrParser()));
     d_p24.Add("Movl", Tuple.Create(1, (FSharpFunc<Value, I_M32d>)new AstIO.MovlOperandParser(p162)));
     d_p24.Add("Stmxcsr", Tuple.Create(0, (FSharpFunc<Value, I_M32d>)new AstIO.StmxcsrParser()));

@@ -36,43 +36,43 @@ public static partial class AstIO
   }
 }
   /// <summary>
-  /// Bind1 to Bind4 peel one curried argument each and wrap the remainder, letting InvokeFast feed
-  /// the four format arguments in order.
+  /// BinaryOpBind1 to BinaryOpBind4 peel one curried argument each and wrap the remainder, letting
+  /// InvokeFast feed the four format arguments in order.
   /// </summary>
-  [Serializable] internal class Bind1 : FSharpFunc<Value, IbinaryOp> { public FSharpFunc<Value, IbinaryOp> Inner;
-  internal Bind1(FSharpFunc<Value, IbinaryOp> Inner){ this.Inner = Inner; }
+  [Serializable] internal class BinaryOpBind1 : FSharpFunc<Value, IbinaryOp> { public FSharpFunc<Value, IbinaryOp> Inner;
+  internal BinaryOpBind1(FSharpFunc<Value, IbinaryOp> Inner){ this.Inner = Inner; }
   public override IbinaryOp Invoke(Value arg40)
   {
     return Inner.Invoke(arg40);
   }
 }
-  [Serializable] internal class Bind2 : FSharpFunc<int, FSharpFunc<Value, IbinaryOp>> { public FSharpFunc<int, FSharpFunc<Value, IbinaryOp>> Inner;
-  internal Bind2(FSharpFunc<int, FSharpFunc<Value, IbinaryOp>> Inner){ this.Inner = Inner; }
+  [Serializable] internal class BinaryOpBind2 : FSharpFunc<int, FSharpFunc<Value, IbinaryOp>> { public FSharpFunc<int, FSharpFunc<Value, IbinaryOp>> Inner;
+  internal BinaryOpBind2(FSharpFunc<int, FSharpFunc<Value, IbinaryOp>> Inner){ this.Inner = Inner; }
   public override FSharpFunc<Value, IbinaryOp> Invoke(int arg30)
   {
-    return new Bind1(Inner.Invoke(arg30));
+    return new BinaryOpBind1(Inner.Invoke(arg30));
   }
 }
-  [Serializable] internal class Bind3 : FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IbinaryOp>>> { public FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IbinaryOp>>> Inner;
-  internal Bind3(FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IbinaryOp>>> Inner){ this.Inner = Inner; }
+  [Serializable] internal class BinaryOpBind3 : FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IbinaryOp>>> { public FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IbinaryOp>>> Inner;
+  internal BinaryOpBind3(FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IbinaryOp>>> Inner){ this.Inner = Inner; }
   public override FSharpFunc<int, FSharpFunc<Value, IbinaryOp>> Invoke(int arg20)
   {
-    return new Bind2(Inner.Invoke(arg20));
+    return new BinaryOpBind2(Inner.Invoke(arg20));
   }
 }
-  [Serializable] internal class Bind4 : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IbinaryOp>>>> { public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IbinaryOp>>>> Inner;
-  internal Bind4(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IbinaryOp>>>> Inner){ this.Inner = Inner; }
+  [Serializable] internal class BinaryOpBind4 : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IbinaryOp>>>> { public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IbinaryOp>>>> Inner;
+  internal BinaryOpBind4(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IbinaryOp>>>> Inner){ this.Inner = Inner; }
   public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IbinaryOp>>> Invoke(string arg10)
   {
-    return new Bind3(Inner.Invoke(arg10));
+    return new BinaryOpBind3(Inner.Invoke(arg10));
   }
 }
   /// <summary>
   /// Decodes an IbinaryOp from the case table, which maps each case name to its field count and
   /// field parser.
   /// </summary>
-  [Serializable] internal class UnionCaseParser : FSharpFunc<Value, IbinaryOp> { public Dictionary<string, Tuple<int, FSharpFunc<Value, IbinaryOp>>> CaseTable;
-  internal UnionCaseParser(Dictionary<string, Tuple<int, FSharpFunc<Value, IbinaryOp>>> CaseTable){ this.CaseTable = CaseTable; }
+  [Serializable] internal class BinaryOpUnionParser : FSharpFunc<Value, IbinaryOp> { public Dictionary<string, Tuple<int, FSharpFunc<Value, IbinaryOp>>> CaseTable;
+  internal BinaryOpUnionParser(Dictionary<string, Tuple<int, FSharpFunc<Value, IbinaryOp>>> CaseTable){ this.CaseTable = CaseTable; }
   public override IbinaryOp Invoke(Value x)
   {
     Value s;
@@ -100,7 +100,7 @@ public static partial class AstIO
       FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IbinaryOp>>>> k = PrintfModule.PrintFormatToStringThen<IbinaryOp, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IbinaryOp>>>>>(new ThrowParseError2() , new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<Value, IbinaryOp>>>>, Unit, string, IbinaryOp, Tuple<string, int, int, Value>>("parse error X64instr.IbinaryOp.%s: wrong arity: got %d expected %d (%A)"));
       // Expected length is reported as arity + 1 to count the tag slot, matching what was
       // compared; for arity 2 a message reads "got 2 expected 3".
-      return FSharpFunc<string,int>.InvokeFast<int,Value,IbinaryOp>(new Bind4(k), tag, x.Length, arity + 1, x);
+      return FSharpFunc<string,int>.InvokeFast<int,Value,IbinaryOp>(new BinaryOpBind4(k), tag, x.Length, arity + 1, x);
     };
   }
 }
@@ -233,8 +233,8 @@ public static partial class AstIO
   }
 }
   /// <summary>
-  /// Same decoding and arity rules as UnionCaseParser, applied to Mem64; error text names the case
-  /// under M64.
+  /// Same decoding and arity rules as BinaryOpUnionParser, applied to Mem64; error text names the
+  /// case under M64.
   /// </summary>
   [Serializable] internal class Mem64UnionCaseParser : FSharpFunc<Value, Mem64> { public Dictionary<string, Tuple<int, FSharpFunc<Value, Mem64>>> CaseTable;
   internal Mem64UnionCaseParser(Dictionary<string, Tuple<int, FSharpFunc<Value, Mem64>>> CaseTable){ this.CaseTable = CaseTable; }

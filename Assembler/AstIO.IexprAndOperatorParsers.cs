@@ -12,9 +12,9 @@ public static partial class AstIO {
   /// after checking the argument count.
   /// </summary>
   [Serializable]
-  internal class InstrParser : FSharpFunc<Value, Operand> {
+  internal class MemOperandDispatcher : FSharpFunc<Value, Operand> {
     public System.Collections.Generic.Dictionary<string, Tuple<int, FSharpFunc<Value, Operand>>> CaseTable;
-    internal InstrParser(System.Collections.Generic.Dictionary<string, Tuple<int, FSharpFunc<Value, Operand>>> CaseTable) {
+    internal MemOperandDispatcher(System.Collections.Generic.Dictionary<string, Tuple<int, FSharpFunc<Value, Operand>>> CaseTable) {
       this.CaseTable = CaseTable;
     }
 
@@ -185,7 +185,7 @@ public static partial class AstIO {
   }
 
   /// <summary>
-  /// Same name-and-arity dispatch as InstrParser, applied to integer expressions.
+  /// Same name-and-arity dispatch as MemOperandDispatcher, applied to integer expressions.
   /// </summary>
   [Serializable]
   internal class UnionExprParser : FSharpFunc<Value, Iexpr> {

@@ -12,10 +12,10 @@ public static partial class AstIO {
     }
     /// <summary>
     /// Binds the third format argument (the expected length) and wraps what remains, a function of
-    /// the JSON value, in Mxcsr32Closure.
+    /// the JSON value, in M32dForwardingFunc.
     /// </summary>
     public override Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32d> Invoke(int arg30) {
-      return new AstIO.Mxcsr32Closure(this.InnerFunc.Invoke(arg30));
+      return new AstIO.M32dForwardingFunc(this.InnerFunc.Invoke(arg30));
     }
   }
   internal class BindTwoIntsM32d : Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32d>>> {
@@ -92,9 +92,9 @@ public static partial class AstIO {
       // + 1) and the value itself, for example "got 2 expected 3" for a two-operand case given one
       // operand.
       Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32d>>>>, Microsoft.FSharp.Core.Unit, string, X64instr.I_M32d, System.Tuple<string, int, int, DataFormats.JSON.Value>> format = new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32d>>>>, Microsoft.FSharp.Core.Unit, string, X64instr.I_M32d, System.Tuple<string, int, int, DataFormats.JSON.Value>>("parse error X64instr.I_M32d.%s: wrong arity: got %d expected %d (%A)");
-      // ErrorThrower323 receives the finished message and throws it, so this path never returns a
+      // M32dErrorThrower receives the finished message and throws it, so this path never returns a
       // real Instr32d; the return type exists only to satisfy the curried formatter's signature.
-      Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32d>>>> formatter = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<X64instr.I_M32d, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32d>>>>>(new AstIO.ErrorThrower323(), format);
+      Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32d>>>> formatter = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<X64instr.I_M32d, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_M32d>>>>>(new AstIO.M32dErrorThrower(), format);
       // The four format arguments are applied in the order of the placeholders %s, %d, %d, %A;
       // reordering them would break the typed format string.
       return Microsoft.FSharp.Core.FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.I_M32d>(new AstIO.BindStringTwoIntsM32d(formatter), tag, x.Length, (arity + 1), x);

@@ -18,9 +18,9 @@ public static partial class AstIO {
   /// behaviour and must keep the curried order string, int, int, value.
   /// </summary>
   [Serializable]
-  internal class InstrClosureFromValue : FSharpFunc<JSON.Value, X64instr.M8> {
+  internal class M8ClosureFromValue : FSharpFunc<JSON.Value, X64instr.M8> {
     public FSharpFunc<JSON.Value, X64instr.M8> Inner;
-    internal InstrClosureFromValue(FSharpFunc<JSON.Value, X64instr.M8> inner) {
+    internal M8ClosureFromValue(FSharpFunc<JSON.Value, X64instr.M8> inner) {
       this.Inner = inner;
     }
     public override X64instr.M8 Invoke(JSON.Value value) {
@@ -29,42 +29,42 @@ public static partial class AstIO {
   }
 
   [Serializable]
-  internal class IntInstrClosure : FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.M8>> {
+  internal class IntM8Closure : FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.M8>> {
     public FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.M8>> Inner;
-    internal IntInstrClosure(FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.M8>> inner) {
+    internal IntM8Closure(FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.M8>> inner) {
       this.Inner = inner;
     }
     public override FSharpFunc<JSON.Value, X64instr.M8> Invoke(int expected) {
-      return new InstrClosureFromValue(Inner.Invoke(expected));
+      return new M8ClosureFromValue(Inner.Invoke(expected));
     }
   }
 
   [Serializable]
-  internal class IntIntInstrClosure : FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.M8>>> {
+  internal class IntIntM8Closure : FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.M8>>> {
     public FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.M8>>> Inner;
-    internal IntIntInstrClosure(FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.M8>>> inner) {
+    internal IntIntM8Closure(FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.M8>>> inner) {
       this.Inner = inner;
     }
     public override FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.M8>> Invoke(int got) {
-      return new IntInstrClosure(Inner.Invoke(got));
+      return new IntM8Closure(Inner.Invoke(got));
     }
   }
 
   [Serializable]
-  internal class StringIntIntInstrClosure : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.M8>>>> {
+  internal class StringIntIntM8Closure : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.M8>>>> {
     public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.M8>>>> Inner;
-    internal StringIntIntInstrClosure(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.M8>>>> inner) {
+    internal StringIntIntM8Closure(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.M8>>>> inner) {
       this.Inner = inner;
     }
     public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.M8>>> Invoke(string caseName) {
-      return new IntIntInstrClosure(Inner.Invoke(caseName));
+      return new IntIntM8Closure(Inner.Invoke(caseName));
     }
   }
 
   [Serializable]
-  internal class InstrTableParser : FSharpFunc<JSON.Value, X64instr.M8> {
+  internal class M8OperandTableParser : FSharpFunc<JSON.Value, X64instr.M8> {
     public Dictionary<string, Tuple<int, FSharpFunc<JSON.Value, X64instr.M8>>> CaseDict;
-    internal InstrTableParser(Dictionary<string, Tuple<int, FSharpFunc<JSON.Value, X64instr.M8>>> caseDict) {
+    internal M8OperandTableParser(Dictionary<string, Tuple<int, FSharpFunc<JSON.Value, X64instr.M8>>> caseDict) {
       this.CaseDict = caseDict;
     }
     public override X64instr.M8 Invoke(JSON.Value x) {
@@ -95,7 +95,7 @@ public static partial class AstIO {
       // which includes the tag; for arity 2 and a four-element array the message reads "got 4
       // expected 3". The thrower makes this call always raise, so nothing is ever returned from
       // this line.
-      return FSharpFunc<string, int>.InvokeFast<int, JSON.Value, X64instr.M8>(new StringIntIntInstrClosure(report), caseName, x.Length, arity + 1, x);
+      return FSharpFunc<string, int>.InvokeFast<int, JSON.Value, X64instr.M8>(new StringIntIntM8Closure(report), caseName, x.Length, arity + 1, x);
     }
   }
 
@@ -126,8 +126,8 @@ public static partial class AstIO {
   }
 
   [Serializable]
-  internal class ErrorThrower11 : FSharpFunc<string, X64instr.I_M16d> {
-    internal ErrorThrower11() {
+  internal class M16dErrorThrower : FSharpFunc<string, X64instr.I_M16d> {
+    internal M16dErrorThrower() {
     }
     /// <summary>
     /// The formatter hands over the finished message; throwing here turns every arity mismatch into
@@ -205,10 +205,10 @@ public static partial class AstIO {
       }
       FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_M16d>>>> report =
         PrintfModule.PrintFormatToStringThen<X64instr.I_M16d, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_M16d>>>>>(
-          new ErrorThrower11(),
+          new M16dErrorThrower(),
           new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.I_M16d>>>>, Unit, string, X64instr.I_M16d, Tuple<string, int, int, JSON.Value>>("parse error X64instr.I_M16d.%s: wrong arity: got %d expected %d (%A)"));
       // Expected length includes the tag, as in the other tables; the call never returns normally
-      // because ErrorThrower11 throws.
+      // because M16dErrorThrower throws.
       return FSharpFunc<string, int>.InvokeFast<int, JSON.Value, X64instr.I_M16d>(new StringIntIntI16dClosure(report), caseName, x.Length, arity + 1, x);
     }
   }
@@ -230,9 +230,9 @@ public static partial class AstIO {
 
   /* M16 memory operand, sized */
   [Serializable]
-  internal class NsParser : FSharpFunc<JSON.Value, X64instr.M16> {
+  internal class SingleOperandM16Parser : FSharpFunc<JSON.Value, X64instr.M16> {
     public FSharpFunc<JSON.Value, X64instr.M> Operand;
-    internal NsParser(FSharpFunc<JSON.Value, X64instr.M> operand) {
+    internal SingleOperandM16Parser(FSharpFunc<JSON.Value, X64instr.M> operand) {
       this.Operand = operand;
     }
     /// <summary>
@@ -245,8 +245,8 @@ public static partial class AstIO {
   }
 
   [Serializable]
-  internal class ErrorThrower163 : FSharpFunc<string, X64instr.M16> {
-    internal ErrorThrower163() {
+  internal class M16OperandErrorThrower : FSharpFunc<string, X64instr.M16> {
+    internal M16OperandErrorThrower() {
     }
     public override X64instr.M16 Invoke(string message) {
       throw new Exception(message);
@@ -254,9 +254,9 @@ public static partial class AstIO {
   }
 
   [Serializable]
-  internal class ValueToInstr16Closure : FSharpFunc<JSON.Value, X64instr.M16> {
+  internal class M16ClosureFromValue : FSharpFunc<JSON.Value, X64instr.M16> {
     public FSharpFunc<JSON.Value, X64instr.M16> Inner;
-    internal ValueToInstr16Closure(FSharpFunc<JSON.Value, X64instr.M16> inner) {
+    internal M16ClosureFromValue(FSharpFunc<JSON.Value, X64instr.M16> inner) {
       this.Inner = inner;
     }
     public override X64instr.M16 Invoke(JSON.Value value) {
@@ -265,42 +265,42 @@ public static partial class AstIO {
   }
 
   [Serializable]
-  internal class IntInstr16Closure : FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.M16>> {
+  internal class IntM16Closure : FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.M16>> {
     public FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.M16>> Inner;
-    internal IntInstr16Closure(FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.M16>> inner) {
+    internal IntM16Closure(FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.M16>> inner) {
       this.Inner = inner;
     }
     public override FSharpFunc<JSON.Value, X64instr.M16> Invoke(int expected) {
-      return new ValueToInstr16Closure(Inner.Invoke(expected));
+      return new M16ClosureFromValue(Inner.Invoke(expected));
     }
   }
 
   [Serializable]
-  internal class IntIntInstr16Closure : FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.M16>>> {
+  internal class IntIntM16Closure : FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.M16>>> {
     public FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.M16>>> Inner;
-    internal IntIntInstr16Closure(FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.M16>>> inner) {
+    internal IntIntM16Closure(FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.M16>>> inner) {
       this.Inner = inner;
     }
     public override FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.M16>> Invoke(int got) {
-      return new IntInstr16Closure(Inner.Invoke(got));
+      return new IntM16Closure(Inner.Invoke(got));
     }
   }
 
   [Serializable]
-  internal class StringIntIntInstr16Closure : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.M16>>>> {
+  internal class StringIntIntM16Closure : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.M16>>>> {
     public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.M16>>>> Inner;
-    internal StringIntIntInstr16Closure(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.M16>>>> inner) {
+    internal StringIntIntM16Closure(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.M16>>>> inner) {
       this.Inner = inner;
     }
     public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.M16>>> Invoke(string caseName) {
-      return new IntIntInstr16Closure(Inner.Invoke(caseName));
+      return new IntIntM16Closure(Inner.Invoke(caseName));
     }
   }
 
   [Serializable]
-  internal class Instr16TableParser : FSharpFunc<JSON.Value, X64instr.M16> {
+  internal class M16OperandTableParser : FSharpFunc<JSON.Value, X64instr.M16> {
     public Dictionary<string, Tuple<int, FSharpFunc<JSON.Value, X64instr.M16>>> CaseDict;
-    internal Instr16TableParser(Dictionary<string, Tuple<int, FSharpFunc<JSON.Value, X64instr.M16>>> caseDict) {
+    internal M16OperandTableParser(Dictionary<string, Tuple<int, FSharpFunc<JSON.Value, X64instr.M16>>> caseDict) {
       this.CaseDict = caseDict;
     }
     /// <summary>
@@ -319,9 +319,9 @@ public static partial class AstIO {
       }
       FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.M16>>>> report =
         PrintfModule.PrintFormatToStringThen<X64instr.M16, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.M16>>>>>(
-          new ErrorThrower163(),
+          new M16OperandErrorThrower(),
           new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<JSON.Value, X64instr.M16>>>>, Unit, string, X64instr.M16, Tuple<string, int, int, JSON.Value>>("parse error X64instr.M16.%s: wrong arity: got %d expected %d (%A)"));
-      return FSharpFunc<string, int>.InvokeFast<int, JSON.Value, X64instr.M16>(new StringIntIntInstr16Closure(report), caseName, x.Length, arity + 1, x);
+      return FSharpFunc<string, int>.InvokeFast<int, JSON.Value, X64instr.M16>(new StringIntIntM16Closure(report), caseName, x.Length, arity + 1, x);
     }
   }
 
@@ -361,8 +361,8 @@ public static partial class AstIO {
   }
 
   [Serializable]
-  internal class ErrorThrower323 : FSharpFunc<string, X64instr.I_M32d> {
-    internal ErrorThrower323() {
+  internal class M32dErrorThrower : FSharpFunc<string, X64instr.I_M32d> {
+    internal M32dErrorThrower() {
     }
     /// <summary>
     /// Raises the formatted arity error for the 32-bit table; it has no return path.
@@ -373,9 +373,9 @@ public static partial class AstIO {
   }
 
   [Serializable]
-  internal class Mxcsr32Closure : FSharpFunc<JSON.Value, X64instr.I_M32d> {
+  internal class M32dForwardingFunc : FSharpFunc<JSON.Value, X64instr.I_M32d> {
     public FSharpFunc<JSON.Value, X64instr.I_M32d> Inner;
-    internal Mxcsr32Closure(FSharpFunc<JSON.Value, X64instr.I_M32d> inner) {
+    internal M32dForwardingFunc(FSharpFunc<JSON.Value, X64instr.I_M32d> inner) {
       this.Inner = inner;
     }
     public override X64instr.I_M32d Invoke(JSON.Value value) {
