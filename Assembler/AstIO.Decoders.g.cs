@@ -234,7 +234,7 @@ public static partial class AstIO {
     var d_p109 = new Dictionary<string, Tuple<int, FSharpFunc<Value, I_R8d>>>();
     FSharpFunc<Value, I_R8d> p109 = new AstIO.R8dParser(d_p109);
     var d_p110 = new Dictionary<string, Tuple<int, FSharpFunc<Value, I_R8ds>>>();
-    FSharpFunc<Value, I_R8ds> p110 = new AstIO.R8Decoder(d_p110);
+    FSharpFunc<Value, I_R8ds> p110 = new AstIO.R8dsParser(d_p110);
     var d_p111 = new Dictionary<string, Tuple<int, FSharpFunc<Value, I_R8dsM8ds>>>();
     FSharpFunc<Value, I_R8dsM8ds> p111 = new AstIO.ByteInstructionParser(d_p111);
     var d_p112 = new Dictionary<string, Tuple<int, FSharpFunc<Value, I_R8dsR8ds>>>();
@@ -1382,7 +1382,7 @@ public static partial class AstIO {
     d_p95.Add("Movq", Tuple.Create(1, (FSharpFunc<Value, I_R64d>)new AstIO.MovqLitParser(p162)));
     d_p95.Add("Movabsq", Tuple.Create(1, (FSharpFunc<Value, I_R64d>)new AstIO.MovabsqLitParser(p162)));
     d_p95.Add("Popq", Tuple.Create(0, (FSharpFunc<Value, I_R64d>)new AstIO.PopqParser()));
-    d_p66.Add("Orw", Tuple.Create(1, (FSharpFunc<Value, I_R16ds>)new AstIO.ExprHolder(p162)));
+    d_p66.Add("Orw", Tuple.Create(1, (FSharpFunc<Value, I_R16ds>)new AstIO.OrwLitParser(p162)));
     d_p66.Add("Rclw", Tuple.Create(1, (FSharpFunc<Value, I_R16ds>)new AstIO.RclwParser(p162)));
     d_p66.Add("Rcrw", Tuple.Create(1, (FSharpFunc<Value, I_R16ds>)new AstIO.RcrwParser(p162)));
     d_p66.Add("Rolw", Tuple.Create(1, (FSharpFunc<Value, I_R16ds>)new AstIO.RolwParser(p162)));

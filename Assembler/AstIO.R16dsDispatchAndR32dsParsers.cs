@@ -6,7 +6,7 @@ using Value = DataFormats.JSON.Value;
 
 public static partial class AstIO
 {
-  internal partial class ExprHolder : FSharpFunc<Value, X64instr.I_R16ds>
+  internal partial class OrwLitParser : FSharpFunc<Value, X64instr.I_R16ds>
   {
     /// <summary>
     /// Element 1 of the instruction array is the operand object; the immediate is read from its "K"
@@ -701,9 +701,9 @@ public static partial class AstIO
   }
 
   [Serializable]
-  internal partial class LongFallbackParser : FSharpFunc<string, X64instr.I_R32ds>
+  internal partial class R32dsArityErrorThrower : FSharpFunc<string, X64instr.I_R32ds>
   {
-    internal LongFallbackParser()
+    internal R32dsArityErrorThrower()
     {
     }
   }

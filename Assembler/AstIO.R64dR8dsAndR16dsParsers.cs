@@ -407,14 +407,14 @@ public static partial class AstIO
         /// as the 64-bit table above, but reports errors under the I_R8ds prefix.
         /// </summary>
         [Serializable]
-        internal class R8Decoder : FSharpFunc<Value,Reg8StoreInstruction>
+        internal class R8dsParser : FSharpFunc<Value,Reg8StoreInstruction>
         {
         /// <summary>
         /// Maps each case name to its argument count and the parser for that case. A name that is
         /// absent raises on lookup.
         /// </summary>
         public Dictionary<string,Tuple<int,FSharpFunc<Value,Reg8StoreInstruction>>> M64_UCdict;
-        internal R8Decoder(Dictionary<string,Tuple<int,FSharpFunc<Value,Reg8StoreInstruction>>> M64_UCdict)
+        internal R8dsParser(Dictionary<string,Tuple<int,FSharpFunc<Value,Reg8StoreInstruction>>> M64_UCdict)
         {
             this.M64_UCdict = M64_UCdict;
         }
@@ -611,14 +611,14 @@ public static partial class AstIO
         }
 
         [Serializable]
-        internal partial class ExprHolder : FSharpFunc<Value,I_R16ds>
+        internal partial class OrwLitParser : FSharpFunc<Value,I_R16ds>
         {
         /// <summary>
         /// Holds the expression parser for a word case whose Invoke is defined in another part of
         /// this partial class.
         /// </summary>
         public FSharpFunc<Value,Iexpr> ExprParser;
-        internal ExprHolder(FSharpFunc<Value,Iexpr> exprParser)
+        internal OrwLitParser(FSharpFunc<Value,Iexpr> exprParser)
         {
             this.ExprParser = exprParser;
         }

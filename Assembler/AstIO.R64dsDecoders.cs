@@ -2,7 +2,7 @@ using Microsoft.FSharp.Core;
 
 public static partial class AstIO
 {
-    internal partial class LongFallbackParser : Microsoft.FSharp.Core.FSharpFunc<string, X64instr.I_R32ds>
+    internal partial class R32dsArityErrorThrower : Microsoft.FSharp.Core.FSharpFunc<string, X64instr.I_R32ds>
     {
         /// <summary>
         /// This is the continuation for the arity error formatter. It always throws with the
@@ -163,9 +163,9 @@ public static partial class AstIO
             {
                 // The format string takes the case name, the actual length, the expected length
                 // and the offending value, in that order. PrintFormatToStringThen builds the
-                // message and passes it to LongFallbackParser, which throws, so this branch never
+                // message and passes it to R32dsArityErrorThrower, which throws, so this branch never
                 // returns normally.
-                Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32ds>>>> formatter = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<X64instr.I_R32ds, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32ds>>>>>(new AstIO.LongFallbackParser(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32ds>>>>, Microsoft.FSharp.Core.Unit, string, X64instr.I_R32ds, System.Tuple<string, int, int, DataFormats.JSON.Value>>("parse error X64instr.I_R32ds.%s: wrong arity: got %d expected %d (%A)"));
+                Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32ds>>>> formatter = Microsoft.FSharp.Core.PrintfModule.PrintFormatToStringThen<X64instr.I_R32ds, Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32ds>>>>>(new AstIO.R32dsArityErrorThrower(), new Microsoft.FSharp.Core.PrintfFormat<Microsoft.FSharp.Core.FSharpFunc<string, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<int, Microsoft.FSharp.Core.FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32ds>>>>, Microsoft.FSharp.Core.Unit, string, X64instr.I_R32ds, System.Tuple<string, int, int, DataFormats.JSON.Value>>("parse error X64instr.I_R32ds.%s: wrong arity: got %d expected %d (%A)"));
                 // The expected count is arity + 1, because the tag occupies the first slot. For
                 // example, a one-operand case given three elements reports "got 3 expected 2".
                 return Microsoft.FSharp.Core.FSharpFunc<string, int>.InvokeFast<int, DataFormats.JSON.Value, X64instr.I_R32ds>(new AstIO.StringIntIntValueInvoker(formatter), caseName, x.Length, arity + 1, x);
@@ -539,7 +539,7 @@ public static partial class AstIO
         }
     }
     /// <summary>
-    /// This is the R64DsInstr counterpart of LongFallbackParser. It always throws the formatted
+    /// This is the R64DsInstr counterpart of R32dsArityErrorThrower. It always throws the formatted
     /// arity error message.
     /// </summary>
     [System.Serializable]
