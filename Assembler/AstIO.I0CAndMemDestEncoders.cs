@@ -7,7 +7,7 @@ static public partial class AstIO {
     /// Is property and cast instead. Reordering the checks is harmless because each case matches
     /// exactly one test. Any case not listed here reaches the MatchFailureException at the end.
     /// </summary>
-    internal  static DataFormats.JSON.Value InstructionToJson(X64instr.I_I0 instr) { 
+    internal  static DataFormats.JSON.Value I0ToJson(X64instr.I_I0 instr) { 
         if (Object.ReferenceEquals(instr,X64instr.I_I0.Cltd))
          return DataFormats.JSON.Value.String("Cltd");
         if (Object.ReferenceEquals(instr,X64instr.I_I0.Cltq))

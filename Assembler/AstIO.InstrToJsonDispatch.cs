@@ -16,7 +16,7 @@ public static partial class AstIO {
       // literal breaks every file already written with the old tag. I0 and V0 carry a single
       // payload, so their arrays have exactly two elements, for example ["I0", x]. A reader that
       // assumes three elements for every tag would read past the end here.
-      case Instr.I0 _input36: return Value.Array(new Value[]{Value.String("I0"), InstructionToJson(_input36.Item)});
+      case Instr.I0 _input36: return Value.Array(new Value[]{Value.String("I0"), I0ToJson(_input36.Item)});
       // V0 is the other two-element form. Only the tag separates it from I0, so the two tags must
       // stay distinct.
       case Instr.V0 _input37: return Value.Array(new Value[]{Value.String("V0"), ekf(_input37.Item)});
@@ -141,7 +141,7 @@ public static partial class AstIO {
       // told apart by the tag, not by anything inside the payload.
       case Instr.R8sXsXd _input135: return Value.Array(new Value[]{Value.String("R8sXsXd"), VpinsrbToJson(_input135.Item1), erx(_input135.Item2)});
       case Instr.R16sXsXd _input136: return Value.Array(new Value[]{Value.String("R16sXsXd"), VpinsrwToJson(_input136.Item1), erz(_input136.Item2)});
-      case Instr.R32sXsXd _input137: return Value.Array(new Value[]{Value.String("R32sXsXd"), VpinsrdToJson(_input137.Item1), esb(_input137.Item2)});
+      case Instr.R32sXsXd _input137: return Value.Array(new Value[]{Value.String("R32sXsXd"), EncodeVcvtsi2lOrVpinsrd(_input137.Item1), esb(_input137.Item2)});
       // R64sXsXd and R64sXds route through converters whose names cover two instructions each. The
       // tag alone does not tell a reader which one it has; that choice is recorded inside the
       // converted Item1.
@@ -166,8 +166,8 @@ public static partial class AstIO {
       case Instr.XsM32d _input153: return Value.Array(new Value[]{Value.String("XsM32d"), DescribeXmmToM32(_input153.Item1), eth(_input153.Item2)});
       case Instr.XsM64d _input154: return Value.Array(new Value[]{Value.String("XsM64d"), DescribeXmmToM64(_input154.Item1), etj(_input154.Item2)});
       case Instr.XsM128d _input155: return Value.Array(new Value[]{Value.String("XsM128d"), DescribeXmmToM128(_input155.Item1), etl(_input155.Item2)});
-      case Instr.M32sXs _input156: return Value.Array(new Value[]{Value.String("M32sXs"), DescribeM32ToXmm(_input156.Item1), etn(_input156.Item2)});
-      case Instr.M64sXs _input157: return Value.Array(new Value[]{Value.String("M64sXs"), DescribeM64ToXmm(_input157.Item1), etp(_input157.Item2)});
+      case Instr.M32sXs _input156: return Value.Array(new Value[]{Value.String("M32sXs"), DescribeM32XmmCompare(_input156.Item1), etn(_input156.Item2)});
+      case Instr.M64sXs _input157: return Value.Array(new Value[]{Value.String("M64sXs"), DescribeM64XmmCompare(_input157.Item1), etp(_input157.Item2)});
       case Instr.M128sXs _input158: return Value.Array(new Value[]{Value.String("M128sXs"), DescribeM128ToXmmTest(_input158.Item1), etr(_input158.Item2)});
       case Instr.M8sXds _input159: return Value.Array(new Value[]{Value.String("M8sXds"), DescribePinsrb(_input159.Item1), ett(_input159.Item2)});
       case Instr.M16sXds _input160: return Value.Array(new Value[]{Value.String("M16sXds"), DescribePinsrw(_input160.Item1), etv(_input160.Item2)});
@@ -175,18 +175,16 @@ public static partial class AstIO {
       case Instr.M64sXds _input162: return Value.Array(new Value[]{Value.String("M64sXds"), DoubleScalarToJson(_input162.Item1), etz(_input162.Item2)});
       case Instr.M128sXds _input163: return Value.Array(new Value[]{Value.String("M128sXds"), PackedVectorToJson(_input163.Item1), eub(_input163.Item2)});
       case Instr.Xds _input164: return Value.Array(new Value[]{Value.String("Xds"), VectorShiftToJson(_input164.Item1), eud(_input164.Item2)});
-      // XsXd passes its Item1 through InstructionToJson, the same converter that I0 uses for its
-      // whole payload. Any change to that converter alters the output of both cases at once, and
-      // both readers have to stay in step with it.
-      case Instr.XsXd _input165: return Value.Array(new Value[]{Value.String("XsXd"), InstructionToJson(_input165.Item1), euf(_input165.Item2)});
+      // XsXd passes its Item1 through XsXdToJson, its own converter; I0 uses I0ToJson.
+      case Instr.XsXd _input165: return Value.Array(new Value[]{Value.String("XsXd"), XsXdToJson(_input165.Item1), euf(_input165.Item2)});
       case Instr.XsXds _input166: return Value.Array(new Value[]{Value.String("XsXds"), SseOperationToJson(_input166.Item1), euh(_input166.Item2)});
       case Instr.XsXs _input167: return Value.Array(new Value[]{Value.String("XsXs"), CompareOperationToJson(_input167.Item1), euj(_input167.Item2)});
       // XsXsM128ds converts both items with short-named helpers, unlike its XsXsXd neighbour. It
       // still keeps Item1 at index 1 and Item2 at index 2.
       case Instr.XsXsM128ds _input168: return Value.Array(new Value[]{Value.String("XsXsM128ds"), euk(_input168.Item1), eul(_input168.Item2)});
       case Instr.XsXsXd _input169: return Value.Array(new Value[]{Value.String("XsXsXd"), ToJsonVexInstruction(_input169.Item1), eun(_input169.Item2)});
-      case Instr.M8sXsXd _input170: return Value.Array(new Value[]{Value.String("M8sXsXd"), ToJsonPinsrbInstruction(_input170.Item1), eup(_input170.Item2)});
-      case Instr.M16sXsXd _input171: return Value.Array(new Value[]{Value.String("M16sXsXd"), ToJsonPinsrwInstruction(_input171.Item1), eur(_input171.Item2)});
+      case Instr.M8sXsXd _input170: return Value.Array(new Value[]{Value.String("M8sXsXd"), ToJsonVpinsrbInstruction(_input170.Item1), eup(_input170.Item2)});
+      case Instr.M16sXsXd _input171: return Value.Array(new Value[]{Value.String("M16sXsXd"), ToJsonVpinsrwInstruction(_input171.Item1), eur(_input171.Item2)});
       case Instr.M32sXsXd _input172: return Value.Array(new Value[]{Value.String("M32sXsXd"), SingleScalarInstrToJson(_input172.Item1), eut(_input172.Item2)});
       case Instr.M64sXsXd _input173: return Value.Array(new Value[]{Value.String("M64sXsXd"), DoubleScalarInstrToJson(_input173.Item1), euv(_input173.Item2)});
       case Instr.M128sXsXd _input174: return Value.Array(new Value[]{Value.String("M128sXsXd"), PackedInstrToJson(_input174.Item1), eux(_input174.Item2)});
@@ -199,7 +197,7 @@ public static partial class AstIO {
       case Instr.M128sXsXsXd _input179: return Value.Array(new Value[]{Value.String("M128sXsXsXd"), PackedFmaMemToJson(_input179.Item1), evh(_input179.Item2)});
       case Instr.XsM32sXsXd _input180: return Value.Array(new Value[]{Value.String("XsM32sXsXd"), ScalarFmaSingleXmmToJson(_input180.Item1), evj(_input180.Item2)});
       case Instr.XsM64sXsXd _input181: return Value.Array(new Value[]{Value.String("XsM64sXsXd"), ScalarFmaDoubleXmmToJson(_input181.Item1), evl(_input181.Item2)});
-      case Instr.XsM128sXsXd _input182: return Value.Array(new Value[]{Value.String("XsM128sXsXd"), ThreeOperandOpToJson(_input182.Item1), evn(_input182.Item2)});
+      case Instr.XsM128sXsXd _input182: return Value.Array(new Value[]{Value.String("XsM128sXsXd"), FourOperandMemOpToJson(_input182.Item1), evn(_input182.Item2)});
       // The Y cases use their own converters and are never mixed with the X ones. Because an XMM
       // form and a YMM form can share an operand pattern, the tag is the only place that records
       // the register width.

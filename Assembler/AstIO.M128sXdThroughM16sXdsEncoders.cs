@@ -6,8 +6,8 @@ using ExtractInstruction = X64instr.I_XsM8d;
 using Literal2 = X64instr.Lit;
 using M128ToXmmInstr = X64instr.I_M128sXs;
 using M16InsertInstr = X64instr.I_M16sXds;
-using M32ToXmmInstr2 = X64instr.I_M32sXs;
-using M64ToXmmInstr2 = X64instr.I_M64sXs;
+using M32XmmCompareInstr = X64instr.I_M32sXs;
+using M64XmmCompareInstr = X64instr.I_M64sXs;
 using Sse128Instr = X64instr.I_M128sXd;
 using XmmToM128Instr = X64instr.I_XsM128d;
 using XmmToM16Instr = X64instr.I_XsM16d;
@@ -237,26 +237,26 @@ public static partial class AstIO
         }
     }
 
-    internal static JsonValue DescribeM32ToXmm(M32ToXmmInstr2 instr)
+    internal static JsonValue DescribeM32XmmCompare(M32XmmCompareInstr instr)
     {
         switch (instr.Tag)
         {
-            case M32ToXmmInstr2.Tags.Ucomiss: return JsonValue.String("Ucomiss");
-            case M32ToXmmInstr2.Tags.Vcomiss: return JsonValue.String("Vcomiss");
-            case M32ToXmmInstr2.Tags.Vucomiss: return JsonValue.String("Vucomiss");
+            case M32XmmCompareInstr.Tags.Ucomiss: return JsonValue.String("Ucomiss");
+            case M32XmmCompareInstr.Tags.Vcomiss: return JsonValue.String("Vcomiss");
+            case M32XmmCompareInstr.Tags.Vucomiss: return JsonValue.String("Vucomiss");
             // The default doubles as the Comiss case; an unlisted tag would be written as
             // "Comiss".
             default: return JsonValue.String("Comiss");
         }
     }
 
-    internal static JsonValue DescribeM64ToXmm(M64ToXmmInstr2 instr)
+    internal static JsonValue DescribeM64XmmCompare(M64XmmCompareInstr instr)
     {
         switch (instr.Tag)
         {
-            case M64ToXmmInstr2.Tags.Ucomisd: return JsonValue.String("Ucomisd");
-            case M64ToXmmInstr2.Tags.Vcomisd: return JsonValue.String("Vcomisd");
-            case M64ToXmmInstr2.Tags.Vucomisd: return JsonValue.String("Vucomisd");
+            case M64XmmCompareInstr.Tags.Ucomisd: return JsonValue.String("Ucomisd");
+            case M64XmmCompareInstr.Tags.Vcomisd: return JsonValue.String("Vcomisd");
+            case M64XmmCompareInstr.Tags.Vucomisd: return JsonValue.String("Vucomisd");
             // The default doubles as the Comisd case; an unlisted tag would be written as
             // "Comisd".
             default: return JsonValue.String("Comisd");

@@ -716,10 +716,9 @@ public static partial class AstIO
     }
 
     /// <summary>
-    /// Despite the name, this handles three cases: two conversions with no operand and Vpinsrd with
-    /// an immediate.
+    /// This handles three cases: two conversions with no operand and Vpinsrd with an immediate.
     /// </summary>
-    internal static Value VpinsrdToJson(X64instr.I_R32sXsXd op)
+    internal static Value EncodeVcvtsi2lOrVpinsrd(X64instr.I_R32sXsXd op)
     {
         X64instr.I_R32sXsXd instr = op;
         // The conversion checks must run before the cast below. Moving the cast earlier would

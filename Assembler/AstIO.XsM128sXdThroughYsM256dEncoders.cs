@@ -461,7 +461,7 @@ public static partial class AstIO
     /// This union holds fewer cases than FourOperandFormat and has no scalar sd/ss forms, so the
     /// same mnemonic sits at different tags. For example, Vpblendw is 15 here and 3 there.
     /// </summary>
-    internal static JSON.Value ThreeOperandOpToJson(X64instr.I_XsM128sXsXd instr)
+    internal static JSON.Value FourOperandMemOpToJson(X64instr.I_XsM128sXsXd instr)
     {
         X64instr.I_XsM128sXsXd unpacked = instr;
         switch (instr.Tag)

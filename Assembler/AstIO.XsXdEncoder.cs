@@ -5,7 +5,7 @@ public static partial class AstIO {
     /// becomes a two-element array of the name and an object with one key, "K". No register operand
     /// is written, so the value carries only the instruction name and, where present, its constant.
     /// </summary>
-    internal static DataFormats.JSON.Value InstructionToJson(X64instr.I_XsXd instruction) {
+    internal static DataFormats.JSON.Value XsXdToJson(X64instr.I_XsXd instruction) {
         // Each case number must equal the Tag of the instruction case whose name it writes. The
         // casts below depend on that pairing: if the numbering shifts, a cast fails with
         // InvalidCastException, and a case without an immediate quietly writes another

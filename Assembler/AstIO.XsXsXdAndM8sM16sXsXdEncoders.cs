@@ -638,7 +638,7 @@ public static partial class AstIO
   /// on and the output is always the array shape with "K". This keeps it consistent with the
   /// immediate-bearing AVX cases, so one reader can handle both.
   /// </summary>
-  internal static global::DataFormats.JSON.Value ToJsonPinsrbInstruction(global::X64instr.I_M8sXsXd instruction)
+  internal static global::DataFormats.JSON.Value ToJsonVpinsrbInstruction(global::X64instr.I_M8sXsXd instruction)
   {
     global::DataFormats.JSON.Value[] parts = null;
     parts = new global::DataFormats.JSON.Value[2];
@@ -656,7 +656,7 @@ public static partial class AstIO
   /// The same shape as the byte-insert encoder, but under the name "Vpinsrw" and taking the
   /// word-operand union type. The two methods differ only in the name string and the input type.
   /// </summary>
-  internal static global::DataFormats.JSON.Value ToJsonPinsrwInstruction(global::X64instr.I_M16sXsXd instruction)
+  internal static global::DataFormats.JSON.Value ToJsonVpinsrwInstruction(global::X64instr.I_M16sXsXd instruction)
   {
     global::DataFormats.JSON.Value[] parts = null;
     parts = new global::DataFormats.JSON.Value[2];

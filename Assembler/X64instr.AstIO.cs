@@ -93,7 +93,7 @@ public static partial class AstIO
 
     /// <summary>
     /// Continuation for the formatted arity message. It never returns normally. The return type
-    /// only lets the printf chain type-check as an M32ToXmmInstr2 result.
+    /// only lets the printf chain type-check as an M32XmmCompareInstr result.
     /// </summary>
     [System.Serializable]
     internal class ErrorThrower8 : FSharpFunc<string, X64instr.I_M32sXs>
@@ -183,7 +183,7 @@ public static partial class AstIO
     }
 
     /// <summary>
-    /// Case-table dispatcher for M32ToXmmInstr2. Each entry maps a case name to its argument count
+    /// Case-table dispatcher for M32XmmCompareInstr. Each entry maps a case name to its argument count
     /// and the function that builds the case from the full JSON value. The whole array, including
     /// the name, is passed to that function.
     /// </summary>
@@ -272,7 +272,7 @@ public static partial class AstIO
     }
 
     /// <summary>
-    /// Throwing continuation for M64ToXmmInstr2 arity errors. It never returns.
+    /// Throwing continuation for M64XmmCompareInstr arity errors. It never returns.
     /// </summary>
     [System.Serializable]
     internal class ErrorThrower22 : FSharpFunc<string, X64instr.I_M64sXs>
@@ -351,7 +351,7 @@ public static partial class AstIO
     }
 
     /// <summary>
-    /// Case-table dispatcher for M64ToXmmInstr2. It applies the same rules as M32sXsDecoder, but
+    /// Case-table dispatcher for M64XmmCompareInstr. It applies the same rules as M32sXsDecoder, but
     /// its error message names the I_M64sXs family.
     /// </summary>
     [System.Serializable]
