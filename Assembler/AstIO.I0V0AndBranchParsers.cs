@@ -5,7 +5,7 @@ using static DataFormats.JSON;
 using static X64instr;
 using BranchInstr = X64instr.I_C;
 using Literal2 = X64instr.Lit;
-using NoOperandInstr = X64instr.I_I0;
+using I0Instr = X64instr.I_I0;
 using NoOperandVectorInstr = X64instr.I_V0;
 
 public static partial class AstIO
@@ -15,274 +15,274 @@ public static partial class AstIO
     /// checking is left to the dispatcher.
     /// </summary>
     [Serializable]
-    internal class PopfqParser : FSharpFunc<Value,NoOperandInstr>
+    internal class PopfqParser : FSharpFunc<Value,I0Instr>
     {
         internal PopfqParser() { }
-        public override NoOperandInstr Invoke(Value x) 
+        public override I0Instr Invoke(Value x) 
         {
-          return NoOperandInstr.Popfq;
+          return I0Instr.Popfq;
         }
     }
     [Serializable]
-    internal class PushfqParser : FSharpFunc<Value,NoOperandInstr>
+    internal class PushfqParser : FSharpFunc<Value,I0Instr>
     {
         internal PushfqParser() { }
-        public override NoOperandInstr Invoke(Value x) 
+        public override I0Instr Invoke(Value x) 
         {
-          return NoOperandInstr.Pushfq;
+          return I0Instr.Pushfq;
         }
     }
     /// <summary>
     /// Parses a push that takes one literal operand, delegating to the injected LiteralParser.
     /// </summary>
     [Serializable]
-    internal class PushqParser : FSharpFunc<Value,NoOperandInstr>
+    internal class PushqParser : FSharpFunc<Value,I0Instr>
     {
         public FSharpFunc<Value,Literal2> LiteralParser;
         internal PushqParser(FSharpFunc<Value,Literal2> LiteralParser) { this.LiteralParser = LiteralParser; }
-        public override NoOperandInstr Invoke(Value x) 
+        public override I0Instr Invoke(Value x) 
         {
           // The operand is read from element 1, so this relies on the dispatcher having already
           // confirmed the array has two elements.
-          return NoOperandInstr.NewPushq(LiteralParser.Invoke(x[1]));
+          return I0Instr.NewPushq(LiteralParser.Invoke(x[1]));
         }
     }
     [Serializable]
-    internal class RdpmcParser : FSharpFunc<Value,NoOperandInstr>
+    internal class RdpmcParser : FSharpFunc<Value,I0Instr>
     {
         internal RdpmcParser() { }
-        public override NoOperandInstr Invoke(Value x) 
+        public override I0Instr Invoke(Value x) 
         {
-          return NoOperandInstr.Rdpmc;
+          return I0Instr.Rdpmc;
         }
     }
     [Serializable]
-    internal class RdtscParser : FSharpFunc<Value,NoOperandInstr>
+    internal class RdtscParser : FSharpFunc<Value,I0Instr>
     {
         internal RdtscParser() { }
-        public override NoOperandInstr Invoke(Value x) 
+        public override I0Instr Invoke(Value x) 
         {
-          return NoOperandInstr.Rdtsc;
+          return I0Instr.Rdtsc;
         }
     }
     [Serializable]
-    internal class RdtscpParser : FSharpFunc<Value,NoOperandInstr>
+    internal class RdtscpParser : FSharpFunc<Value,I0Instr>
     {
         internal RdtscpParser() { }
-        public override NoOperandInstr Invoke(Value x) 
+        public override I0Instr Invoke(Value x) 
         {
-          return NoOperandInstr.Rdtscp;
+          return I0Instr.Rdtscp;
         }
     }
     [Serializable]
-    internal class RepParser : FSharpFunc<Value,NoOperandInstr>
+    internal class RepParser : FSharpFunc<Value,I0Instr>
     {
         internal RepParser() { }
-        public override NoOperandInstr Invoke(Value x) 
+        public override I0Instr Invoke(Value x) 
         {
-          return NoOperandInstr.Rep;
+          return I0Instr.Rep;
         }
     }
     [Serializable]
-    internal class RepeParser : FSharpFunc<Value,NoOperandInstr>
+    internal class RepeParser : FSharpFunc<Value,I0Instr>
     {
         internal RepeParser() { }
-        public override NoOperandInstr Invoke(Value x) 
+        public override I0Instr Invoke(Value x) 
         {
-          return NoOperandInstr.Repe;
+          return I0Instr.Repe;
         }
     }
     [Serializable]
-    internal class RepneParser : FSharpFunc<Value,NoOperandInstr>
+    internal class RepneParser : FSharpFunc<Value,I0Instr>
     {
         internal RepneParser() { }
-        public override NoOperandInstr Invoke(Value x) 
+        public override I0Instr Invoke(Value x) 
         {
-          return NoOperandInstr.Repne;
+          return I0Instr.Repne;
         }
     }
     [Serializable]
-    internal class RetqParser : FSharpFunc<Value,NoOperandInstr>
+    internal class RetqParser : FSharpFunc<Value,I0Instr>
     {
         internal RetqParser() { }
-        public override NoOperandInstr Invoke(Value x) 
+        public override I0Instr Invoke(Value x) 
         {
-          return NoOperandInstr.Retq;
+          return I0Instr.Retq;
         }
     }
     /// <summary>
     /// Parses a return that carries a literal operand, unlike RetqParser, which takes none.
     /// </summary>
     [Serializable]
-    internal class RetParser : FSharpFunc<Value,NoOperandInstr>
+    internal class RetParser : FSharpFunc<Value,I0Instr>
     {
         public FSharpFunc<Value,Literal2> ReturnLiteralParser;
         internal RetParser(FSharpFunc<Value,Literal2> ReturnLiteralParser) { this.ReturnLiteralParser = ReturnLiteralParser; }
-        public override NoOperandInstr Invoke(Value x) 
+        public override I0Instr Invoke(Value x) 
         {
           // As with PushqParser, element 1 holds the literal, and the arity check in the
           // dispatcher must run first.
-          return NoOperandInstr.NewRet(ReturnLiteralParser.Invoke(x[1]));
+          return I0Instr.NewRet(ReturnLiteralParser.Invoke(x[1]));
         }
     }
     [Serializable]
-    internal class ScaslParser : FSharpFunc<Value,NoOperandInstr>
+    internal class ScaslParser : FSharpFunc<Value,I0Instr>
     {
         internal ScaslParser() { }
-        public override NoOperandInstr Invoke(Value x) 
+        public override I0Instr Invoke(Value x) 
         {
-          return NoOperandInstr.Scasl;
+          return I0Instr.Scasl;
         }
     }
     [Serializable]
-    internal class ScasbParser : FSharpFunc<Value,NoOperandInstr>
+    internal class ScasbParser : FSharpFunc<Value,I0Instr>
     {
         internal ScasbParser() { }
-        public override NoOperandInstr Invoke(Value x) 
+        public override I0Instr Invoke(Value x) 
         {
-          return NoOperandInstr.Scasb;
+          return I0Instr.Scasb;
         }
     }
     [Serializable]
-    internal class ScasqParser : FSharpFunc<Value,NoOperandInstr>
+    internal class ScasqParser : FSharpFunc<Value,I0Instr>
     {
         internal ScasqParser() { }
-        public override NoOperandInstr Invoke(Value x) 
+        public override I0Instr Invoke(Value x) 
         {
-          return NoOperandInstr.Scasq;
+          return I0Instr.Scasq;
         }
     }
     [Serializable]
-    internal class ScaswParser : FSharpFunc<Value,NoOperandInstr>
+    internal class ScaswParser : FSharpFunc<Value,I0Instr>
     {
         internal ScaswParser() { }
-        public override NoOperandInstr Invoke(Value x) 
+        public override I0Instr Invoke(Value x) 
         {
-          return NoOperandInstr.Scasw;
+          return I0Instr.Scasw;
         }
     }
     [Serializable]
-    internal class SfenceParser : FSharpFunc<Value,NoOperandInstr>
+    internal class SfenceParser : FSharpFunc<Value,I0Instr>
     {
         internal SfenceParser() { }
-        public override NoOperandInstr Invoke(Value x) 
+        public override I0Instr Invoke(Value x) 
         {
-          return NoOperandInstr.Sfence;
+          return I0Instr.Sfence;
         }
     }
     [Serializable]
-    internal class StcParser : FSharpFunc<Value,NoOperandInstr>
+    internal class StcParser : FSharpFunc<Value,I0Instr>
     {
         internal StcParser() { }
-        public override NoOperandInstr Invoke(Value x) 
+        public override I0Instr Invoke(Value x) 
         {
-          return NoOperandInstr.Stc;
+          return I0Instr.Stc;
         }
     }
     [Serializable]
-    internal class StdParser : FSharpFunc<Value,NoOperandInstr>
+    internal class StdParser : FSharpFunc<Value,I0Instr>
     {
         internal StdParser() { }
-        public override NoOperandInstr Invoke(Value x) 
+        public override I0Instr Invoke(Value x) 
         {
-          return NoOperandInstr.Std;
+          return I0Instr.Std;
         }
     }
     [Serializable]
-    internal class StiParser : FSharpFunc<Value,NoOperandInstr>
+    internal class StiParser : FSharpFunc<Value,I0Instr>
     {
         internal StiParser() { }
-        public override NoOperandInstr Invoke(Value x) 
+        public override I0Instr Invoke(Value x) 
         {
-          return NoOperandInstr.Sti;
+          return I0Instr.Sti;
         }
     }
     [Serializable]
-    internal class StoslParser : FSharpFunc<Value,NoOperandInstr>
+    internal class StoslParser : FSharpFunc<Value,I0Instr>
     {
         internal StoslParser() { }
-        public override NoOperandInstr Invoke(Value x) 
+        public override I0Instr Invoke(Value x) 
         {
-          return NoOperandInstr.Stosl;
+          return I0Instr.Stosl;
         }
     }
     [Serializable]
-    internal class StosbParser : FSharpFunc<Value,NoOperandInstr>
+    internal class StosbParser : FSharpFunc<Value,I0Instr>
     {
         internal StosbParser() { }
-        public override NoOperandInstr Invoke(Value x) 
+        public override I0Instr Invoke(Value x) 
         {
-          return NoOperandInstr.Stosb;
+          return I0Instr.Stosb;
         }
     }
     [Serializable]
-    internal class StosqParser : FSharpFunc<Value,NoOperandInstr>
+    internal class StosqParser : FSharpFunc<Value,I0Instr>
     {
         internal StosqParser() { }
-        public override NoOperandInstr Invoke(Value x) 
+        public override I0Instr Invoke(Value x) 
         {
-          return NoOperandInstr.Stosq;
+          return I0Instr.Stosq;
         }
     }
     [Serializable]
-    internal class StoswParser : FSharpFunc<Value,NoOperandInstr>
+    internal class StoswParser : FSharpFunc<Value,I0Instr>
     {
         internal StoswParser() { }
-        public override NoOperandInstr Invoke(Value x) 
+        public override I0Instr Invoke(Value x) 
         {
-          return NoOperandInstr.Stosw;
+          return I0Instr.Stosw;
         }
     }
     [Serializable]
-    internal class Ud2Parser : FSharpFunc<Value,NoOperandInstr>
+    internal class Ud2Parser : FSharpFunc<Value,I0Instr>
     {
         internal Ud2Parser() { }
-        public override NoOperandInstr Invoke(Value x) 
+        public override I0Instr Invoke(Value x) 
         {
-          return NoOperandInstr.Ud2;
+          return I0Instr.Ud2;
         }
     }
     [Serializable]
-    internal class XlatbParser : FSharpFunc<Value,NoOperandInstr>
+    internal class XlatbParser : FSharpFunc<Value,I0Instr>
     {
         internal XlatbParser() { }
-        public override NoOperandInstr Invoke(Value x) 
+        public override I0Instr Invoke(Value x) 
         {
-          return NoOperandInstr.Xlatb;
+          return I0Instr.Xlatb;
         }
     }
     [Serializable]
-    internal class WaitParser : FSharpFunc<Value,NoOperandInstr>
+    internal class WaitParser : FSharpFunc<Value,I0Instr>
     {
         internal WaitParser() { }
-        public override NoOperandInstr Invoke(Value x) 
+        public override I0Instr Invoke(Value x) 
         {
-          return NoOperandInstr.Wait;
+          return I0Instr.Wait;
         }
     }
     [Serializable]
-    internal class SahfParser : FSharpFunc<Value,NoOperandInstr>
+    internal class SahfParser : FSharpFunc<Value,I0Instr>
     {
         internal SahfParser() { }
-        public override NoOperandInstr Invoke(Value x) 
+        public override I0Instr Invoke(Value x) 
         {
-          return NoOperandInstr.Sahf;
+          return I0Instr.Sahf;
         }
     }
     [Serializable]
-    internal class LahfParser : FSharpFunc<Value,NoOperandInstr>
+    internal class LahfParser : FSharpFunc<Value,I0Instr>
     {
         internal LahfParser() { }
-        public override NoOperandInstr Invoke(Value x) 
+        public override I0Instr Invoke(Value x) 
         {
-          return NoOperandInstr.Lahf;
+          return I0Instr.Lahf;
         }
     }
     [Serializable]
-    internal class ParseErrorThrower17 : FSharpFunc<string,NoOperandInstr>
+    internal class ParseErrorThrower17 : FSharpFunc<string,I0Instr>
     {
         internal ParseErrorThrower17() { }
-        public override NoOperandInstr Invoke(string message) 
+        public override I0Instr Invoke(string message) 
         {
           // The return type exists only to fit the printf continuation; this always throws and
           // never returns a value.
@@ -294,11 +294,11 @@ public static partial class AstIO
     /// Value) one step at a time, each just passing its argument through to the inner function.
     /// </summary>
     [Serializable]
-    internal class ArgForwarder3 : FSharpFunc<Value,NoOperandInstr>
+    internal class ArgForwarder3 : FSharpFunc<Value,I0Instr>
     {
-        public FSharpFunc<Value,NoOperandInstr> InnerFunc;
-        internal ArgForwarder3(FSharpFunc<Value,NoOperandInstr> InnerFunc) { this.InnerFunc = InnerFunc; }
-        public override NoOperandInstr Invoke(Value arg) 
+        public FSharpFunc<Value,I0Instr> InnerFunc;
+        internal ArgForwarder3(FSharpFunc<Value,I0Instr> InnerFunc) { this.InnerFunc = InnerFunc; }
+        public override I0Instr Invoke(Value arg) 
         {
           return InnerFunc.Invoke(arg);
         }
@@ -307,11 +307,11 @@ public static partial class AstIO
     /// Wraps the result of each int application so the next stage is again a forwarder.
     /// </summary>
     [Serializable]
-    internal class IntArgForwarder : FSharpFunc<int,FSharpFunc<Value,NoOperandInstr>>
+    internal class IntArgForwarder : FSharpFunc<int,FSharpFunc<Value,I0Instr>>
     {
-        public FSharpFunc<int,FSharpFunc<Value,NoOperandInstr>> InnerIntFunc;
-        internal IntArgForwarder(FSharpFunc<int,FSharpFunc<Value,NoOperandInstr>> InnerIntFunc) { this.InnerIntFunc = InnerIntFunc; }
-        public override FSharpFunc<Value,NoOperandInstr> Invoke(int arg) 
+        public FSharpFunc<int,FSharpFunc<Value,I0Instr>> InnerIntFunc;
+        internal IntArgForwarder(FSharpFunc<int,FSharpFunc<Value,I0Instr>> InnerIntFunc) { this.InnerIntFunc = InnerIntFunc; }
+        public override FSharpFunc<Value,I0Instr> Invoke(int arg) 
         {
           return new ArgForwarder3(InnerIntFunc.Invoke(arg));
         }
@@ -320,11 +320,11 @@ public static partial class AstIO
     /// Receives the first int, the actual length, and passes it inward.
     /// </summary>
     [Serializable]
-    internal class TwoIntArgForwarder : FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,NoOperandInstr>>>
+    internal class TwoIntArgForwarder : FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,I0Instr>>>
     {
-        public FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,NoOperandInstr>>> InnerTwoIntFunc;
-        internal TwoIntArgForwarder(FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,NoOperandInstr>>> InnerTwoIntFunc) { this.InnerTwoIntFunc = InnerTwoIntFunc; }
-        public override FSharpFunc<int,FSharpFunc<Value,NoOperandInstr>> Invoke(int arg) 
+        public FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,I0Instr>>> InnerTwoIntFunc;
+        internal TwoIntArgForwarder(FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,I0Instr>>> InnerTwoIntFunc) { this.InnerTwoIntFunc = InnerTwoIntFunc; }
+        public override FSharpFunc<int,FSharpFunc<Value,I0Instr>> Invoke(int arg) 
         {
           return new IntArgForwarder(InnerTwoIntFunc.Invoke(arg));
         }
@@ -333,11 +333,11 @@ public static partial class AstIO
     /// Outermost stage: receives the case tag that fills %s.
     /// </summary>
     [Serializable]
-    internal class StringArgForwarder : FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,NoOperandInstr>>>>
+    internal class StringArgForwarder : FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,I0Instr>>>>
     {
-        public FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,NoOperandInstr>>>> InnerStringFunc;
-        internal StringArgForwarder(FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,NoOperandInstr>>>> InnerStringFunc) { this.InnerStringFunc = InnerStringFunc; }
-        public override FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,NoOperandInstr>>> Invoke(string arg) 
+        public FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,I0Instr>>>> InnerStringFunc;
+        internal StringArgForwarder(FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,I0Instr>>>> InnerStringFunc) { this.InnerStringFunc = InnerStringFunc; }
+        public override FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,I0Instr>>> Invoke(string arg) 
         {
           return new TwoIntArgForwarder(InnerStringFunc.Invoke(arg));
         }
@@ -347,11 +347,11 @@ public static partial class AstIO
     /// parser.
     /// </summary>
     [Serializable]
-    internal class NamedInstrDispatcher : FSharpFunc<Value,NoOperandInstr>
+    internal class NamedInstrDispatcher : FSharpFunc<Value,I0Instr>
     {
-        public Dictionary<string,Tuple<int,FSharpFunc<Value,NoOperandInstr>>> CaseTable;
-        internal NamedInstrDispatcher(Dictionary<string,Tuple<int,FSharpFunc<Value,NoOperandInstr>>> CaseTable) { this.CaseTable = CaseTable; }
-        public override NoOperandInstr Invoke(Value x) 
+        public Dictionary<string,Tuple<int,FSharpFunc<Value,I0Instr>>> CaseTable;
+        internal NamedInstrDispatcher(Dictionary<string,Tuple<int,FSharpFunc<Value,I0Instr>>> CaseTable) { this.CaseTable = CaseTable; }
+        public override I0Instr Invoke(Value x) 
         {
           // A bare JSON string names a case with no operands; otherwise the value is an array
           // whose element 0 is the case name and the rest are operands.
@@ -365,7 +365,7 @@ public static partial class AstIO
           // exactly ary+1 elements (tag plus operands). For example, a one-operand case such as
           // Pushq needs ["Pushq", lit], a length of 2. A zero-operand case may also arrive as a
           // one-element array ["Rdtsc"].
-          return x.IsString && ary==0 || x.Length==ary+1?fn.Invoke(x):FSharpFunc<string,int>.InvokeFast<int,Value,NoOperandInstr>(new StringArgForwarder(PrintfModule.PrintFormatToStringThen<NoOperandInstr,FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,NoOperandInstr>>>>>(new ParseErrorThrower17(), new PrintfFormat<FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,NoOperandInstr>>>>,Unit,string,NoOperandInstr,Tuple<string,int,int,Value>>("parse error X64instr.I_I0.%s: wrong arity: got %d expected %d (%A)"))), tag, x.Length, ary+1, x);
+          return x.IsString && ary==0 || x.Length==ary+1?fn.Invoke(x):FSharpFunc<string,int>.InvokeFast<int,Value,I0Instr>(new StringArgForwarder(PrintfModule.PrintFormatToStringThen<I0Instr,FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,I0Instr>>>>>(new ParseErrorThrower17(), new PrintfFormat<FSharpFunc<string,FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,I0Instr>>>>,Unit,string,I0Instr,Tuple<string,int,int,Value>>("parse error X64instr.I_I0.%s: wrong arity: got %d expected %d (%A)"))), tag, x.Length, ary+1, x);
         }
     }
     /// <summary>

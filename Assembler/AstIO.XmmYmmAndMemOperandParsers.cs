@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using Microsoft.FSharp.Core;
 using static X64instr;
 using N = DataFormats.JSON;
-using DestOperand = X64instr.Y;
-using Operand2 = X64instr.X;
+using Ymm = X64instr.Y;
+using Xmm = X64instr.X;
 using Reg32 = X64instr.R32;
 using Reg64 = X64instr.R64;
 
@@ -45,57 +45,57 @@ public static partial class AstIO
     }
 
     [Serializable]
-    internal class X128Builder : FSharpFunc<N.Value, Operand2>
+    internal class X128Builder : FSharpFunc<N.Value, Xmm>
     {
         internal X128Builder()
         {
         }
 
-        public override Operand2 Invoke(N.Value x)
+        public override Xmm Invoke(N.Value x)
         {
             // Reads only x[1], the register number, after the dispatcher has checked the length.
             // This assumes the table lists this case with arity 1.
-            return Operand2.NewX128(N.Int32_of_Value(x[1]));
+            return Xmm.NewX128(N.Int32_of_Value(x[1]));
         }
     }
 
     [Serializable]
-    internal class XArityError : FSharpFunc<string, Operand2>
+    internal class XArityError : FSharpFunc<string, Xmm>
     {
         internal XArityError()
         {
         }
 
-        public override Operand2 Invoke(string message)
+        public override Xmm Invoke(string message)
         {
             // This is the continuation that receives the formatted arity message. It always
-            // throws, so it never produces an Operand2.
+            // throws, so it never produces an Xmm.
             throw new Exception(message);
         }
     }
 
     [Serializable]
-    internal class XPartialApply1 : FSharpFunc<N.Value, Operand2>
+    internal class XPartialApply1 : FSharpFunc<N.Value, Xmm>
     {
-        public FSharpFunc<N.Value, Operand2> Inner;
+        public FSharpFunc<N.Value, Xmm> Inner;
 
-        internal XPartialApply1(FSharpFunc<N.Value, Operand2> inner)
+        internal XPartialApply1(FSharpFunc<N.Value, Xmm> inner)
         {
             Inner = inner;
         }
 
-        public override Operand2 Invoke(N.Value value)
+        public override Xmm Invoke(N.Value value)
         {
             return Inner.Invoke(value);
         }
     }
 
     [Serializable]
-    internal class XCurriedInt1 : FSharpFunc<int, FSharpFunc<N.Value, Operand2>>
+    internal class XCurriedInt1 : FSharpFunc<int, FSharpFunc<N.Value, Xmm>>
     {
-        public FSharpFunc<int, FSharpFunc<N.Value, Operand2>> Inner;
+        public FSharpFunc<int, FSharpFunc<N.Value, Xmm>> Inner;
 
-        internal XCurriedInt1(FSharpFunc<int, FSharpFunc<N.Value, Operand2>> inner)
+        internal XCurriedInt1(FSharpFunc<int, FSharpFunc<N.Value, Xmm>> inner)
         {
             Inner = inner;
         }
@@ -104,34 +104,34 @@ public static partial class AstIO
         /// Wraps each stage of partial application so that the remaining arguments keep the same
         /// curried shape.
         /// </summary>
-        public override FSharpFunc<N.Value, Operand2> Invoke(int expected)
+        public override FSharpFunc<N.Value, Xmm> Invoke(int expected)
         {
             return new XPartialApply1(Inner.Invoke(expected));
         }
     }
 
     [Serializable]
-    internal class XCurriedInt2 : FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, Operand2>>>
+    internal class XCurriedInt2 : FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, Xmm>>>
     {
-        public FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, Operand2>>> Inner;
+        public FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, Xmm>>> Inner;
 
-        internal XCurriedInt2(FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, Operand2>>> inner)
+        internal XCurriedInt2(FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, Xmm>>> inner)
         {
             Inner = inner;
         }
 
-        public override FSharpFunc<int, FSharpFunc<N.Value, Operand2>> Invoke(int got)
+        public override FSharpFunc<int, FSharpFunc<N.Value, Xmm>> Invoke(int got)
         {
             return new XCurriedInt1(Inner.Invoke(got));
         }
     }
 
     [Serializable]
-    internal class XCurriedName : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, Operand2>>>>
+    internal class XCurriedName : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, Xmm>>>>
     {
-        public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, Operand2>>>> Inner;
+        public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, Xmm>>>> Inner;
 
-        internal XCurriedName(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, Operand2>>>> inner)
+        internal XCurriedName(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, Xmm>>>> inner)
         {
             Inner = inner;
         }
@@ -140,41 +140,41 @@ public static partial class AstIO
         /// The first stage of the curried error formatter takes the case name. The next two stages
         /// take the received and expected lengths, and the last takes the value.
         /// </summary>
-        public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, Operand2>>> Invoke(string caseName)
+        public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, Xmm>>> Invoke(string caseName)
         {
             return new XCurriedInt2(Inner.Invoke(caseName));
         }
     }
 
     [Serializable]
-    internal class XNameDispatcher : FSharpFunc<N.Value, Operand2>
+    internal class XNameDispatcher : FSharpFunc<N.Value, Xmm>
     {
-        public Dictionary<string, Tuple<int, FSharpFunc<N.Value, Operand2>>> CaseTable;
+        public Dictionary<string, Tuple<int, FSharpFunc<N.Value, Xmm>>> CaseTable;
 
-        internal XNameDispatcher(Dictionary<string, Tuple<int, FSharpFunc<N.Value, Operand2>>> caseTable)
+        internal XNameDispatcher(Dictionary<string, Tuple<int, FSharpFunc<N.Value, Xmm>>> caseTable)
         {
             CaseTable = caseTable;
         }
 
-        public override Operand2 Invoke(N.Value x)
+        public override Xmm Invoke(N.Value x)
         {
             N.Value tagValue = x.IsString ? x : x[0];
             string tag = N.String_of_Value(tagValue);
             // A tag that is missing from CaseTable throws KeyNotFoundException before any arity
             // check is made.
-            Tuple<int, FSharpFunc<N.Value, Operand2>> entry = CaseTable[tag];
+            Tuple<int, FSharpFunc<N.Value, Xmm>> entry = CaseTable[tag];
             int arity = entry.Item1;
-            FSharpFunc<N.Value, Operand2> parser = entry.Item2;
+            FSharpFunc<N.Value, Xmm> parser = entry.Item2;
             // Same rule as the R64 dispatcher: the array length is the arity plus one for the tag,
             // and a bare string fits only arity 0.
             bool arityMatches = (x.IsString && arity == 0) || x.Length == arity + 1;
             if (arityMatches)
                 return parser.Invoke(x);
 
-            var format = new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, Operand2>>>>, Unit, string, Operand2, Tuple<string, int, int, N.Value>>(
+            var format = new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, Xmm>>>>, Unit, string, Xmm, Tuple<string, int, int, N.Value>>(
                 "parse error X64instr.X.%s: wrong arity: got %d expected %d (%A)");
-            FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, Operand2>>>> report =
-                PrintfModule.PrintFormatToStringThen<Operand2, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, Operand2>>>>>(
+            FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, Xmm>>>> report =
+                PrintfModule.PrintFormatToStringThen<Xmm, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, Xmm>>>>>(
                     new XArityError(), format);
             // The arguments are applied in format order (name, got, expected, value), and
             // XArityError throws with the formatted text.
@@ -183,89 +183,89 @@ public static partial class AstIO
     }
 
     [Serializable]
-    internal class Y256Builder : FSharpFunc<N.Value, DestOperand>
+    internal class Y256Builder : FSharpFunc<N.Value, Ymm>
     {
         internal Y256Builder()
         {
         }
 
-        public override DestOperand Invoke(N.Value x)
+        public override Ymm Invoke(N.Value x)
         {
             // Reads only x[1], the register number, after the dispatcher has checked the length.
             // This assumes the table lists this case with arity 1.
-            return DestOperand.NewY256(N.Int32_of_Value(x[1]));
+            return Ymm.NewY256(N.Int32_of_Value(x[1]));
         }
     }
 
     [Serializable]
-    internal class YArityError : FSharpFunc<string, DestOperand>
+    internal class YArityError : FSharpFunc<string, Ymm>
     {
         internal YArityError()
         {
         }
 
-        public override DestOperand Invoke(string message)
+        public override Ymm Invoke(string message)
         {
             // This is the continuation that receives the formatted arity message. It always
-            // throws, so it never produces a DestOperand.
+            // throws, so it never produces a Ymm.
             throw new Exception(message);
         }
     }
 
     [Serializable]
-    internal class YPartialApply1 : FSharpFunc<N.Value, DestOperand>
+    internal class YPartialApply1 : FSharpFunc<N.Value, Ymm>
     {
-        public FSharpFunc<N.Value, DestOperand> Inner;
+        public FSharpFunc<N.Value, Ymm> Inner;
 
-        internal YPartialApply1(FSharpFunc<N.Value, DestOperand> inner)
+        internal YPartialApply1(FSharpFunc<N.Value, Ymm> inner)
         {
             Inner = inner;
         }
 
-        public override DestOperand Invoke(N.Value value)
+        public override Ymm Invoke(N.Value value)
         {
             return Inner.Invoke(value);
         }
     }
 
     [Serializable]
-    internal class YCurriedInt1 : FSharpFunc<int, FSharpFunc<N.Value, DestOperand>>
+    internal class YCurriedInt1 : FSharpFunc<int, FSharpFunc<N.Value, Ymm>>
     {
-        public FSharpFunc<int, FSharpFunc<N.Value, DestOperand>> Inner;
+        public FSharpFunc<int, FSharpFunc<N.Value, Ymm>> Inner;
 
-        internal YCurriedInt1(FSharpFunc<int, FSharpFunc<N.Value, DestOperand>> inner)
+        internal YCurriedInt1(FSharpFunc<int, FSharpFunc<N.Value, Ymm>> inner)
         {
             Inner = inner;
         }
 
-        public override FSharpFunc<N.Value, DestOperand> Invoke(int expected)
+        public override FSharpFunc<N.Value, Ymm> Invoke(int expected)
         {
             return new YPartialApply1(Inner.Invoke(expected));
         }
     }
 
     [Serializable]
-    internal class YCurriedInt2 : FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, DestOperand>>>
+    internal class YCurriedInt2 : FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, Ymm>>>
     {
-        public FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, DestOperand>>> Inner;
+        public FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, Ymm>>> Inner;
 
-        internal YCurriedInt2(FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, DestOperand>>> inner)
+        internal YCurriedInt2(FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, Ymm>>> inner)
         {
             Inner = inner;
         }
 
-        public override FSharpFunc<int, FSharpFunc<N.Value, DestOperand>> Invoke(int got)
+        public override FSharpFunc<int, FSharpFunc<N.Value, Ymm>> Invoke(int got)
         {
             return new YCurriedInt1(Inner.Invoke(got));
         }
     }
 
     [Serializable]
-    internal class YCurriedName : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, DestOperand>>>>
+    internal class YCurriedName : FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, Ymm>>>>
     {
-        public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, DestOperand>>>> Inner;
+        public FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, Ymm>>>> Inner;
 
-        internal YCurriedName(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, DestOperand>>>> inner)
+        internal YCurriedName(FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, Ymm>>>> inner)
         {
             Inner = inner;
         }
@@ -274,39 +274,39 @@ public static partial class AstIO
         /// The first stage takes the case name. The following stages take the two lengths and then
         /// the value.
         /// </summary>
-        public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, DestOperand>>> Invoke(string caseName)
+        public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, Ymm>>> Invoke(string caseName)
         {
             return new YCurriedInt2(Inner.Invoke(caseName));
         }
     }
 
     [Serializable]
-    internal class YNameDispatcher : FSharpFunc<N.Value, DestOperand>
+    internal class YNameDispatcher : FSharpFunc<N.Value, Ymm>
     {
-        public Dictionary<string, Tuple<int, FSharpFunc<N.Value, DestOperand>>> CaseTable;
+        public Dictionary<string, Tuple<int, FSharpFunc<N.Value, Ymm>>> CaseTable;
 
-        internal YNameDispatcher(Dictionary<string, Tuple<int, FSharpFunc<N.Value, DestOperand>>> caseTable)
+        internal YNameDispatcher(Dictionary<string, Tuple<int, FSharpFunc<N.Value, Ymm>>> caseTable)
         {
             CaseTable = caseTable;
         }
 
-        public override DestOperand Invoke(N.Value x)
+        public override Ymm Invoke(N.Value x)
         {
             N.Value tagValue = x.IsString ? x : x[0];
             string tag = N.String_of_Value(tagValue);
-            Tuple<int, FSharpFunc<N.Value, DestOperand>> entry = CaseTable[tag];
+            Tuple<int, FSharpFunc<N.Value, Ymm>> entry = CaseTable[tag];
             int arity = entry.Item1;
-            FSharpFunc<N.Value, DestOperand> parser = entry.Item2;
+            FSharpFunc<N.Value, Ymm> parser = entry.Item2;
             // The array length is the arity plus one for the tag, and a bare string fits only
             // arity 0.
             bool arityMatches = (x.IsString && arity == 0) || x.Length == arity + 1;
             if (arityMatches)
                 return parser.Invoke(x);
 
-            var format = new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, DestOperand>>>>, Unit, string, DestOperand, Tuple<string, int, int, N.Value>>(
+            var format = new PrintfFormat<FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, Ymm>>>>, Unit, string, Ymm, Tuple<string, int, int, N.Value>>(
                 "parse error X64instr.Y.%s: wrong arity: got %d expected %d (%A)");
-            FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, DestOperand>>>> report =
-                PrintfModule.PrintFormatToStringThen<DestOperand, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, DestOperand>>>>>(
+            FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, Ymm>>>> report =
+                PrintfModule.PrintFormatToStringThen<Ymm, FSharpFunc<string, FSharpFunc<int, FSharpFunc<int, FSharpFunc<N.Value, Ymm>>>>>(
                     new YArityError(), format);
             // The arguments are applied in format order (name, got, expected, value), and
             // YArityError throws with the formatted text.

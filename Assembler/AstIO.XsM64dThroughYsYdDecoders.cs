@@ -8,7 +8,7 @@ using ByteInsertInstr = X64instr.I_M8sXds;
 using ByteMemXmmInstruction = X64instr.I_M8sXsXd;
 using ByteMemory = X64instr.M8;
 using CompareOperation = X64instr.I_XsXs;
-using DestOperand = X64instr.Y;
+using Ymm = X64instr.Y;
 using DoubleScalarInstr = X64instr.I_M64sXds;
 using DoubleScalarInstr2 = X64instr.I_M64sXsXd;
 using FourOperandFormat = X64instr.I_XsXsXsXd;
@@ -19,14 +19,14 @@ using M128SXdsInstruction = X64instr.I_M128sXds;
 using M128ToXmmInstr = X64instr.I_M128sXs;
 using M16InsertInstr = X64instr.I_M16sXds;
 using M16sXsXdOpcode = X64instr.I_M16sXsXd;
-using M32ToXmmInstr2 = X64instr.I_M32sXs;
-using M64ToXmmInstr2 = X64instr.I_M64sXs;
+using M32XmmCompareInstr = X64instr.I_M32sXs;
+using M64XmmCompareInstr = X64instr.I_M64sXs;
 using Mem128Operand = X64instr.M128;
 using Mem16 = X64instr.M16;
 using Mem64 = X64instr.M64;
 using MemOperand32 = X64instr.M32;
 using Opcode128 = X64instr.I_M128sXsXd;
-using Operand2 = X64instr.X;
+using Xmm = X64instr.X;
 using ScalarFmaInstr32 = X64instr.I_XsM32sXsXd;
 using ScalarFmaInstr64 = X64instr.I_XsM64sXsXd;
 using ScalarSingleOp = X64instr.I_M32sXsXd;
@@ -47,7 +47,7 @@ public static partial class AstIO
         /// Both readers are supplied by the caller and stored as given. Invoke applies the first to
         /// element 1 and the second to element 2 of the incoming value.
         /// </summary>
-        internal XmmToMem64Decoder(FSharpFunc<Value, XmmToM64Instr> XmmToMem64Form, FSharpFunc<Value, Iargs_S_D<Operand2, Mem64>> XmmToMem64Operands) {
+        internal XmmToMem64Decoder(FSharpFunc<Value, XmmToM64Instr> XmmToMem64Form, FSharpFunc<Value, Iargs_S_D<Xmm, Mem64>> XmmToMem64Operands) {
             this.XmmToMem64Form = XmmToMem64Form;
             this.XmmToMem64Operands = XmmToMem64Operands;
         }
@@ -74,9 +74,9 @@ public static partial class AstIO
         /// Parses element 2 into the operand pair. The Mem128Operand slot is the second type
         /// argument here, whereas M128sXs puts memory first.
         /// </summary>
-        public FSharpFunc<Value, Iargs_S_D<Operand2, Mem128Operand>> XsM128dOperands;
+        public FSharpFunc<Value, Iargs_S_D<Xmm, Mem128Operand>> XsM128dOperands;
 
-        internal XsM128dReader(FSharpFunc<Value, XmmToM128Instr> XsM128dShape, FSharpFunc<Value, Iargs_S_D<Operand2, Mem128Operand>> XsM128dOperands) {
+        internal XsM128dReader(FSharpFunc<Value, XmmToM128Instr> XsM128dShape, FSharpFunc<Value, Iargs_S_D<Xmm, Mem128Operand>> XsM128dOperands) {
             this.XsM128dShape = XsM128dShape;
             this.XsM128dOperands = XsM128dOperands;
         }
@@ -90,10 +90,10 @@ public static partial class AstIO
     }
     [Serializable]
     internal class M32sXsReader : FSharpFunc<Value, X64instr.Instr> {
-        public FSharpFunc<Value, M32ToXmmInstr2> M32sXsShape;
-        public FSharpFunc<Value, Iargs_S_S<MemOperand32, Operand2>> M32sXsOperands;
+        public FSharpFunc<Value, M32XmmCompareInstr> M32sXsShape;
+        public FSharpFunc<Value, Iargs_S_S<MemOperand32, Xmm>> M32sXsOperands;
 
-        internal M32sXsReader(FSharpFunc<Value, M32ToXmmInstr2> M32sXsShape, FSharpFunc<Value, Iargs_S_S<MemOperand32, Operand2>> M32sXsOperands) {
+        internal M32sXsReader(FSharpFunc<Value, M32XmmCompareInstr> M32sXsShape, FSharpFunc<Value, Iargs_S_S<MemOperand32, Xmm>> M32sXsOperands) {
             this.M32sXsShape = M32sXsShape;
             this.M32sXsOperands = M32sXsOperands;
         }
@@ -107,10 +107,10 @@ public static partial class AstIO
     }
     [Serializable]
     internal class M64sXsReader : FSharpFunc<Value, X64instr.Instr> {
-        public FSharpFunc<Value, M64ToXmmInstr2> M64sXsShape;
-        public FSharpFunc<Value, Iargs_S_S<Mem64, Operand2>> M64sXsOperands;
+        public FSharpFunc<Value, M64XmmCompareInstr> M64sXsShape;
+        public FSharpFunc<Value, Iargs_S_S<Mem64, Xmm>> M64sXsOperands;
 
-        internal M64sXsReader(FSharpFunc<Value, M64ToXmmInstr2> M64sXsShape, FSharpFunc<Value, Iargs_S_S<Mem64, Operand2>> M64sXsOperands) {
+        internal M64sXsReader(FSharpFunc<Value, M64XmmCompareInstr> M64sXsShape, FSharpFunc<Value, Iargs_S_S<Mem64, Xmm>> M64sXsOperands) {
             this.M64sXsShape = M64sXsShape;
             this.M64sXsOperands = M64sXsOperands;
         }
@@ -121,9 +121,9 @@ public static partial class AstIO
     [Serializable]
     internal class M128sXsReader : FSharpFunc<Value, X64instr.Instr> {
         public FSharpFunc<Value, M128ToXmmInstr> M128sXsShape;
-        public FSharpFunc<Value, Iargs_S_S<Mem128Operand, Operand2>> M128sXsOperands;
+        public FSharpFunc<Value, Iargs_S_S<Mem128Operand, Xmm>> M128sXsOperands;
 
-        internal M128sXsReader(FSharpFunc<Value, M128ToXmmInstr> M128sXsShape, FSharpFunc<Value, Iargs_S_S<Mem128Operand, Operand2>> M128sXsOperands) {
+        internal M128sXsReader(FSharpFunc<Value, M128ToXmmInstr> M128sXsShape, FSharpFunc<Value, Iargs_S_S<Mem128Operand, Xmm>> M128sXsOperands) {
             this.M128sXsShape = M128sXsShape;
             this.M128sXsOperands = M128sXsOperands;
         }
@@ -141,9 +141,9 @@ public static partial class AstIO
         /// <summary>
         /// Iargs_S_DS takes two type arguments, memory first. The register slot is the DS one.
         /// </summary>
-        public FSharpFunc<Value, Iargs_S_DS<ByteMemory, Operand2>> M8sXdsOperands;
+        public FSharpFunc<Value, Iargs_S_DS<ByteMemory, Xmm>> M8sXdsOperands;
 
-        internal M8sXdsReader(FSharpFunc<Value, ByteInsertInstr> M8sXdsShape, FSharpFunc<Value, Iargs_S_DS<ByteMemory, Operand2>> M8sXdsOperands) {
+        internal M8sXdsReader(FSharpFunc<Value, ByteInsertInstr> M8sXdsShape, FSharpFunc<Value, Iargs_S_DS<ByteMemory, Xmm>> M8sXdsOperands) {
             this.M8sXdsShape = M8sXdsShape;
             this.M8sXdsOperands = M8sXdsOperands;
         }
@@ -158,9 +158,9 @@ public static partial class AstIO
     [Serializable]
     internal class M16sXdsReader : FSharpFunc<Value, X64instr.Instr> {
         public FSharpFunc<Value, M16InsertInstr> M16sXdsShape;
-        public FSharpFunc<Value, Iargs_S_DS<Mem16, Operand2>> M16sXdsOperands;
+        public FSharpFunc<Value, Iargs_S_DS<Mem16, Xmm>> M16sXdsOperands;
 
-        internal M16sXdsReader(FSharpFunc<Value, M16InsertInstr> M16sXdsShape, FSharpFunc<Value, Iargs_S_DS<Mem16, Operand2>> M16sXdsOperands) {
+        internal M16sXdsReader(FSharpFunc<Value, M16InsertInstr> M16sXdsShape, FSharpFunc<Value, Iargs_S_DS<Mem16, Xmm>> M16sXdsOperands) {
             this.M16sXdsShape = M16sXdsShape;
             this.M16sXdsOperands = M16sXdsOperands;
         }
@@ -171,9 +171,9 @@ public static partial class AstIO
     [Serializable]
     internal class M32sXdsReader : FSharpFunc<Value, X64instr.Instr> {
         public FSharpFunc<Value, SingleScalarInstr> M32sXdsShape;
-        public FSharpFunc<Value, Iargs_S_DS<MemOperand32, Operand2>> M32sXdsOperands;
+        public FSharpFunc<Value, Iargs_S_DS<MemOperand32, Xmm>> M32sXdsOperands;
 
-        internal M32sXdsReader(FSharpFunc<Value, SingleScalarInstr> M32sXdsShape, FSharpFunc<Value, Iargs_S_DS<MemOperand32, Operand2>> M32sXdsOperands) {
+        internal M32sXdsReader(FSharpFunc<Value, SingleScalarInstr> M32sXdsShape, FSharpFunc<Value, Iargs_S_DS<MemOperand32, Xmm>> M32sXdsOperands) {
             this.M32sXdsShape = M32sXdsShape;
             this.M32sXdsOperands = M32sXdsOperands;
         }
@@ -184,9 +184,9 @@ public static partial class AstIO
     [Serializable]
     internal class M64sXdsReader : FSharpFunc<Value, X64instr.Instr> {
         public FSharpFunc<Value, DoubleScalarInstr> M64sXdsShape;
-        public FSharpFunc<Value, Iargs_S_DS<Mem64, Operand2>> M64sXdsOperands;
+        public FSharpFunc<Value, Iargs_S_DS<Mem64, Xmm>> M64sXdsOperands;
 
-        internal M64sXdsReader(FSharpFunc<Value, DoubleScalarInstr> M64sXdsShape, FSharpFunc<Value, Iargs_S_DS<Mem64, Operand2>> M64sXdsOperands) {
+        internal M64sXdsReader(FSharpFunc<Value, DoubleScalarInstr> M64sXdsShape, FSharpFunc<Value, Iargs_S_DS<Mem64, Xmm>> M64sXdsOperands) {
             this.M64sXdsShape = M64sXdsShape;
             this.M64sXdsOperands = M64sXdsOperands;
         }
@@ -197,9 +197,9 @@ public static partial class AstIO
     [Serializable]
     internal class M128sXdsReader : FSharpFunc<Value, X64instr.Instr> {
         public FSharpFunc<Value, M128SXdsInstruction> M128sXdsShape;
-        public FSharpFunc<Value, Iargs_S_DS<Mem128Operand, Operand2>> M128sXdsOperands;
+        public FSharpFunc<Value, Iargs_S_DS<Mem128Operand, Xmm>> M128sXdsOperands;
 
-        internal M128sXdsReader(FSharpFunc<Value, M128SXdsInstruction> M128sXdsShape, FSharpFunc<Value, Iargs_S_DS<Mem128Operand, Operand2>> M128sXdsOperands) {
+        internal M128sXdsReader(FSharpFunc<Value, M128SXdsInstruction> M128sXdsShape, FSharpFunc<Value, Iargs_S_DS<Mem128Operand, Xmm>> M128sXdsOperands) {
             this.M128sXdsShape = M128sXdsShape;
             this.M128sXdsOperands = M128sXdsOperands;
         }
@@ -210,9 +210,9 @@ public static partial class AstIO
     [Serializable]
     internal class XdsReader : FSharpFunc<Value, X64instr.Instr> {
         public FSharpFunc<Value, VectorShiftInstr> XdsShape;
-        public FSharpFunc<Value, Iargs_DS<Operand2>> XdsOperands;
+        public FSharpFunc<Value, Iargs_DS<Xmm>> XdsOperands;
 
-        internal XdsReader(FSharpFunc<Value, VectorShiftInstr> XdsShape, FSharpFunc<Value, Iargs_DS<Operand2>> XdsOperands) {
+        internal XdsReader(FSharpFunc<Value, VectorShiftInstr> XdsShape, FSharpFunc<Value, Iargs_DS<Xmm>> XdsOperands) {
             this.XdsShape = XdsShape;
             this.XdsOperands = XdsOperands;
         }
@@ -228,12 +228,12 @@ public static partial class AstIO
     internal class XsXdReader : FSharpFunc<Value, X64instr.Instr> {
         public FSharpFunc<Value, X64Instruction> XsXdShape;
         /// <summary>
-        /// Source and destination are both Operand2, so the operand reader decides how to tell the
+        /// Source and destination are both Xmm, so the operand reader decides how to tell the
         /// two apart from the JSON.
         /// </summary>
-        public FSharpFunc<Value, Iargs_S_D<Operand2, Operand2>> XsXdOperands;
+        public FSharpFunc<Value, Iargs_S_D<Xmm, Xmm>> XsXdOperands;
 
-        internal XsXdReader(FSharpFunc<Value, X64Instruction> XsXdShape, FSharpFunc<Value, Iargs_S_D<Operand2, Operand2>> XsXdOperands) {
+        internal XsXdReader(FSharpFunc<Value, X64Instruction> XsXdShape, FSharpFunc<Value, Iargs_S_D<Xmm, Xmm>> XsXdOperands) {
             this.XsXdShape = XsXdShape;
             this.XsXdOperands = XsXdOperands;
         }
@@ -244,9 +244,9 @@ public static partial class AstIO
     [Serializable]
     internal class XsXdsReader : FSharpFunc<Value, X64instr.Instr> {
         public FSharpFunc<Value, SseOperation> XsXdsShape;
-        public FSharpFunc<Value, Iargs_S_DS<Operand2, Operand2>> XsXdsOperands;
+        public FSharpFunc<Value, Iargs_S_DS<Xmm, Xmm>> XsXdsOperands;
 
-        internal XsXdsReader(FSharpFunc<Value, SseOperation> XsXdsShape, FSharpFunc<Value, Iargs_S_DS<Operand2, Operand2>> XsXdsOperands) {
+        internal XsXdsReader(FSharpFunc<Value, SseOperation> XsXdsShape, FSharpFunc<Value, Iargs_S_DS<Xmm, Xmm>> XsXdsOperands) {
             this.XsXdsShape = XsXdsShape;
             this.XsXdsOperands = XsXdsOperands;
         }
@@ -257,9 +257,9 @@ public static partial class AstIO
     [Serializable]
     internal class XsXsReader : FSharpFunc<Value, X64instr.Instr> {
         public FSharpFunc<Value, CompareOperation> XsXsShape;
-        public FSharpFunc<Value, Iargs_S_S<Operand2, Operand2>> XsXsOperands;
+        public FSharpFunc<Value, Iargs_S_S<Xmm, Xmm>> XsXsOperands;
 
-        internal XsXsReader(FSharpFunc<Value, CompareOperation> XsXsShape, FSharpFunc<Value, Iargs_S_S<Operand2, Operand2>> XsXsOperands) {
+        internal XsXsReader(FSharpFunc<Value, CompareOperation> XsXsShape, FSharpFunc<Value, Iargs_S_S<Xmm, Xmm>> XsXsOperands) {
             this.XsXsShape = XsXsShape;
             this.XsXsOperands = XsXsOperands;
         }
@@ -274,9 +274,9 @@ public static partial class AstIO
         /// Three operand slots are used here, with the memory operand in the last, DS, position.
         /// This order must agree with the JSON layout parsed by the operand reader.
         /// </summary>
-        public FSharpFunc<Value, Iargs_S_S_DS<Operand2, Operand2, Mem128Operand>> XsXsM128dsOperands;
+        public FSharpFunc<Value, Iargs_S_S_DS<Xmm, Xmm, Mem128Operand>> XsXsM128dsOperands;
 
-        internal XsXsM128dsReader(FSharpFunc<Value, SseMemOpcode> XsXsM128dsShape, FSharpFunc<Value, Iargs_S_S_DS<Operand2, Operand2, Mem128Operand>> XsXsM128dsOperands) {
+        internal XsXsM128dsReader(FSharpFunc<Value, SseMemOpcode> XsXsM128dsShape, FSharpFunc<Value, Iargs_S_S_DS<Xmm, Xmm, Mem128Operand>> XsXsM128dsOperands) {
             this.XsXsM128dsShape = XsXsM128dsShape;
             this.XsXsM128dsOperands = XsXsM128dsOperands;
         }
@@ -288,11 +288,11 @@ public static partial class AstIO
     internal class XsXsXdReader : FSharpFunc<Value, X64instr.Instr> {
         public FSharpFunc<Value, AvxInstruction> XsXsXdShape;
         /// <summary>
-        /// All three slots of Iargs_S_S_D are Operand2, so this layout carries no memory operand.
+        /// All three slots of Iargs_S_S_D are Xmm, so this layout carries no memory operand.
         /// </summary>
-        public FSharpFunc<Value, Iargs_S_S_D<Operand2, Operand2, Operand2>> XsXsXdOperands;
+        public FSharpFunc<Value, Iargs_S_S_D<Xmm, Xmm, Xmm>> XsXsXdOperands;
 
-        internal XsXsXdReader(FSharpFunc<Value, AvxInstruction> XsXsXdShape, FSharpFunc<Value, Iargs_S_S_D<Operand2, Operand2, Operand2>> XsXsXdOperands) {
+        internal XsXsXdReader(FSharpFunc<Value, AvxInstruction> XsXsXdShape, FSharpFunc<Value, Iargs_S_S_D<Xmm, Xmm, Xmm>> XsXsXdOperands) {
             this.XsXsXdShape = XsXsXdShape;
             this.XsXsXdOperands = XsXsXdOperands;
         }
@@ -303,9 +303,9 @@ public static partial class AstIO
     [Serializable]
     internal class M8sXsXdReader : FSharpFunc<Value, X64instr.Instr> {
         public FSharpFunc<Value, ByteMemXmmInstruction> M8sXsXdShape;
-        public FSharpFunc<Value, Iargs_S_S_D<ByteMemory, Operand2, Operand2>> M8sXsXdOperands;
+        public FSharpFunc<Value, Iargs_S_S_D<ByteMemory, Xmm, Xmm>> M8sXsXdOperands;
 
-        internal M8sXsXdReader(FSharpFunc<Value, ByteMemXmmInstruction> M8sXsXdShape, FSharpFunc<Value, Iargs_S_S_D<ByteMemory, Operand2, Operand2>> M8sXsXdOperands) {
+        internal M8sXsXdReader(FSharpFunc<Value, ByteMemXmmInstruction> M8sXsXdShape, FSharpFunc<Value, Iargs_S_S_D<ByteMemory, Xmm, Xmm>> M8sXsXdOperands) {
             this.M8sXsXdShape = M8sXsXdShape;
             this.M8sXsXdOperands = M8sXsXdOperands;
         }
@@ -316,9 +316,9 @@ public static partial class AstIO
     [Serializable]
     internal class M16sXsXdReader : FSharpFunc<Value, X64instr.Instr> {
         public FSharpFunc<Value, M16sXsXdOpcode> M16sXsXdShape;
-        public FSharpFunc<Value, Iargs_S_S_D<Mem16, Operand2, Operand2>> M16sXsXdOperands;
+        public FSharpFunc<Value, Iargs_S_S_D<Mem16, Xmm, Xmm>> M16sXsXdOperands;
 
-        internal M16sXsXdReader(FSharpFunc<Value, M16sXsXdOpcode> M16sXsXdShape, FSharpFunc<Value, Iargs_S_S_D<Mem16, Operand2, Operand2>> M16sXsXdOperands) {
+        internal M16sXsXdReader(FSharpFunc<Value, M16sXsXdOpcode> M16sXsXdShape, FSharpFunc<Value, Iargs_S_S_D<Mem16, Xmm, Xmm>> M16sXsXdOperands) {
             this.M16sXsXdShape = M16sXsXdShape;
             this.M16sXsXdOperands = M16sXsXdOperands;
         }
@@ -329,9 +329,9 @@ public static partial class AstIO
     [Serializable]
     internal class M32sXsXdReader : FSharpFunc<Value, X64instr.Instr> {
         public FSharpFunc<Value, ScalarSingleOp> M32sXsXdShape;
-        public FSharpFunc<Value, Iargs_S_S_D<MemOperand32, Operand2, Operand2>> M32sXsXdOperands;
+        public FSharpFunc<Value, Iargs_S_S_D<MemOperand32, Xmm, Xmm>> M32sXsXdOperands;
 
-        internal M32sXsXdReader(FSharpFunc<Value, ScalarSingleOp> M32sXsXdShape, FSharpFunc<Value, Iargs_S_S_D<MemOperand32, Operand2, Operand2>> M32sXsXdOperands) {
+        internal M32sXsXdReader(FSharpFunc<Value, ScalarSingleOp> M32sXsXdShape, FSharpFunc<Value, Iargs_S_S_D<MemOperand32, Xmm, Xmm>> M32sXsXdOperands) {
             this.M32sXsXdShape = M32sXsXdShape;
             this.M32sXsXdOperands = M32sXsXdOperands;
         }
@@ -342,9 +342,9 @@ public static partial class AstIO
     [Serializable]
     internal class M64sXsXdReader : FSharpFunc<Value, X64instr.Instr> {
         public FSharpFunc<Value, DoubleScalarInstr2> M64sXsXdShape;
-        public FSharpFunc<Value, Iargs_S_S_D<Mem64, Operand2, Operand2>> M64sXsXdOperands;
+        public FSharpFunc<Value, Iargs_S_S_D<Mem64, Xmm, Xmm>> M64sXsXdOperands;
 
-        internal M64sXsXdReader(FSharpFunc<Value, DoubleScalarInstr2> M64sXsXdShape, FSharpFunc<Value, Iargs_S_S_D<Mem64, Operand2, Operand2>> M64sXsXdOperands) {
+        internal M64sXsXdReader(FSharpFunc<Value, DoubleScalarInstr2> M64sXsXdShape, FSharpFunc<Value, Iargs_S_S_D<Mem64, Xmm, Xmm>> M64sXsXdOperands) {
             this.M64sXsXdShape = M64sXsXdShape;
             this.M64sXsXdOperands = M64sXsXdOperands;
         }
@@ -355,9 +355,9 @@ public static partial class AstIO
     [Serializable]
     internal class M128sXsXdReader : FSharpFunc<Value, X64instr.Instr> {
         public FSharpFunc<Value, Opcode128> M128sXsXdShape;
-        public FSharpFunc<Value, Iargs_S_S_D<Mem128Operand, Operand2, Operand2>> M128sXsXdOperands;
+        public FSharpFunc<Value, Iargs_S_S_D<Mem128Operand, Xmm, Xmm>> M128sXsXdOperands;
 
-        internal M128sXsXdReader(FSharpFunc<Value, Opcode128> M128sXsXdShape, FSharpFunc<Value, Iargs_S_S_D<Mem128Operand, Operand2, Operand2>> M128sXsXdOperands) {
+        internal M128sXsXdReader(FSharpFunc<Value, Opcode128> M128sXsXdShape, FSharpFunc<Value, Iargs_S_S_D<Mem128Operand, Xmm, Xmm>> M128sXsXdOperands) {
             this.M128sXsXdShape = M128sXsXdShape;
             this.M128sXsXdOperands = M128sXsXdOperands;
         }
@@ -369,12 +369,12 @@ public static partial class AstIO
     internal class XsM128sXdReader : FSharpFunc<Value, X64instr.Instr> {
         public FSharpFunc<Value, XmmMem128ThreeOperandInstr> XsM128sXdShape;
         /// <summary>
-        /// The memory operand sits in the second slot, between two Operand2 slots. A reader built
+        /// The memory operand sits in the second slot, between two Xmm slots. A reader built
         /// for memory-first layouts cannot be reused here.
         /// </summary>
-        public FSharpFunc<Value, Iargs_S_S_D<Operand2, Mem128Operand, Operand2>> XsM128sXdOperands;
+        public FSharpFunc<Value, Iargs_S_S_D<Xmm, Mem128Operand, Xmm>> XsM128sXdOperands;
 
-        internal XsM128sXdReader(FSharpFunc<Value, XmmMem128ThreeOperandInstr> XsM128sXdShape, FSharpFunc<Value, Iargs_S_S_D<Operand2, Mem128Operand, Operand2>> XsM128sXdOperands) {
+        internal XsM128sXdReader(FSharpFunc<Value, XmmMem128ThreeOperandInstr> XsM128sXdShape, FSharpFunc<Value, Iargs_S_S_D<Xmm, Mem128Operand, Xmm>> XsM128sXdOperands) {
             this.XsM128sXdShape = XsM128sXdShape;
             this.XsM128sXdOperands = XsM128sXdOperands;
         }
@@ -387,11 +387,11 @@ public static partial class AstIO
         public FSharpFunc<Value, FourOperandFormat> XsXsXsXdShape;
         /// <summary>
         /// This is the four-slot form, Iargs_S_S_S_D, with the final slot as D. Every slot here is
-        /// Operand2.
+        /// Xmm.
         /// </summary>
-        public FSharpFunc<Value, Iargs_S_S_S_D<Operand2, Operand2, Operand2, Operand2>> XsXsXsXdOperands;
+        public FSharpFunc<Value, Iargs_S_S_S_D<Xmm, Xmm, Xmm, Xmm>> XsXsXsXdOperands;
 
-        internal XsXsXsXdReader(FSharpFunc<Value, FourOperandFormat> XsXsXsXdShape, FSharpFunc<Value, Iargs_S_S_S_D<Operand2, Operand2, Operand2, Operand2>> XsXsXsXdOperands) {
+        internal XsXsXsXdReader(FSharpFunc<Value, FourOperandFormat> XsXsXsXdShape, FSharpFunc<Value, Iargs_S_S_S_D<Xmm, Xmm, Xmm, Xmm>> XsXsXsXdOperands) {
             this.XsXsXsXdShape = XsXsXsXdShape;
             this.XsXsXsXdOperands = XsXsXsXdOperands;
         }
@@ -406,9 +406,9 @@ public static partial class AstIO
         /// Memory comes first in the four-slot form. The readers named XsM…sXsXd put memory in the
         /// second slot instead.
         /// </summary>
-        public FSharpFunc<Value, Iargs_S_S_S_D<MemOperand32, Operand2, Operand2, Operand2>> M32sXsXsXdOperands;
+        public FSharpFunc<Value, Iargs_S_S_S_D<MemOperand32, Xmm, Xmm, Xmm>> M32sXsXsXdOperands;
 
-        internal M32sXsXsXdReader(FSharpFunc<Value, Instruction32> M32sXsXsXdShape, FSharpFunc<Value, Iargs_S_S_S_D<MemOperand32, Operand2, Operand2, Operand2>> M32sXsXsXdOperands) {
+        internal M32sXsXsXdReader(FSharpFunc<Value, Instruction32> M32sXsXsXdShape, FSharpFunc<Value, Iargs_S_S_S_D<MemOperand32, Xmm, Xmm, Xmm>> M32sXsXsXdOperands) {
             this.M32sXsXsXdShape = M32sXsXsXdShape;
             this.M32sXsXsXdOperands = M32sXsXsXdOperands;
         }
@@ -419,9 +419,9 @@ public static partial class AstIO
     [Serializable]
     internal class M64sXsXsXdReader : FSharpFunc<Value, X64instr.Instr> {
         public FSharpFunc<Value, Instruction64> M64sXsXsXdShape;
-        public FSharpFunc<Value, Iargs_S_S_S_D<Mem64, Operand2, Operand2, Operand2>> M64sXsXsXdOperands;
+        public FSharpFunc<Value, Iargs_S_S_S_D<Mem64, Xmm, Xmm, Xmm>> M64sXsXsXdOperands;
 
-        internal M64sXsXsXdReader(FSharpFunc<Value, Instruction64> M64sXsXsXdShape, FSharpFunc<Value, Iargs_S_S_S_D<Mem64, Operand2, Operand2, Operand2>> M64sXsXsXdOperands) {
+        internal M64sXsXsXdReader(FSharpFunc<Value, Instruction64> M64sXsXsXdShape, FSharpFunc<Value, Iargs_S_S_S_D<Mem64, Xmm, Xmm, Xmm>> M64sXsXsXdOperands) {
             this.M64sXsXsXdShape = M64sXsXsXdShape;
             this.M64sXsXsXdOperands = M64sXsXsXdOperands;
         }
@@ -432,9 +432,9 @@ public static partial class AstIO
     [Serializable]
     internal class M128sXsXsXdReader : FSharpFunc<Value, X64instr.Instr> {
         public FSharpFunc<Value, Instruction128> M128sXsXsXdShape;
-        public FSharpFunc<Value, Iargs_S_S_S_D<Mem128Operand, Operand2, Operand2, Operand2>> M128sXsXsXdOperands;
+        public FSharpFunc<Value, Iargs_S_S_S_D<Mem128Operand, Xmm, Xmm, Xmm>> M128sXsXsXdOperands;
 
-        internal M128sXsXsXdReader(FSharpFunc<Value, Instruction128> M128sXsXsXdShape, FSharpFunc<Value, Iargs_S_S_S_D<Mem128Operand, Operand2, Operand2, Operand2>> M128sXsXsXdOperands) {
+        internal M128sXsXsXdReader(FSharpFunc<Value, Instruction128> M128sXsXsXdShape, FSharpFunc<Value, Iargs_S_S_S_D<Mem128Operand, Xmm, Xmm, Xmm>> M128sXsXsXdOperands) {
             this.M128sXsXsXdShape = M128sXsXsXdShape;
             this.M128sXsXsXdOperands = M128sXsXsXdOperands;
         }
@@ -449,9 +449,9 @@ public static partial class AstIO
         /// The memory operand is in the second of the four slots. The operand reader must produce
         /// them in exactly this order.
         /// </summary>
-        public FSharpFunc<Value, Iargs_S_S_S_D<Operand2, MemOperand32, Operand2, Operand2>> XsM32sXsXdOperands;
+        public FSharpFunc<Value, Iargs_S_S_S_D<Xmm, MemOperand32, Xmm, Xmm>> XsM32sXsXdOperands;
 
-        internal XsM32sXsXdReader(FSharpFunc<Value, ScalarFmaInstr32> XsM32sXsXdShape, FSharpFunc<Value, Iargs_S_S_S_D<Operand2, MemOperand32, Operand2, Operand2>> XsM32sXsXdOperands) {
+        internal XsM32sXsXdReader(FSharpFunc<Value, ScalarFmaInstr32> XsM32sXsXdShape, FSharpFunc<Value, Iargs_S_S_S_D<Xmm, MemOperand32, Xmm, Xmm>> XsM32sXsXdOperands) {
             this.XsM32sXsXdShape = XsM32sXsXdShape;
             this.XsM32sXsXdOperands = XsM32sXsXdOperands;
         }
@@ -462,9 +462,9 @@ public static partial class AstIO
     [Serializable]
     internal class XsM64sXsXdReader : FSharpFunc<Value, X64instr.Instr> {
         public FSharpFunc<Value, ScalarFmaInstr64> XsM64sXsXdShape;
-        public FSharpFunc<Value, Iargs_S_S_S_D<Operand2, Mem64, Operand2, Operand2>> XsM64sXsXdOperands;
+        public FSharpFunc<Value, Iargs_S_S_S_D<Xmm, Mem64, Xmm, Xmm>> XsM64sXsXdOperands;
 
-        internal XsM64sXsXdReader(FSharpFunc<Value, ScalarFmaInstr64> XsM64sXsXdShape, FSharpFunc<Value, Iargs_S_S_S_D<Operand2, Mem64, Operand2, Operand2>> XsM64sXsXdOperands) {
+        internal XsM64sXsXdReader(FSharpFunc<Value, ScalarFmaInstr64> XsM64sXsXdShape, FSharpFunc<Value, Iargs_S_S_S_D<Xmm, Mem64, Xmm, Xmm>> XsM64sXsXdOperands) {
             this.XsM64sXsXdShape = XsM64sXsXdShape;
             this.XsM64sXsXdOperands = XsM64sXsXdOperands;
         }
@@ -475,9 +475,9 @@ public static partial class AstIO
     [Serializable]
     internal class XsM128sXsXdReader : FSharpFunc<Value, X64instr.Instr> {
         public FSharpFunc<Value, I_XsM128sXsXd> XsM128sXsXdShape;
-        public FSharpFunc<Value, Iargs_S_S_S_D<Operand2, Mem128Operand, Operand2, Operand2>> XsM128sXsXdOperands;
+        public FSharpFunc<Value, Iargs_S_S_S_D<Xmm, Mem128Operand, Xmm, Xmm>> XsM128sXsXdOperands;
 
-        internal XsM128sXsXdReader(FSharpFunc<Value, I_XsM128sXsXd> XsM128sXsXdShape, FSharpFunc<Value, Iargs_S_S_S_D<Operand2, Mem128Operand, Operand2, Operand2>> XsM128sXsXdOperands) {
+        internal XsM128sXsXdReader(FSharpFunc<Value, I_XsM128sXsXd> XsM128sXsXdShape, FSharpFunc<Value, Iargs_S_S_S_D<Xmm, Mem128Operand, Xmm, Xmm>> XsM128sXsXdOperands) {
             this.XsM128sXsXdShape = XsM128sXsXdShape;
             this.XsM128sXsXdOperands = XsM128sXsXdOperands;
         }
@@ -489,12 +489,12 @@ public static partial class AstIO
     internal class YsYdReader : FSharpFunc<Value, X64instr.Instr> {
         public FSharpFunc<Value, YmmInstr> YsYdShape;
         /// <summary>
-        /// Both operand slots use DestOperand, unlike the Operand2 slots in the readers above.
-        /// Swapping in an Operand2 reader will not compile against Instr.NewYsYd.
+        /// Both operand slots use Ymm, unlike the Xmm slots in the readers above.
+        /// Swapping in an Xmm reader will not compile against Instr.NewYsYd.
         /// </summary>
-        public FSharpFunc<Value, Iargs_S_D<DestOperand, DestOperand>> YsYdOperands;
+        public FSharpFunc<Value, Iargs_S_D<Ymm, Ymm>> YsYdOperands;
 
-        internal YsYdReader(FSharpFunc<Value, YmmInstr> YsYdShape, FSharpFunc<Value, Iargs_S_D<DestOperand, DestOperand>> YsYdOperands) {
+        internal YsYdReader(FSharpFunc<Value, YmmInstr> YsYdShape, FSharpFunc<Value, Iargs_S_D<Ymm, Ymm>> YsYdOperands) {
             this.YsYdShape = YsYdShape;
             this.YsYdOperands = YsYdOperands;
         }
@@ -511,9 +511,9 @@ public static partial class AstIO
         /// </summary>
         public FSharpFunc<Value, I_M32sYd> M32sYdShape;
         /// <summary>
-        /// This is the operand parser for MemOperand32 then DestOperand. It is named ArgsParser
+        /// This is the operand parser for MemOperand32 then Ymm. It is named ArgsParser
         /// rather than following the …Operands pattern used by the other readers.
         /// </summary>
-        public FSharpFunc<Value, Iargs_S_D<MemOperand32, DestOperand>> ArgsParser;
+        public FSharpFunc<Value, Iargs_S_D<MemOperand32, Ymm>> ArgsParser;
     }
 }

@@ -8,9 +8,9 @@ using JSON = DataFormats.JSON;
 using static X64instr;
 
 using Instr = X64instr.Instr;
-using AvxXmmOpcode = X64instr.I_YsYsYd;
+using AvxYmmRegOpcode = X64instr.I_YsYsYd;
 using AvxYmmOpcode = X64instr.I_M256sYsYd;
-using DestOperand = X64instr.Y;
+using Ymm = X64instr.Y;
 using ExtractF128Instr = X64instr.I_YsXd;
 using IOp128Instr = X64instr.I_M128sYd;
 using IOp256Instr = X64instr.I_M256sYd;
@@ -22,8 +22,8 @@ using Literal2 = X64instr.Lit;
 using Mem128Operand = X64instr.M128;
 using Mem64 = X64instr.M64;
 using MemOperand32 = X64instr.M32;
-using NoOperandInstr = X64instr.I_I0;
-using Operand2 = X64instr.X;
+using I0Instr = X64instr.I_I0;
+using Xmm = X64instr.X;
 using Operand256 = X64instr.M256;
 using Reg32 = X64instr.R32;
 using Reg64 = X64instr.R64;
@@ -35,7 +35,7 @@ public static partial class AstIO {
 
     internal M32sYdReader(
       FSharpFunc<JSON.Value, I_M32sYd> M32sYdShape,
-      FSharpFunc<JSON.Value, Iargs_S_D<MemOperand32, DestOperand>> ArgsParser
+      FSharpFunc<JSON.Value, Iargs_S_D<MemOperand32, Ymm>> ArgsParser
     ) {
       this.M32sYdShape = M32sYdShape;
       this.ArgsParser = ArgsParser;
@@ -52,11 +52,11 @@ public static partial class AstIO {
   internal class ParseM64sYd : FSharpFunc<JSON.Value, Instr> {
 
     public FSharpFunc<JSON.Value, I_M64sYd> OpParser;
-    public FSharpFunc<JSON.Value, Iargs_S_D<Mem64, DestOperand>> ArgsParser;
+    public FSharpFunc<JSON.Value, Iargs_S_D<Mem64, Ymm>> ArgsParser;
 
     internal ParseM64sYd(
       FSharpFunc<JSON.Value, I_M64sYd> OpParser,
-      FSharpFunc<JSON.Value, Iargs_S_D<Mem64, DestOperand>> ArgsParser
+      FSharpFunc<JSON.Value, Iargs_S_D<Mem64, Ymm>> ArgsParser
     ) {
       this.OpParser = OpParser;
       this.ArgsParser = ArgsParser;
@@ -72,11 +72,11 @@ public static partial class AstIO {
   internal class ParseM128sYd : FSharpFunc<JSON.Value, Instr> {
 
     public FSharpFunc<JSON.Value, IOp128Instr> OpParser;
-    public FSharpFunc<JSON.Value, Iargs_S_D<Mem128Operand, DestOperand>> ArgsParser;
+    public FSharpFunc<JSON.Value, Iargs_S_D<Mem128Operand, Ymm>> ArgsParser;
 
     internal ParseM128sYd(
       FSharpFunc<JSON.Value, IOp128Instr> OpParser,
-      FSharpFunc<JSON.Value, Iargs_S_D<Mem128Operand, DestOperand>> ArgsParser
+      FSharpFunc<JSON.Value, Iargs_S_D<Mem128Operand, Ymm>> ArgsParser
     ) {
       this.OpParser = OpParser;
       this.ArgsParser = ArgsParser;
@@ -92,11 +92,11 @@ public static partial class AstIO {
   internal class ParseM256sYd : FSharpFunc<JSON.Value, Instr> {
 
     public FSharpFunc<JSON.Value, IOp256Instr> OpParser;
-    public FSharpFunc<JSON.Value, Iargs_S_D<Operand256, DestOperand>> ArgsParser;
+    public FSharpFunc<JSON.Value, Iargs_S_D<Operand256, Ymm>> ArgsParser;
 
     internal ParseM256sYd(
       FSharpFunc<JSON.Value, IOp256Instr> OpParser,
-      FSharpFunc<JSON.Value, Iargs_S_D<Operand256, DestOperand>> ArgsParser
+      FSharpFunc<JSON.Value, Iargs_S_D<Operand256, Ymm>> ArgsParser
     ) {
       this.OpParser = OpParser;
       this.ArgsParser = ArgsParser;
@@ -112,11 +112,11 @@ public static partial class AstIO {
   internal class ParseYsM128d : FSharpFunc<JSON.Value, Instr> {
 
     public FSharpFunc<JSON.Value, Instr128d> OpParser;
-    public FSharpFunc<JSON.Value, Iargs_S_D<DestOperand, Mem128Operand>> ArgsParser;
+    public FSharpFunc<JSON.Value, Iargs_S_D<Ymm, Mem128Operand>> ArgsParser;
 
     internal ParseYsM128d(
       FSharpFunc<JSON.Value, Instr128d> OpParser,
-      FSharpFunc<JSON.Value, Iargs_S_D<DestOperand, Mem128Operand>> ArgsParser
+      FSharpFunc<JSON.Value, Iargs_S_D<Ymm, Mem128Operand>> ArgsParser
     ) {
       this.OpParser = OpParser;
       this.ArgsParser = ArgsParser;
@@ -132,11 +132,11 @@ public static partial class AstIO {
   internal class ParseYsM256d : FSharpFunc<JSON.Value, Instr> {
 
     public FSharpFunc<JSON.Value, Instr256d> OpParser;
-    public FSharpFunc<JSON.Value, Iargs_S_D<DestOperand, Operand256>> ArgsParser;
+    public FSharpFunc<JSON.Value, Iargs_S_D<Ymm, Operand256>> ArgsParser;
 
     internal ParseYsM256d(
       FSharpFunc<JSON.Value, Instr256d> OpParser,
-      FSharpFunc<JSON.Value, Iargs_S_D<DestOperand, Operand256>> ArgsParser
+      FSharpFunc<JSON.Value, Iargs_S_D<Ymm, Operand256>> ArgsParser
     ) {
       this.OpParser = OpParser;
       this.ArgsParser = ArgsParser;
@@ -155,12 +155,12 @@ public static partial class AstIO {
   [Serializable]
   internal class ParseYsYsYd : FSharpFunc<JSON.Value, Instr> {
 
-    public FSharpFunc<JSON.Value, AvxXmmOpcode> OpParser;
-    public FSharpFunc<JSON.Value, Iargs_S_S_D<DestOperand, DestOperand, DestOperand>> ArgsParser;
+    public FSharpFunc<JSON.Value, AvxYmmRegOpcode> OpParser;
+    public FSharpFunc<JSON.Value, Iargs_S_S_D<Ymm, Ymm, Ymm>> ArgsParser;
 
     internal ParseYsYsYd(
-      FSharpFunc<JSON.Value, AvxXmmOpcode> OpParser,
-      FSharpFunc<JSON.Value, Iargs_S_S_D<DestOperand, DestOperand, DestOperand>> ArgsParser
+      FSharpFunc<JSON.Value, AvxYmmRegOpcode> OpParser,
+      FSharpFunc<JSON.Value, Iargs_S_S_D<Ymm, Ymm, Ymm>> ArgsParser
     ) {
       this.OpParser = OpParser;
       this.ArgsParser = ArgsParser;
@@ -176,11 +176,11 @@ public static partial class AstIO {
   internal class ParseM256sYsYd : FSharpFunc<JSON.Value, Instr> {
 
     public FSharpFunc<JSON.Value, AvxYmmOpcode> OpParser;
-    public FSharpFunc<JSON.Value, Iargs_S_S_D<Operand256, DestOperand, DestOperand>> ArgsParser;
+    public FSharpFunc<JSON.Value, Iargs_S_S_D<Operand256, Ymm, Ymm>> ArgsParser;
 
     internal ParseM256sYsYd(
       FSharpFunc<JSON.Value, AvxYmmOpcode> OpParser,
-      FSharpFunc<JSON.Value, Iargs_S_S_D<Operand256, DestOperand, DestOperand>> ArgsParser
+      FSharpFunc<JSON.Value, Iargs_S_S_D<Operand256, Ymm, Ymm>> ArgsParser
     ) {
       this.OpParser = OpParser;
       this.ArgsParser = ArgsParser;
@@ -196,11 +196,11 @@ public static partial class AstIO {
   internal class ParseXsYsYd : FSharpFunc<JSON.Value, Instr> {
 
     public FSharpFunc<JSON.Value, InsertF128Instr> OpParser;
-    public FSharpFunc<JSON.Value, Iargs_S_S_D<Operand2, Operand2, DestOperand>> ArgsParser;
+    public FSharpFunc<JSON.Value, Iargs_S_S_D<Xmm, Xmm, Ymm>> ArgsParser;
 
     internal ParseXsYsYd(
       FSharpFunc<JSON.Value, InsertF128Instr> OpParser,
-      FSharpFunc<JSON.Value, Iargs_S_S_D<Operand2, Operand2, DestOperand>> ArgsParser
+      FSharpFunc<JSON.Value, Iargs_S_S_D<Xmm, Xmm, Ymm>> ArgsParser
     ) {
       this.OpParser = OpParser;
       this.ArgsParser = ArgsParser;
@@ -216,11 +216,11 @@ public static partial class AstIO {
   internal class ParseYsXd : FSharpFunc<JSON.Value, Instr> {
 
     public FSharpFunc<JSON.Value, ExtractF128Instr> OpParser;
-    public FSharpFunc<JSON.Value, Iargs_S_D<DestOperand, Operand2>> ArgsParser;
+    public FSharpFunc<JSON.Value, Iargs_S_D<Ymm, Xmm>> ArgsParser;
 
     internal ParseYsXd(
       FSharpFunc<JSON.Value, ExtractF128Instr> OpParser,
-      FSharpFunc<JSON.Value, Iargs_S_D<DestOperand, Operand2>> ArgsParser
+      FSharpFunc<JSON.Value, Iargs_S_D<Ymm, Xmm>> ArgsParser
     ) {
       this.OpParser = OpParser;
       this.ArgsParser = ArgsParser;
@@ -236,11 +236,11 @@ public static partial class AstIO {
   internal class ParseYsR32d : FSharpFunc<JSON.Value, Instr> {
 
     public FSharpFunc<JSON.Value, YsR32dInstr> OpParser;
-    public FSharpFunc<JSON.Value, Iargs_S_D<DestOperand, Reg32>> ArgsParser;
+    public FSharpFunc<JSON.Value, Iargs_S_D<Ymm, Reg32>> ArgsParser;
 
     internal ParseYsR32d(
       FSharpFunc<JSON.Value, YsR32dInstr> OpParser,
-      FSharpFunc<JSON.Value, Iargs_S_D<DestOperand, Reg32>> ArgsParser
+      FSharpFunc<JSON.Value, Iargs_S_D<Ymm, Reg32>> ArgsParser
     ) {
       this.OpParser = OpParser;
       this.ArgsParser = ArgsParser;
@@ -256,11 +256,11 @@ public static partial class AstIO {
   internal class ParseYsR64d : FSharpFunc<JSON.Value, Instr> {
 
     public FSharpFunc<JSON.Value, Instruction> OpParser;
-    public FSharpFunc<JSON.Value, Iargs_S_D<DestOperand, Reg64>> ArgsParser;
+    public FSharpFunc<JSON.Value, Iargs_S_D<Ymm, Reg64>> ArgsParser;
 
     internal ParseYsR64d(
       FSharpFunc<JSON.Value, Instruction> OpParser,
-      FSharpFunc<JSON.Value, Iargs_S_D<DestOperand, Reg64>> ArgsParser
+      FSharpFunc<JSON.Value, Iargs_S_D<Ymm, Reg64>> ArgsParser
     ) {
       this.OpParser = OpParser;
       this.ArgsParser = ArgsParser;
@@ -435,181 +435,181 @@ public static partial class AstIO {
   /// a count of 0, so a bare string name is accepted for them.
   /// </summary>
   [Serializable]
-  internal class CltdParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+  internal class CltdParser : FSharpFunc<JSON.Value, I0Instr> {
 
     internal CltdParser() {
     }
 
-    public override NoOperandInstr Invoke(JSON.Value x) {
-      return NoOperandInstr.Cltd;
+    public override I0Instr Invoke(JSON.Value x) {
+      return I0Instr.Cltd;
     }
 
   }
 
   [Serializable]
-  internal class CltqParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+  internal class CltqParser : FSharpFunc<JSON.Value, I0Instr> {
 
     internal CltqParser() {
     }
 
-    public override NoOperandInstr Invoke(JSON.Value x) {
-      return NoOperandInstr.Cltq;
+    public override I0Instr Invoke(JSON.Value x) {
+      return I0Instr.Cltq;
     }
 
   }
 
   [Serializable]
-  internal class CbwParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+  internal class CbwParser : FSharpFunc<JSON.Value, I0Instr> {
 
     internal CbwParser() {
     }
 
-    public override NoOperandInstr Invoke(JSON.Value x) {
-      return NoOperandInstr.Cbw;
+    public override I0Instr Invoke(JSON.Value x) {
+      return I0Instr.Cbw;
     }
 
   }
 
   [Serializable]
-  internal class CmpslParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+  internal class CmpslParser : FSharpFunc<JSON.Value, I0Instr> {
 
     internal CmpslParser() {
     }
 
-    public override NoOperandInstr Invoke(JSON.Value x) {
-      return NoOperandInstr.Cmpsl;
+    public override I0Instr Invoke(JSON.Value x) {
+      return I0Instr.Cmpsl;
     }
 
   }
 
   [Serializable]
-  internal class CmpsbParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+  internal class CmpsbParser : FSharpFunc<JSON.Value, I0Instr> {
 
     internal CmpsbParser() {
     }
 
-    public override NoOperandInstr Invoke(JSON.Value x) {
-      return NoOperandInstr.Cmpsb;
+    public override I0Instr Invoke(JSON.Value x) {
+      return I0Instr.Cmpsb;
     }
 
   }
 
   [Serializable]
-  internal class CmpsqParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+  internal class CmpsqParser : FSharpFunc<JSON.Value, I0Instr> {
 
     internal CmpsqParser() {
     }
 
-    public override NoOperandInstr Invoke(JSON.Value x) {
-      return NoOperandInstr.Cmpsq;
+    public override I0Instr Invoke(JSON.Value x) {
+      return I0Instr.Cmpsq;
     }
 
   }
 
   [Serializable]
-  internal class CmpswParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+  internal class CmpswParser : FSharpFunc<JSON.Value, I0Instr> {
 
     internal CmpswParser() {
     }
 
-    public override NoOperandInstr Invoke(JSON.Value x) {
-      return NoOperandInstr.Cmpsw;
+    public override I0Instr Invoke(JSON.Value x) {
+      return I0Instr.Cmpsw;
     }
 
   }
 
   [Serializable]
-  internal class ClcParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+  internal class ClcParser : FSharpFunc<JSON.Value, I0Instr> {
 
     internal ClcParser() {
     }
 
-    public override NoOperandInstr Invoke(JSON.Value x) {
-      return NoOperandInstr.Clc;
+    public override I0Instr Invoke(JSON.Value x) {
+      return I0Instr.Clc;
     }
 
   }
 
   [Serializable]
-  internal class CldParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+  internal class CldParser : FSharpFunc<JSON.Value, I0Instr> {
 
     internal CldParser() {
     }
 
-    public override NoOperandInstr Invoke(JSON.Value x) {
-      return NoOperandInstr.Cld;
+    public override I0Instr Invoke(JSON.Value x) {
+      return I0Instr.Cld;
     }
 
   }
 
   [Serializable]
-  internal class CliParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+  internal class CliParser : FSharpFunc<JSON.Value, I0Instr> {
 
     internal CliParser() {
     }
 
-    public override NoOperandInstr Invoke(JSON.Value x) {
-      return NoOperandInstr.Cli;
+    public override I0Instr Invoke(JSON.Value x) {
+      return I0Instr.Cli;
     }
 
   }
 
   [Serializable]
-  internal class CmcParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+  internal class CmcParser : FSharpFunc<JSON.Value, I0Instr> {
 
     internal CmcParser() {
     }
 
-    public override NoOperandInstr Invoke(JSON.Value x) {
-      return NoOperandInstr.Cmc;
+    public override I0Instr Invoke(JSON.Value x) {
+      return I0Instr.Cmc;
     }
 
   }
 
   [Serializable]
-  internal class CpuidParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+  internal class CpuidParser : FSharpFunc<JSON.Value, I0Instr> {
 
     internal CpuidParser() {
     }
 
-    public override NoOperandInstr Invoke(JSON.Value x) {
-      return NoOperandInstr.Cpuid;
+    public override I0Instr Invoke(JSON.Value x) {
+      return I0Instr.Cpuid;
     }
 
   }
 
   [Serializable]
-  internal class CqtoParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+  internal class CqtoParser : FSharpFunc<JSON.Value, I0Instr> {
 
     internal CqtoParser() {
     }
 
-    public override NoOperandInstr Invoke(JSON.Value x) {
-      return NoOperandInstr.Cqto;
+    public override I0Instr Invoke(JSON.Value x) {
+      return I0Instr.Cqto;
     }
 
   }
 
   [Serializable]
-  internal class CwtdParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+  internal class CwtdParser : FSharpFunc<JSON.Value, I0Instr> {
 
     internal CwtdParser() {
     }
 
-    public override NoOperandInstr Invoke(JSON.Value x) {
-      return NoOperandInstr.Cwtd;
+    public override I0Instr Invoke(JSON.Value x) {
+      return I0Instr.Cwtd;
     }
 
   }
 
   [Serializable]
-  internal class CwtlParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+  internal class CwtlParser : FSharpFunc<JSON.Value, I0Instr> {
 
     internal CwtlParser() {
     }
 
-    public override NoOperandInstr Invoke(JSON.Value x) {
-      return NoOperandInstr.Cwtl;
+    public override I0Instr Invoke(JSON.Value x) {
+      return I0Instr.Cwtl;
     }
 
   }
@@ -619,7 +619,7 @@ public static partial class AstIO {
   /// dispatch entry must therefore register a count of 2, and the array must have length 3.
   /// </summary>
   [Serializable]
-  internal class EnterqParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+  internal class EnterqParser : FSharpFunc<JSON.Value, I0Instr> {
 
     public FSharpFunc<JSON.Value, Literal2> LitParser;
 
@@ -627,10 +627,10 @@ public static partial class AstIO {
       this.LitParser = LitParser;
     }
 
-    public override NoOperandInstr Invoke(JSON.Value x) {
+    public override I0Instr Invoke(JSON.Value x) {
       // The first literal is read before the second, so if both are malformed, the error from x[1]
       // is the one that surfaces.
-      return NoOperandInstr.NewEnterq(LitParser.Invoke(x[1]), LitParser.Invoke(x[2]));
+      return I0Instr.NewEnterq(LitParser.Invoke(x[1]), LitParser.Invoke(x[2]));
     }
 
   }
@@ -640,7 +640,7 @@ public static partial class AstIO {
   /// length 2.
   /// </summary>
   [Serializable]
-  internal class IntParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+  internal class IntParser : FSharpFunc<JSON.Value, I0Instr> {
 
     public FSharpFunc<JSON.Value, Literal2> LitParser;
 
@@ -648,188 +648,188 @@ public static partial class AstIO {
       this.LitParser = LitParser;
     }
 
-    public override NoOperandInstr Invoke(JSON.Value x) {
-      return NoOperandInstr.NewInt(LitParser.Invoke(x[1]));
+    public override I0Instr Invoke(JSON.Value x) {
+      return I0Instr.NewInt(LitParser.Invoke(x[1]));
     }
 
   }
 
   [Serializable]
-  internal class Int3Parser : FSharpFunc<JSON.Value, NoOperandInstr> {
+  internal class Int3Parser : FSharpFunc<JSON.Value, I0Instr> {
 
     internal Int3Parser() {
     }
 
-    public override NoOperandInstr Invoke(JSON.Value x) {
-      return NoOperandInstr.Int3;
+    public override I0Instr Invoke(JSON.Value x) {
+      return I0Instr.Int3;
     }
 
   }
 
   [Serializable]
-  internal class LeaveqParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+  internal class LeaveqParser : FSharpFunc<JSON.Value, I0Instr> {
 
     internal LeaveqParser() {
     }
 
-    public override NoOperandInstr Invoke(JSON.Value x) {
-      return NoOperandInstr.Leaveq;
+    public override I0Instr Invoke(JSON.Value x) {
+      return I0Instr.Leaveq;
     }
 
   }
 
   [Serializable]
-  internal class LfenceParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+  internal class LfenceParser : FSharpFunc<JSON.Value, I0Instr> {
 
     internal LfenceParser() {
     }
 
-    public override NoOperandInstr Invoke(JSON.Value x) {
-      return NoOperandInstr.Lfence;
+    public override I0Instr Invoke(JSON.Value x) {
+      return I0Instr.Lfence;
     }
 
   }
 
   [Serializable]
-  internal class LockParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+  internal class LockParser : FSharpFunc<JSON.Value, I0Instr> {
 
     internal LockParser() {
     }
 
-    public override NoOperandInstr Invoke(JSON.Value x) {
-      return NoOperandInstr.Lock;
+    public override I0Instr Invoke(JSON.Value x) {
+      return I0Instr.Lock;
     }
 
   }
 
   [Serializable]
-  internal class LodslParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+  internal class LodslParser : FSharpFunc<JSON.Value, I0Instr> {
 
     internal LodslParser() {
     }
 
-    public override NoOperandInstr Invoke(JSON.Value x) {
-      return NoOperandInstr.Lodsl;
+    public override I0Instr Invoke(JSON.Value x) {
+      return I0Instr.Lodsl;
     }
 
   }
 
   [Serializable]
-  internal class LodsbParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+  internal class LodsbParser : FSharpFunc<JSON.Value, I0Instr> {
 
     internal LodsbParser() {
     }
 
-    public override NoOperandInstr Invoke(JSON.Value x) {
-      return NoOperandInstr.Lodsb;
+    public override I0Instr Invoke(JSON.Value x) {
+      return I0Instr.Lodsb;
     }
 
   }
 
   [Serializable]
-  internal class LodsqParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+  internal class LodsqParser : FSharpFunc<JSON.Value, I0Instr> {
 
     internal LodsqParser() {
     }
 
-    public override NoOperandInstr Invoke(JSON.Value x) {
-      return NoOperandInstr.Lodsq;
+    public override I0Instr Invoke(JSON.Value x) {
+      return I0Instr.Lodsq;
     }
 
   }
 
   [Serializable]
-  internal class LodswParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+  internal class LodswParser : FSharpFunc<JSON.Value, I0Instr> {
 
     internal LodswParser() {
     }
 
-    public override NoOperandInstr Invoke(JSON.Value x) {
-      return NoOperandInstr.Lodsw;
+    public override I0Instr Invoke(JSON.Value x) {
+      return I0Instr.Lodsw;
     }
 
   }
 
   [Serializable]
-  internal class MfenceParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+  internal class MfenceParser : FSharpFunc<JSON.Value, I0Instr> {
 
     internal MfenceParser() {
     }
 
-    public override NoOperandInstr Invoke(JSON.Value x) {
-      return NoOperandInstr.Mfence;
+    public override I0Instr Invoke(JSON.Value x) {
+      return I0Instr.Mfence;
     }
 
   }
 
   [Serializable]
-  internal class MovslParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+  internal class MovslParser : FSharpFunc<JSON.Value, I0Instr> {
 
     internal MovslParser() {
     }
 
-    public override NoOperandInstr Invoke(JSON.Value x) {
-      return NoOperandInstr.Movsl;
+    public override I0Instr Invoke(JSON.Value x) {
+      return I0Instr.Movsl;
     }
 
   }
 
   [Serializable]
-  internal class MovsbParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+  internal class MovsbParser : FSharpFunc<JSON.Value, I0Instr> {
 
     internal MovsbParser() {
     }
 
-    public override NoOperandInstr Invoke(JSON.Value x) {
-      return NoOperandInstr.Movsb;
+    public override I0Instr Invoke(JSON.Value x) {
+      return I0Instr.Movsb;
     }
 
   }
 
   [Serializable]
-  internal class MovsqParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+  internal class MovsqParser : FSharpFunc<JSON.Value, I0Instr> {
 
     internal MovsqParser() {
     }
 
-    public override NoOperandInstr Invoke(JSON.Value x) {
-      return NoOperandInstr.Movsq;
+    public override I0Instr Invoke(JSON.Value x) {
+      return I0Instr.Movsq;
     }
 
   }
 
   [Serializable]
-  internal class MovswParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+  internal class MovswParser : FSharpFunc<JSON.Value, I0Instr> {
 
     internal MovswParser() {
     }
 
-    public override NoOperandInstr Invoke(JSON.Value x) {
-      return NoOperandInstr.Movsw;
+    public override I0Instr Invoke(JSON.Value x) {
+      return I0Instr.Movsw;
     }
 
   }
 
   [Serializable]
-  internal class NopParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+  internal class NopParser : FSharpFunc<JSON.Value, I0Instr> {
 
     internal NopParser() {
     }
 
-    public override NoOperandInstr Invoke(JSON.Value x) {
-      return NoOperandInstr.Nop;
+    public override I0Instr Invoke(JSON.Value x) {
+      return I0Instr.Nop;
     }
 
   }
 
   [Serializable]
-  internal class PauseParser : FSharpFunc<JSON.Value, NoOperandInstr> {
+  internal class PauseParser : FSharpFunc<JSON.Value, I0Instr> {
 
     internal PauseParser() {
     }
 
-    public override NoOperandInstr Invoke(JSON.Value x) {
-      return NoOperandInstr.Pause;
+    public override I0Instr Invoke(JSON.Value x) {
+      return I0Instr.Pause;
     }
 
   }
