@@ -27,9 +27,7 @@ public static partial class AstIO
     
     public override X64instr.I_R16d Invoke(DataFormats.JSON.Value x)
     {
-      DataFormats.JSON.Value e;
-      e = x[1];
-      return Reg16Instruction.NewMovw(new Literal2(this.ExprConverter.Invoke(e["K"])));
+      return Reg16Instruction.NewMovw(new Literal2(this.ExprConverter.Invoke(x[1]["K"])));
     }
   }
   
@@ -101,8 +99,7 @@ public static partial class AstIO
     public override FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16d> Invoke(int arg30)
     {
       FSharpFunc<DataFormats.JSON.Value, Reg16Instruction> arg4;
-      arg4 = this.FirstCurry.Invoke(arg30);
-      return new AstIO.ParserThunk(arg4);
+      return new AstIO.ParserThunk(this.FirstCurry.Invoke(arg30));
     }
   }
   
@@ -123,8 +120,7 @@ public static partial class AstIO
     public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16d>> Invoke(int arg20)
     {
       FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, Reg16Instruction>> arg3;
-      arg3 = this.SecondCurry.Invoke(arg20);
-      return new AstIO.IntArgCurry(arg3);
+      return new AstIO.IntArgCurry(this.SecondCurry.Invoke(arg20));
     }
   }
   
@@ -146,8 +142,7 @@ public static partial class AstIO
     public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R16d>>> Invoke(string arg10)
     {
       FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, Reg16Instruction>>> arg2;
-      arg2 = this.ThirdCurry.Invoke(arg10);
-      return new AstIO.IntPairCurry(arg2);
+      return new AstIO.IntPairCurry(this.ThirdCurry.Invoke(arg10));
     }
   }
   
@@ -211,11 +206,11 @@ public static partial class AstIO
   /// Reads the "D" member of the node as the 16-bit destination register.
   /// </summary>
   [Serializable]
-  internal class R16DispParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_D<X64instr.R16>>
+  internal class R16DArgsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_D<X64instr.R16>>
   {
     public FSharpFunc<DataFormats.JSON.Value, Reg16> R16Converter;
     
-    internal R16DispParser(FSharpFunc<DataFormats.JSON.Value, X64instr.R16> r16Converter)
+    internal R16DArgsParser(FSharpFunc<DataFormats.JSON.Value, X64instr.R16> r16Converter)
     {
       this.R16Converter = r16Converter;
     }
@@ -261,9 +256,7 @@ public static partial class AstIO
     
     public override X64instr.I_R32d Invoke(DataFormats.JSON.Value x)
     {
-      DataFormats.JSON.Value e;
-      e = x[1];
-      return Reg32Instruction.NewMovl(new Literal2(this.ExprConverter.Invoke(e["K"])));
+      return Reg32Instruction.NewMovl(new Literal2(this.ExprConverter.Invoke(x[1]["K"])));
     }
   }
   
@@ -320,8 +313,7 @@ public static partial class AstIO
     public override FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32d> Invoke(int arg30)
     {
       FSharpFunc<DataFormats.JSON.Value, Reg32Instruction> arg4;
-      arg4 = this.FirstCurry.Invoke(arg30);
-      return new AstIO.R32ThunkWrapper(arg4);
+      return new AstIO.R32ThunkWrapper(this.FirstCurry.Invoke(arg30));
     }
   }
   
@@ -342,8 +334,7 @@ public static partial class AstIO
     public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32d>> Invoke(int arg20)
     {
       FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, Reg32Instruction>> arg3;
-      arg3 = this.SecondCurry.Invoke(arg20);
-      return new AstIO.R32IntArgCurry(arg3);
+      return new AstIO.R32IntArgCurry(this.SecondCurry.Invoke(arg20));
     }
   }
   
@@ -364,8 +355,7 @@ public static partial class AstIO
     public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R32d>>> Invoke(string arg10)
     {
       FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, Reg32Instruction>>> arg2;
-      arg2 = this.ThirdCurry.Invoke(arg10);
-      return new AstIO.R32IntPairCurry2(arg2);
+      return new AstIO.R32IntPairCurry2(this.ThirdCurry.Invoke(arg10));
     }
   }
   
@@ -419,11 +409,11 @@ public static partial class AstIO
   /// Reads the "D" member as the 32-bit destination register.
   /// </summary>
   [Serializable]
-  internal class R32DispParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_D<X64instr.R32>>
+  internal class R32DArgsParser : FSharpFunc<DataFormats.JSON.Value, X64instr.Iargs_D<X64instr.R32>>
   {
     public FSharpFunc<DataFormats.JSON.Value, Reg32> R32Converter;
     
-    internal R32DispParser(FSharpFunc<DataFormats.JSON.Value, X64instr.R32> r32Converter)
+    internal R32DArgsParser(FSharpFunc<DataFormats.JSON.Value, X64instr.R32> r32Converter)
     {
       this.R32Converter = r32Converter;
     }
@@ -468,9 +458,7 @@ public static partial class AstIO
     
     public override X64instr.I_R64d Invoke(DataFormats.JSON.Value x)
     {
-      DataFormats.JSON.Value e;
-      e = x[1];
-      return Reg64Instruction.NewMovq(new Literal2(this.ExprConverter.Invoke(e["K"])));
+      return Reg64Instruction.NewMovq(new Literal2(this.ExprConverter.Invoke(x[1]["K"])));
     }
   }
   
@@ -489,9 +477,7 @@ public static partial class AstIO
     
     public override X64instr.I_R64d Invoke(DataFormats.JSON.Value x)
     {
-      DataFormats.JSON.Value e;
-      e = x[1];
-      return Reg64Instruction.NewMovabsq(new Literal2(this.ExprConverter.Invoke(e["K"])));
+      return Reg64Instruction.NewMovabsq(new Literal2(this.ExprConverter.Invoke(x[1]["K"])));
     }
   }
   
@@ -564,8 +550,7 @@ public static partial class AstIO
     public override FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64d> Invoke(int arg30)
     {
       FSharpFunc<DataFormats.JSON.Value, Reg64Instruction> arg4;
-      arg4 = this.FirstCurry.Invoke(arg30);
-      return new AstIO.R64ThunkWrapper(arg4);
+      return new AstIO.R64ThunkWrapper(this.FirstCurry.Invoke(arg30));
     }
   }
   
@@ -586,8 +571,7 @@ public static partial class AstIO
     public override FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64d>> Invoke(int arg20)
     {
       FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, Reg64Instruction>> arg3;
-      arg3 = this.SecondCurry.Invoke(arg20);
-      return new AstIO.R64IntArgCurry(arg3);
+      return new AstIO.R64IntArgCurry(this.SecondCurry.Invoke(arg20));
     }
   }
   
@@ -608,8 +592,7 @@ public static partial class AstIO
     public override FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, X64instr.I_R64d>>> Invoke(string arg10)
     {
       FSharpFunc<int, FSharpFunc<int, FSharpFunc<DataFormats.JSON.Value, Reg64Instruction>>> arg2;
-      arg2 = this.ThirdCurry.Invoke(arg10);
-      return new AstIO.R64IntPairCurry(arg2);
+      return new AstIO.R64IntPairCurry(this.ThirdCurry.Invoke(arg10));
     }
   }
   
