@@ -8,7 +8,7 @@ using DoubleScalarInstr = X64instr.I_M64sXds;
 using Literal2 = X64instr.Lit;
 using M128SXdsInstruction = X64instr.I_M128sXds;
 using Mem64 = X64instr.M64;
-using Operand2 = X64instr.X;
+using Xmm = X64instr.X;
 public static partial class AstIO
 {
   internal partial class Arity64Partial2 : FSharpFunc<int,FSharpFunc<int,FSharpFunc<Value,DoubleScalarInstr>>>
@@ -111,20 +111,20 @@ public static partial class AstIO
     }
   }
   [Serializable]
-  internal class SourceDestArgsParser2 : FSharpFunc<Value,Iargs_S_DS<Mem64,Operand2>>
+  internal class SourceDestArgsParser2 : FSharpFunc<Value,Iargs_S_DS<Mem64,Xmm>>
   {
-    public FSharpFunc<Value,Operand2> DestinationParser;
+    public FSharpFunc<Value,Xmm> DestinationParser;
     public FSharpFunc<Value,Mem64> SourceParser;
-    internal SourceDestArgsParser2(FSharpFunc<Value,Operand2> destinationParser,FSharpFunc<Value,Mem64> sourceParser)
+    internal SourceDestArgsParser2(FSharpFunc<Value,Xmm> destinationParser,FSharpFunc<Value,Mem64> sourceParser)
     {
       this.DestinationParser = destinationParser;
       this.SourceParser = sourceParser;
     }
-    public override Iargs_S_DS<Mem64,Operand2> Invoke(Value x)
+    public override Iargs_S_DS<Mem64,Xmm> Invoke(Value x)
     {
       // Source and destination come from the named fields "S" and "DS" of an object value; a
       // missing field fails inside the indexer, not in the operand parsers.
-      return new Iargs_S_DS<Mem64,Operand2>(SourceParser.Invoke(x["S"]),DestinationParser.Invoke(x["DS"]));
+      return new Iargs_S_DS<Mem64,Xmm>(SourceParser.Invoke(x["S"]),DestinationParser.Invoke(x["DS"]));
     }
   }
   [Serializable]

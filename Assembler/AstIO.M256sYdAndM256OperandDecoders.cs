@@ -6,7 +6,7 @@ using Microsoft.FSharp.Collections;
 using DataFormats;
 using static X64instr;
 using Value = DataFormats.JSON.Value;
-using DestOperand = X64instr.Y;
+using Ymm = X64instr.Y;
 using IOp128Instr = X64instr.I_M128sYd;
 using IOp256Instr = X64instr.I_M256sYd;
 using Literal2 = X64instr.Lit;
@@ -125,20 +125,20 @@ public static partial class AstIO
        return FSharpFunc<string, int>.InvokeFast<int, Value, IOp128Instr>((new AstIO.Op128NamedCurry(fSharpFunc)), s, x.Length, item + 1, x); }
   }
   [Serializable]
-  internal class Op128ArgsParser : FSharpFunc<Value, Iargs_S_D<Mem128Operand, DestOperand>>
+  internal class Op128ArgsParser : FSharpFunc<Value, Iargs_S_D<Mem128Operand, Ymm>>
   {
-    public FSharpFunc<Value, DestOperand> DestParser;
+    public FSharpFunc<Value, Ymm> DestParser;
     public FSharpFunc<Value, Mem128Operand> SourceParser128;
-    internal Op128ArgsParser(FSharpFunc<Value, DestOperand> DestParser, FSharpFunc<Value, Mem128Operand> SourceParser128)
+    internal Op128ArgsParser(FSharpFunc<Value, Ymm> DestParser, FSharpFunc<Value, Mem128Operand> SourceParser128)
     {
         this.DestParser = DestParser;
         this.SourceParser128 = SourceParser128;
     }
-    public override Iargs_S_D<Mem128Operand, DestOperand> Invoke(Value x)
+    public override Iargs_S_D<Mem128Operand, Ymm> Invoke(Value x)
     {
        // C# evaluates arguments left to right, so the source is parsed before the destination, and
        // a source error surfaces first when both are bad.
-       return new Iargs_S_D<Mem128Operand, DestOperand>(this.SourceParser128.Invoke(x["S"]), this.DestParser.Invoke(x["D"])); }
+       return new Iargs_S_D<Mem128Operand, Ymm>(this.SourceParser128.Invoke(x["S"]), this.DestParser.Invoke(x["D"])); }
   }
   [Serializable]
   internal class VlddquParser : FSharpFunc<Value, IOp256Instr>
@@ -410,19 +410,19 @@ public static partial class AstIO
        return FSharpFunc<string, int>.InvokeFast<int, Value, IOp256Instr>((new AstIO.Op256NamedCurry(fSharpFunc)), s, x.Length, item + 1, x); }
   }
   [Serializable]
-  internal class Op256ArgsParser : FSharpFunc<Value, Iargs_S_D<Operand256, DestOperand>>
+  internal class Op256ArgsParser : FSharpFunc<Value, Iargs_S_D<Operand256, Ymm>>
   {
-    public FSharpFunc<Value, DestOperand> DestParser;
+    public FSharpFunc<Value, Ymm> DestParser;
     public FSharpFunc<Value, Operand256> SourceParser256;
-    internal Op256ArgsParser(FSharpFunc<Value, DestOperand> DestParser, FSharpFunc<Value, Operand256> SourceParser256)
+    internal Op256ArgsParser(FSharpFunc<Value, Ymm> DestParser, FSharpFunc<Value, Operand256> SourceParser256)
     {
         this.DestParser = DestParser;
         this.SourceParser256 = SourceParser256;
     }
-    public override Iargs_S_D<Operand256, DestOperand> Invoke(Value x)
+    public override Iargs_S_D<Operand256, Ymm> Invoke(Value x)
     {
        // The source is parsed before the destination, following left-to-right argument evaluation.
-       return new Iargs_S_D<Operand256, DestOperand>(this.SourceParser256.Invoke(x["S"]), this.DestParser.Invoke(x["D"])); }
+       return new Iargs_S_D<Operand256, Ymm>(this.SourceParser256.Invoke(x["S"]), this.DestParser.Invoke(x["D"])); }
   }
   [Serializable]
   internal class Operand256NewSParser : FSharpFunc<Value, Operand256>

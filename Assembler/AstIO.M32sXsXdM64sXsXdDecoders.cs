@@ -7,7 +7,7 @@ using Iexpr = X64instr.Iexpr;
 using Literal2 = X64instr.Lit;
 using Mem16 = X64instr.M16;
 using MemOperand32 = X64instr.M32;
-using Operand2 = X64instr.X;
+using Xmm = X64instr.X;
 using M16sXsXdOpcode = X64instr.I_M16sXsXd;
 using ScalarSingleOp = X64instr.I_M32sXsXd;
 using DoubleScalarInstr2 = X64instr.I_M64sXsXd;
@@ -51,18 +51,18 @@ public static partial class AstIO {
   }
 
   [Serializable]
-  internal class Args16Parser2 : FSharpFunc<Value, X64instr.Iargs_S_S_D<Mem16, Operand2, Operand2>> {
-    public FSharpFunc<Value, Operand2> OperandParser;
+  internal class Args16Parser2 : FSharpFunc<Value, X64instr.Iargs_S_S_D<Mem16, Xmm, Xmm>> {
+    public FSharpFunc<Value, Xmm> OperandParser;
     
     public FSharpFunc<Value, Mem16> Source1Parser16;
 
-    public override X64instr.Iargs_S_S_D<Mem16, Operand2, Operand2> Invoke(Value x) {
+    public override X64instr.Iargs_S_S_D<Mem16, Xmm, Xmm> Invoke(Value x) {
       // The same operand parser reads both S2 and D; only S1 uses the 16-bit memory parser, and a
       // missing key fails during this lookup.
-      return new X64instr.Iargs_S_S_D<Mem16, Operand2, Operand2>(this.Source1Parser16.Invoke(x["S1"]), this.OperandParser.Invoke(x["S2"]), this.OperandParser.Invoke(x["D"]));
+      return new X64instr.Iargs_S_S_D<Mem16, Xmm, Xmm>(this.Source1Parser16.Invoke(x["S1"]), this.OperandParser.Invoke(x["S2"]), this.OperandParser.Invoke(x["D"]));
     }
 
-    internal Args16Parser2(FSharpFunc<Value, Operand2> OperandParser, FSharpFunc<Value, Mem16> Source1Parser16) {
+    internal Args16Parser2(FSharpFunc<Value, Xmm> OperandParser, FSharpFunc<Value, Mem16> Source1Parser16) {
       this.OperandParser = OperandParser;
       this.Source1Parser16 = Source1Parser16;
     }
@@ -331,17 +331,17 @@ public static partial class AstIO {
   }
 
   [Serializable]
-  internal class Args32Parser2 : FSharpFunc<Value, X64instr.Iargs_S_S_D<MemOperand32, Operand2, Operand2>> {
-    public FSharpFunc<Value, Operand2> OperandParser;
+  internal class Args32Parser2 : FSharpFunc<Value, X64instr.Iargs_S_S_D<MemOperand32, Xmm, Xmm>> {
+    public FSharpFunc<Value, Xmm> OperandParser;
     
     public FSharpFunc<Value, MemOperand32> Source1Parser32;
 
-    public override X64instr.Iargs_S_S_D<MemOperand32, Operand2, Operand2> Invoke(Value x) {
+    public override X64instr.Iargs_S_S_D<MemOperand32, Xmm, Xmm> Invoke(Value x) {
       // S1 is read with the 32-bit memory parser, while S2 and D share the general operand parser.
-      return new X64instr.Iargs_S_S_D<MemOperand32, Operand2, Operand2>(this.Source1Parser32.Invoke(x["S1"]), this.OperandParser.Invoke(x["S2"]), this.OperandParser.Invoke(x["D"]));
+      return new X64instr.Iargs_S_S_D<MemOperand32, Xmm, Xmm>(this.Source1Parser32.Invoke(x["S1"]), this.OperandParser.Invoke(x["S2"]), this.OperandParser.Invoke(x["D"]));
     }
 
-    internal Args32Parser2(FSharpFunc<Value, Operand2> OperandParser, FSharpFunc<Value, MemOperand32> Source1Parser32) {
+    internal Args32Parser2(FSharpFunc<Value, Xmm> OperandParser, FSharpFunc<Value, MemOperand32> Source1Parser32) {
       this.OperandParser = OperandParser;
       this.Source1Parser32 = Source1Parser32;
     }

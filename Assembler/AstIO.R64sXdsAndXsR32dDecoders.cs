@@ -5,7 +5,7 @@ using System.Diagnostics;
 using static X64instr;
 using static DataFormats.JSON;
 using Literal2 = X64instr.Lit;
-using Operand2 = X64instr.X;
+using Xmm = X64instr.X;
 using PinsrdInstr = X64instr.I_R32sXds;
 using R64XmmDstInstr = X64instr.I_R64sXds;
 using Reg32 = X64instr.R32;
@@ -132,23 +132,23 @@ public static partial class AstIO
         }
     }
     [Serializable]
-    internal class R32XArgsParser : FSharpFunc<Value, Iargs_S_DS<Reg32, Operand2>>
+    internal class R32XArgsParser : FSharpFunc<Value, Iargs_S_DS<Reg32, Xmm>>
     {
         public FSharpFunc<Value, Reg32> RegisterParser;
 
-        public FSharpFunc<Value, Operand2> XParser;
+        public FSharpFunc<Value, Xmm> XParser;
 
-        internal R32XArgsParser(FSharpFunc<Value, Reg32> registerParser, FSharpFunc<Value, Operand2> xParser)
+        internal R32XArgsParser(FSharpFunc<Value, Reg32> registerParser, FSharpFunc<Value, Xmm> xParser)
         {
             this.RegisterParser = registerParser;
             this.XParser = xParser;
         }
 
-        public override Iargs_S_DS<Reg32, Operand2> Invoke(Value x)
+        public override Iargs_S_DS<Reg32, Xmm> Invoke(Value x)
         {
             // The operand object must have an "S" field, parsed as the 32-bit register, and a "DS"
             // field, parsed through XParser.
-            return new Iargs_S_DS<Reg32, Operand2>(RegisterParser.Invoke(x["S"]), XParser.Invoke(x["DS"]));
+            return new Iargs_S_DS<Reg32, Xmm>(RegisterParser.Invoke(x["S"]), XParser.Invoke(x["DS"]));
         }
     }
     [Serializable]
@@ -357,22 +357,22 @@ public static partial class AstIO
         }
     }
     [Serializable]
-    internal class R64XArgsParser : FSharpFunc<Value, Iargs_S_DS<Reg64, Operand2>>
+    internal class R64XArgsParser : FSharpFunc<Value, Iargs_S_DS<Reg64, Xmm>>
     {
         public FSharpFunc<Value, Reg64> RegisterParser;
 
-        public FSharpFunc<Value, Operand2> XParser;
+        public FSharpFunc<Value, Xmm> XParser;
 
-        internal R64XArgsParser(FSharpFunc<Value, Reg64> registerParser, FSharpFunc<Value, Operand2> xParser)
+        internal R64XArgsParser(FSharpFunc<Value, Reg64> registerParser, FSharpFunc<Value, Xmm> xParser)
         {
             this.RegisterParser = registerParser;
             this.XParser = xParser;
         }
 
-        public override Iargs_S_DS<Reg64, Operand2> Invoke(Value x)
+        public override Iargs_S_DS<Reg64, Xmm> Invoke(Value x)
         {
             // Same shape as R32XArgsParser, but "S" is parsed as a 64-bit register.
-            return new Iargs_S_DS<Reg64, Operand2>(RegisterParser.Invoke(x["S"]), XParser.Invoke(x["DS"]));
+            return new Iargs_S_DS<Reg64, Xmm>(RegisterParser.Invoke(x["S"]), XParser.Invoke(x["DS"]));
         }
     }
     [Serializable]

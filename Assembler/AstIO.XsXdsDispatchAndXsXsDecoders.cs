@@ -5,7 +5,7 @@ using Value = DataFormats.JSON.Value;
 using SseOperation = X64instr.I_XsXds;
 using CompareOperation = X64instr.I_XsXs;
 using Literal2 = X64instr.Lit;
-using Operand2 = X64instr.X;
+using Xmm = X64instr.X;
 using Iexpr = X64instr.Iexpr;
 
 public static partial class AstIO {
@@ -520,13 +520,13 @@ public static partial class AstIO {
   /// must be present in the object.
   /// </summary>
   [Serializable]
-  internal class SourceDestArgsParser3 : FSharpFunc<Value, X64instr.Iargs_S_DS<Operand2, Operand2>> {
-    public FSharpFunc<Value, Operand2> OperandParser;
-    internal SourceDestArgsParser3(FSharpFunc<Value, Operand2> operandParser) {
+  internal class SourceDestArgsParser3 : FSharpFunc<Value, X64instr.Iargs_S_DS<Xmm, Xmm>> {
+    public FSharpFunc<Value, Xmm> OperandParser;
+    internal SourceDestArgsParser3(FSharpFunc<Value, Xmm> operandParser) {
       OperandParser = operandParser;
     }
-    public override X64instr.Iargs_S_DS<Operand2, Operand2> Invoke(Value x) {
-      return new X64instr.Iargs_S_DS<Operand2, Operand2>(
+    public override X64instr.Iargs_S_DS<Xmm, Xmm> Invoke(Value x) {
+      return new X64instr.Iargs_S_DS<Xmm, Xmm>(
         OperandParser.Invoke(x["S"]),
         OperandParser.Invoke(x["DS"])
         );

@@ -9,7 +9,7 @@ using FourOperandFormat = X64instr.I_XsXsXsXd;
 using Instruction32 = X64instr.I_M32sXsXsXd;
 using Literal2 = X64instr.Lit;
 using Mem128Operand = X64instr.M128;
-using Operand2 = X64instr.X;
+using Xmm = X64instr.X;
 
 public static partial class AstIO
 {
@@ -18,23 +18,23 @@ public static partial class AstIO
     /// and the destination use the general operand parser.
     /// </summary>
     [Serializable]
-    internal class ThreeOperandArgsParser2 : FSharpFunc<Value, Iargs_S_S_D<Operand2, Mem128Operand, Operand2>>
+    internal class ThreeOperandArgsParser2 : FSharpFunc<Value, Iargs_S_S_D<Xmm, Mem128Operand, Xmm>>
     {
-        public FSharpFunc<Value, Operand2> OperandParser;
+        public FSharpFunc<Value, Xmm> OperandParser;
         public FSharpFunc<Value, Mem128Operand> Mem128Parser;
         internal ThreeOperandArgsParser2(
-          FSharpFunc<Value, Operand2> operandParser,
+          FSharpFunc<Value, Xmm> operandParser,
           FSharpFunc<Value, Mem128Operand> mem128Parser
         ) : base() {
             this.OperandParser = operandParser;
             this.Mem128Parser = mem128Parser;
         }
-        public override Iargs_S_S_D<Operand2, Mem128Operand, Operand2> Invoke(
+        public override Iargs_S_S_D<Xmm, Mem128Operand, Xmm> Invoke(
           Value x
         ) {
             // The middle source S2 goes through Mem128Parser, not OperandParser. Swapping them
             // would accept a register where only memory fits.
-            return new Iargs_S_S_D<Operand2, Mem128Operand, Operand2>(OperandParser.Invoke(x["S1"]), Mem128Parser.Invoke(x["S2"]), OperandParser.Invoke(x["D"]));
+            return new Iargs_S_S_D<Xmm, Mem128Operand, Xmm>(OperandParser.Invoke(x["S1"]), Mem128Parser.Invoke(x["S2"]), OperandParser.Invoke(x["D"]));
         }
     }
 
@@ -740,20 +740,20 @@ public static partial class AstIO
     /// D is the destination. All four use the same operand parser.
     /// </summary>
     [Serializable]
-    internal class FourOperandArgsParser : FSharpFunc<Value, Iargs_S_S_S_D<Operand2, Operand2, Operand2, Operand2>>
+    internal class FourOperandArgsParser : FSharpFunc<Value, Iargs_S_S_S_D<Xmm, Xmm, Xmm, Xmm>>
     {
-        public FSharpFunc<Value, Operand2> OperandParser;
+        public FSharpFunc<Value, Xmm> OperandParser;
         internal FourOperandArgsParser(
-          FSharpFunc<Value, Operand2> operandParser
+          FSharpFunc<Value, Xmm> operandParser
         ) : base() {
             this.OperandParser = operandParser;
         }
-        public override Iargs_S_S_S_D<Operand2, Operand2, Operand2, Operand2> Invoke(
+        public override Iargs_S_S_S_D<Xmm, Xmm, Xmm, Xmm> Invoke(
           Value x
         ) {
             // Operands are read in S1, S2, S3, D order. If any key is missing, the JSON indexer
             // throws before the object is built.
-            return new Iargs_S_S_S_D<Operand2, Operand2, Operand2, Operand2>(OperandParser.Invoke(x["S1"]), OperandParser.Invoke(x["S2"]), OperandParser.Invoke(x["S3"]), OperandParser.Invoke(x["D"]));
+            return new Iargs_S_S_S_D<Xmm, Xmm, Xmm, Xmm>(OperandParser.Invoke(x["S1"]), OperandParser.Invoke(x["S2"]), OperandParser.Invoke(x["S3"]), OperandParser.Invoke(x["D"]));
         }
     }
 

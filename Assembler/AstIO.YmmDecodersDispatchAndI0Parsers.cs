@@ -8,7 +8,7 @@ using JSON = DataFormats.JSON;
 using static X64instr;
 
 using Instr = X64instr.Instr;
-using AvxYmmRegOpcode = X64instr.I_YsYsYd;
+using YsYsYdInstr = X64instr.I_YsYsYd;
 using AvxYmmOpcode = X64instr.I_M256sYsYd;
 using Ymm = X64instr.Y;
 using ExtractF128Instr = X64instr.I_YsXd;
@@ -155,11 +155,11 @@ public static partial class AstIO {
   [Serializable]
   internal class ParseYsYsYd : FSharpFunc<JSON.Value, Instr> {
 
-    public FSharpFunc<JSON.Value, AvxYmmRegOpcode> OpParser;
+    public FSharpFunc<JSON.Value, YsYsYdInstr> OpParser;
     public FSharpFunc<JSON.Value, Iargs_S_S_D<Ymm, Ymm, Ymm>> ArgsParser;
 
     internal ParseYsYsYd(
-      FSharpFunc<JSON.Value, AvxYmmRegOpcode> OpParser,
+      FSharpFunc<JSON.Value, YsYsYdInstr> OpParser,
       FSharpFunc<JSON.Value, Iargs_S_S_D<Ymm, Ymm, Ymm>> ArgsParser
     ) {
       this.OpParser = OpParser;

@@ -4,7 +4,7 @@ using Microsoft.FSharp.Core;
 using static X64instr;
 using Value = DataFormats.JSON.Value;
 using YsYsYdInstr = X64instr.I_YsYsYd;
-using DestOperand = X64instr.Y;
+using Ymm = X64instr.Y;
 using Instr128d = X64instr.I_YsM128d;
 using Instr256d = X64instr.I_YsM256d;
 using Literal2 = X64instr.Lit;
@@ -225,22 +225,22 @@ public static partial class AstIO
     /// missing field fails inside the JSON value indexer.
     /// </summary>
     [Serializable]
-    internal class SourceDestParser128d : FSharpFunc<Value, Iargs_S_D<DestOperand, Mem128Operand>>
+    internal class SourceDestParser128d : FSharpFunc<Value, Iargs_S_D<Ymm, Mem128Operand>>
     {
-        public FSharpFunc<Value, DestOperand> SourceParser;
+        public FSharpFunc<Value, Ymm> SourceParser;
         public FSharpFunc<Value, Mem128Operand> DestParser;
 
-        internal SourceDestParser128d(FSharpFunc<Value, DestOperand> sourceParser, FSharpFunc<Value, Mem128Operand> destParser)
+        internal SourceDestParser128d(FSharpFunc<Value, Ymm> sourceParser, FSharpFunc<Value, Mem128Operand> destParser)
         {
             this.SourceParser = sourceParser;
             this.DestParser = destParser;
         }
 
-        public override Iargs_S_D<DestOperand, Mem128Operand> Invoke(Value x)
+        public override Iargs_S_D<Ymm, Mem128Operand> Invoke(Value x)
         {
             // Source is parsed before destination, so a fault in "S" is reported before any in
             // "D".
-            return new Iargs_S_D<DestOperand, Mem128Operand>(SourceParser.Invoke(x["S"]), DestParser.Invoke(x["D"]));
+            return new Iargs_S_D<Ymm, Mem128Operand>(SourceParser.Invoke(x["S"]), DestParser.Invoke(x["D"]));
         }
     }
 
@@ -481,20 +481,20 @@ public static partial class AstIO
     /// Same as SourceDestParser128d but with a 256-bit destination operand.
     /// </summary>
     [Serializable]
-    internal class SourceDestParser256 : FSharpFunc<Value, Iargs_S_D<DestOperand, Operand256>>
+    internal class SourceDestParser256 : FSharpFunc<Value, Iargs_S_D<Ymm, Operand256>>
     {
-        public FSharpFunc<Value, DestOperand> SourceParser;
+        public FSharpFunc<Value, Ymm> SourceParser;
         public FSharpFunc<Value, Operand256> DestParser;
 
-        internal SourceDestParser256(FSharpFunc<Value, DestOperand> sourceParser, FSharpFunc<Value, Operand256> destParser)
+        internal SourceDestParser256(FSharpFunc<Value, Ymm> sourceParser, FSharpFunc<Value, Operand256> destParser)
         {
             this.SourceParser = sourceParser;
             this.DestParser = destParser;
         }
 
-        public override Iargs_S_D<DestOperand, Operand256> Invoke(Value x)
+        public override Iargs_S_D<Ymm, Operand256> Invoke(Value x)
         {
-            return new Iargs_S_D<DestOperand, Operand256>(SourceParser.Invoke(x["S"]), DestParser.Invoke(x["D"]));
+            return new Iargs_S_D<Ymm, Operand256>(SourceParser.Invoke(x["S"]), DestParser.Invoke(x["D"]));
         }
     }
 

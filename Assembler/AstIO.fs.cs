@@ -7,7 +7,7 @@ using YmmInstr = X64instr.I_YsYd;
 using I_M32sYd = X64instr.I_M32sYd;
 using I_M64sYd = X64instr.I_M64sYd;
 using IOp128Instr = X64instr.I_M128sYd;
-using DestOperand = X64instr.Y;
+using Ymm = X64instr.Y;
 using MemOperand32 = X64instr.M32;
 using Mem64 = X64instr.M64;
 
@@ -135,20 +135,20 @@ public static partial class AstIO
     /// missing key fails in the JSON indexer.
     /// </summary>
     [Serializable]
-    internal class OperandPairYParser : FSharpFunc<Value, X64instr.Iargs_S_D<DestOperand, DestOperand>>
+    internal class OperandPairYParser : FSharpFunc<Value, X64instr.Iargs_S_D<Ymm, Ymm>>
     {
-        public FSharpFunc<Value, DestOperand> OperandParser;
+        public FSharpFunc<Value, Ymm> OperandParser;
 
-        internal OperandPairYParser(FSharpFunc<Value, DestOperand> operandParser)
+        internal OperandPairYParser(FSharpFunc<Value, Ymm> operandParser)
         {
             this.OperandParser = operandParser;
         }
 
-        public override X64instr.Iargs_S_D<DestOperand, DestOperand> Invoke(Value x)
+        public override X64instr.Iargs_S_D<Ymm, Ymm> Invoke(Value x)
         {
             // Source is parsed before destination, so a bad "S" is reported even if "D" is also
             // bad.
-            return new X64instr.Iargs_S_D<DestOperand, DestOperand>(this.OperandParser.Invoke(x["S"]), this.OperandParser.Invoke(x["D"]));
+            return new X64instr.Iargs_S_D<Ymm, Ymm>(this.OperandParser.Invoke(x["S"]), this.OperandParser.Invoke(x["D"]));
         }
     }
 
@@ -325,21 +325,21 @@ public static partial class AstIO
     /// register-style operand; the two parsers are distinct.
     /// </summary>
     [Serializable]
-    internal class OperandPairM32Parser2 : FSharpFunc<Value, X64instr.Iargs_S_D<MemOperand32, DestOperand>>
+    internal class OperandPairM32Parser2 : FSharpFunc<Value, X64instr.Iargs_S_D<MemOperand32, Ymm>>
     {
-        public FSharpFunc<Value, DestOperand> OperandParser;
+        public FSharpFunc<Value, Ymm> OperandParser;
 
         public FSharpFunc<Value, MemOperand32> SourceM32Parser;
 
-        internal OperandPairM32Parser2(FSharpFunc<Value, DestOperand> operandParser, FSharpFunc<Value, MemOperand32> sourceM32Parser)
+        internal OperandPairM32Parser2(FSharpFunc<Value, Ymm> operandParser, FSharpFunc<Value, MemOperand32> sourceM32Parser)
         {
             this.OperandParser = operandParser;
             this.SourceM32Parser = sourceM32Parser;
         }
 
-        public override X64instr.Iargs_S_D<MemOperand32, DestOperand> Invoke(Value x)
+        public override X64instr.Iargs_S_D<MemOperand32, Ymm> Invoke(Value x)
         {
-            return new X64instr.Iargs_S_D<MemOperand32, DestOperand>(this.SourceM32Parser.Invoke(x["S"]), this.OperandParser.Invoke(x["D"]));
+            return new X64instr.Iargs_S_D<MemOperand32, Ymm>(this.SourceM32Parser.Invoke(x["S"]), this.OperandParser.Invoke(x["D"]));
         }
     }
 
@@ -498,21 +498,21 @@ public static partial class AstIO
     /// Source from "S" as a 64-bit memory operand, destination from "D".
     /// </summary>
     [Serializable]
-    internal class OperandPairM64Parser : FSharpFunc<Value, X64instr.Iargs_S_D<Mem64, DestOperand>>
+    internal class OperandPairM64Parser : FSharpFunc<Value, X64instr.Iargs_S_D<Mem64, Ymm>>
     {
-        public FSharpFunc<Value, DestOperand> OperandParser;
+        public FSharpFunc<Value, Ymm> OperandParser;
 
         public FSharpFunc<Value, Mem64> SourceM64Parser;
 
-        internal OperandPairM64Parser(FSharpFunc<Value, DestOperand> operandParser, FSharpFunc<Value, Mem64> sourceM64Parser)
+        internal OperandPairM64Parser(FSharpFunc<Value, Ymm> operandParser, FSharpFunc<Value, Mem64> sourceM64Parser)
         {
             this.OperandParser = operandParser;
             this.SourceM64Parser = sourceM64Parser;
         }
 
-        public override X64instr.Iargs_S_D<Mem64, DestOperand> Invoke(Value x)
+        public override X64instr.Iargs_S_D<Mem64, Ymm> Invoke(Value x)
         {
-            return new X64instr.Iargs_S_D<Mem64, DestOperand>(this.SourceM64Parser.Invoke(x["S"]), this.OperandParser.Invoke(x["D"]));
+            return new X64instr.Iargs_S_D<Mem64, Ymm>(this.SourceM64Parser.Invoke(x["S"]), this.OperandParser.Invoke(x["D"]));
         }
     }
 
