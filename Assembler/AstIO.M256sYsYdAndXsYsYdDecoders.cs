@@ -347,7 +347,7 @@ using static DataFormats.JSON;
   }
   /// <summary>
   /// Builds the operand triple from the named fields. S1 is read as a 256-bit operand, while S2 and
-  /// D both go through the DestOperand parser.
+  /// D both go through the Ymm parser.
   /// </summary>
   internal class OperandsParser : FSharpFunc<Value, X64instr.Iargs_S_S_D<X64instr.M256, X64instr.Y, X64instr.Y>> {
     public FSharpFunc<Value, X64instr.Y> YmmParser;

@@ -252,7 +252,7 @@ public static partial class AstIO {
       this.xParser = xParser;
     }
     /// <summary>
-    /// Here the source under "S" is a Reg32 and the destination under "D" is an Operand2. This is
+    /// Here the source under "S" is a Reg32 and the destination under "D" is an Xmm. This is
     /// the reverse of the XR64 parser, so the parser fields must not be swapped.
     /// </summary>
     public override X64instr.Iargs_S_D<X64instr.R32,X64instr.X> Invoke(DataFormats.JSON.Value x) => 
@@ -428,7 +428,7 @@ public static partial class AstIO {
       this.xParser = xParser;
     }
     /// <summary>
-    /// The source under "S" is a Reg64 and the destination under "D" is an Operand2. "S" is parsed
+    /// The source under "S" is a Reg64 and the destination under "D" is an Xmm. "S" is parsed
     /// before "D".
     /// </summary>
     public override X64instr.Iargs_S_D<X64instr.R64,X64instr.X> Invoke(DataFormats.JSON.Value x) => 

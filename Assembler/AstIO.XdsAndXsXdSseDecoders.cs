@@ -4,7 +4,7 @@ using Microsoft.FSharp.Core;
 using JSON=DataFormats.JSON;
 using Iexpr=X64instr.Iexpr;
 using Literal2=X64instr.Lit;
-using Operand2=X64instr.X;
+using Xmm=X64instr.X;
 using Mem128Operand=X64instr.M128;
 using XsXdInstruction=X64instr.I_XsXd;
 using VectorShiftInstr=X64instr.I_Xds;
@@ -82,21 +82,21 @@ public static partial class AstIO
     /// before DS.
     /// </summary>
     [Serializable()]
-    internal class SDsArgsParser : FSharpFunc<JSON.Value, X64instr.Iargs_S_DS<Mem128Operand, Operand2>>
+    internal class SDsArgsParser : FSharpFunc<JSON.Value, X64instr.Iargs_S_DS<Mem128Operand, Xmm>>
     {
-        public FSharpFunc<JSON.Value, Operand2> DsParser;
+        public FSharpFunc<JSON.Value, Xmm> DsParser;
         public FSharpFunc<JSON.Value, Mem128Operand> SParser;
 
-        internal SDsArgsParser(FSharpFunc<JSON.Value, Operand2> dsParser, FSharpFunc<JSON.Value, Mem128Operand> sParser)
+        internal SDsArgsParser(FSharpFunc<JSON.Value, Xmm> dsParser, FSharpFunc<JSON.Value, Mem128Operand> sParser)
         {
             this.DsParser = dsParser;
             this.SParser = sParser;
         }
 
-        public override X64instr.Iargs_S_DS<Mem128Operand, Operand2> Invoke(JSON.Value x)
+        public override X64instr.Iargs_S_DS<Mem128Operand, Xmm> Invoke(JSON.Value x)
         {
             // Both keys must be present; this code does no defaulting when one is absent.
-            return new X64instr.Iargs_S_DS<Mem128Operand, Operand2>(SParser.Invoke(x["S"]), DsParser.Invoke(x["DS"]));
+            return new X64instr.Iargs_S_DS<Mem128Operand, Xmm>(SParser.Invoke(x["S"]), DsParser.Invoke(x["DS"]));
         }
     }
 
@@ -452,18 +452,18 @@ public static partial class AstIO
     /// Builds the DS-only argument record from the "DS" key of a JSON object.
     /// </summary>
     [Serializable()]
-    internal class DsArgsParser3 : FSharpFunc<JSON.Value, X64instr.Iargs_DS<Operand2>>
+    internal class DsArgsParser3 : FSharpFunc<JSON.Value, X64instr.Iargs_DS<Xmm>>
     {
-        public FSharpFunc<JSON.Value, Operand2> DsParser;
+        public FSharpFunc<JSON.Value, Xmm> DsParser;
 
-        internal DsArgsParser3(FSharpFunc<JSON.Value, Operand2> dsParser)
+        internal DsArgsParser3(FSharpFunc<JSON.Value, Xmm> dsParser)
         {
             this.DsParser = dsParser;
         }
 
-        public override X64instr.Iargs_DS<Operand2> Invoke(JSON.Value x)
+        public override X64instr.Iargs_DS<Xmm> Invoke(JSON.Value x)
         {
-            return new X64instr.Iargs_DS<Operand2>(DsParser.Invoke(x["DS"]));
+            return new X64instr.Iargs_DS<Xmm>(DsParser.Invoke(x["DS"]));
         }
     }
 
