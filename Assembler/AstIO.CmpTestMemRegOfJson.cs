@@ -62,7 +62,7 @@ public static partial class AstIO
 		{"Cmpq", Tuple.Create (2, (Func<Value,X64instr.I_R64sM64s>) 
 		(av =>
 		 {
-		     return av.Length == 2 && ("Cmpq" == (String_of_Value (av[0])))?X64instr.I_R64sM64s.Cmpq
+		     return av.Length == 3 && ("Cmpq" == (String_of_Value (av[0])))?X64instr.I_R64sM64s.Cmpq
 
 		     :new Func<X64instr.I_R64sM64s>(() =>
 		     {
@@ -78,7 +78,7 @@ public static partial class AstIO
 		{"Testq", Tuple.Create (2, (Func<Value,X64instr.I_R64sM64s>) 
 		(av =>
 		 {
-		     return av.Length == 2 && ("Testq" == (String_of_Value (av[0])))?X64instr.I_R64sM64s.Testq
+		     return av.Length == 3 && ("Testq" == (String_of_Value (av[0])))?X64instr.I_R64sM64s.Testq
 
 		     :new Func<X64instr.I_R64sM64s>(() =>
 		     {

@@ -73,6 +73,13 @@ public class AstIOTests {
   }
 
   [Fact]
+  public void The_table_parser_of_64_bit_compares_takes_the_name_and_its_two_operands() {
+    const string operands = ", [\"Q\", 3], [\"S\", [\"EA64\", [\"Int\", 0], [], []]]]";
+    Assert.Equal(I_R64sM64s.Cmpq, AstIO.I_R64sM64s_of_JSON(Value.Parse("[\"Cmpq\"" + operands)));
+    Assert.Equal(I_R64sM64s.Testq, AstIO.I_R64sM64s_of_JSON(Value.Parse("[\"Testq\"" + operands)));
+  }
+
+  [Fact]
   public void An_unknown_tag_is_not_in_the_table() {
     Assert.Throws<KeyNotFoundException>(() => Decode("[[\".text\", [], [[\"Instr\", [\"R64sR64ds\", \"Frobq\", {\"S\": [\"Q\", 0], \"DS\": [\"Q\", 1]}]]]]]"));
   }

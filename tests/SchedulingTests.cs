@@ -115,6 +115,12 @@ public class SchedulingTests
     Assert.Equal(new[] { "movaps %xmm1, %xmm3", "movaps %xmm3, %xmm0", "movaps %xmm2, %xmm4", "addps %xmm4, %xmm3", "movaps %xmm4, %xmm1" }.Select(Line), result);
   }
 
+  [Fact]
+  public void The_Hamming_distance_of_two_bit_vectors_counts_the_bits_they_differ_in()
+  {
+    Assert.Equal(4, Genes01.BitVector.Replicate(0b1010, 70).HammingDistance(Genes01.BitVector.Replicate(0b0110, 70)));
+  }
+
   static FSharpSet<string> Set(params string[] xs) => SetModule.OfArray(xs);
   static Tuple<string, int, FSharpSet<string>, FSharpSet<string>, FSharpSet<string>> E(string name, FSharpSet<string> s, FSharpSet<string> d) =>
     Tuple.Create(name, 0, s, SetModule.Empty<string>(), d);

@@ -270,13 +270,13 @@ public static partial class Genes01
       }
     }
     /// <summary>
-    /// Counts positions where the two vectors agree, i.e. the number of equal bits, summed over
-    /// whole words. Fold2 requires both arrays to have the same length.
+    /// Counts positions where the two vectors differ, i.e. the number of unequal bits, summed over
+    /// whole words; the padding bits are zero in both. Fold2 requires both arrays to have the same length.
     /// </summary>
     public int HammingDistance(Genes01.BitVector y)
     {
       return 
-          Microsoft.FSharp.Collections.ArrayModule.Fold2<long, long, int>(new Genes01.MatchCounter(), 0, 
+          Microsoft.FSharp.Collections.ArrayModule.Fold2<long, long, int>(new Genes01.DifferenceCounter(), 0, 
               this.words, y.words);
     }
     public static Genes01.BitVector Random(System.Random rng, int nbits)
@@ -435,13 +435,13 @@ public static partial class Genes01
     
   }
   [Serializable]
-  internal class MatchCounter : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<int, long, long, int>
+  internal class DifferenceCounter : Microsoft.FSharp.Core.OptimizedClosures.FSharpFunc<int, long, long, int>
   {
-    internal MatchCounter()
+    internal DifferenceCounter()
     {}
     public override int Invoke(int sum0, long x, long y)
     {
-      return sum0 + Genes01.popCount(~(x ^ y));
+      return sum0 + Genes01.popCount(x ^ y);
     }
   }
 }
